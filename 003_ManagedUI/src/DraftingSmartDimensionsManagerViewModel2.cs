@@ -1,0 +1,86 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+using ManagedUI.Interop;
+
+public sealed unsafe partial class NativeWitnessVisibleHandle : IDisposable
+{
+    /// <summary>
+    /// The interface pointer is stored in the first word of this native block.
+    /// </summary>
+    private NativeLayouts.NativeBlob027* pPtr;
+
+    public IDraftingSmartDimensionsManager.IEditableWitnessVisible* GetNativeWitnessVisible()
+    {
+        return *(IDraftingSmartDimensionsManager.IEditableWitnessVisible**)pPtr;
+    }
+
+    [SpecialName]
+    public IDraftingSmartDimensionsManager.IEditableWitnessVisible* op_MemberSelection()
+    {
+        return *(IDraftingSmartDimensionsManager.IEditableWitnessVisible**)pPtr;
+    }
+
+    /// <summary>
+    /// Releases the witness-visibility interface while keeping the block until Dispose.
+    /// </summary>
+    public void reset()
+    {
+        Module1.ahuf(pPtr);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // The disposing call and the finalizer call use separate native cleanup routines.
+        if (A_0)
+        {
+            attb();
+        }
+        else
+        {
+            atta();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
+
+public sealed unsafe partial class WitnessVisibleObserver : IDisposable
+{
+    private NativeLayouts.NativeRecord83* pPtr;
+
+    /// <summary>
+    /// The observer is pointed at a new native target, and ownership of that pointer stays with the
+    /// caller.
+    /// </summary>
+    public void reset(OpaqueBlock021* ptr)
+    {
+        Module1.aidh(pPtr, ptr);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            attd();
+        }
+        else
+        {
+            attc();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

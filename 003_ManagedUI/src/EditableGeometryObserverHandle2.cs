@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class EditableGeometryObserverHandle2 : IDisposable
+{
+    unsafe private global::NativeLayouts.Block16Part50* pPtr;
+
+
+    /// <summary>
+    /// Retargets the native observer to the given block.
+    /// </summary>
+    public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock122* ptr)
+    {
+        Module1.aise(this.pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            // Explicit disposal and finalizer cleanup take different native routines.
+            auge();
+        }
+        else
+        {
+            augd();
+        }
+    }
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

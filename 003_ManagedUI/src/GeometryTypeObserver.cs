@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class GeometryTypeObserver : IDisposable
+{
+  private unsafe NativeLayouts.Block16Part11* pPtr;
+
+  /// <summary>
+  /// Points the observer at the given native object, replacing the previous target.
+  /// </summary>
+  public unsafe void reset(ManagedUI.Interop.OpaqueBlock083* ptr) {
+    NativeModule.ResetGeometryTypeObserver(pPtr, ptr);
+    GC.KeepAlive(this);
+  }
+
+  [HandleProcessCorruptedStateExceptions]
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+    // False is the finalizer path, true the explicit path.
+    if (!A_0) {
+      DisposeUnmanaged();
+    }
+    else {
+      DisposeManaged();
+    }
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+    GC.KeepAlive(this);
+  }
+}

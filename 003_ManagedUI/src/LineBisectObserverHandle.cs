@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using ManagedUI.Interop;
+using NativeLayouts;
+
+public sealed partial class LineBisectObserverHandle : IDisposable
+{
+    private unsafe Block16Part55* pPtr;
+
+    /// <summary>
+    /// Passes the given pointer on, together with this handle's own pointer, to the native reset.
+    /// </summary>
+    public unsafe void reset(OpaqueBlock127* ptr)
+    {
+        Module1.akhx(this.pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Separate release routines are used for explicit disposal and for finalization.
+    /// </summary>
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            this.avgz();
+        }
+        else
+        {
+            this.avgy();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

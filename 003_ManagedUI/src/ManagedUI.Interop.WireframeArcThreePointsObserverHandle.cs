@@ -1,0 +1,43 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+#pragma warning disable IDE0060
+
+#nullable enable
+
+public sealed partial class WireframeArcThreePointsObserverHandle : IDisposable
+{
+    /// <summary>
+    /// Points to the native observer block that reset repoints.
+    /// </summary>
+    private unsafe NativeLayouts.Block16Part29* pPtr;
+
+    public unsafe void reset(ManagedUI.Interop.OpaqueBlock101* ptr)
+    {
+        // Replaces the observer pointer held in the native block with the given one.
+        NativeModule.ResetThreePointsObserverPointer(pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // A true argument releases managed state; false releases only native state.
+        if (A_0)
+            ReleaseManaged();
+        else
+        {
+            ReleaseNative();
+        }
+    }
+
+    public void Dispose()
+    {
+        // Disposes on the managed path, then suppresses finalization to prevent a second release.
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+using System.Windows.Input;
+using ZENVEVEL.Interop;
+
+namespace ManagedUI.Interop
+{
+    /// <summary>
+    /// Lets a command parameter string choose the direction value.
+    /// </summary>
+    public class AssignValueViewModel2 : EditableValueViewModelBase2
+    {
+        private ICommand m_AssignValueCommand;
+
+        [System.ComponentModel.DisplayName("AssignValue")]
+        public ICommand AssignValueCommand
+        {
+            get
+            {
+                return m_AssignValueCommand;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => AssignValueCommand = command);
+                }
+                var item1 = m_AssignValueCommand;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_AssignValueCommand = value;
+                    RaisePropertyChanged("AssignValueCommand");
+                    (item2 as IDisposable)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// This override keeps its own storage, so the base class field behind Value is no longer
+        /// read or written through this property.
+        /// </summary>
+        public override SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
+        {
+            get;
+            set;
+        }
+
+        private void OnAssignValueCommand(string value)
+        {
+            // The string must match a member name exactly, such as "Opposite"; any other text
+            // makes Enum.Parse throw, and null throws too.
+            Value = (SurfaceTrimToPlaneManagerViewModel.DirectionMethod)Enum.Parse(SurfaceTrimToPlaneManagerViewModel.DirectionMethod.Defined.GetType(), value);
+            GC.KeepAlive(this);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                base.Dispose(true);
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

@@ -1,0 +1,331 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+using CNCSoftware.MVVM;
+using ManagedUI.Interop;
+using ZENVEVEL.Interop;
+
+public sealed unsafe partial class NativeDirectionHandle : IDisposable
+{
+    /// <summary>
+    /// The first word of the native block holds the interface pointer that both accessors read.
+    /// </summary>
+    private NativeLayouts.NativeBlob024* pPtr;
+
+    /// <summary>
+    /// Reads the pointer every time it is called, so the result reflects any reset that happened in
+    /// between.
+    /// </summary>
+    public IDraftingSmartDimensionsManager.IEditableTextDirection* GetNativeDirection()
+    {
+        return *(IDraftingSmartDimensionsManager.IEditableTextDirection**)pPtr;
+    }
+
+    [SpecialName]
+    public IDraftingSmartDimensionsManager.IEditableTextDirection* op_MemberSelection()
+    {
+        return *(IDraftingSmartDimensionsManager.IEditableTextDirection**)pPtr;
+    }
+
+    /// <summary>
+    /// Releases the native interface the block points at; the block itself stays allocated until
+    /// Dispose.
+    /// </summary>
+    public void reset()
+    {
+        Module1.ahuh(pPtr);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // A disposing call and a finalizer call take different native cleanup paths; keep the two
+        // separate.
+        if (A_0)
+        {
+            atsp();
+        }
+        else
+        {
+            atso();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
+
+public sealed unsafe partial class DirectionModelObserver : IDisposable
+{
+    /// <summary>
+    /// Native storage for the observer that links change notifications from the direction model to
+    /// this wrapper.
+    /// </summary>
+    private NativeLayouts.NativeRecord80* pPtr;
+
+    /// <summary>
+    /// Replaces the observed native target; the pointer that is passed in stays owned by the
+    /// caller.
+    /// </summary>
+    public void reset(OpaqueBlock018* ptr)
+    {
+        Module1.aidi(pPtr, ptr);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            atsr();
+        }
+        else
+        {
+            atsq();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public unsafe partial class NativeDirectionModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    {
+        private PropertyChangedEventHandler propertyChanged;
+        private EventHandler<DataErrorsChangedEventArgs> errorsChanged;
+        protected readonly NativeDirectionHandle m_spNativeModel;
+        private readonly DirectionModelObserver m_spModelObserverImpl;
+        private bool m_IsDisposed;
+        private Action<ICommand> m_CommandDestroyer;
+        private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Uses the same teardown order as the orientation model: commands first, then property
+        /// destroyers, then the native reset, then the disposed flag.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            Action<ICommand> commandDestroyer = m_CommandDestroyer;
+            if (commandDestroyer != null)
+            {
+                commandDestroyer(null);
+                m_CommandDestroyer = null;
+            }
+            foreach (Delegate propertyDestroyer in m_PropertyDestroyers)
+            {
+                // Each destroyer is called late-bound with one null argument, so its delegate must
+                // accept a single parameter.
+                propertyDestroyer.DynamicInvoke(new object[] { null });
+            }
+            m_spNativeModel.reset();
+            m_IsDisposed = true;
+        }
+
+        public virtual event PropertyChangedEventHandler PropertyChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { propertyChanged += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { propertyChanged -= value; }
+        }
+
+        [SpecialName]
+        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        {
+            PropertyChangedEventHandler handler = propertyChanged;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public virtual void RaisePropertyChanged(string propertyName)
+        {
+            raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public virtual bool HasErrors { [return: MarshalAs(UnmanagedType.U1)] get; }
+
+        public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { errorsChanged += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { errorsChanged -= value; }
+        }
+
+        [SpecialName]
+        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        {
+            EventHandler<DataErrorsChangedEventArgs> handler = errorsChanged;
+            if (handler != null)
+            {
+                handler(value0, value1);
+            }
+        }
+
+        public void RaiseErrorsChanged(string propertyName)
+        {
+            raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public IDraftingSmartDimensionsManager.IEditableTextDirection* RawNativeModel
+        {
+            // This pointer stays valid only while the handle has not been reset or disposed.
+            get { return m_spNativeModel.GetNativeDirection(); }
+        }
+
+        protected void RegisterCommandDestroyer(Action<ICommand> setter)
+        {
+            m_CommandDestroyer += setter;
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            // A finalizer call skips all release work, leaving the native handle and observer to
+            // clean up through their own paths.
+            if (A_0)
+            {
+                try
+                {
+                    ReleaseResources();
+                }
+                finally
+                {
+                    // The observer is disposed before the handle, and the handle is disposed even
+                    // when disposing the observer throws.
+                    try
+                    {
+                        ((IDisposable)m_spModelObserverImpl).Dispose();
+                    }
+                    finally
+                    {
+                        ((IDisposable)m_spNativeModel).Dispose();
+                    }
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    public abstract class DirectionEditorBase : NativeDirectionModelBase, IDisposable
+    {
+        private ICommand m_EnterKeyCommand;
+        private DraftingSmartDimensionsManagerViewModel.TextDirection m_Value;
+
+        [DisplayName("EnterKey")]
+        public ICommand EnterKeyCommand
+        {
+            get { return m_EnterKeyCommand; }
+            private set
+            {
+                // Registration happens on every non-null set, so teardown can call this setter
+                // several times, and each later call finds the command already null and does
+                // nothing.
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => EnterKeyCommand = command);
+                }
+                ICommand previous = m_EnterKeyCommand;
+                if (previous != value)
+                {
+                    m_EnterKeyCommand = value;
+                    RaisePropertyChanged("EnterKeyCommand");
+                    // The command that was replaced is disposed only after the change notification
+                    // has been raised.
+                    IDisposable disposable = previous as IDisposable;
+                    if (disposable != null)
+                    {
+                        disposable.Dispose();
+                    }
+                }
+            }
+        }
+
+        public virtual DraftingSmartDimensionsManagerViewModel.TextDirection Value
+        {
+            get { return m_Value; }
+            set { m_Value = value; }
+        }
+
+        public bool IsEnabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+
+        public bool IsHardLocked { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+
+        public bool IsSoftLocked { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+
+        public bool HasSyntaxError { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+
+        public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            base.Dispose(A_0);
+        }
+    }
+
+    public class DirectionField : DirectionEditorBase
+    {
+        private ICommand m_AssignValueCommand;
+
+        [DisplayName("AssignValue")]
+        public ICommand AssignValueCommand
+        {
+            get { return m_AssignValueCommand; }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => AssignValueCommand = command);
+                }
+                ICommand previous = m_AssignValueCommand;
+                if (previous != value)
+                {
+                    m_AssignValueCommand = value;
+                    RaisePropertyChanged("AssignValueCommand");
+                    IDisposable disposable = previous as IDisposable;
+                    if (disposable != null)
+                    {
+                        disposable.Dispose();
+                    }
+                }
+            }
+        }
+
+        public override DraftingSmartDimensionsManagerViewModel.TextDirection Value { get; set; }
+
+        private void OnAssignValueCommand(string value)
+        {
+            // Names are matched case-sensitively; numeric strings are accepted even when no member
+            // has that value, and null or unknown text throws.
+            Value = (DraftingSmartDimensionsManagerViewModel.TextDirection)Enum.Parse(typeof(DraftingSmartDimensionsManagerViewModel.TextDirection), value);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            base.Dispose(A_0);
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public partial class EditableGeometryViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+	{
+		/// <summary>
+		/// Owns the native geometry-type object and is reset after the destroyers run.
+		/// </summary>
+		protected readonly NativeEditableGeometryHandle2 m_spNativeModel;
+		private readonly EditableGeometryObserverHandle m_spModelObserverImpl;
+		private bool m_IsDisposed;
+		private Action<ICommand> m_CommandDestroyer;
+		private readonly List<Delegate> m_PropertyDestroyers;
+
+		public virtual event PropertyChangedEventHandler PropertyChanged;
+
+		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+		public unsafe ISurfaceExtrudeManager.IEditableGeometryType* RawNativeModel
+		{
+			get
+			{
+				return m_spNativeModel.GetNativeGeometryType();
+			}
+		}
+
+		/// <summary>
+		/// Same order as NativeModelViewModel4: command setters, then property destroyers, then the
+		/// native reset. The destroyer list is kept, so a repeated call invokes it again.
+		/// </summary>
+		private void ReleaseModel()
+		{
+			Action<ICommand> commandDestroyer = m_CommandDestroyer;
+			if (commandDestroyer != null)
+			{
+				commandDestroyer(null);
+				m_CommandDestroyer = null;
+			}
+			foreach (Delegate destroyer in m_PropertyDestroyers)
+			{
+				// An exception thrown inside a destroyer comes out as TargetInvocationException
+				// and skips the remaining destroyers and the native reset.
+				destroyer.DynamicInvoke(new object[] { null });
+			}
+			m_spNativeModel.reset();
+			if (!m_IsDisposed)
+			{
+				m_IsDisposed = true;
+			}
+		}
+
+		protected virtual void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			PropertyChangedEventHandler handler = PropertyChanged;
+			if (handler != null)
+			{
+				handler(sender, e);
+			}
+		}
+
+		public virtual void RaisePropertyChanged(string propertyName)
+		{
+			OnPropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+		}
+
+		protected virtual void OnErrorsChanged(object sender, DataErrorsChangedEventArgs e)
+		{
+			EventHandler<DataErrorsChangedEventArgs> handler = ErrorsChanged;
+			if (handler != null)
+			{
+				handler(sender, e);
+			}
+		}
+
+		public void RaiseErrorsChanged(string propertyName)
+		{
+			OnErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+		}
+
+		protected void RegisterCommandDestroyer(Action<ICommand> setter)
+		{
+			m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					// Nested finally blocks ensure the observer and then the model handle are
+					// disposed even if an earlier step throws.
+					ReleaseModel();
+				}
+				finally
+				{
+					try
+					{
+						m_spModelObserverImpl.Dispose();
+					}
+					finally
+					{
+						m_spNativeModel.Dispose();
+					}
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

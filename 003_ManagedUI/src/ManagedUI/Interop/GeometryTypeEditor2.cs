@@ -1,0 +1,77 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using ZENVEVEL.Interop;
+
+namespace ManagedUI.Interop
+{
+	public class GeometryTypeEditor2 : GeometryEditorBase2
+	{
+		private ICommand m_AssignValueCommand;
+
+		[DisplayName("AssignValue")]
+		public ICommand AssignValueCommand
+		{
+			get{ return m_AssignValueCommand; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					// When the model is released, the registered setter is called with null, which
+					// clears the command and disposes the old one.
+					RegisterCommandDestroyer(command => AssignValueCommand = command);
+				}
+				bool flag2 = m_AssignValueCommand != value;
+				if (flag2)
+				{
+					ICommand assignValueCommand = m_AssignValueCommand;
+					m_AssignValueCommand = value;
+					// The change is raised before the old command is disposed, so the binding
+					// never keeps a disposed command.
+					RaisePropertyChanged("AssignValueCommand");
+					bool flag3 = assignValueCommand is IDisposable;
+					if (flag3)
+					{
+						(assignValueCommand as IDisposable).Dispose();
+					}
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public override SurfaceFenceManagerViewModel.GeometryType Value { get; set; }
+
+		/// <summary>
+		/// value must be the exact name or number of a GeometryType. Any other text makes
+		/// Enum.Parse throw, and Value is then left unchanged.
+		/// </summary>
+		private void OnAssignValueCommand(string value)
+		{
+			// A numeric string such as "7" parses without error even though no member has that
+			// value.
+			Value = (SurfaceFenceManagerViewModel.GeometryType)Enum.Parse(SurfaceFenceManagerViewModel.GeometryType.Surface.GetType(), value);
+			GC.KeepAlive(this);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			base.Dispose(false);
+		}
+	}
+}

@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.Permissions;
+
+namespace ManagedUI.Interop
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class NativeModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    {
+        private PropertyChangedEventHandler m_PropertyChangedHandlers;
+
+        private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChangedHandlers;
+
+        protected readonly NativeSurfaceModelHandle m_spNativeModel;
+
+        private readonly NativeSurfaceObserverHandle m_spModelObserverImpl;
+
+        private bool m_IsDisposed;
+
+        private Action<ICommand> m_CommandDestroyer;
+
+        private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Order matters: bindings are cleared before the native model is reset, so setters never
+        /// touch a released model.
+        /// </summary>
+        private void ReleaseNativeModel()
+        {
+            Action<ICommand> commandDestroyer = m_CommandDestroyer;
+            if (commandDestroyer != null)
+            {
+                // Passing null runs every registered command setter at once, since they are
+                // combined into one multicast delegate.
+                commandDestroyer(null);
+                // Cleared so a second release does not run the setters again.
+                m_CommandDestroyer = null;
+            }
+            var enumerator = m_PropertyDestroyers.GetEnumerator();
+            if (enumerator.MoveNext())
+            {
+                do {
+                    var current = enumerator.Current;
+                    // DynamicInvoke is needed because the list holds setters of different
+                    // parameter types; a single null argument fits any of them.
+                    current.DynamicInvoke(new object[] { null });
+                } while(enumerator.MoveNext());
+            }
+            // Runs even when no destroyers were registered; an empty list skips the loop.
+            m_spNativeModel.reset();
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+            }
+        }
+
+        public virtual event PropertyChangedEventHandler PropertyChanged
+        {
+            // Synchronized locks on this instance, so concurrent subscribe and unsubscribe do not
+            // lose handlers.
+            [MethodImpl(MethodImplOptions.Synchronized)] add
+            {
+                m_PropertyChangedHandlers = (PropertyChangedEventHandler)Delegate.Combine(m_PropertyChangedHandlers, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)] remove
+            {
+                m_PropertyChangedHandlers = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChangedHandlers, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        [SpecialName]
+        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        {
+            // Copied to a local so an unsubscribe on another thread between the check and the call
+            // cannot leave a null delegate.
+            PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChangedHandlers;
+            if (propertyChangedEventHandler != null)
+            {
+                propertyChangedEventHandler(value0, value1);
+            }
+        }
+
+        public virtual void RaisePropertyChanged(string propertyName)
+        {
+            raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)] add
+            {
+                m_ErrorsChangedHandlers = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine(m_ErrorsChangedHandlers, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)] remove
+            {
+                m_ErrorsChangedHandlers = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(m_ErrorsChangedHandlers, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        [SpecialName]
+        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        {
+            EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChangedHandlers;
+            if (eventHandler != null)
+            {
+                eventHandler(value0, value1);
+            }
+        }
+
+        public void RaiseErrorsChanged(string propertyName)
+        {
+            raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public unsafe ISurfaceOverflowUVManager* RawNativeModel
+        {
+            get
+            {
+                {
+                    ISurfaceOverflowUVManager* result = m_spNativeModel.GetTarget();
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+        }
+
+        protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
+        {
+            // Each registration is kept until release, even when the same setter is added twice,
+            // and it then runs once per entry.
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterDoublePropertyDestroyer(Action<EditableDoubleViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterEntityReferencesDestroyer(Action<EntityReferenceViewModelCollection> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterIntPropertyDestroyer(Action<EditableIntViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterGeometryTypePropertyDestroyer(Action<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.EditableGeometryTypeViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterCommandDestroyer(Action<ICommand> setter)
+        {
+            // Combine appends, so every command setter registered stays in one delegate until
+            // release.
+            m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
+            GC.KeepAlive(this);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                // Nested finally blocks make both handles dispose even when a destroyer or the
+                // native reset throws; the observer goes before the model.
+                try {
+                    ReleaseNativeModel();
+                } finally {
+                    try {
+                        m_spModelObserverImpl.Dispose();
+                    } finally {
+                        m_spNativeModel.Dispose();
+                    }
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

@@ -1,0 +1,151 @@
+namespace ManagedUI.Interop
+{
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.ExceptionServices;
+	using System.Runtime.InteropServices;
+	using System.Windows.Input;
+
+	using CNCSoftware.MVVM;
+	using Microsoft.Win32;
+
+	[ TypeConverter( typeof( ExpandableObjectConverter ) ) ]
+	public partial class NativeViewModelBase8
+		: INotifyPropertyChanged,
+			INotifyDataErrorInfo,
+			System.IDisposable
+	{
+		// INotifyPropertyChanged implementation...
+		public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		{
+			// Copying the handler to a local first means a subscriber removed on another thread
+			// between the null check and the call cannot cause a null invocation.
+			System.ComponentModel.PropertyChangedEventHandler ev = PropertyChanged;
+			if( ev != null ) ev( value0, value1 );
+		}
+		
+		public virtual void RaisePropertyChanged(string propertyName)
+		{
+			raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+		}
+		
+		// INotifyDataErrorInfo implementation...
+		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+		
+		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		{
+			EventHandler<DataErrorsChangedEventArgs> ev = ErrorsChanged;
+			if( ev != null ) ev( value0, value1 );
+		}
+		
+		public void RaiseErrorsChanged(string propertyName)
+		{
+			raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+		}
+		
+		/// <summary>
+		/// Order matters: the hooks set the view-model properties to null first, so each old child
+		/// is disposed while the native model is still alive, and only then is the native model
+		/// reset.
+		/// </summary>
+		private void ReleaseNativeModel()
+		{
+			if( m_CommandDestroyer != null )
+			{
+				// Passing null runs every registered command setter, which disposes the previous
+				// command through its property setter.
+				m_CommandDestroyer(null);
+				m_CommandDestroyer = null;
+			}
+			// Each entry is a typed setter stored as Delegate, so it is called through
+			// DynamicInvoke with a single null argument.
+			foreach( System.Delegate propertyDestroyer in m_PropertyDestroyers )
+			{
+				object[] param = new object[1];
+				param[0] = null;
+				propertyDestroyer.DynamicInvoke(param);
+			}
+			
+			m_spNativeModel.reset();
+			
+			if( !m_IsDisposed )
+			{
+				m_IsDisposed = true;
+			}
+		}
+		
+		public unsafe ISurfaceSplitManager* RawNativeModel
+		{
+			get
+			{
+				ISurfaceSplitManager* returnValue = m_spNativeModel.GetSplitManager();
+				
+				// Keeps this object reachable until the raw pointer has been read, so a finalizer
+				// cannot free the handle mid-call.
+				GC.KeepAlive(this);
+				return returnValue;
+			}
+		}
+		
+		/// <summary>
+		/// Registered once per non-null assignment, so repeated assignments add duplicate entries;
+		/// each one runs again on release with a null value.
+		/// </summary>
+		protected void RegisterPropertyDestroyer(System.Action<EditableBoolViewModel> setter)
+		{
+			m_PropertyDestroyers.Add(setter);
+
+			GC.KeepAlive(this);
+		}
+		
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			// Only the disposing path does work here; with false nothing is released at this
+			// level.
+			if( A_0 )
+			{
+				// The nested finally blocks make sure the observer and the native handle are still
+				// disposed if releasing the model throws.
+				try
+				{
+					ReleaseNativeModel();
+				}
+				finally
+				{
+					try
+					{
+						m_spModelObserverImpl.Dispose();
+					}
+					finally
+					{
+						try
+						{
+							m_spNativeModel.Dispose();
+						}
+						finally
+						{
+						}
+					}
+				}
+			}
+		}
+		
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+
+		protected readonly SplitManagerHandle m_spNativeModel;
+		private readonly ModelHandle m_spModelObserverImpl;
+		private bool m_IsDisposed;
+		private System.Action<ICommand> m_CommandDestroyer;
+		private readonly List<Delegate> m_PropertyDestroyers;
+	}
+}

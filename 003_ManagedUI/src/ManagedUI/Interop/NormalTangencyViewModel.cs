@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace ManagedUI.Interop
+{
+	/// <summary>
+	/// Adds a command that assigns the tangency value from its name as text.
+	/// </summary>
+	public class NormalTangencyViewModel : global::ManagedUI.Interop.NormalTangencyEditorBase
+	{
+		[global::System.ComponentModel.DisplayName("AssignValue")]
+		public global::System.Windows.Input.ICommand AssignValueCommand
+		{
+			get
+			{
+				return this.m_AssignValueCommand;
+			}
+			private set
+			{
+				if (value != null)
+				{
+					this.RegisterCommandDestroyer(command => this.AssignValueCommand = command);
+				}
+				global::System.Windows.Input.ICommand previous = this.m_AssignValueCommand;
+				if (previous != value)
+				{
+					this.m_AssignValueCommand = value;
+					this.RaisePropertyChanged("AssignValueCommand");
+					var disposable = previous as global::System.IDisposable;
+					if (disposable != null)
+					{
+						disposable.Dispose();
+					}
+				}
+				global::System.GC.KeepAlive(this);
+			}
+		}
+
+		/// <summary>
+		/// Auto-property: overriding it leaves the base field unused, so the base getter and setter
+		/// no longer see this value.
+		/// </summary>
+		public override ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
+		{
+			get;
+			set;
+		}
+
+		private void OnAssignValueCommand(string value)
+		{
+			// Enum.Parse is case-sensitive here and throws on null, empty or unknown names. A
+			// numeric string parses even if no named member has that number.
+			Value = (ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency)Enum.Parse(ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency.None.GetType(), value);
+			GC.KeepAlive(this);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					base.Dispose(true);
+				}
+				finally
+				{
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+		private global::System.Windows.Input.ICommand m_AssignValueCommand;
+	}
+}

@@ -1,0 +1,355 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop;
+
+[TypeConverterAttribute(typeof(ExpandableObjectConverter))]
+public partial class NativeModelViewModel3 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+{
+    private PropertyChangedEventHandler m_PropertyChangedHandler;
+    private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChangedHandler;
+
+    protected readonly NativeDraftDirectionHandle m_spNativeModel;
+    private readonly DraftDirectionObserverHandle m_spModelObserverImpl;
+    private bool m_IsDisposed;
+    private Action<ICommand> m_CommandDestroyer;
+    private readonly List<Delegate> m_PropertyDestroyers;
+
+    private void CleanUp()
+    {
+        // Taken into a local so the null check and the call see the same delegate.
+        var commandDestroyer = m_CommandDestroyer;
+        if (commandDestroyer is not null)
+        {
+            // Calling every registered setter with null clears each command property, which raises
+            // its change notice and disposes the old command if it is disposable.
+            commandDestroyer(null);
+            // Cleared after the call, so a second CleanUp does not run the setters again.
+            m_CommandDestroyer = null;
+        }
+        // Each destroyer is called late-bound with one null argument, so each must take exactly
+        // one parameter of a reference type; any other signature throws here.
+        foreach (var destroyer in m_PropertyDestroyers)
+        {
+            destroyer.DynamicInvoke(new object[] { null });
+        }
+        // The native model is released only after commands and properties are cleared, so their
+        // teardown still sees a live model.
+        m_spNativeModel.reset();
+        if (!m_IsDisposed)
+        {
+            m_IsDisposed = true;
+        }
+    }
+
+    public virtual event PropertyChangedEventHandler PropertyChanged
+    {
+        // Synchronized accessors lock on this instance, so adding and removing handlers from
+        // several threads cannot lose a subscription.
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            m_PropertyChangedHandler = (PropertyChangedEventHandler)Delegate.Combine(m_PropertyChangedHandler, value);
+            GC.KeepAlive(this);
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            m_PropertyChangedHandler = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChangedHandler, value);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [SpecialNameAttribute]
+    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+    {
+        // Copied to a local so a handler removed on another thread between check and call does not
+        // cause a null call.
+        var handler = m_PropertyChangedHandler;
+        if (handler is not null)
+        {
+            handler(value0, value1);
+        }
+    }
+
+    public virtual void RaisePropertyChanged(string propertyName)
+    {
+        raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+    }
+
+    public virtual bool HasErrors
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+    }
+
+    public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged
+    {
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        add
+        {
+            m_ErrorsChangedHandler = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine(m_ErrorsChangedHandler, value);
+            GC.KeepAlive(this);
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        remove
+        {
+            m_ErrorsChangedHandler = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(m_ErrorsChangedHandler, value);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [SpecialNameAttribute]
+    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    {
+        var handler = m_ErrorsChangedHandler;
+        if (handler is not null)
+        {
+            handler(value0, value1);
+        }
+    }
+
+    public void RaiseErrorsChanged(string propertyName)
+    {
+        raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+    }
+
+    public unsafe ISurfaceDraftManager.IEditableDraftDirection* RawNativeModel
+    {
+        get
+        {
+            // The pointer stays valid only while the handle is neither reset nor disposed; callers
+            // must not keep it past Dispose.
+            var returnValue = m_spNativeModel.GetDraftDirection();
+            GC.KeepAlive(this);
+            return returnValue;
+        }
+    }
+
+    protected void RegisterCommandDestroyer(Action<ICommand> setter)
+    {
+        // Setters accumulate into one multicast delegate; a command property set twice to non-null
+        // registers its setter twice.
+        m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            // The nested finally blocks make sure the observer and the native handle are both
+            // disposed even if CleanUp or the observer's Dispose throws.
+            try
+            {
+                CleanUp();
+            }
+            finally
+            {
+                try
+                {
+                    // The observer goes before the native model so it is not left watching a
+                    // released model.
+                    this.m_spModelObserverImpl.Dispose();
+                }
+                finally
+                {
+                    this.m_spNativeModel.Dispose();
+                }
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        // No finalizer work is needed after an explicit Dispose, since the finalizer path does
+        // nothing here.
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}
+
+public abstract class DraftDirectionEditorBase : NativeModelViewModel3, IDisposable
+{
+    private ICommand m_EnterKeyCommand;
+    private ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection m_Value;
+
+    [DisplayNameAttribute("EnterKey")]
+    public ICommand EnterKeyCommand
+    {
+        get
+        {
+            return m_EnterKeyCommand;
+        }
+
+        private set
+        {
+            // Registering on every non-null set lets CleanUp later set this property back to null.
+            if (value is not null)
+            {
+                RegisterCommandDestroyer(command => EnterKeyCommand = command);
+            }
+            var oldValue = m_EnterKeyCommand;
+            // Same reference set again: no notice and no disposal, so the live command is not
+            // disposed.
+            if (oldValue != value)
+            {
+                var disposable = oldValue as IDisposable;
+                m_EnterKeyCommand = value;
+                // The new command is stored and announced before the old one is disposed, so
+                // bindings never see a disposed command as current.
+                RaisePropertyChanged("EnterKeyCommand");
+                if (disposable is not null)
+                {
+                    disposable.Dispose();
+                }
+            }
+            GC.KeepAlive(this);
+        }
+    }
+
+    public virtual ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection Value
+    {
+        get
+        {
+            return m_Value;
+        }
+
+        set
+        {
+            m_Value = value;
+        }
+    }
+
+    public bool IsEnabled
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+
+        [param: MarshalAs(UnmanagedType.U1)]
+        set;
+    }
+
+    public bool IsHardLocked
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+
+        [param: MarshalAs(UnmanagedType.U1)]
+        set;
+    }
+
+    public bool IsSoftLocked
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+
+        [param: MarshalAs(UnmanagedType.U1)]
+        set;
+    }
+
+    public bool HasSyntaxError
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+
+        [param: MarshalAs(UnmanagedType.U1)]
+        set;
+    }
+
+    public bool HasValue
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+
+        [param: MarshalAs(UnmanagedType.U1)]
+        set;
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            base.Dispose(true);
+        }
+        else
+        {
+            base.Dispose(false);
+        }
+    }
+}
+
+public class DraftDirectionEditor : DraftDirectionEditorBase
+{
+    private ICommand m_AssignValueCommand;
+
+    [DisplayNameAttribute("AssignValue")]
+    public ICommand AssignValueCommand
+    {
+        get
+        {
+            return m_AssignValueCommand;
+        }
+
+        private set
+        {
+            if (value is not null)
+            {
+                RegisterCommandDestroyer(command => AssignValueCommand = command);
+            }
+            var oldValue = m_AssignValueCommand;
+            if (oldValue != value)
+            {
+                var disposable = oldValue as IDisposable;
+                m_AssignValueCommand = value;
+                RaisePropertyChanged("AssignValueCommand");
+                if (disposable is not null)
+                {
+                    disposable.Dispose();
+                }
+            }
+            GC.KeepAlive(this);
+        }
+    }
+
+    /// <summary>
+    /// This auto-property hides the base field, so the base Value accessors and its field are not
+    /// used through this type.
+    /// </summary>
+    public override ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection Value
+    {
+        get;
+        set;
+    }
+
+    private void OnAssignValueCommand(string value)
+    {
+        // Enum.Parse throws on null or on a name not in the enum, and also accepts numeric
+        // strings, which may give values that are not named.
+        Value = (ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection)Enum.Parse(ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection.Defined.GetType(), value);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            base.Dispose(true);
+        }
+        else
+        {
+            base.Dispose(false);
+        }
+    }
+}

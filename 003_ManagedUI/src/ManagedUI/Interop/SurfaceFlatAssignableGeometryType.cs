@@ -1,0 +1,77 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using ZENVEVEL.Interop;
+
+namespace ManagedUI.Interop
+{
+	/// <summary>
+	/// Assigns the flat-boundary geometry type from a command string.
+	/// </summary>
+	public class SurfaceFlatAssignableGeometryType : SurfaceFlatEditableValueBase
+	{
+		private ICommand m_AssignValueCommand;
+
+		[DisplayName("AssignValue")]
+		public ICommand AssignValueCommand
+		{
+			get
+			{
+				return m_AssignValueCommand;
+			}
+			// Follows the same rules as EnterKeyCommand: a destroyer is registered for non-null
+			// values, and the old command is disposed after notification.
+			private set
+			{
+				if (value != null)
+				{
+					RegisterCommandDestroyer(command => AssignValueCommand = command);
+				}
+				ICommand left = m_AssignValueCommand;
+				if (left != (object)value)
+				{
+					ICommand oldValue_Disposable = left;
+					m_AssignValueCommand = value;
+					RaisePropertyChanged("AssignValueCommand");
+					(oldValue_Disposable as IDisposable)?.Dispose();
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public override SurfaceFlatBoundaryManagerViewModel.GeometryType Value { get; set; }
+
+		/// <summary>
+		/// The string must name a GeometryType member. Numeric strings are also accepted, and
+		/// unknown or null text throws.
+		/// </summary>
+		private void OnAssignValueCommand(string value)
+		{
+			Value = (SurfaceFlatBoundaryManagerViewModel.GeometryType)Enum.Parse(((object)Value).GetType(), value);
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Both the true and the false path end in base.Dispose with the same flag.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+                    return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			base.Dispose(false);
+		}
+	}
+}

@@ -1,0 +1,190 @@
+using System;
+using System.ComponentModel;
+using System.Collections.Generic;
+using ZENVEVEL.Interop;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class SurfacesManagerViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    {
+        private PropertyChangedEventHandler m_PropertyChanged;
+        private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
+        /// <summary>
+        /// Owning holder for the native surfaces manager; reset during release, disposed last.
+        /// </summary>
+        protected readonly global::SurfacesManagerHandle m_spNativeModel;
+        private readonly global::ModelObserverHandle8 m_spModelObserverImpl;
+        private bool m_IsDisposed;
+        private Action<ICommand> m_CommandDestroyer;
+        private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Commands are released first, then child properties, then the native model is reset, so
+        /// children never outlive the native object behind them.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            var item1 = m_CommandDestroyer;
+            if (item1 != null)
+            {
+                item1(null);
+                // Clearing the field makes a repeated release skip the command setters.
+                m_CommandDestroyer = null;
+            }
+            foreach (var destroyer in m_PropertyDestroyers)
+            {
+                // Each stored setter takes a single view-model argument, so the one-null array
+                // matches every registered type.
+                destroyer.DynamicInvoke(new object[] { null });
+            }
+            m_spNativeModel.reset();
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+            }
+        }
+
+        public virtual event PropertyChangedEventHandler PropertyChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Combine(m_PropertyChanged, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChanged, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        [SpecialName]
+        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        {
+            var item1 = m_PropertyChanged;
+            if (item1 != null)
+            {
+                item1(value0, value1);
+            }
+        }
+
+        public virtual void RaisePropertyChanged(string propertyName)
+        {
+            raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine(m_ErrorsChanged, value);
+                GC.KeepAlive(this);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(m_ErrorsChanged, value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        [SpecialName]
+        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        {
+            var item1 = m_ErrorsChanged;
+            if (item1 != null)
+            {
+                item1(value0, value1);
+            }
+        }
+
+        public void RaiseErrorsChanged(string propertyName)
+        {
+            raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public unsafe global::ISurfaceTrimToSurfacesManager* RawNativeModel
+        {
+            get
+            {
+                // The pointer comes from the holder; using it after Dispose is not covered by this
+                // class.
+                global::ISurfaceTrimToSurfacesManager* item1 = m_spNativeModel.GetHandle();
+                GC.KeepAlive(this);
+                return item1;
+            }
+        }
+
+        /// <summary>
+        /// All property kinds go into one list, so the release order follows the order of
+        /// registration.
+        /// </summary>
+        protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterEntityReferencesDestroyer(Action<EntityReferenceViewModelCollection> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        protected void RegisterTrimMethodDestroyer(Action<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Delegate.Combine makes one multicast delegate; one null call in ReleaseResources clears
+        /// every registered command.
+        /// </summary>
+        protected void RegisterCommandDestroyer(Action<ICommand> setter)
+        {
+            m_CommandDestroyer = (Action<ICommand>)global::System.Delegate.Combine(m_CommandDestroyer, (global::System.Delegate)setter);
+            GC.KeepAlive(this);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseResources();
+                }
+                finally
+                {
+                    // The observer is disposed before the native model, and the model is disposed
+                    // even if the observer throws.
+                    try
+                    {
+                        m_spModelObserverImpl.Dispose();
+                    }
+                    finally
+                    {
+                        m_spNativeModel.Dispose();
+                    }
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+}

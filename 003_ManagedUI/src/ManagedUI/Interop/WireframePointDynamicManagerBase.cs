@@ -1,0 +1,155 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using System.Security;
+using System.Windows.Input;
+using Marshal = System.Runtime.InteropServices.Marshal;
+
+namespace ManagedUI.Interop
+{
+  [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
+  public partial class WireframePointDynamicManagerBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+  {
+
+    public virtual event PropertyChangedEventHandler PropertyChanged;
+    public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+    /// <summary>
+    /// Copied to a local so a handler removed at the same moment can't cause a null call.
+    /// </summary>
+    protected virtual void raise_ErrorsChanged(object param0, DataErrorsChangedEventArgs param1)
+    {
+      var tmp = this.ErrorsChanged;
+      if(tmp != null)
+      {
+        tmp(param0, param1);
+      }
+    }
+
+    public void RaiseErrorsChanged(string propertyName)
+    {
+      raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+    }
+
+    /// <summary>
+    /// Reset and disposed only by this base, after derived members have been freed.
+    /// </summary>
+    protected readonly NativePointDynamicModelHandle m_spNativeModel;
+
+    private readonly NativePointDynamicObserverHandle m_spModelObserverImpl;
+
+    #region Implementation of IDisposable
+
+    private bool m_IsDisposed;
+    ~WireframePointDynamicManagerBase()
+    {
+      Dispose(false);
+    }
+
+    public unsafe global::IWireframePointDynamicManager* RawNativeModel
+    {
+      get 
+      {
+        // KeepAlive keeps the finalizer from releasing the handle while the pointer is read.
+        var ret = m_spNativeModel.GetNativeModel();
+        GC.KeepAlive(this);
+        return ret; 
+      }
+    }
+
+    private Action<ICommand> m_CommandDestroyer;
+    private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
+
+    /// <summary>
+    /// Commands and properties are released before the model is reset, so nothing bound to them
+    /// reaches a cleared model.
+    /// </summary>
+    private void DestroyDataMembers()
+    {
+      if(m_CommandDestroyer != null)
+      {
+        m_CommandDestroyer(null);
+        m_CommandDestroyer = null;
+      }
+      foreach(var destroyer in m_PropertyDestroyers)
+      {
+        // The setters have mixed delegate types, hence DynamicInvoke; passing null clears each
+        // property.
+        destroyer.DynamicInvoke(new object[]{null});
+      }
+      m_spNativeModel.reset();
+      if(!this.m_IsDisposed)
+      {
+        this.m_IsDisposed = true;
+      }
+    }
+
+    /// <summary>
+    /// The nested finally blocks make sure the observer and the model are released even if clearing
+    /// the members throws.
+    /// </summary>
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] 
+    bool disposing)
+    {
+      if (disposing)
+      {
+        try
+        {
+          DestroyDataMembers();
+        }
+        finally
+        {
+          try
+          {
+            m_spModelObserverImpl.Dispose();
+          }
+          finally
+          {
+            try
+            {
+              m_spNativeModel.Dispose();
+            }
+            finally
+            {
+            }
+          }
+        }
+      }
+    }
+
+
+
+    public void Dispose()
+    {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+      // Keeps the object reachable until SuppressFinalize has completed.
+      GC.KeepAlive(this);      
+    }
+
+
+      #endregion
+
+      #region Implementation of INotifyPropertyChanged
+
+      protected virtual void raise_PropertyChanged(object param0, PropertyChangedEventArgs param1)
+      {
+        var effectiveHandler = this.PropertyChanged; 
+        if (effectiveHandler != null) 
+        { 
+            effectiveHandler(param0, param1);
+        }
+      }
+
+      public virtual void RaisePropertyChanged(string propertyName)
+      {
+        raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+      }
+
+  #endregion
+}
+}

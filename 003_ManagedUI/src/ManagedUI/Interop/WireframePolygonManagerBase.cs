@@ -1,0 +1,172 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using System.Security;
+using System.Windows.Input;
+using Marshal = System.Runtime.InteropServices.Marshal;
+
+namespace ManagedUI.Interop
+{
+  [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
+  public partial class WireframePolygonManagerBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+  {
+
+    public virtual event PropertyChangedEventHandler PropertyChanged;
+    public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+    /// <summary>
+    /// The local copy guards against a handler being removed between the check and the call.
+    /// </summary>
+    protected virtual void raise_ErrorsChanged(object param0, DataErrorsChangedEventArgs param1)
+    {
+      var tmp = this.ErrorsChanged;
+      if(tmp != null)
+      {
+        tmp(param0, param1);
+      }
+    }
+
+    public void RaiseErrorsChanged(string propertyName)
+    {
+      raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+    }
+
+    /// <summary>
+    /// Only this base class resets and releases the model, after the registered destroyers have
+    /// run.
+    /// </summary>
+    protected readonly NativePolygonModelHandle m_spNativeModel;
+
+    private readonly NativePolygonObserverHandle m_spModelObserverImpl;
+
+    #region Implementation of IDisposable
+
+    private bool m_IsDisposed;
+    ~WireframePolygonManagerBase()
+    {
+      Dispose(false);
+    }
+
+    public unsafe global::IWireframePolygonManager* RawNativeModel
+    {
+      get 
+      {
+        // KeepAlive stops the finalizer from freeing the handle while the pointer is read.
+        var ret = m_spNativeModel.GetNativeModel();
+        GC.KeepAlive(this);
+        return ret; 
+      }
+    }
+
+    private Action<ICommand> m_CommandDestroyer;
+    private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
+
+    /// <summary>
+    /// Registered setters are called with null at disposal; registering the same setter twice makes
+    /// it run twice.
+    /// </summary>
+    protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
+    { 
+      m_PropertyDestroyers.Add(setter);
+      GC.KeepAlive(this);
+    }
+
+    protected void RegisterGeometryTypePropertyDestroyer(Action<ZENVEVEL.Interop.WireframePolygonManagerViewModel.EditableGeometryTypeViewModel> setter)
+    { 
+      m_PropertyDestroyers.Add(setter);
+      GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Commands first, then property setters in the order they were registered, and the native
+    /// model reset last.
+    /// </summary>
+    private void DestroyDataMembers()
+    {
+      if(m_CommandDestroyer != null)
+      {
+        m_CommandDestroyer(null);
+        m_CommandDestroyer = null;
+      }
+      foreach(var destroyer in m_PropertyDestroyers)
+      {
+        // DynamicInvoke handles the different setter types held in the list, bool and geometry
+        // type alike.
+        destroyer.DynamicInvoke(new object[]{null});
+      }
+      m_spNativeModel.reset();
+      if(!this.m_IsDisposed)
+      {
+        this.m_IsDisposed = true;
+      }
+    }
+
+    /// <summary>
+    /// Each later release runs in a finally, so the model handle is disposed even if the observer
+    /// disposal throws.
+    /// </summary>
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] 
+    bool disposing)
+    {
+      if (disposing)
+      {
+        try
+        {
+          DestroyDataMembers();
+        }
+        finally
+        {
+          try
+          {
+            m_spModelObserverImpl.Dispose();
+          }
+          finally
+          {
+            try
+            {
+              m_spNativeModel.Dispose();
+            }
+            finally
+            {
+            }
+          }
+        }
+      }
+    }
+
+
+
+    public void Dispose()
+    {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+      // Keeps the object alive until finalization has been suppressed.
+      GC.KeepAlive(this);      
+    }
+
+
+      #endregion
+
+      #region Implementation of INotifyPropertyChanged
+
+      protected virtual void raise_PropertyChanged(object param0, PropertyChangedEventArgs param1)
+      {
+        var effectiveHandler = this.PropertyChanged; 
+        if (effectiveHandler != null) 
+        { 
+            effectiveHandler(param0, param1);
+        }
+      }
+
+      public virtual void RaisePropertyChanged(string propertyName)
+      {
+        raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+      }
+
+  #endregion
+}
+}

@@ -1,0 +1,988 @@
+using System;
+using System.Runtime.InteropServices;
+
+public sealed partial class NativeModelHandle4 : System.IDisposable {
+    
+    private unsafe NativeLayouts.NativeBlob114* pPtr;
+    
+    /// <summary>
+    /// Reads the first pointer-sized field of the native block and returns the pointer stored
+    /// there. KeepAlive keeps this wrapper, and so the block, from being finalized while the read
+    /// is in progress.
+    /// </summary>
+    public unsafe ISurfaceTrimToSurfacesManager.IEditableTrimMethod* GetModelPointer() {
+        ISurfaceTrimToSurfacesManager.IEditableTrimMethod* ptr1 = (*((ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)(pPtr)));
+        GC.KeepAlive(this);
+        return ptr1;
+    }
+    
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe ISurfaceTrimToSurfacesManager.IEditableTrimMethod* op_MemberSelection() {
+        ISurfaceTrimToSurfacesManager.IEditableTrimMethod* ptr1 = (*((ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)(pPtr)));
+        GC.KeepAlive(this);
+        return ptr1;
+    }
+    
+    /// <summary>
+    /// Drops the model held by the native block. The handle itself stays valid until Dispose.
+    /// </summary>
+    public unsafe void reset() {
+        NativeModule.ResetModel(pPtr);
+        GC.KeepAlive(this);
+    }
+    
+    /// <summary>
+    /// Dispose(true) destroys the native block deterministically. Dispose(false) comes from
+    /// finalization and takes the separate finalize path. Exactly one of the two runs per call.
+    /// </summary>
+    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+        if (A_0) {
+            this.DestroyNative();
+            return;
+        }
+        this.FinalizeNative();
+    }
+    
+    /// <summary>
+    /// SuppressFinalize comes after Dispose(true) so that a native block already destroyed is not
+    /// finalized again.
+    /// </summary>
+    public void Dispose() {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}
+
+public sealed partial class NativeModelObserver : System.IDisposable {
+    
+    private unsafe NativeLayouts.Block16Part21* pPtr;
+    
+    /// <summary>
+    /// Rebinds the observer to the given native object. Callers must keep that object alive for as
+    /// long as the observer references it.
+    /// </summary>
+    public unsafe void reset(ManagedUI.Interop.OpaqueBlock093* ptr) {
+        NativeModule.ResetObserver(pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+    
+    /// <summary>
+    /// Same split as the model handle: true destroys the observer now, false finalizes it.
+    /// </summary>
+    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+        if (A_0) {
+            this.DestroyNative();
+            return;
+        }
+        this.FinalizeNative();
+    }
+    
+    public void Dispose() {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}
+
+namespace ManagedUI.Interop {
+    using System;
+    using System.Runtime.InteropServices;
+    using System.ComponentModel;
+    using System.Windows.Input;
+    
+    
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class ViewModelBase2 : INotifyPropertyChanged, INotifyDataErrorInfo, System.IDisposable {
+        
+        private PropertyChangedEventHandler m_PropertyChanged;
+        
+        private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
+        
+        protected readonly NativeModelHandle4 m_spNativeModel;
+        
+        private readonly NativeModelObserver m_spModelObserverImpl;
+        
+        private bool m_IsDisposed;
+        
+        private System.Action<ICommand> m_CommandDestroyer;
+        
+        private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
+        
+        /// <summary>
+        /// Runs only from Dispose(true). Order matters: command setters and property destroyers are
+        /// called with null first, so each setter disposes its old value and raises PropertyChanged
+        /// while the native model still exists. Only after that is the native model reset.
+        /// </summary>
+        private void ReleaseNativeModel() {
+            System.Action<ICommand> commandDestroyer1 = this.m_CommandDestroyer;
+            if ((commandDestroyer1 != null)) {
+                // Every command setter registered itself through Delegate.Combine, so one call
+                // passes null to all of them. Each then disposes its old command. The field is
+                // cleared afterwards so a second release does not repeat this.
+                commandDestroyer1(((ICommand)(null)));
+                this.m_CommandDestroyer = null;
+            }
+            // Each destroyer is a typed setter lambda kept as a plain Delegate, so it is invoked
+            // late-bound with a single null argument. Every registered delegate must take exactly
+            // one parameter of reference type, or DynamicInvoke throws. An empty list skips the
+            // loop.
+            System.Collections.Generic.List<System.Delegate>.Enumerator enumerator1 = this.m_PropertyDestroyers.GetEnumerator();
+            if (enumerator1.MoveNext()) {
+                do {
+                    System.Delegate propertyDestroyer1 = enumerator1.Current;
+                    object[] args_1_1 = new object[1];
+                    args_1_1[0] = ((object)(null));
+                    propertyDestroyer1.DynamicInvoke(args_1_1);
+                }
+                while (enumerator1.MoveNext());
+            }
+            // The model is reset only after every wrapper holding a reference into it has been
+            // cleared.
+            this.m_spNativeModel.reset();
+            // The flag is set only after release finishes. If a destroyer throws, the flag stays
+            // false, and the finally blocks in Dispose still dispose the observer and the handle.
+            if ((this.m_IsDisposed == false)) {
+                this.m_IsDisposed = true;
+            }
+        }
+        
+        /// <summary>
+        /// Synchronized accessors serialize add and remove on this instance, so concurrent
+        /// subscriptions do not lose handlers during Combine or Remove.
+        /// </summary>
+        public virtual event PropertyChangedEventHandler PropertyChanged {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add {
+                this.m_PropertyChanged = ((PropertyChangedEventHandler)(global::System.Delegate.Combine(this.m_PropertyChanged, value)));
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove {
+                this.m_PropertyChanged = ((PropertyChangedEventHandler)(global::System.Delegate.Remove(this.m_PropertyChanged, value)));
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName]
+        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1) {
+            // The delegate is copied to a local so that a handler unsubscribing on another thread
+            // cannot null the field between the check and the call.
+            System.ComponentModel.PropertyChangedEventHandler this_1 = this.m_PropertyChanged;
+            if ((this_1 != null)) {
+                this_1(value0, value1);
+            }
+        }
+        
+        public virtual void RaisePropertyChanged(string propertyName) {
+            this.raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+        
+        public virtual bool HasErrors {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+        }
+        
+        public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add {
+                this.m_ErrorsChanged = ((EventHandler<DataErrorsChangedEventArgs>)(global::System.Delegate.Combine(this.m_ErrorsChanged, value)));
+                GC.KeepAlive(this);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove {
+                this.m_ErrorsChanged = ((EventHandler<DataErrorsChangedEventArgs>)(global::System.Delegate.Remove(this.m_ErrorsChanged, value)));
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [System.Runtime.CompilerServices.SpecialName]
+        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+            // Same local copy as raise_PropertyChanged, for the same reason.
+            System.EventHandler<DataErrorsChangedEventArgs> this_1 = this.m_ErrorsChanged;
+            if ((this_1 != null)) {
+                this_1(value0, value1);
+            }
+        }
+        
+        public void RaiseErrorsChanged(string propertyName) {
+            this.raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+        
+        /// <summary>
+        /// Returns the pointer the handle currently holds. After Dispose it must not be
+        /// dereferenced, because the model has been reset.
+        /// </summary>
+        public unsafe global::ISurfaceTrimToSurfacesManager.IEditableTrimMethod* RawNativeModel {
+            get {
+                global::ISurfaceTrimToSurfacesManager.IEditableTrimMethod* return_value = this.m_spNativeModel.GetModelPointer();
+                GC.KeepAlive(this);
+                return return_value;
+            }
+        }
+        
+        /// <summary>
+        /// This is a multicast chain. A setter is added each time it receives a non-null value, so
+        /// assigning the same command property twice adds that setter twice. On release the extra
+        /// call gets null and finds the field already null, so it does nothing.
+        /// </summary>
+        protected void RegisterCommandDestroyer(System.Action<ICommand> setter) {
+            this.m_CommandDestroyer = ((System.Action<ICommand>)(global::System.Delegate.Combine(this.m_CommandDestroyer, setter)));
+            GC.KeepAlive(this);
+        }
+        
+        /// <summary>
+        /// Cleanup is nested in finally blocks. The observer and the native handle are disposed
+        /// even if ReleaseNativeModel throws, and the observer is always disposed before the
+        /// handle.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+            if (A_0) {
+                try {
+                    this.ReleaseNativeModel();
+                }
+                finally {
+                    try {
+                        ((System.IDisposable)(this.m_spModelObserverImpl)).Dispose();
+                    }
+                    finally {
+                        ((System.IDisposable)(this.m_spNativeModel)).Dispose();
+                    }
+                }
+            }
+        }
+        
+        public void Dispose() {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
+        }
+    }
+    
+    public abstract class EditableValueViewModelBase3 : ViewModelBase2, System.IDisposable {
+        
+        private System.Windows.Input.ICommand m_EnterKeyCommand;
+        
+        private ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod m_Value;
+        
+        [DisplayName("EnterKey")]
+        public System.Windows.Input.ICommand EnterKeyCommand {
+            get {
+                return this.m_EnterKeyCommand;
+            }
+            // The generated setter pattern shared by every command property. A non-null value
+            // registers a destroyer that later sets the property back to null. The old command is
+            // disposed only after PropertyChanged is raised, so bindings never see a disposed
+            // command. Assigning the same instance again raises nothing and disposes nothing.
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.EnterKeyCommand = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_EnterKeyCommand != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_EnterKeyCommand;
+                    this.m_EnterKeyCommand = value;
+                    this.RaisePropertyChanged("EnterKeyCommand");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        /// <summary>
+        /// Plain backing field with no change notification. EnumValueViewModel overrides it with an
+        /// auto-property, which hides this field.
+        /// </summary>
+        public virtual ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value {
+            get {
+                return this.m_Value;
+            }
+            set {
+                this.m_Value = value;
+            }
+        }
+        
+        public bool IsEnabled {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+            [param: MarshalAs(UnmanagedType.U1)]
+            set;
+        }
+        
+        public bool IsHardLocked {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+            [param: MarshalAs(UnmanagedType.U1)]
+            set;
+        }
+        
+        public bool IsSoftLocked {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+            [param: MarshalAs(UnmanagedType.U1)]
+            set;
+        }
+        
+        public bool HasSyntaxError {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+            [param: MarshalAs(UnmanagedType.U1)]
+            set;
+        }
+        
+        public bool HasValue {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+            [param: MarshalAs(UnmanagedType.U1)]
+            set;
+        }
+        
+        /// <summary>
+        /// No state at this level. The empty try exists only so that base.Dispose runs in a finally
+        /// block.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+            if (A_0) {
+                try {
+                }
+                finally {
+                    base.Dispose(true);
+                }
+            }
+            else {
+                try {
+                }
+                finally {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+    
+    public class EnumValueViewModel : EditableValueViewModelBase3 {
+        
+        private System.Windows.Input.ICommand m_AssignValueCommand;
+        
+        [DisplayName("AssignValue")]
+        public System.Windows.Input.ICommand AssignValueCommand {
+            get {
+                return this.m_AssignValueCommand;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.AssignValueCommand = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_AssignValueCommand != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_AssignValueCommand;
+                    this.m_AssignValueCommand = value;
+                    this.RaisePropertyChanged("AssignValueCommand");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public override ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value { get; set; }
+        
+        /// <summary>
+        /// The string must exactly match a TrimMethod member name ("Both", "First", "Second") or a
+        /// numeric string. Any other value, or null, makes Enum.Parse throw, and Value is then left
+        /// unchanged. A numeric string outside 0-2 parses without error into an undefined value.
+        /// Only the enum type is taken from Both, not the value.
+        /// </summary>
+        private void OnAssignValueCommand(string value) {
+            // Parsing is case-sensitive because the ignoreCase overload is not used, so "both"
+            // throws.
+            this.Value = ((ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod)(System.Enum.Parse(((ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod)(ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod.Both)).GetType(), value)));
+            GC.KeepAlive(this);
+        }
+        
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+            if (A_0) {
+                try {
+                }
+                finally {
+                    base.Dispose(true);
+                }
+            }
+            else {
+                base.Dispose(false);
+            }
+        }
+    }
+}
+namespace ZENVEVEL.Interop {
+    using System;
+    using System.Runtime.InteropServices;
+    using ManagedUI.Interop;
+    using System.Windows.Input;
+    using System.ComponentModel;
+    
+    
+    /// <summary>
+    /// Exposes two surface lists, the trim side option, four boolean options and twelve commands.
+    /// Each child property follows the same rule: registering a destroyer on a non-null assignment,
+    /// and disposing the replaced value after notification.
+    /// </summary>
+    public class SurfaceTrimToSurfacesManagerViewModel : TrimSurfacesDialogViewModel {
+        
+        public class EditableTrimMethodViewModel : ManagedUI.Interop.EnumValueViewModel {
+            
+            private bool m_IsDisposed;
+            
+            /// <summary>
+            /// Only marks this instance disposed. All native release happens in the base classes.
+            /// </summary>
+            [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+                if (A_0) {
+                    try {
+                        if ((this.m_IsDisposed == false)) {
+                            this.m_IsDisposed = true;
+                        }
+                    }
+                    finally {
+                        base.Dispose(true);
+                    }
+                }
+                else {
+                    try {
+                    }
+                    finally {
+                        base.Dispose(false);
+                    }
+                }
+            }
+        }
+        
+        private System.Windows.Input.ICommand m_RemoveSurfaces1Command;
+        
+        private System.Windows.Input.ICommand m_KeepSideSurfaces1Command;
+        
+        private System.Windows.Input.ICommand m_SelectSurfaces1Command;
+        
+        private System.Windows.Input.ICommand m_ReselectSurfaces1Command;
+        
+        private System.Windows.Input.ICommand m_RemoveSurfaces2Command;
+        
+        private System.Windows.Input.ICommand m_KeepSideSurfaces2Command;
+        
+        private System.Windows.Input.ICommand m_SelectSurfaces2Command;
+        
+        private System.Windows.Input.ICommand m_ReselectSurfaces2Command;
+        
+        private System.Windows.Input.ICommand m_List1GotFocusCommand;
+        
+        private System.Windows.Input.ICommand m_List1LostFocusCommand;
+        
+        private System.Windows.Input.ICommand m_List2GotFocusCommand;
+        
+        private System.Windows.Input.ICommand m_List2LostFocusCommand;
+        
+        private bool m_IsDisposed;
+        
+        /// <summary>
+        /// Both surface sets are owned by this view model. Replacing either one disposes the
+        /// previous collection.
+        /// </summary>
+        private ManagedUI.Interop.EntityReferenceViewModelCollection m_SurfaceSet1;
+        
+        private ManagedUI.Interop.EntityReferenceViewModelCollection m_SurfaceSet2;
+        
+        private ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel m_TrimOptionAs;
+        private ManagedUI.Interop.EditableBoolViewModel m_ExtendCurvesToEdge;
+        
+        private ManagedUI.Interop.EditableBoolViewModel m_SplitModel;
+        
+        private ManagedUI.Interop.EditableBoolViewModel m_UseCurrentAttributes;
+        
+        private ManagedUI.Interop.EditableBoolViewModel m_KeepOriginalSurface;
+        
+        public ManagedUI.Interop.EntityReferenceViewModelCollection SurfaceSet1 {
+            get {
+                return this.m_SurfaceSet1;
+            }
+            // Uses RegisterEntityReferencesDestroyer rather than the command list, so at release
+            // this is reset to null through the base class's property destroyer list, not through
+            // the command chain.
+            private set {
+                if ((((object)(value)) != null)) {
+                    this.RegisterEntityReferencesDestroyer(new System.Action<ManagedUI.Interop.EntityReferenceViewModelCollection>(collection => this.SurfaceSet1 = collection));
+                }
+                ManagedUI.Interop.EntityReferenceViewModelCollection oldValueDisposable_1;
+                // Compared by reference with object casts, so any user-defined equality on the
+                // collection type is bypassed.
+                if ((((object)(this.m_SurfaceSet1)) != ((object)(value)))) {
+                    ManagedUI.Interop.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet1;
+                    this.m_SurfaceSet1 = value;
+                    this.RaisePropertyChanged("SurfaceSet1");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((((object)(oldValueDisposable_1)) != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public ManagedUI.Interop.EntityReferenceViewModelCollection SurfaceSet2 {
+            get {
+                return this.m_SurfaceSet2;
+            }
+            private set {
+                if ((((object)(value)) != null)) {
+                    this.RegisterEntityReferencesDestroyer(new System.Action<ManagedUI.Interop.EntityReferenceViewModelCollection>(collection => this.SurfaceSet2 = collection));
+                }
+                ManagedUI.Interop.EntityReferenceViewModelCollection oldValueDisposable_1;
+                if ((((object)(this.m_SurfaceSet2)) != ((object)(value)))) {
+                    ManagedUI.Interop.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet2;
+                    this.m_SurfaceSet2 = value;
+                    this.RaisePropertyChanged("SurfaceSet2");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((((object)(oldValueDisposable_1)) != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel TrimOptionAs {
+            get {
+                return this.m_TrimOptionAs;
+            }
+            // A non-null assignment registers a destroyer, so at release this is reset to null and
+            // the old trim method view model is disposed after PropertyChanged.
+            private set {
+                if ((value != null)) {
+                    this.RegisterTrimMethodDestroyer(new System.Action<EditableTrimMethodViewModel>(viewModel => this.TrimOptionAs = viewModel));
+                }
+                ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel oldValueDisposable_1;
+                if ((((object)(this.m_TrimOptionAs)) != ((object)(value)))) {
+                    ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel oldValue_1 = this.m_TrimOptionAs;
+                    this.m_TrimOptionAs = value;
+                    this.RaisePropertyChanged("TrimOptionAs");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((oldValueDisposable_1 != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public ManagedUI.Interop.EditableBoolViewModel ExtendCurvesToEdge {
+            get {
+                return this.m_ExtendCurvesToEdge;
+            }
+            // Each boolean option follows the same ownership rule. The replaced
+            // EditableBoolViewModel is disposed after listeners are notified.
+            private set {
+                if ((((object)(value)) != null)) {
+                    this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.ExtendCurvesToEdge = viewModel));
+                }
+                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                if ((((object)(this.m_ExtendCurvesToEdge)) != ((object)(value)))) {
+                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_ExtendCurvesToEdge;
+                    this.m_ExtendCurvesToEdge = value;
+                    this.RaisePropertyChanged("ExtendCurvesToEdge");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((((object)(oldValueDisposable_1)) != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public ManagedUI.Interop.EditableBoolViewModel SplitModel {
+            get {
+                return this.m_SplitModel;
+            }
+            private set {
+                if ((((object)(value)) != null)) {
+                    this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.SplitModel = viewModel));
+                }
+                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                if ((((object)(this.m_SplitModel)) != ((object)(value)))) {
+                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_SplitModel;
+                    this.m_SplitModel = value;
+                    this.RaisePropertyChanged("SplitModel");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((((object)(oldValueDisposable_1)) != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public ManagedUI.Interop.EditableBoolViewModel UseCurrentAttributes {
+            get {
+                return this.m_UseCurrentAttributes;
+            }
+            private set {
+                if ((((object)(value)) != null)) {
+                    this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.UseCurrentAttributes = viewModel));
+                }
+                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                if ((((object)(this.m_UseCurrentAttributes)) != ((object)(value)))) {
+                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_UseCurrentAttributes;
+                    this.m_UseCurrentAttributes = value;
+                    this.RaisePropertyChanged("UseCurrentAttributes");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((((object)(oldValueDisposable_1)) != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        public ManagedUI.Interop.EditableBoolViewModel KeepOriginalSurface {
+            get {
+                return this.m_KeepOriginalSurface;
+            }
+            private set {
+                if ((((object)(value)) != null)) {
+                    this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.KeepOriginalSurface = viewModel));
+                }
+                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                if ((((object)(this.m_KeepOriginalSurface)) != ((object)(value)))) {
+                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_KeepOriginalSurface;
+                    this.m_KeepOriginalSurface = value;
+                    this.RaisePropertyChanged("KeepOriginalSurface");
+                    oldValueDisposable_1 = oldValue_1;
+                    if ((((object)(oldValueDisposable_1)) != null)) {
+                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("RemoveSurfaces1")]
+        public System.Windows.Input.ICommand RemoveSurfaces1Command {
+            get {
+                return this.m_RemoveSurfaces1Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.RemoveSurfaces1Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_RemoveSurfaces1Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_RemoveSurfaces1Command;
+                    this.m_RemoveSurfaces1Command = value;
+                    this.RaisePropertyChanged("RemoveSurfaces1Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("KeepSideSurfaces1")]
+        public System.Windows.Input.ICommand KeepSideSurfaces1Command {
+            get {
+                return this.m_KeepSideSurfaces1Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.KeepSideSurfaces1Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_KeepSideSurfaces1Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_KeepSideSurfaces1Command;
+                    this.m_KeepSideSurfaces1Command = value;
+                    this.RaisePropertyChanged("KeepSideSurfaces1Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("SelectSurfaces1")]
+        public System.Windows.Input.ICommand SelectSurfaces1Command {
+            get {
+                return this.m_SelectSurfaces1Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.SelectSurfaces1Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_SelectSurfaces1Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_SelectSurfaces1Command;
+                    this.m_SelectSurfaces1Command = value;
+                    this.RaisePropertyChanged("SelectSurfaces1Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("ReselectSurfaces1")]
+        public System.Windows.Input.ICommand ReselectSurfaces1Command {
+            get {
+                return this.m_ReselectSurfaces1Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.ReselectSurfaces1Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_ReselectSurfaces1Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_ReselectSurfaces1Command;
+                    this.m_ReselectSurfaces1Command = value;
+                    this.RaisePropertyChanged("ReselectSurfaces1Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("RemoveSurfaces2")]
+        public System.Windows.Input.ICommand RemoveSurfaces2Command {
+            get {
+                return this.m_RemoveSurfaces2Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.RemoveSurfaces2Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_RemoveSurfaces2Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_RemoveSurfaces2Command;
+                    this.m_RemoveSurfaces2Command = value;
+                    this.RaisePropertyChanged("RemoveSurfaces2Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("KeepSideSurfaces2")]
+        public System.Windows.Input.ICommand KeepSideSurfaces2Command {
+            get {
+                return this.m_KeepSideSurfaces2Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.KeepSideSurfaces2Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_KeepSideSurfaces2Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_KeepSideSurfaces2Command;
+                    this.m_KeepSideSurfaces2Command = value;
+                    this.RaisePropertyChanged("KeepSideSurfaces2Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("SelectSurfaces2")]
+        public System.Windows.Input.ICommand SelectSurfaces2Command {
+            get {
+                return this.m_SelectSurfaces2Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.SelectSurfaces2Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_SelectSurfaces2Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_SelectSurfaces2Command;
+                    this.m_SelectSurfaces2Command = value;
+                    this.RaisePropertyChanged("SelectSurfaces2Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("ReselectSurfaces2")]
+        public System.Windows.Input.ICommand ReselectSurfaces2Command {
+            get {
+                return this.m_ReselectSurfaces2Command;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.ReselectSurfaces2Command = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_ReselectSurfaces2Command != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_ReselectSurfaces2Command;
+                    this.m_ReselectSurfaces2Command = value;
+                    this.RaisePropertyChanged("ReselectSurfaces2Command");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("List1GotFocus")]
+        public System.Windows.Input.ICommand List1GotFocusCommand {
+            get {
+                return this.m_List1GotFocusCommand;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List1GotFocusCommand = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_List1GotFocusCommand != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_List1GotFocusCommand;
+                    this.m_List1GotFocusCommand = value;
+                    this.RaisePropertyChanged("List1GotFocusCommand");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("List1LostFocus")]
+        public System.Windows.Input.ICommand List1LostFocusCommand {
+            get {
+                return this.m_List1LostFocusCommand;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List1LostFocusCommand = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_List1LostFocusCommand != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_List1LostFocusCommand;
+                    this.m_List1LostFocusCommand = value;
+                    this.RaisePropertyChanged("List1LostFocusCommand");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("List2GotFocus")]
+        public System.Windows.Input.ICommand List2GotFocusCommand {
+            get {
+                return this.m_List2GotFocusCommand;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List2GotFocusCommand = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_List2GotFocusCommand != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_List2GotFocusCommand;
+                    this.m_List2GotFocusCommand = value;
+                    this.RaisePropertyChanged("List2GotFocusCommand");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        [DisplayName("List2LostFocus")]
+        public System.Windows.Input.ICommand List2LostFocusCommand {
+            get {
+                return this.m_List2LostFocusCommand;
+            }
+            private set {
+                if ((value != null)) {
+                    this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List2LostFocusCommand = command));
+                }
+                System.IDisposable oldValueDisposable_1;
+                if ((this.m_List2LostFocusCommand != value)) {
+                    System.Windows.Input.ICommand oldValue_1 = this.m_List2LostFocusCommand;
+                    this.m_List2LostFocusCommand = value;
+                    this.RaisePropertyChanged("List2LostFocusCommand");
+                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
+                    if ((oldValueDisposable_1 != null)) {
+                        oldValueDisposable_1.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+            }
+        }
+        
+        /// <summary>
+        /// Sets only the flag, then lets the base dispose the children. Children are cleared
+        /// through the registered destroyers, so any new child property needs its own register call
+        /// in its setter, or it will not be released.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+            if (A_0) {
+                try {
+                    if ((this.m_IsDisposed == false)) {
+                        this.m_IsDisposed = true;
+                    }
+                }
+                finally {
+                    base.Dispose(true);
+                }
+            }
+            else {
+                try {
+                }
+                finally {
+                    base.Dispose(false);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Which group of surfaces the trim applies to. The numeric values must stay as they are,
+        /// because OnAssignValueCommand also accepts numeric strings.
+        /// </summary>
+        public enum TrimMethod : int {
+            Both = 0,
+            First = 1,
+            Second = 2,
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using ManagedUI.Interop;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+#pragma warning disable CS1591
+
+namespace ManagedUI.Interop
+{
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public partial class NativeModelViewModelBase3 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+	{
+		private PropertyChangedEventHandler m_PropertyChanged;
+
+		private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
+
+		/// <summary>
+		/// Owns the native manager; Destroy resets it, then it is disposed after the observer.
+		/// </summary>
+		protected readonly unsafe global::NativeTrimmedEdgeExtendHandle m_spNativeModel;
+
+		/// <summary>
+		/// Disposed before the native model so observers never outlive what they watch.
+		/// </summary>
+		private readonly global::NativeModelObserverHandle12 m_spModelObserverImpl;
+
+		private bool m_IsDisposed;
+
+		private Action<ICommand> m_CommandDestroyer;
+
+		/// <summary>
+		/// Setters Destroy calls with null to detach and dispose each child view model.
+		/// </summary>
+		private readonly List<Delegate> m_PropertyDestroyers;
+
+		public unsafe ISurfaceTrimmedEdgeExtendManager* RawNativeModel
+		{
+			get
+			{
+				ISurfaceTrimmedEdgeExtendManager* e;
+				e = m_spNativeModel.GetNativeModel();
+				GC.KeepAlive(this);
+				return e;
+			}
+		}
+
+		/// <summary>
+		/// Commands and children must be cleared while the native manager still exists; it is reset
+		/// only afterwards.
+		/// </summary>
+		private void Destroy()
+		{
+			if (m_CommandDestroyer != null)
+			{
+				m_CommandDestroyer(null);
+				m_CommandDestroyer = null;
+			}
+			foreach (Delegate propertyDestroyer in m_PropertyDestroyers)
+			{
+				object[] array = new object[1] { null };
+				// DynamicInvoke handles delegates of different parameter types; the null argument
+				// clears the property.
+				propertyDestroyer.DynamicInvoke(array);
+			}
+			m_spNativeModel.reset();
+			if (!m_IsDisposed)
+			{
+				m_IsDisposed = true;
+			}
+		}
+
+		public virtual event PropertyChangedEventHandler PropertyChanged
+		{
+			// Instance lock makes concurrent add and remove consistent.
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Combine(m_PropertyChanged, value);
+				GC.KeepAlive(this);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(m_PropertyChanged, value);
+				GC.KeepAlive(this);
+			}
+		}
+
+		[SpecialName]
+		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		{
+			PropertyChangedEventHandler e;
+			// Local copy guards against a concurrent removal nulling the field after the check.
+			e = m_PropertyChanged;
+			if (e != null)
+			{
+				e(value0, value1);
+			}
+		}
+
+		public virtual void RaisePropertyChanged(string propertyName)
+		{
+			raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+		}
+
+		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine(m_ErrorsChanged, value);
+				GC.KeepAlive(this);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(m_ErrorsChanged, value);
+				GC.KeepAlive(this);
+			}
+		}
+
+		[SpecialName]
+		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		{
+			EventHandler<DataErrorsChangedEventArgs> e;
+			e = m_ErrorsChanged;
+			if (e != null)
+			{
+				e(value0, value1);
+			}
+		}
+
+		public void RaiseErrorsChanged(string propertyName)
+		{
+			raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+		}
+
+		/// <summary>
+		/// Every non-null assignment adds another entry, so one property may be cleared more than
+		/// once on destroy.
+		/// </summary>
+		protected void RegisterPropertyDestroyer(Action<EditableDoubleViewModel> setter)
+		{
+			m_PropertyDestroyers.Add(setter);
+			GC.KeepAlive(this);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				// Nested finally blocks dispose both handles even if an earlier step throws.
+				try
+				{
+					Destroy();
+				}
+				finally
+				{
+					try
+					{
+						((IDisposable)m_spModelObserverImpl).Dispose();
+					}
+					finally
+					{
+						((IDisposable)m_spNativeModel).Dispose();
+					}
+				}
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}
+
+#pragma warning restore CS1591

@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class ModelObserverHandle : IDisposable
+{
+    /// <summary>
+    /// Native storage for the model observer.
+    /// </summary>
+    private unsafe NativeLayouts.NativeRecord97* pPtr;
+
+    /// <summary>
+    /// Hands the new native observer pointer to the native helper to replace the held one.
+    /// </summary>
+    public unsafe void reset(ManagedUI.Interop.OpaqueBlock035* ptr)
+    {
+        Module1.abvs(pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // True runs explicit-dispose cleanup, false the finalizer-path cleanup.
+        if (A_0)
+        {
+            apve();
+        }
+        else
+        {
+            apvd();
+        }
+    }
+
+    /// <summary>
+    /// Finalization is suppressed once the explicit cleanup has run.
+    /// </summary>
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

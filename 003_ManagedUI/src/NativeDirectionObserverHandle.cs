@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+
+public sealed partial class NativeDirectionObserverHandle
+    : IDisposable
+{
+    private unsafe NativeLayouts.Block16Part63* pPtr;
+
+    /// <summary>
+    /// Passes the new observer block to the native side, which replaces the observer currently held
+    /// in the record.
+    /// </summary>
+    public unsafe void reset(ManagedUI.Interop.OpaqueBlock135* ptr)
+    {
+        NativeMethods.ResetDirectionObserver(pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    protected void Dispose(
+        [MarshalAs(UnmanagedType.U1)]bool A_0
+        )
+    {
+        // Explicit disposal and finalization use different release routines.
+        if (A_0)
+        {
+            ReleaseOnDispose();
+        }
+        else
+        {
+            ReleaseOnFinalize();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,28 @@
+public sealed partial class NativeEditableGeometryObserverHandle : System.IDisposable {
+    private unsafe NativeLayouts.Block16Part01* pPtr;
+    
+    /// <summary>
+    /// Hands the observer block to Module1.amvy, which replaces what this handle holds.
+    /// </summary>
+    public unsafe void reset(ManagedUI.Interop.OpaqueBlock073* ptr) {
+        Module1.amvy(pPtr, ptr);
+        System.GC.KeepAlive(this);
+    }
+    
+    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+        // Disposal and finalization use separate native release routines.
+        if (disposing) {
+            awvr();
+        } else {
+            awvq();
+        }
+    }
+
+    public void Dispose() {
+        this.Dispose(true);
+        // Prevents the finalizer path from releasing native state again.
+        System.GC.SuppressFinalize(this);
+        System.GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Security.Permissions;
+
+public sealed partial class NativeGeometryObserverHandle : IDisposable
+{
+    private unsafe NativeLayouts.Block16Part03* pPtr;
+
+    public unsafe void reset(ManagedUI.Interop.OpaqueBlock075* ptr)
+    {
+        // Points the native observer at a new target.
+        Module1.aeks(pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            DestroyHandle();
+        }
+        else
+        {
+            FinalizeHandle();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,38 @@
+using System.Runtime.InteropServices;
+using System;
+using System.Runtime.ExceptionServices;
+
+public sealed partial class NativeGeometryObserverHandle2 : global::System.IDisposable
+{
+	/// <summary>
+	/// Replaces the observer pointer held by this handle with the given one.
+	/// </summary>
+	public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock037* ptr)
+	{
+		Module1.@aeto(this.pPtr, ptr);
+		GC.KeepAlive(this);
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		// Explicit disposal and finalization take separate native cleanup paths.
+		if (A_0)
+		{
+			arsl();
+		}
+		else
+		{
+			arsk();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+
+	private unsafe global::NativeLayouts.NativeRecord99* pPtr;
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+
+public sealed partial class NativeModelObserverHandle15
+    : IDisposable
+{
+    private unsafe NativeLayouts.Block16Part64* pPtr;
+
+    /// <summary>
+    /// Passes the new observer block to the native side, which replaces the observer currently held
+    /// in the record.
+    /// </summary>
+    public unsafe void reset(ManagedUI.Interop.LinePlacementObserverBlock* ptr)
+    {
+        NativeMethods.ResetLinePlacementObserver(pPtr, ptr);
+        GC.KeepAlive(this);
+    }
+
+    protected void Dispose(
+        [MarshalAs(UnmanagedType.U1)]bool A_0
+        )
+    {
+        // Explicit disposal and finalization use different release routines.
+        if (A_0)
+        {
+            ReleaseOnDispose();
+        }
+        else
+        {
+            ReleaseOnFinalize();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,38 @@
+using System.Runtime.InteropServices;
+using System;
+using System.Runtime.ExceptionServices;
+
+public sealed partial class NativeTangencyObserverHandle : global::System.IDisposable
+{
+	/// <summary>
+	/// Replaces the held observer pointer with the given one.
+	/// </summary>
+	public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock077* ptr)
+	{
+		Module1.@aetu(this.pPtr, ptr);
+		GC.KeepAlive(this);
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		// An explicit dispose (true) and finalization (false) take different native cleanup paths.
+		if (A_0)
+		{
+			arrz();
+		}
+		else
+		{
+			arry();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+
+	private unsafe global::NativeLayouts.Block16Part05* pPtr;
+}

@@ -1,0 +1,754 @@
+using CNCSoftware.MVVM;
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Input;
+
+
+namespace ZENVEVEL.Interop
+{
+    
+    
+    /// <summary>
+    /// Dialog model for building a mesh from selected geometry. Each sub-model property owns its
+    /// current value: replacing it disposes the previous one, and assigning null releases it
+    /// without creating a new one.
+    /// </summary>
+    public class MeshFromEntitiesManagerViewModel : global::BaseViewModel
+    {
+        
+        /// <summary>
+        /// Set once by UninitializeComponent or Dispose(true); neither path clears it again, so
+        /// later calls do nothing.
+        /// </summary>
+        private bool m_IsDisposed ;
+        
+        private global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel m_OriginalEntity ;
+        
+        private global::ManagedUI.Interop.EditableBoolViewModel m_CombineEntities ;
+        
+        private global::ManagedUI.Interop.EditableDoubleViewModel m_MeshTolerance ;
+        
+        private global::ManagedUI.Interop.EntityReferenceViewModelCollection m_EntityReferences ;
+        
+        private global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel m_SelectionTypeAs ;
+        
+        private global::ManagedUI.Interop.ModalContentBaseViewModelStack m_ModalContentStack ;
+        
+        private global::ManagedUI.Interop.EditableBoolViewModel m_UseNewAttributeLevel ;
+        
+        private global::ManagedUI.Interop.EditableBoolViewModel m_UseNewAttributeColor ;
+        
+        private global::ManagedUI.Interop.EditableIntViewModel m_Level ;
+        
+        private global::System.Windows.Input.ICommand m_SelectColorCommand ;
+        
+        private global::System.Windows.Input.ICommand m_SelectLevelCommand ;
+        
+        private global::System.Windows.Input.ICommand m_SelectGeometryCommand ;
+        
+        private global::System.Windows.Input.ICommand m_ReselectGeometryCommand ;
+        
+        private global::System.Windows.Input.ICommand m_RemoveGeometryCommand ;
+        
+        private global::System.Windows.Input.ICommand m_ListGotFocusCommand ;
+        
+        private global::System.Windows.Input.ICommand m_ListLostFocusCommand ;
+        
+        private void InitializeComponent()
+        {
+        }
+        
+        /// <summary>
+        /// Only flips the disposed flag; sub-models are released through the setters registered
+        /// with the base class, not here.
+        /// </summary>
+        private void UninitializeComponent()
+        {
+            if ((this.m_IsDisposed == false))
+            {
+                this.m_IsDisposed = true;
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Keep or Delete choice for the source entities after the mesh is built.
+        /// </summary>
+        public global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel OriginalEntity
+        {
+            get
+            {
+                return this.m_OriginalEntity;
+            }
+            private set
+            {
+                // Registering only for non-null values lets teardown call the setter with null
+                // without adding yet another registration.
+                if ((value != null))
+                {
+                    // The registered setter is called with null during base cleanup, which sets
+                    // this property to null and disposes the current value.
+                    this.apgf(v => this.OriginalEntity = v);
+                }
+                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel value0;
+                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel value1 = this.m_OriginalEntity;
+                // Reassigning the same instance does nothing, so an object is never disposed while
+                // it is still stored here.
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_OriginalEntity = value;
+                    // Listeners are told about the new value before the old one is disposed, so a
+                    // binding never reads an object that is already disposed.
+                    this.RaisePropertyChanged("OriginalEntity");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                // Keeps this object reachable until the setter has finished with its fields.
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Whether the selected entities are combined into one mesh.
+        /// </summary>
+        public global::ManagedUI.Interop.EditableBoolViewModel CombineEntities
+        {
+            get
+            {
+                return this.m_CombineEntities;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgc(v => this.CombineEntities = v);
+                }
+                global::ManagedUI.Interop.EditableBoolViewModel value0;
+                global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_CombineEntities;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_CombineEntities = value;
+                    this.RaisePropertyChanged("CombineEntities");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Tolerance used when building the mesh.
+        /// </summary>
+        public global::ManagedUI.Interop.EditableDoubleViewModel MeshTolerance
+        {
+            get
+            {
+                return this.m_MeshTolerance;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgd(v => this.MeshTolerance = v);
+                }
+                global::ManagedUI.Interop.EditableDoubleViewModel value0;
+                global::ManagedUI.Interop.EditableDoubleViewModel value1 = this.m_MeshTolerance;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_MeshTolerance = value;
+                    this.RaisePropertyChanged("MeshTolerance");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// The geometry picked for the mesh. The old collection is disposed when it is replaced.
+        /// </summary>
+        public global::ManagedUI.Interop.EntityReferenceViewModelCollection EntityReferences
+        {
+            get
+            {
+                return this.m_EntityReferences;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apge(v => this.EntityReferences = v);
+                }
+                global::ManagedUI.Interop.EntityReferenceViewModelCollection value0;
+                global::ManagedUI.Interop.EntityReferenceViewModelCollection value1 = this.m_EntityReferences;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_EntityReferences = value;
+                    this.RaisePropertyChanged("EntityReferences");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Whether the selection works on whole entities or on facets.
+        /// </summary>
+        public global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel SelectionTypeAs
+        {
+            get
+            {
+                return this.m_SelectionTypeAs;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgg(v => this.SelectionTypeAs = v);
+                }
+                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel value0;
+                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel value1 = this.m_SelectionTypeAs;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_SelectionTypeAs = value;
+                    this.RaisePropertyChanged("SelectionTypeAs");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Stack of modal content shown over the dialog. Replacing it disposes the previous stack.
+        /// </summary>
+        public global::ManagedUI.Interop.ModalContentBaseViewModelStack ModalContentStack
+        {
+            get
+            {
+                return this.m_ModalContentStack;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgh(v => this.ModalContentStack = v);
+                }
+                global::ManagedUI.Interop.ModalContentBaseViewModelStack value0;
+                global::ManagedUI.Interop.ModalContentBaseViewModelStack value1 = this.m_ModalContentStack;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_ModalContentStack = value;
+                    this.RaisePropertyChanged("ModalContentStack");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Uses the same registration helper as CombineEntities, because both hold an
+        /// EditableBoolViewModel.
+        /// </summary>
+        public global::ManagedUI.Interop.EditableBoolViewModel UseNewAttributeLevel
+        {
+            get
+            {
+                return this.m_UseNewAttributeLevel;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgc(v => this.UseNewAttributeLevel = v);
+                }
+                global::ManagedUI.Interop.EditableBoolViewModel value0;
+                global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_UseNewAttributeLevel;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_UseNewAttributeLevel = value;
+                    this.RaisePropertyChanged("UseNewAttributeLevel");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        public global::ManagedUI.Interop.EditableBoolViewModel UseNewAttributeColor
+        {
+            get
+            {
+                return this.m_UseNewAttributeColor;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgc(v => this.UseNewAttributeColor = v);
+                }
+                global::ManagedUI.Interop.EditableBoolViewModel value0;
+                global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_UseNewAttributeColor;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_UseNewAttributeColor = value;
+                    this.RaisePropertyChanged("UseNewAttributeColor");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Level assigned to the new mesh.
+        /// </summary>
+        public global::ManagedUI.Interop.EditableIntViewModel Level
+        {
+            get
+            {
+                return this.m_Level;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.apgi(v => this.Level = v);
+                }
+                global::ManagedUI.Interop.EditableIntViewModel value0;
+                global::ManagedUI.Interop.EditableIntViewModel value1 = this.m_Level;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_Level = value;
+                    this.RaisePropertyChanged("Level");
+                    if ((value0 != null))
+                    {
+                        value0.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Commands are registered in a combined delegate rather than the per-property list. At
+        /// teardown it is called once with null, which clears every command.
+        /// </summary>
+        [DisplayName("SelectColor")]
+        public global::System.Windows.Input.ICommand SelectColorCommand
+        {
+            get
+            {
+                return this.m_SelectColorCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.SelectColorCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_SelectColorCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_SelectColorCommand = value;
+                    this.RaisePropertyChanged("SelectColorCommand");
+                    // ICommand does not require IDisposable, so the old command is disposed only
+                    // if it implements it.
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        [DisplayName("SelectLevel")]
+        public global::System.Windows.Input.ICommand SelectLevelCommand
+        {
+            get
+            {
+                return this.m_SelectLevelCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.SelectLevelCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_SelectLevelCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_SelectLevelCommand = value;
+                    this.RaisePropertyChanged("SelectLevelCommand");
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        [DisplayName("SelectGeometry")]
+        public global::System.Windows.Input.ICommand SelectGeometryCommand
+        {
+            get
+            {
+                return this.m_SelectGeometryCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.SelectGeometryCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_SelectGeometryCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_SelectGeometryCommand = value;
+                    this.RaisePropertyChanged("SelectGeometryCommand");
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        [DisplayName("ReselectGeometry")]
+        public global::System.Windows.Input.ICommand ReselectGeometryCommand
+        {
+            get
+            {
+                return this.m_ReselectGeometryCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.ReselectGeometryCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_ReselectGeometryCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_ReselectGeometryCommand = value;
+                    this.RaisePropertyChanged("ReselectGeometryCommand");
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        [DisplayName("RemoveGeometry")]
+        public global::System.Windows.Input.ICommand RemoveGeometryCommand
+        {
+            get
+            {
+                return this.m_RemoveGeometryCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.RemoveGeometryCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_RemoveGeometryCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_RemoveGeometryCommand = value;
+                    this.RaisePropertyChanged("RemoveGeometryCommand");
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        [DisplayName("ListGotFocus")]
+        public global::System.Windows.Input.ICommand ListGotFocusCommand
+        {
+            get
+            {
+                return this.m_ListGotFocusCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.ListGotFocusCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_ListGotFocusCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_ListGotFocusCommand = value;
+                    this.RaisePropertyChanged("ListGotFocusCommand");
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        [DisplayName("ListLostFocus")]
+        public global::System.Windows.Input.ICommand ListLostFocusCommand
+        {
+            get
+            {
+                return this.m_ListLostFocusCommand;
+            }
+            private set
+            {
+                if ((value != null))
+                {
+                    this.RegisterCommandDestroyer(v => this.ListLostFocusCommand = v);
+                }
+                global::System.Windows.Input.ICommand value0;
+                global::System.Windows.Input.ICommand value1 = this.m_ListLostFocusCommand;
+                if ((value1 != value))
+                {
+                    value0 = value1;
+                    this.m_ListLostFocusCommand = value;
+                    this.RaisePropertyChanged("ListLostFocusCommand");
+                    System.IDisposable value2 = (value0 as System.IDisposable);
+                    if ((null != value2))
+                    {
+                        value2.Dispose();
+                    }
+                }
+                GC.KeepAlive(this);
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// The disposed flag is set before the base cleanup, and the finally makes sure the base
+        /// still runs if anything here throws.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    if ((this.m_IsDisposed == false))
+                    {
+                        this.m_IsDisposed = true;
+                    }
+                    // Returning inside the try still runs the finally, so Dispose(true) reaches
+                    // the base exactly once and the false branch below is skipped.
+                    return;
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            // Only reached when disposing is false; the empty try keeps the same shape so the base
+            // always runs.
+            try
+            {
+            }
+            finally
+            {
+                base.Dispose(false);
+            }
+            return;
+        }
+        
+        /// <summary>
+        /// Values 0 and 1 must match the native side's numbering. Do not reorder them.
+        /// </summary>
+        public enum OriginalEntityMethod
+        {
+            Keep = 0,
+            Delete = 1,
+        }
+        
+        /// <summary>
+        /// Keep or Delete input. Disposing it only sets its own flag and then defers to the base
+        /// input.
+        /// </summary>
+        public class EditableOriginalEntityMethodViewModel : global::ManagedUI.Interop.OriginalEntityMethodInput
+        {
+            
+            private bool m_IsDisposed ;
+            
+            private void InitializeComponent()
+            {
+            }
+            
+            private void UninitializeComponent()
+            {
+                if ((this.m_IsDisposed == false))
+                {
+                    this.m_IsDisposed = true;
+                    return;
+                }
+            }
+            
+            /// <summary>
+            /// Same pattern as the outer Dispose: the base call sits in finally and runs once for
+            /// each path.
+            /// </summary>
+            [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+            protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+            {
+                if (disposing)
+                {
+                    try
+                    {
+                        if ((this.m_IsDisposed == false))
+                        {
+                            this.m_IsDisposed = true;
+                        }
+                        return;
+                    }
+                    finally
+                    {
+                        base.Dispose(true);
+                    }
+                }
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+                return;
+            }
+        }
+        
+        /// <summary>
+        /// Values 0 and 1 must match the native side's numbering. Do not reorder them.
+        /// </summary>
+        public enum SelectionType
+        {
+            Entities = 0,
+            Facets = 1,
+        }
+        
+        /// <summary>
+        /// Entities or Facets input. Its cleanup follows the same pattern as the other inputs.
+        /// </summary>
+        public class EditableSelectionTypeViewModel : global::ManagedUI.Interop.SelectionTypeInput
+        {
+            
+            private bool m_IsDisposed ;
+            
+            private void InitializeComponent()
+            {
+            }
+            
+            private void UninitializeComponent()
+            {
+                if ((this.m_IsDisposed == false))
+                {
+                    this.m_IsDisposed = true;
+                    return;
+                }
+            }
+            
+            [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+            protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+            {
+                if (disposing)
+                {
+                    try
+                    {
+                        if ((this.m_IsDisposed == false))
+                        {
+                            this.m_IsDisposed = true;
+                        }
+                        return;
+                    }
+                    finally
+                    {
+                        base.Dispose(true);
+                    }
+                }
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+                return;
+            }
+        }
+    }
+}

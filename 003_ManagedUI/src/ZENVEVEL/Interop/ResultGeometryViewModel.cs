@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+namespace ZENVEVEL.Interop
+{
+    public partial class ResultGeometryViewModel : DialogViewModel2
+    {
+        private ICommand m_SetResultGeometryTypeCommand;
+
+        private ICommand m_ReselectBasePointCommand;
+
+        private ICommand m_SetResultAxisDirectionCommand;
+
+        private ICommand m_DefineVectorCommand;
+
+        private void ReleaseCommandsAndProperties()
+        {
+        }
+
+        private void AttachedCommandToProperties()
+        {
+        }
+
+        /// <summary>
+        /// Any change to DefaultGeomType also raises the three radio-button grid row properties,
+        /// which depend on it.
+        /// </summary>
+        public override void RaisePropertyChanged(string propertyName)
+        {
+            base.RaisePropertyChanged(propertyName);
+            // The list is rebuilt on each call; adding a name here makes it another source for the
+            // grid row notifications.
+            List<string> dependencySources = new List<string>();
+            dependencySources.Add("DefaultGeomType");
+            if (dependencySources.Contains(propertyName))
+            {
+                // These nested calls re-enter this override, but their names are not in the list,
+                // so the recursion stops after one level.
+                RaisePropertyChanged("SolidRadioButtonGridRow");
+                RaisePropertyChanged("SurfaceRadioButtonGridRow");
+                RaisePropertyChanged("MeshRadioButtonGridRow");
+            }
+        }
+
+        public ICommand SetResultGeometryTypeCommand
+        {
+            get
+            {
+                return m_SetResultGeometryTypeCommand;
+            }
+            set
+            {
+                m_SetResultGeometryTypeCommand = value;
+            }
+        }
+
+        public ICommand ReselectBasePointCommand
+        {
+            get
+            {
+                return m_ReselectBasePointCommand;
+            }
+            set
+            {
+                m_ReselectBasePointCommand = value;
+            }
+        }
+
+        public ICommand SetResultAxisDirectionCommand
+        {
+            get
+            {
+                return m_SetResultAxisDirectionCommand;
+            }
+            set
+            {
+                m_SetResultAxisDirectionCommand = value;
+            }
+        }
+
+        public ICommand DefineVectorCommand
+        {
+            get
+            {
+                return m_DefineVectorCommand;
+            }
+            set
+            {
+                m_DefineVectorCommand = value;
+            }
+        }
+
+        private void OnSetResultGeometryTypeCommand(string value)
+        {
+            // Enum.Parse is case-sensitive here and throws for a name not in GeometryType, e.g.
+            // "Solid" parses to 0 while "solid" throws.
+            GeometryType geometryType = (GeometryType)Enum.Parse(typeof(GeometryType), value);
+            ResultGeometryType = geometryType;
+        }
+
+        private void OnSetResultAxisDirectionCommand(string value)
+        {
+            // Accepts "X", "Y", "Z" or "Vector"; any other string throws ArgumentException.
+            AxisDirection axisDirection = (AxisDirection)Enum.Parse(typeof(AxisDirection), value);
+            ResultAxisDirection = axisDirection;
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Numeric values are fixed from 0 to 3; keep them if they cross to native code.
+        /// </summary>
+        public enum AxisDirection
+        {
+            X = 0,
+            Y = 1,
+            Z = 2,
+            Vector = 3,
+        }
+
+        public enum GeometryType
+        {
+            Solid = 0,
+            Surface = 1,
+            Mesh = 2,
+        }
+    }
+}

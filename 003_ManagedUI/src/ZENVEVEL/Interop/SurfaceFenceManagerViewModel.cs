@@ -1,0 +1,329 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Windows.Input;
+using ManagedUI.Interop;
+
+namespace ZENVEVEL.Interop
+{
+	public class SurfaceFenceManagerViewModel : SurfaceFenceManagerViewModel2
+	{
+		/// <summary>
+		/// The guard flag makes repeated disposing calls skip this class's own work. The base
+		/// Dispose still runs every time, because it sits in the finally block.
+		/// </summary>
+		public class EditableGeometryTypeViewModel : GeometryTypeEditor2
+		{
+			private bool m_IsDisposed;
+
+			[HandleProcessCorruptedStateExceptions]
+			protected override void Dispose(bool disposing)
+			{
+				if (disposing)
+				{
+					try
+					{
+						if (m_IsDisposed)
+						{
+							return;
+						}
+						// The flag is set before the base disposal in the finally block, so a
+						// second call skips this class's own work.
+						m_IsDisposed = true;
+						return;
+					}
+					finally
+					{
+						base.Dispose(true);
+					}
+				}
+				try
+				{
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The numeric values are fixed, not ordinal: Constant is 0, Linear is 1 and Cubic is 2.
+		/// Keep them if anything converts the enum to or from numbers.
+		/// </summary>
+		public enum BlendMethod
+		{
+			Constant,
+			Cubic = 2,
+			Linear = 1
+		}
+
+		/// <summary>
+		/// These names are the strings accepted by OnAssignValueCommand. Renaming a member changes
+		/// the command parameter that callers must send.
+		/// </summary>
+		public enum GeometryType
+		{
+			Surface,
+			Sheet,
+			Mesh
+		}
+
+		private bool m_IsDisposed;
+
+		private ICommand m_RechainAllCommand;
+
+		private ICommand m_ReselectSurfaceCommand;
+
+		private ICommand m_SetMethodCommand;
+
+		private EditableDoubleViewModel m_StartHeight;
+
+		private EditableDoubleViewModel m_EndHeight;
+
+		private EditableDoubleViewModel m_StartAngle;
+
+		private EditableDoubleViewModel m_EndAngle;
+
+		private EditableGeometryTypeViewModel m_GeometryTypeAs;
+
+		[DisplayName("RechainAll")]
+		public ICommand RechainAllCommand
+		{
+			get{ return m_RechainAllCommand; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					// When the model is released, this registration sets the command to null,
+					// which disposes the previous one.
+					RegisterCommandDestroyer(command => RechainAllCommand = command);
+				}
+				bool flag2 = m_RechainAllCommand != value;
+				if (flag2)
+				{
+					ICommand rechainAllCommand = m_RechainAllCommand;
+					m_RechainAllCommand = value;
+					RaisePropertyChanged("RechainAllCommand");
+					bool flag3 = rechainAllCommand is IDisposable;
+					if (flag3)
+					{
+						(rechainAllCommand as IDisposable).Dispose();
+					}
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		[DisplayName("ReselectSurface")]
+		public ICommand ReselectSurfaceCommand
+		{
+			get{ return m_ReselectSurfaceCommand; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					RegisterCommandDestroyer(command => ReselectSurfaceCommand = command);
+				}
+				bool flag2 = m_ReselectSurfaceCommand != value;
+				if (flag2)
+				{
+					ICommand reselectSurfaceCommand = m_ReselectSurfaceCommand;
+					m_ReselectSurfaceCommand = value;
+					RaisePropertyChanged("ReselectSurfaceCommand");
+					bool flag3 = reselectSurfaceCommand is IDisposable;
+					if (flag3)
+					{
+						(reselectSurfaceCommand as IDisposable).Dispose();
+					}
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		[DisplayName("SetMethod")]
+		public ICommand SetMethodCommand
+		{
+			get{ return m_SetMethodCommand; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					RegisterCommandDestroyer(command => SetMethodCommand = command);
+				}
+				bool flag2 = m_SetMethodCommand != value;
+				if (flag2)
+				{
+					ICommand setMethodCommand = m_SetMethodCommand;
+					m_SetMethodCommand = value;
+					RaisePropertyChanged("SetMethodCommand");
+					bool flag3 = setMethodCommand is IDisposable;
+					if (flag3)
+					{
+						(setMethodCommand as IDisposable).Dispose();
+					}
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public EditableDoubleViewModel StartHeight
+		{
+			get{ return m_StartHeight; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					// When the model is released, the destroyer sets this to null, which disposes
+					// the current view model through the branch below.
+					RegisterDoubleDestroyer(viewModel => StartHeight = viewModel);
+				}
+				bool flag2 = m_StartHeight != value;
+				if (flag2)
+				{
+					EditableDoubleViewModel startHeight = m_StartHeight;
+					m_StartHeight = value;
+					// Bindings are told about the change before the old view model is disposed.
+					RaisePropertyChanged("StartHeight");
+					startHeight?.Dispose();
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public EditableDoubleViewModel EndHeight
+		{
+			get{ return m_EndHeight; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					RegisterDoubleDestroyer(viewModel => EndHeight = viewModel);
+				}
+				bool flag2 = m_EndHeight != value;
+				if (flag2)
+				{
+					EditableDoubleViewModel endHeight = m_EndHeight;
+					m_EndHeight = value;
+					RaisePropertyChanged("EndHeight");
+					endHeight?.Dispose();
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public EditableDoubleViewModel StartAngle
+		{
+			get{ return m_StartAngle; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					RegisterDoubleDestroyer(viewModel => StartAngle = viewModel);
+				}
+				bool flag2 = m_StartAngle != value;
+				if (flag2)
+				{
+					EditableDoubleViewModel startAngle = m_StartAngle;
+					m_StartAngle = value;
+					RaisePropertyChanged("StartAngle");
+					startAngle?.Dispose();
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public EditableDoubleViewModel EndAngle
+		{
+			get{ return m_EndAngle; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					RegisterDoubleDestroyer(viewModel => EndAngle = viewModel);
+				}
+				bool flag2 = m_EndAngle != value;
+				if (flag2)
+				{
+					EditableDoubleViewModel endAngle = m_EndAngle;
+					m_EndAngle = value;
+					RaisePropertyChanged("EndAngle");
+					endAngle?.Dispose();
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		public EditableGeometryTypeViewModel GeometryTypeAs
+		{
+			get{ return m_GeometryTypeAs; }
+			private set
+			{
+				bool flag = value != null;
+				if (flag)
+				{
+					// Disposing the replaced view model also disposes its native handles through
+					// the base Dispose.
+					RegisterEditableGeometryTypeDestroyer(viewModel => GeometryTypeAs = viewModel);
+				}
+				bool flag2 = m_GeometryTypeAs != value;
+				if (flag2)
+				{
+					EditableGeometryTypeViewModel geometryTypeAs = m_GeometryTypeAs;
+					m_GeometryTypeAs = value;
+					RaisePropertyChanged("GeometryTypeAs");
+					geometryTypeAs?.Dispose();
+				}
+				GC.KeepAlive(this);
+			}
+		}
+
+		/// <summary>
+		/// Case matters in value; for example, "Cubic" gives BlendMethod value 2. An unknown name
+		/// throws, and Method is then left unchanged.
+		/// </summary>
+		private void OnSetMethodCommand(string value)
+		{
+			Method = (BlendMethod)Enum.Parse(BlendMethod.Constant.GetType(), value);
+			GC.KeepAlive(this);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					if (m_IsDisposed)
+					{
+						return;
+					}
+					// This guard stops repeated disposal of this class's own state. The base
+					// disposal in the finally block still runs on every call.
+					m_IsDisposed = true;
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			try
+			{
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

@@ -1,0 +1,387 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.ComponentModel;
+
+namespace ZENVEVEL.Interop
+{
+    using ManagedUI.Interop;
+    using MCCoreBase.Interop.Planes;
+
+    /// <summary>
+    /// View model for the trim-to-plane dialog; each child view model is held in a private-set
+    /// property that disposes the value it replaces.
+    /// </summary>
+    public class SurfaceTrimToPlaneManagerViewModel : DialogViewModel11
+    {
+        private bool m_IsDisposed;
+        private EntityReferenceViewModelCollection m_EntityReferences;
+        private PlaneSelectionViewModel m_PlaneSelector;
+        private EditableDirectionMethodViewModel m_DirectionAs;
+        private EditableBoolViewModel m_SplitModel;
+        private EditableBoolViewModel m_UseCurrentAttributes;
+        private EditableBoolViewModel m_KeepOriginalSurface;
+        private System.Windows.Input.ICommand m_RemoveSurfacesCommand;
+        private System.Windows.Input.ICommand m_SelectSurfacesCommand;
+        private System.Windows.Input.ICommand m_ReselectSurfacesCommand;
+        private System.Windows.Input.ICommand m_ListGotFocusCommand;
+        private System.Windows.Input.ICommand m_ListLostFocusCommand;
+
+        /// <summary>
+        /// Only flags this level as disposed; the base call runs in a finally so base cleanup still
+        /// happens if the flag step throws.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    if (!m_IsDisposed)
+                    {
+                        m_IsDisposed = true;
+                    }
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+
+        public EntityReferenceViewModelCollection EntityReferences
+        {
+            get
+            {
+                return m_EntityReferences;
+            }
+            private set
+            {
+                // A non-null value registers a destroyer that later sets this property to null,
+                // which disposes the current child through the same setter path.
+                if (value != null)
+                {
+                    // Each non-null assignment registers another destroyer, so repeated
+                    // assignments leave several entries that all set null on release.
+                    RegisterEntityReferencesDestroyer(references => EntityReferences = references);
+                }
+                var item1 = m_EntityReferences;
+                // Assigning the same instance again neither raises a change nor disposes it;
+                // without this check the live child would be disposed.
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_EntityReferences = value;
+                    // Listeners are told of the new value before the old one is disposed, so
+                    // bindings have moved off the old child when it is torn down.
+                    RaisePropertyChanged("EntityReferences");
+                    ((IDisposable)item2)?.Dispose();
+                }
+                // Keeps this object reachable until the setter finishes, so a finalizer cannot run
+                // while native-backed members are still in use.
+                GC.KeepAlive(this);
+            }
+        }
+
+        public PlaneSelectionViewModel PlaneSelector
+        {
+            get
+            {
+                return m_PlaneSelector;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    // Same replace-and-dispose rule as EntityReferences: setting null on release
+                    // disposes the current plane selector.
+                    RegisterPlaneSelectionDestroyer(selector => PlaneSelector = selector);
+                }
+                var item1 = m_PlaneSelector;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_PlaneSelector = value;
+                    RaisePropertyChanged("PlaneSelector");
+                    ((IDisposable)item2)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public EditableDirectionMethodViewModel DirectionAs
+        {
+            get
+            {
+                return m_DirectionAs;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    // The destroyer sets null, which disposes the current direction view model
+                    // during release.
+                    RegisterDirectionMethodDestroyer(direction => DirectionAs = direction);
+                }
+                var item1 = m_DirectionAs;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_DirectionAs = value;
+                    RaisePropertyChanged("DirectionAs");
+                    ((IDisposable)item2)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public EditableBoolViewModel SplitModel
+        {
+            get
+            {
+                return m_SplitModel;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    // The three bool options share one registration method; each lambda targets
+                    // its own property.
+                    RegisterBoolDestroyer(flag => SplitModel = flag);
+                }
+                var item1 = m_SplitModel;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_SplitModel = value;
+                    RaisePropertyChanged("SplitModel");
+                    ((IDisposable)item2)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public EditableBoolViewModel UseCurrentAttributes
+        {
+            get
+            {
+                return m_UseCurrentAttributes;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterBoolDestroyer(flag => UseCurrentAttributes = flag);
+                }
+                var item1 = m_UseCurrentAttributes;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_UseCurrentAttributes = value;
+                    RaisePropertyChanged("UseCurrentAttributes");
+                    ((IDisposable)item2)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        public EditableBoolViewModel KeepOriginalSurface
+        {
+            get
+            {
+                return m_KeepOriginalSurface;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterBoolDestroyer(flag => KeepOriginalSurface = flag);
+                }
+                var item1 = m_KeepOriginalSurface;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_KeepOriginalSurface = value;
+                    RaisePropertyChanged("KeepOriginalSurface");
+                    ((IDisposable)item2)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        [global::System.ComponentModel.DisplayName("RemoveSurfaces")]
+        public System.Windows.Input.ICommand RemoveSurfacesCommand
+        {
+            get
+            {
+                return m_RemoveSurfacesCommand;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    // Commands register through the command destroyer, a multicast delegate
+                    // invoked once with null on release.
+                    RegisterCommandDestroyer(command => RemoveSurfacesCommand = command);
+                }
+                var item1 = m_RemoveSurfacesCommand;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_RemoveSurfacesCommand = value;
+                    RaisePropertyChanged("RemoveSurfacesCommand");
+                    (item2 as IDisposable)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        [global::System.ComponentModel.DisplayName("SelectSurfaces")]
+        public System.Windows.Input.ICommand SelectSurfacesCommand
+        {
+            get
+            {
+                return m_SelectSurfacesCommand;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => SelectSurfacesCommand = command);
+                }
+                var item1 = m_SelectSurfacesCommand;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_SelectSurfacesCommand = value;
+                    RaisePropertyChanged("SelectSurfacesCommand");
+                    (item2 as IDisposable)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        [global::System.ComponentModel.DisplayName("ReselectSurfaces")]
+        public System.Windows.Input.ICommand ReselectSurfacesCommand
+        {
+            get
+            {
+                return m_ReselectSurfacesCommand;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => ReselectSurfacesCommand = command);
+                }
+                var item1 = m_ReselectSurfacesCommand;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_ReselectSurfacesCommand = value;
+                    RaisePropertyChanged("ReselectSurfacesCommand");
+                    (item2 as IDisposable)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        [global::System.ComponentModel.DisplayName("ListGotFocus")]
+        public System.Windows.Input.ICommand ListGotFocusCommand
+        {
+            get
+            {
+                return m_ListGotFocusCommand;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => ListGotFocusCommand = command);
+                }
+                var item1 = m_ListGotFocusCommand;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_ListGotFocusCommand = value;
+                    RaisePropertyChanged("ListGotFocusCommand");
+                    (item2 as IDisposable)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        [global::System.ComponentModel.DisplayName("ListLostFocus")]
+        public System.Windows.Input.ICommand ListLostFocusCommand
+        {
+            get
+            {
+                return m_ListLostFocusCommand;
+            }
+            private set
+            {
+                if (value != null)
+                {
+                    RegisterCommandDestroyer(command => ListLostFocusCommand = command);
+                }
+                var item1 = m_ListLostFocusCommand;
+                if (item1 != value)
+                {
+                    var item2 = item1;
+                    m_ListLostFocusCommand = value;
+                    RaisePropertyChanged("ListLostFocusCommand");
+                    (item2 as IDisposable)?.Dispose();
+                }
+                GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Direction choice; AssignValueCommand parses a command parameter against these member
+        /// names.
+        /// </summary>
+        public enum DirectionMethod
+        {
+            Defined,
+            Opposite
+        }
+
+        public class EditableDirectionMethodViewModel : AssignValueViewModel2
+        {
+            private bool m_IsDisposed;
+
+            /// <summary>
+            /// Like the outer Dispose: sets the flag, then always reaches base cleanup through the
+            /// finally.
+            /// </summary>
+            [HandleProcessCorruptedStateExceptions]
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+            {
+                if (disposing)
+                {
+                    try
+                    {
+                        if (!m_IsDisposed)
+                        {
+                            m_IsDisposed = true;
+                        }
+                    }
+                    finally
+                    {
+                        base.Dispose(true);
+                    }
+                }
+                else
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+}

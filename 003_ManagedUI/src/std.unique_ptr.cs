@@ -1,0 +1,34 @@
+public sealed partial class NativeModelObserverHandle3:global::System.IDisposable
+{
+	private unsafe global::NativeLayouts.Block16Part43* pPtr;
+
+	/// <summary>
+	/// Replaces the observer held by pPtr with ptr; the handle takes over ownership of ptr.
+	/// </summary>
+	public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock115* ptr)
+	{
+		NativeModule.ResetModelObserver(pPtr, ptr);
+		System.GC.KeepAlive(this);
+	}
+
+	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+	protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	{
+		// True is an explicit Dispose; false comes from the finalizer.
+		if (A_0)
+		{
+			OnDispose();
+		}
+		else
+		{
+			OnFinalize();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		System.GC.SuppressFinalize(this);
+		System.GC.KeepAlive(this);
+	}
+}

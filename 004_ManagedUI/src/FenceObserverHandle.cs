@@ -1,0 +1,52 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+/// <summary>
+/// Holds the native pointer to the fence observer.
+/// </summary>
+public sealed partial class FenceObserverHandle : IDisposable
+{
+    /// <summary>
+    /// Holds the native pointer.
+    /// </summary>
+    private unsafe NativeInterop.NativeBlock0302* pPtr;
+
+    /// <summary>
+    /// Resets the native pointer.
+    /// </summary>
+    public unsafe void reset()
+    {
+        // Resets the native fence observer; the pPtr field itself is unchanged.
+        NativeModule.ResetFenceObserver(pPtr);
+        GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// Forwards Dispose requests.
+    /// </summary>
+    /// <param name="isDisposing"></param>
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose(bool isDisposing)
+    {
+        // The managed and the finalizer path release different resources, and only one of them
+        // runs.
+        if (isDisposing)
+        {
+            ReleaseManagedResources();
+        }
+        else
+        {
+            ReleaseNativeResources();
+        }
+    }
+
+    /// <summary>
+    /// Releases the resources (if any) associated with this object.
+    /// </summary>
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

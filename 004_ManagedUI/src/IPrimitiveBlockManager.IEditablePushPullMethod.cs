@@ -1,0 +1,61 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeInterop;
+
+public sealed partial class PushPullMethodHandle : IDisposable
+{
+    private unsafe OpaqueBlock73* pPtr;
+
+    /// <summary>
+    /// Returns the method pointer stored at the start of pPtr's block. pPtr is dereferenced
+    /// directly, so it must not be null.
+    /// </summary>
+    public unsafe IPrimitiveBlockManager.IEditablePushPullMethod* GetPushPullMethod()
+    {
+        IPrimitiveBlockManager.IEditablePushPullMethod* result = *(IPrimitiveBlockManager.IEditablePushPullMethod**)pPtr;
+
+        // Keeps the handle reachable past the read, so finalization cannot run while pPtr is in
+        // use.
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    [SpecialName]
+    public unsafe IPrimitiveBlockManager.IEditablePushPullMethod* op_MemberSelection()
+    {
+        IPrimitiveBlockManager.IEditablePushPullMethod* result = *(IPrimitiveBlockManager.IEditablePushPullMethod**)pPtr;
+
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public unsafe void reset()
+    {
+        NativeMethods.ResetPushPullMethod(pPtr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // A true A_0 destroys the pointer. A false A_0 takes the finalize path instead.
+        if (A_0)
+        {
+            DestroyPointer();
+        }
+        else
+        {
+            FinalizePointer();
+        }
+    }
+
+    public void Dispose()
+    {
+        // If Dispose(true) throws, SuppressFinalize is skipped and the finalize path stays armed.
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeInterop;
+
+public sealed unsafe partial class NativeCurvesObserverHandle : IDisposable
+{
+   private NativeInterop.NativeBlock1333* pPtr;
+   public void reset()
+   {
+      Module1.__IWireframeSplineCurvesCollection_delete_ptr_reset(pPtr);
+      GC.KeepAlive(this);
+   }
+
+   [HandleProcessCorruptedStateExceptions]
+   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   {
+      // A managed Dispose frees at once; the finalizer path uses __Finalize.
+      if(A_0) {
+         __Dispose();
+      }
+      else {
+         __Finalize();
+      }
+   }
+
+   // Implement IDisposable.
+   // Call Dispose(bool disposing) for cleanup.
+   public void Dispose()
+   {
+      Dispose(true);
+      // Suppress finalization.
+      System.GC.SuppressFinalize(this);
+      GC.KeepAlive(this);
+   }
+}

@@ -1,0 +1,37 @@
+#pragma warning disable CS1591
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+public sealed partial class LineBisectObserverHandle: IDisposable
+{
+    private unsafe NativeInterop.NativeBlock1034 * pPtr;
+
+    /// <summary>
+    /// Releases the native observer held by this handle.
+    /// </summary>
+    public unsafe void  reset()
+    {
+        NativeMethods.ResetLineBisectObserver(this.pPtr);
+        GC.KeepAlive(this);
+    }//reset
+
+    [HandleProcessCorruptedStateExceptions]
+    protected   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            ReleaseOnDispose();   //Owned pointer
+        }
+        else
+        {
+            ReleaseOnFinalize();
+        }
+    }//Dispose
+
+    public   void  Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }//Dispose
+}//LineBisectObserverHandle

@@ -1,0 +1,93 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using ZENVEVEL.ViewModels;
+
+namespace ManagedUI.Interop
+{
+	public partial class IncrementalPushPullMethodModel : PushPullMethodViewModel
+	{
+		
+		#region Fields
+		
+		/// <summary>
+		/// Hides the field of the same name in the base type; each level keeps its own disposed
+		/// state.
+		/// </summary>
+		private bool m_IsDisposed;
+		
+		private ICommand m_AssignValueCommand;
+
+		#endregion
+
+		#region Properties
+		
+		[Browsable(false)]
+		[DisplayName("AssignValueCommand")]
+		public ICommand AssignValueCommand
+		{
+			get
+			{
+				return m_AssignValueCommand;
+			}
+		}
+		
+		private void DestroyAssignValueCommandProperty()
+		{
+			m_InPropertyDestroyer = true;
+			ICommand local0 = m_AssignValueCommand;
+			m_AssignValueCommand = null;
+			RaisePropertyChanged("AssignValueCommand");
+			IDisposable local1 = local0 as IDisposable;
+			if (local1 != null)
+			{
+				local1.Dispose();
+			}
+			GC.KeepAlive(this);
+		}
+		
+		/// <summary>
+		/// This auto-property replaces the base storage, so the base field m_Value is not used for
+		/// this type.
+		/// </summary>
+		public override PrimitiveCylinderManagerViewModel.PushPullMethod Value { get; set; }
+		
+		private void OnAssignValueCommand(string value)
+		{
+			// Enum.Parse is case-sensitive; an unknown name or an empty string throws
+			// ArgumentException and a null string throws ArgumentNullException, and a numeric
+			// string is accepted even when no member matches it.
+			Value = (PrimitiveCylinderManagerViewModel.PushPullMethod)Enum.Parse(typeof(PrimitiveCylinderManagerViewModel.PushPullMethod), value);
+			GC.KeepAlive(this);
+		}
+		
+		#endregion
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					if (!m_IsDisposed)
+					{
+						m_IsDisposed = true;
+					}
+				}
+				finally
+				{
+					// The base type always runs, even if the code above throws.
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+
+}

@@ -1,0 +1,92 @@
+using ZENVEVEL.ViewModels;
+using System;
+using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    /// <summary>
+    /// Concrete selection-type editor that adds a command taking the enum member name as text.
+    /// </summary>
+    public class SelectionTypeValue : SelectionTypeValueBase
+    {
+
+        // Variables
+
+        private bool m_IsDisposed;
+        private ICommand m_AssignValueCommand;
+
+        // Methods
+
+        [Browsable(false)]
+        [DisplayName("AssignValueCommand")]
+        public ICommand AssignValueCommand
+        {
+            get
+            {
+                return this.m_AssignValueCommand;
+            }
+        }
+
+        private void DestroyAssignValueCommandProperty()
+        {
+            this.m_InPropertyDestroyer = true;
+            ICommand assignValueCommand = this.m_AssignValueCommand;
+            this.m_AssignValueCommand = null;
+            this.RaisePropertyChanged("AssignValueCommand");
+            IDisposable disposable = assignValueCommand as IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+            GC.KeepAlive(this);
+        }
+
+        public override MeshFromEntitiesManagerViewModel.SelectionType Value { get; set; }
+
+        /// <summary>
+        /// Enum.Parse throws on an unknown or wrongly cased name; a numeric string parses even when
+        /// it matches no defined member.
+        /// </summary>
+        private void OnAssignValueCommand(string value)
+        {
+            // The Entities value is used only to get the enum type.
+            this.Value = (MeshFromEntitiesManagerViewModel.SelectionType)Enum.Parse(((MeshFromEntitiesManagerViewModel.SelectionType)(MeshFromEntitiesManagerViewModel.SelectionType.Entities)).GetType(), value);
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Only sets this level's disposed flag, then always defers to the base teardown.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    if (!(this.m_IsDisposed))
+                    {
+                        this.m_IsDisposed = true;
+                    }
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                try
+                {
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+}

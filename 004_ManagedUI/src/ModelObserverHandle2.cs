@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class ModelObserverHandle2 : System.IDisposable
+{
+    /// <summary>
+    /// Owns the native model observer block.
+    /// </summary>
+    private unsafe NativeInterop.NativeBlock008* pPtr;
+
+    public unsafe void reset()
+    {
+        // Lets the native observer go through the module helper.
+        Module1.aseb(pPtr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        // True comes from Dispose(); false means a finalizer, which may only free native state.
+        if (A_0)
+        {
+            ReleaseManagedObserver();
+            return;
+        }
+        ReleaseUnmanagedObserver();
+    }
+
+    public void Dispose()
+    {
+        Dispose(A_0: true);
+        // Done after the cleanup has run, so the finalizer does not release the observer twice.
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,39 @@
+using NativeInterop;
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class NativeHelixObserverHandle : IDisposable
+{
+    private unsafe NativeBlock1022* pPtr;
+
+    public unsafe void reset()
+    {
+        Module1.beed(this.pPtr);
+        GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// The disposing flag picks between two separate native release routines.
+    /// </summary>
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0)
+        {
+            this.btcf();
+        }
+        else
+        {
+            this.btce();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        // Resources are already released, so the finalizer is not needed.
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+}

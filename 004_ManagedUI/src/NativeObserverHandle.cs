@@ -1,0 +1,48 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeInterop;
+
+public sealed partial class NativeObserverHandle : IDisposable
+{
+	
+	#region Fields
+	
+	/// <summary>
+	/// Native observer slot; reset and Dispose are the only operations this type offers on it.
+	/// </summary>
+	private unsafe NativeBlock006* pPtr;
+
+	#endregion
+
+	#region Methods
+	
+	public unsafe void reset()
+	{
+		Module1.asen(pPtr);
+		GC.KeepAlive(this);
+	}
+	
+	[HandleProcessCorruptedStateExceptions]
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		// Explicit disposal and finalization call different native release routines.
+		if (A_0)
+		{
+			this.bnoe();
+		}
+		else
+		{
+			this.bnod();
+		}
+	}
+	
+	public void Dispose()
+	{
+		this.Dispose(true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+	
+	#endregion
+}

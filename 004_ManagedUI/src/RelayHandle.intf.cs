@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.ExceptionServices;
+
+public sealed partial class RelayHandle : IDisposable
+{
+    private unsafe NativeInterop.NativeBlock0593* pPtr;
+
+	/// <summary>
+	/// Hands the held pointer to Module1.bkmg for release; the handle must not be used for the
+	/// relay afterwards.
+	/// </summary>
+	public unsafe void reset()
+    {
+        Module1.bkmg(pPtr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected void Dispose(bool disposing)
+    {
+        // Explicit disposal and finalization take different native release paths.
+        if (disposing)
+        {
+            bvxy();
+        }
+        else
+        {
+            bvxx();
+        }
+    }
+
+    public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+	}
+}

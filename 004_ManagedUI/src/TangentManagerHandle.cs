@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class TangentManagerHandle : IDisposable
+{
+	public unsafe IWireframeArcTangentManager* GetManager()
+	{
+		// The native slot is dereferenced on every call, so after reset the next call returns
+		// whatever the slot holds then.
+		IWireframeArcTangentManager* retVal = *(IWireframeArcTangentManager**)pPtr;
+		GC.KeepAlive(this);
+		return retVal;
+	}
+
+	[SpecialName]
+	public unsafe IWireframeArcTangentManager* op_MemberSelection()
+	{
+		IWireframeArcTangentManager* retVal = *(IWireframeArcTangentManager**)pPtr;
+		// Keeps this handle alive until the read finishes, so the finalizer cannot free the slot
+		// during the read.
+		GC.KeepAlive(this);
+		return retVal;
+	}
+
+	public unsafe void reset()
+	{
+		NativeModule.ResetTangentManager(pPtr);
+		GC.KeepAlive(this);
+	}
+
+	unsafe private NativeInterop.NativeTokenOnyx* pPtr;
+
+	[HandleProcessCorruptedStateExceptions]
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		// An explicit Dispose and finalization take different release paths, chosen by this flag.
+		if (A_0)
+		{
+			ReleaseOnDispose();
+		}
+		else
+		{
+			ReleaseOnFinalize();
+		}
+
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		// Finalization is suppressed after release, so the native slot is not freed a second time.
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+		return;
+	}
+}

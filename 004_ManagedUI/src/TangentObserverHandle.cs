@@ -1,0 +1,39 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public sealed partial class TangentObserverHandle : IDisposable
+{
+	public unsafe void reset()
+	{
+		// Keeps this handle alive until the native reset returns.
+		NativeModule.ResetTangentObserver(pPtr);
+		GC.KeepAlive(this);
+	}
+
+	unsafe private NativeInterop.NativeBlock0752* pPtr;
+
+	[HandleProcessCorruptedStateExceptions]
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		// An explicit Dispose and finalization take different release paths, chosen by this flag.
+		if (A_0)
+		{
+			ReleaseOnDispose();
+		}
+		else
+		{
+			ReleaseOnFinalize();
+		}
+
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+		GC.KeepAlive(this);
+		return;
+	}
+}
