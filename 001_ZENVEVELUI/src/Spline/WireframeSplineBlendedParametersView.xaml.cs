@@ -92,7 +92,7 @@ namespace ZENVEVEL.UI.Spline
             DependencyObjectHelpers.ThrowIfPropertyIsUnsetValue(this, ReselectButtonContentProperty);
             DependencyObjectHelpers.ThrowIfPropertyIsUnsetValue(this, MagnitudeLabelProperty);
             DependencyObjectHelpers.ThrowIfPropertyIsUnsetValue(this, DefinedDirectionRadioButtonContentProperty);
-            DependencyObjectHelpers.ThrowIfPropertyIsUnsetValue(this, MagnitudeLabelProperty);
+            DependencyObjectHelpers.ThrowIfPropertyIsUnsetValue(this, OppositeDirectionRadioButtonContentProperty);
             DependencyObjectHelpers.ThrowIfPropertyIsUnsetValue(this, RadioButtonGroupNameProperty);
         }
     }
