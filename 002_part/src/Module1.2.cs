@@ -14,7 +14,9 @@ using ZENVEVEL.UI.Spline;
 
 internal partial class Module1 {
     // Verifies that the view loaded its XAML content and enables layout rounding on it.
-    private static TView PrepareView<TView>(TView view) where TView : FrameworkElement {
+    // TView has no FrameworkElement constraint: a constraint would make Module1 itself need WPF to
+    // load, and the host's entries must load where WPF can't run.
+    private static TView PrepareView<TView>(TView view) {
         // The check runs on the runtime type, so a subclass view is checked for its own field, not
         // that of TView.
         Type viewType = view.GetType();
@@ -33,7 +35,7 @@ internal partial class Module1 {
         // Layout rounding snaps sizes and positions to whole device pixels, so panel borders and
         // text stay sharp. It is set only after the load check, so a rejected view is never
         // changed.
-        view.UseLayoutRounding = true;
+        ((FrameworkElement)(object)view).UseLayoutRounding = true;
         // The same instance is returned, typed as TView, so each factory can return its concrete
         // view type without a cast.
         return view;

@@ -82,9 +82,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			// The cast to MemberInfo only picks the base-class FullName property. The text is the
-			// same as type.FullName.
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingAlignNoteManagerView).UseLayoutRounding = true;
 		return draftingAlignNoteManagerView;
@@ -105,7 +103,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingSmartDimensionsManagerView).UseLayoutRounding = true;
 		return draftingSmartDimensionsManagerView;
@@ -126,7 +124,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingNoteManagerView).UseLayoutRounding = true;
 		return draftingNoteManagerView;
@@ -147,7 +145,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingCrossHatchManagerView).UseLayoutRounding = true;
 		return draftingCrossHatchManagerView;
@@ -167,7 +165,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingCheckAssociativityManagerView).UseLayoutRounding = true;
 		return draftingCheckAssociativityManagerView;
@@ -188,7 +186,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingLeaderManagerView).UseLayoutRounding = true;
 		return draftingLeaderManagerView;
@@ -208,7 +206,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)draftingHoleTableManagerView).UseLayoutRounding = true;
 		return draftingHoleTableManagerView;
@@ -228,7 +226,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveCenterManagerView).UseLayoutRounding = true;
 		return wireframeCurveCenterManagerView;
@@ -248,7 +246,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveOnOneEdgeManagerView).UseLayoutRounding = true;
 		return wireframeCurveOnOneEdgeManagerView;
@@ -268,7 +266,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveOnAllEdgesManagerView).UseLayoutRounding = true;
 		return wireframeCurveOnAllEdgesManagerView;
@@ -288,7 +286,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveConstantParameterManagerView).UseLayoutRounding = true;
 		return wireframeCurveConstantParameterManagerView;
@@ -308,7 +306,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveFlowlineManagerView).UseLayoutRounding = true;
 		return wireframeCurveFlowlineManagerView;
@@ -328,7 +326,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveDynamicManagerView).UseLayoutRounding = true;
 		return wireframeCurveDynamicManagerView;
@@ -348,7 +346,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveSliceManagerView).UseLayoutRounding = true;
 		return wireframeCurveSliceManagerView;
@@ -367,7 +365,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurvePartingLineManagerView).UseLayoutRounding = true;
 		return wireframeCurvePartingLineManagerView;
@@ -386,7 +384,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveIntersectionManagerView).UseLayoutRounding = true;
 		return wireframeCurveIntersectionManagerView;
@@ -405,7 +403,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)wireframeCurveSliceAlongCurveManagerView).UseLayoutRounding = true;
 		return wireframeCurveSliceAlongCurveManagerView;
@@ -424,7 +422,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceRuledLoftedManagerView).UseLayoutRounding = true;
 		return surfaceRuledLoftedManagerView;
@@ -442,7 +440,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceRevolvedManagerView).UseLayoutRounding = true;
 		return surfaceRevolvedManagerView;
@@ -460,7 +458,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceOffsetManagerView).UseLayoutRounding = true;
 		return surfaceOffsetManagerView;
@@ -478,7 +476,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceSweptManagerView).UseLayoutRounding = true;
 		return surfaceSweptManagerView;
@@ -496,7 +494,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceNetManagerView).UseLayoutRounding = true;
 		return surfaceNetManagerView;
@@ -514,7 +512,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceFenceManagerView).UseLayoutRounding = true;
 		return surfaceFenceManagerView;
@@ -532,7 +530,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceTrimToSurfacesManagerView).UseLayoutRounding = true;
 		return surfaceTrimToSurfacesManagerView;
@@ -550,7 +548,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceTrimToCurvesManagerView).UseLayoutRounding = true;
 		return surfaceTrimToCurvesManagerView;
@@ -568,7 +566,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceTrimToPlaneManagerView).UseLayoutRounding = true;
 		return surfaceTrimToPlaneManagerView;
@@ -586,7 +584,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceTrimmedEdgeExtendManagerView).UseLayoutRounding = true;
 		return surfaceTrimmedEdgeExtendManagerView;
@@ -604,7 +602,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceExtendManagerView).UseLayoutRounding = true;
 		return surfaceExtendManagerView;
@@ -622,7 +620,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceFromSolidsManagerView).UseLayoutRounding = true;
 		return surfaceFromSolidsManagerView;
@@ -640,7 +638,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceFlatBoundaryManagerView).UseLayoutRounding = true;
 		return surfaceFlatBoundaryManagerView;
@@ -658,7 +656,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceFillHolesManagerView).UseLayoutRounding = true;
 		return surfaceFillHolesManagerView;
@@ -676,7 +674,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceSplitManagerView).UseLayoutRounding = true;
 		return surfaceSplitManagerView;
@@ -695,7 +693,7 @@ internal partial class Module1
 			string text = ".InitializeComponent() was never called. ";
 			string name = type.Name;
 			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(((MemberInfo)type).FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + text + name + text2);
 		}
 		((FrameworkElement)surfaceUntrimManagerView).UseLayoutRounding = true;
 		// Reached only when the layout flag was not false. Rounding has already been turned on at

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Numerics;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using System.Threading;
 using System.Windows;
 using NativeLayouts;
 
@@ -66,130 +68,134 @@ internal partial class Module1
 	[global::System.Security.SecurityCritical]
 	public unsafe static extern void* EncodePointer(void* _Ptr);
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern uint ReverseBitScan(ulong p0);
+	internal static uint ReverseBitScan(ulong p0)
+	{
+		// The index of the highest set bit; 0 for both 0 and 1.
+		return (uint)BitOperations.Log2(p0);
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__RTDynamicCast", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", EntryPoint = "_invalid_parameter_noinfo_noreturn", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _invalid_parameter_noinfo_noreturn();
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ManagedUI.Controllers.ManagedViewController* ConstructViewController(ManagedUI.Controllers.ManagedViewController* p0, ControllerFunction* p1, ControllerAllocator* p2);
+	internal static unsafe ManagedUI.Controllers.ManagedViewController* ConstructViewController(ManagedUI.Controllers.ManagedViewController* p0, ControllerFunction* p1, ControllerAllocator* p2)
+	{
+		// The controller starts with no ViewModel; the allocator holds no state.
+		*p0 = default;
+		p0->Function = *p1;
+		return p0;
+	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* AllocateMemory(ulong p0);
+	internal static unsafe void* AllocateMemory(ulong p0)
+	{
+		return NativeMemory.Alloc((nuint)p0);
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern void RaiseAllocationError();
+	internal static void RaiseAllocationError()
+	{
+		throw new OutOfMemoryException();
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "_CxxThrowException", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__std_exception_copy", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void RaiseLengthError(sbyte* p0);
+	internal static unsafe void RaiseLengthError(sbyte* p0)
+	{
+		throw new InvalidOperationException(new string(p0));
+	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void ReleaseMemory(void* p0, ulong p1);
+	internal static unsafe void ReleaseMemory(void* p0, ulong p1)
+	{
+		NativeMemory.Free(p0);
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__std_exception_destroy", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0, ulong p1);
+	internal static unsafe void delete(void* p0, ulong p1)
+	{
+		NativeMemory.Free(p0);
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", EntryPoint = "ceilf", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern float ceilf(float p0);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__std_type_info_compare", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __std_type_info_compare(__std_type_info_data* p0, __std_type_info_data* p1);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__std_type_info_hash", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ulong __std_type_info_hash(__std_type_info_data* p0);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void __ExceptionPtrDestroy(void* p0);
+	internal static unsafe void __ExceptionPtrDestroy(void* p0)
+	{
+		NativeMemory.Clear(p0, 16);
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
+	internal static unsafe void __ExceptionPtrCopy(void* p0, void* p1)
+	{
+		// Nothing in this process stores an exception in an exception_ptr, so its 16 bytes are all a
+		// copy carries.
+		Buffer.MemoryCopy(p1, p0, 16, 16);
+	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void* _getFiberPtrId();
+	internal static unsafe void* _getFiberPtrId()
+	{
+		return (void*)Environment.CurrentManagedThreadId;
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", EntryPoint = "_cexit", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("KERNEL32.dll", EntryPoint = "Sleep", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint p0);
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", EntryPoint = "abort", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void abort();
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern void __security_init_cookie();
+	internal static void __security_init_cookie()
+	{
+		// Managed frames carry no stack cookie to set up.
+	}
 
-	[DllImport("", EntryPoint = "", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__FrameUnwindFilter", ExactSpelling = false, CallingConvention = CallingConvention.Cdecl, PreserveSig = true, SetLastError = true, ThrowOnUnmappableChar = false)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_wait_v2();
+	internal static void _Init_thread_wait_v2()
+	{
+		Monitor.Wait(InitThreadLock);
+	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_notify();
+	internal static void _Init_thread_notify()
+	{
+		Monitor.PulseAll(InitThreadLock);
+	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_unlock();
+	internal static void _Init_thread_unlock()
+	{
+		Monitor.Exit(InitThreadLock);
+	}
 
-	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-	[global::System.Security.SuppressUnmanagedCodeSecurity]
-	internal static extern void _Init_thread_lock();
+	internal static void _Init_thread_lock()
+	{
+		Monitor.Enter(InitThreadLock);
+	}
 
 	internal unsafe static type_index* SetTypeIndexInfo(type_index* t, type_info* _Tinfo)
 	{

@@ -31,7 +31,7 @@ public sealed partial class ArcSymbolMethodHandle : IDisposable
     public unsafe void reset()
     {
         // KeepAlive after the call keeps the handle reachable while the native reset runs.
-        NativeModule.ResetArcSymbolMethodModel(pPtr);
+        Module1.ResetArcSymbolMethodModel(pPtr);
         GC.KeepAlive(this);
     }
 

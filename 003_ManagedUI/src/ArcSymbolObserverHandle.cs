@@ -10,7 +10,7 @@ public sealed partial class ArcSymbolObserverHandle : IDisposable
     {
         // Rebinds the observer to the supplied block; KeepAlive holds this handle until the call
         // returns.
-        NativeModule.ResetArcSymbolMethodObserver(pPtr, ptr);
+        Module1.ResetArcSymbolMethodObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -10,7 +10,7 @@ public sealed partial class ChamferModelHandle : IDisposable
     {
         // Replaces the native chamfer model with the given pointer; KeepAlive below keeps the
         // handle alive through the call.
-        NativeMethods.ResetChamferModel(this.pPtr, ptr);
+        Module1.ResetChamferModel(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -29,7 +29,7 @@ public sealed partial class DirectionMethodNativeHandle
     {
         // Releases the native shared pointer while leaving the handle object usable until it is
         // disposed.
-        NativeMethods.ResetDirectionMethodPointer(pPtr);
+        Module1.ResetDirectionMethodPointer(pPtr);
         GC.KeepAlive(this);
     }
 

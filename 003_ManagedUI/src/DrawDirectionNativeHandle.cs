@@ -24,7 +24,7 @@ public sealed unsafe partial class DrawDirectionNativeHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetDrawDirectionModel(this.pPtr);
+        Module1.ResetDrawDirectionModel(this.pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -11,7 +11,7 @@ public sealed unsafe partial class DrawDirectionObserver : IDisposable
     public void reset(ManagedUI.Interop.OpaqueBlock002* ptr)
     {
         // Passes the owned record and the caller's block to the native reset.
-        NativeMethods.ResetDrawDirectionObserver(this.pPtr, ptr);
+        Module1.ResetDrawDirectionObserver(this.pPtr, ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]

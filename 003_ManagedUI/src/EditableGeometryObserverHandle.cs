@@ -14,7 +14,7 @@ public sealed partial class EditableGeometryObserverHandle : IDisposable
 	/// </summary>
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock052* ptr)
 	{
-		NativeMethods.ResetEditableGeometryObserver(pPtr, ptr);
+		Module1.ResetEditableGeometryObserver(pPtr, ptr);
 	}
 
 	[HandleProcessCorruptedStateExceptions]

@@ -34,7 +34,7 @@ public sealed partial class EditableGeometryTypeHandle3 : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeModule.ResetEditableGeometryTypePointer(pPtr);
+		Module1.ResetEditableGeometryTypePointer(pPtr);
 		GC.KeepAlive(this);
 	}
 

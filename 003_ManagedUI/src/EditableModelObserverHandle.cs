@@ -17,7 +17,7 @@ public sealed partial class EditableModelObserverHandle : IDisposable
 	/// </summary>
 	public unsafe void reset(OpaqueBlock067* ptr)
 	{
-		NativeModule.ResetEditableModelObserverPointer(pPtr, ptr);
+		Module1.ResetEditableModelObserverPointer(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -30,7 +30,7 @@ public sealed partial class GeometryTypeHandle : IDisposable
   /// Releases the native geometry-type object held by the block.
   /// </summary>
   public unsafe void reset() {
-    NativeModule.ResetGeometryType(pPtr);
+    Module1.ResetGeometryType(pPtr);
     GC.KeepAlive(this);
   }
 

@@ -11,7 +11,7 @@ public sealed partial class GeometryTypeObserver : IDisposable
   /// Points the observer at the given native object, replacing the previous target.
   /// </summary>
   public unsafe void reset(ManagedUI.Interop.OpaqueBlock083* ptr) {
-    NativeModule.ResetGeometryTypeObserver(pPtr, ptr);
+    Module1.ResetGeometryTypeObserver(pPtr, ptr);
     GC.KeepAlive(this);
   }
 

@@ -1,4 +1,5 @@
 using System;
+using NativeLayouts;
 
 public sealed partial class HoleTableManagerHandle : IDisposable {
     

@@ -31,7 +31,7 @@ public sealed partial class HvpModeHandle : IDisposable
     public unsafe void reset()
     {
         // KeepAlive afterwards stops the finalizer from running during the native reset.
-        NativeModule.ResetHvpModeModel(pPtr);
+        Module1.ResetHvpModeModel(pPtr);
         GC.KeepAlive(this);
     }
 

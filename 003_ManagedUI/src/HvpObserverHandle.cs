@@ -10,7 +10,7 @@ public sealed partial class HvpObserverHandle : IDisposable
     {
         // Rebinds the native observer to the given block; KeepAlive holds this handle until the
         // call returns.
-        NativeModule.ResetHvpModeObserver(pPtr, ptr);
+        Module1.ResetHvpModeObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

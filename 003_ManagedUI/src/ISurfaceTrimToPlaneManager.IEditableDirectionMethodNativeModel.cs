@@ -26,7 +26,7 @@ public unsafe sealed partial class NativeDirectionMethodHolder : IDisposable
 	/// </summary>
 	public void reset()
 	{
-		NativeModule.CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToPlaneManager_IEditableDirectionMethod__reset(pPtr);
+		Module1.CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToPlaneManager_IEditableDirectionMethod__reset(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -36,7 +36,7 @@ public sealed partial class NativeLineNormalPointModelHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ResetLineNormalPointModel(pPtr);
+        Module1.ResetLineNormalPointModel(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -74,7 +74,7 @@ public sealed partial class NativeLineNormalPointObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock134* ptr)
     {
-        NativeMethods.ResetLineNormalPointObserver(pPtr, ptr);
+        Module1.ResetLineNormalPointObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

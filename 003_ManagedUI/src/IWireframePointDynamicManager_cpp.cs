@@ -30,7 +30,7 @@ public sealed partial class NativePointDynamicModelHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ResetPointDynamicModel(pPtr);
+        Module1.ResetPointDynamicModel(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -67,7 +67,7 @@ public sealed partial class NativePointDynamicObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.NativePointDynamicObserverImpl* ptr)
     {
-        NativeMethods.ResetPointDynamicObserver(pPtr, ptr);
+        Module1.ResetPointDynamicObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

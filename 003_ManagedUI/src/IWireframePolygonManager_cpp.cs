@@ -30,7 +30,7 @@ public sealed partial class NativePolygonModelHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetPolygonModel(pPtr);
+        Module1.ResetPolygonModel(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -67,7 +67,7 @@ public sealed partial class NativePolygonObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.NativePolygonObserverImpl* ptr)
     {
-        NativeMethods.ResetPolygonObserver(pPtr, ptr);
+        Module1.ResetPolygonObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

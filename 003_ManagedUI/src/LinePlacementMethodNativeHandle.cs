@@ -29,7 +29,7 @@ public sealed partial class LinePlacementMethodNativeHandle
     {
         // Releases the native shared pointer while leaving the handle object usable until it is
         // disposed.
-        NativeMethods.ResetLinePlacementMethodPointer(pPtr);
+        Module1.ResetLinePlacementMethodPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -39,7 +39,7 @@ public sealed partial class WireframeArcPolarHandle : IDisposable
     public unsafe void reset()
     {
         // Clears the native manager pointer without disposing the handle itself.
-        NativeModule.ResetPolarManagerPointer(pPtr);
+        Module1.ResetPolarManagerPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -17,7 +17,7 @@ public sealed partial class WireframeArcPolarObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock099* ptr)
     {
         // Replaces the observer pointer held in the native block with the given one.
-        NativeModule.ResetPolarObserverPointer(pPtr, ptr);
+        Module1.ResetPolarObserverPointer(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -37,7 +37,7 @@ public sealed partial class WireframeArcTangentHandle : IDisposable
     public unsafe void reset()
     {
         // Clears the native manager pointer; the handle object remains usable for Dispose.
-        NativeModule.ResetTangentManagerPointer(pPtr);
+        Module1.ResetTangentManagerPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -17,7 +17,7 @@ public sealed partial class WireframeArcTangentObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock100* ptr)
     {
         // Replaces the observer pointer stored in the native block with the given one.
-        NativeModule.ResetTangentObserverPointer(pPtr, ptr);
+        Module1.ResetTangentObserverPointer(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -37,7 +37,7 @@ public sealed partial class WireframeArcThreePointsHandle : IDisposable
     public unsafe void reset()
     {
         // Clears the native manager pointer; the handle can still be disposed after this.
-        NativeModule.ResetThreePointsManagerPointer(pPtr);
+        Module1.ResetThreePointsManagerPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -17,7 +17,7 @@ public sealed partial class WireframeArcThreePointsObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock101* ptr)
     {
         // Replaces the observer pointer held in the native block with the given one.
-        NativeModule.ResetThreePointsObserverPointer(pPtr, ptr);
+        Module1.ResetThreePointsObserverPointer(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -27,7 +27,7 @@ public sealed partial class NativeCurveModelHandle:global::System.IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeModule.ResetCurveModel(pPtr);
+		Module1.ResetCurveModel(pPtr);
 		System.GC.KeepAlive(this);
 	}
 

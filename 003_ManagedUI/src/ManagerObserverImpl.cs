@@ -12,7 +12,7 @@ public sealed partial class ManagerObserverImpl : IDisposable
 	{
 		// Native call replaces the observed pointer; KeepAlive keeps pPtr's storage alive across
 		// the call.
-		NativeMethods.ResetManagerObserver(pPtr, ptr);
+		Module1.ResetManagerObserver(pPtr, ptr);
 		System.GC.KeepAlive(this);
 	}
 

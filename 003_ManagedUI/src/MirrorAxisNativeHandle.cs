@@ -23,7 +23,7 @@ public sealed unsafe partial class MirrorAxisNativeHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetMirrorAxisModel(this.pPtr);
+        Module1.ResetMirrorAxisModel(this.pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -11,7 +11,7 @@ public sealed unsafe partial class MirrorAxisObserver : IDisposable
     public void reset(ManagedUI.Interop.OpaqueBlock005* ptr)
     {
         // Passes the owned record and the caller's block to the native reset.
-        NativeMethods.ResetMirrorAxisObserver(this.pPtr, ptr);
+        Module1.ResetMirrorAxisObserver(this.pPtr, ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -10,7 +10,7 @@ public sealed partial class ModelObserver : System.IDisposable
     {
         // Rebinds the native observer to a new target; the KeepAlive below stops the finalizer
         // running while the native call still uses pPtr.
-        NativeMethods.ResetModelObserver(this.pPtr, ptr);
+        Module1.ResetModelObserver(this.pPtr, ptr);
         System.GC.KeepAlive((object)this);
     }
 

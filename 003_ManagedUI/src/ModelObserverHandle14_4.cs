@@ -12,7 +12,7 @@ public sealed partial class ModelObserverHandle14: IDisposable
     /// </summary>
     public unsafe void reset(OpaqueBlock128 * ptr)
     {
-        NativeMethods.ResetEndpointsObserver(pPtr, ptr);
+        Module1.ResetEndpointsObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

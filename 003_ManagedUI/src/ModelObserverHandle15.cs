@@ -17,7 +17,7 @@ public sealed partial class ModelObserverHandle15 : IDisposable
 	/// </summary>
 	public unsafe void reset(OpaqueBlock068* ptr)
 	{
-		NativeModule.ResetModelObserverPointer(pPtr, ptr);
+		Module1.ResetModelObserverPointer(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -10,7 +10,7 @@ public unsafe sealed partial class NativeDirectionModelHolder : IDisposable
 	/// </summary>
 	public void reset(ManagedUI.Interop.OpaqueBlock091* ptr)
 	{
-		NativeModule.CSharp_std_shared_ptr_ZENVEVEL_Interop_SurfaceTrimToCurvesManagerViewModelHelpers_IEditableProjectMethod__reset_(pPtr, ptr);
+		Module1.CSharp_std_shared_ptr_ZENVEVEL_Interop_SurfaceTrimToCurvesManagerViewModelHelpers_IEditableProjectMethod__reset_(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

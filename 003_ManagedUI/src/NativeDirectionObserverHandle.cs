@@ -12,7 +12,7 @@ public sealed partial class NativeDirectionObserverHandle
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock135* ptr)
     {
-        NativeMethods.ResetDirectionObserver(pPtr, ptr);
+        Module1.ResetDirectionObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -25,7 +25,7 @@ public sealed unsafe partial class NativeDraftingNoteManagerHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetDraftingNoteManager(pPtr);
+        Module1.ResetDraftingNoteManager(pPtr);
     }
 
     /// <summary>
@@ -80,6 +80,6 @@ public sealed unsafe partial class NativeDraftingNoteManagerObserver : IDisposab
 
     public void reset(ManagedUI.Interop.OpaqueBlock009* ptr)
     {
-        NativeMethods.ResetDraftingNoteManagerObserver(pPtr, ptr);
+        Module1.ResetDraftingNoteManagerObserver(pPtr, ptr);
     }
 }

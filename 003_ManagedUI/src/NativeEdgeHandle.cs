@@ -14,7 +14,7 @@ public unsafe sealed partial class NativeEdgeHandle : IDisposable
     /// </summary>
     public void reset(ManagedUI.Interop.OpaqueBlock109* ptr)
     {
-        NativeMethods.ResetEdge(pPtr, ptr);
+        Module1.ResetEdge(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -25,7 +25,7 @@ public sealed partial class NativeEditableGeometryHandle2 : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeMethods.ResetEditableGeometryType(pPtr);
+		Module1.ResetEditableGeometryType(pPtr);
 	}
 
 	[HandleProcessCorruptedStateExceptions]

@@ -33,7 +33,7 @@ public sealed partial class NativeEditableGeometryHandle6 : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeMethods.ResetEditableGeometryHandle(pPtr);
+		Module1.ResetEditableGeometryHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -51,7 +51,7 @@ public sealed partial class NativeEditableGeometryHandle7
 	
 	public unsafe void reset()
 	{
-		NativeModule.ResetEditableGeometry(pPtr);
+		Module1.ResetEditableGeometry(pPtr);
 		GC.KeepAlive(this);
 	}
 }

@@ -12,7 +12,7 @@ public sealed partial class NativeEditableGeometryObserver
 	
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock087* ptr)
 	{
-		NativeModule.ResetEditableGeometryObserver(pPtr,ptr);
+		Module1.ResetEditableGeometryObserver(pPtr,ptr);
 		GC.KeepAlive(this);
 	}
 	

@@ -25,7 +25,7 @@ public sealed unsafe partial class NativeEditableNoteTypeHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetEditableNoteType(pPtr);
+        Module1.ResetEditableNoteType(pPtr);
     }
 
     /// <summary>
@@ -65,7 +65,7 @@ public sealed unsafe partial class NativeEditableNoteTypeObserver : IDisposable
     /// </summary>
     public void reset(ManagedUI.Interop.OpaqueBlock006* ptr)
     {
-        NativeMethods.ResetEditableNoteTypeObserver(pPtr, ptr);
+        Module1.ResetEditableNoteTypeObserver(pPtr, ptr);
     }
 
     private void Dispose(bool disposing)

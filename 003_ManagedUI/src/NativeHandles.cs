@@ -14,7 +14,7 @@ public sealed partial class ViewModelObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock044* ptr)
     {
-        NativeModule.ResetViewModelObserver(pPtr, ptr);
+        Module1.ResetViewModelObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 
@@ -69,7 +69,7 @@ public sealed partial class NativeModelHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetEditableGeometry(pPtr);
+        Module1.ResetEditableGeometry(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -99,7 +99,7 @@ public sealed partial class ModelObserverHandle3 : IDisposable
 
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock043* ptr)
     {
-        NativeModule.ResetModelObserver(pPtr, ptr);
+        Module1.ResetModelObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -25,7 +25,7 @@ public sealed unsafe partial class NativeHatchPatternHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetHatchPatternReference(pPtr);
+        Module1.ResetHatchPatternReference(pPtr);
     }
 
     /// <summary>
@@ -81,6 +81,6 @@ public sealed unsafe partial class NativeHatchPatternObserver : IDisposable
 
     public void reset(ManagedUI.Interop.OpaqueBlock024* ptr)
     {
-        NativeMethods.ResetHatchPatternObserver(pPtr, ptr);
+        Module1.ResetHatchPatternObserver(pPtr, ptr);
     }
 }

@@ -29,7 +29,7 @@ public sealed unsafe partial class NativeHelixManagerHandle : IDisposable
 	/// </summary>
 	public void reset()
 	{
-		NativeMethods.ResetHelixManager(pPtr);
+		Module1.ResetHelixManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -30,7 +30,7 @@ public unsafe sealed partial class NativeLettersManagerHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetLettersManager(pPtr);
+        Module1.ResetLettersManager(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ public sealed partial class NativeManagerModel : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeMethods.ResetManagerModel(pPtr);
+		Module1.ResetManagerModel(pPtr);
 		System.GC.KeepAlive(this);
 	}
 

@@ -10,7 +10,7 @@ public sealed partial class NativeModelObserverHandle11 : IDisposable
 	/// </summary>
 	public unsafe void reset(OpaqueBlock081* ptr)
 	{
-		NativeMethods.ResetModelObserverHandle(pPtr, ptr);
+		Module1.ResetModelObserverHandle(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

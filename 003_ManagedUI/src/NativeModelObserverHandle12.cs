@@ -16,7 +16,7 @@ public sealed partial class NativeModelObserverHandle12 : IDisposable
 	/// Retargets the observer at the given native object.
 	/// </summary>
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock095* ptr) {
-		NativeMethods.ResetTrimmedEdgeExtendObserver(pPtr, ptr);
+		Module1.ResetTrimmedEdgeExtendObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -12,7 +12,7 @@ public sealed partial class NativeModelObserverHandle15
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.LinePlacementObserverBlock* ptr)
     {
-        NativeMethods.ResetLinePlacementObserver(pPtr, ptr);
+        Module1.ResetLinePlacementObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

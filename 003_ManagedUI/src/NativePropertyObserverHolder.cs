@@ -10,7 +10,7 @@ public unsafe sealed partial class NativePropertyObserverHolder : IDisposable
 	/// </summary>
 	public void reset(ManagedUI.Interop.OpaqueBlock092* ptr)
 	{
-		NativeModule.CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToCurvesManager__reset(pPtr, ptr);
+		Module1.CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToCurvesManager__reset(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

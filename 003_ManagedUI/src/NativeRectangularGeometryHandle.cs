@@ -31,7 +31,7 @@ public sealed partial class NativeRectangularGeometryHandle : IDisposable {
   /// Clears the native geometry through the slot.
   /// </summary>
   public unsafe void reset() {
-    NativeMethods.ResetRectangularGeometry(this.pPtr);
+    Module1.ResetRectangularGeometry(this.pPtr);
     GC.KeepAlive((object) this);
   }
 

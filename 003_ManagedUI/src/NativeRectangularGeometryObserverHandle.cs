@@ -11,7 +11,7 @@ public sealed partial class NativeRectangularGeometryObserverHandle : IDisposabl
   /// </summary>
   private unsafe Block16Part78* pPtr;
   public unsafe void reset(RectangularGeometryObserverImpl* ptr) {
-    NativeMethods.ResetRectangularGeometryObserver(this.pPtr, ptr);
+    Module1.ResetRectangularGeometryObserver(this.pPtr, ptr);
     GC.KeepAlive((object) this);
   }
 

@@ -32,7 +32,7 @@ public sealed partial class NativeRectangularModelHandle : IDisposable {
   /// Clears the native manager through the slot.
   /// </summary>
   public unsafe void reset() {
-    NativeMethods.ResetRectangularModel(this.pPtr);
+    Module1.ResetRectangularModel(this.pPtr);
     GC.KeepAlive((object) this);
   }
 

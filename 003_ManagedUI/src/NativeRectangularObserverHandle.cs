@@ -12,7 +12,7 @@ public sealed partial class NativeRectangularObserverHandle : IDisposable {
   /// </summary>
   private unsafe Block16Part79* pPtr;
   public unsafe void reset(RectangularObserverImpl* ptr) {
-    NativeMethods.ResetRectangularObserver(this.pPtr, ptr);
+    Module1.ResetRectangularObserver(this.pPtr, ptr);
     GC.KeepAlive((object) this);
   }
 

@@ -11,7 +11,7 @@ public unsafe sealed partial class NativeReferenceHandle : IDisposable
     
     public void reset(ManagedUI.Interop.OpaqueBlock133* @ptr)
     {
-        NativeMethods.ResetReference(pPtr, @ptr);
+        Module1.ResetReference(pPtr, @ptr);
         GC.KeepAlive(this);
     }
 

@@ -15,7 +15,7 @@ public sealed partial class NativeSplitManagerObserver
 	/// </summary>
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock088* ptr)
 	{
-		NativeModule.ResetSplitManagerObserver(pPtr,ptr);
+		Module1.ResetSplitManagerObserver(pPtr,ptr);
 		GC.KeepAlive(this);
 	}
 	

@@ -25,7 +25,7 @@ public sealed partial class NativeSurfaceExtrudeManagerHandle : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeMethods.ResetSurfaceExtrudeManager(pPtr);
+		Module1.ResetSurfaceExtrudeManager(pPtr);
 	}
 
 	[HandleProcessCorruptedStateExceptions]

@@ -11,7 +11,7 @@ public sealed partial class NativeSurfaceHandle : IDisposable
 	/// </summary>
 	public unsafe void reset(OpaqueBlock082* ptr)
 	{
-		NativeMethods.ResetSurfaceHandle(pPtr, ptr);
+		Module1.ResetSurfaceHandle(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -31,7 +31,7 @@ public unsafe sealed partial class NativeSurfaceTrimPlaneHolder : IDisposable
 	/// </summary>
 	public void reset()
 	{
-		NativeModule.CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToPlaneManager__reset(pPtr);
+		Module1.CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToPlaneManager__reset(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -52,7 +52,7 @@ public sealed partial class NativeSweptManagerHandle
 	
 	public unsafe void reset()
 	{
-		NativeModule.ResetSweptManager(pPtr);
+		Module1.ResetSweptManager(pPtr);
 		GC.KeepAlive(this);
 	}
 }

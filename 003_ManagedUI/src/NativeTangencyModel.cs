@@ -26,7 +26,7 @@ public sealed partial class NativeTangencyModel : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeMethods.ResetTangencyModel(pPtr);
+		Module1.ResetTangencyModel(pPtr);
 		System.GC.KeepAlive(this);
 	}
 

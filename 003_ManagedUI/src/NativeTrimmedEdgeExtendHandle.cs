@@ -36,7 +36,7 @@ public sealed partial class NativeTrimmedEdgeExtendHandle : IDisposable
 	/// Clears the native manager; called by the view model during Destroy.
 	/// </summary>
 	public unsafe void reset() {
-		NativeMethods.ResetTrimmedEdgeExtendManager(pPtr);
+		Module1.ResetTrimmedEdgeExtendManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -37,7 +37,7 @@ public sealed partial class NativeUntrimManagerHandle : IDisposable
 	/// Clears the held manager natively while this handle stays usable.
 	/// </summary>
 	public unsafe void reset() {
-		NativeMethods.ResetUntrimManager(pPtr);
+		Module1.ResetUntrimManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

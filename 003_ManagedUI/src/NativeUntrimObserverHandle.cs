@@ -13,7 +13,7 @@ public sealed partial class NativeUntrimObserverHandle : IDisposable
 	/// Replaces the observer's target with the given native object.
 	/// </summary>
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock096* ptr) {
-		NativeMethods.ResetUntrimObserver(pPtr, ptr);
+		Module1.ResetUntrimObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -33,7 +33,7 @@ public sealed partial class NativeWireframeModelHandle : IDisposable {
   /// native reset leaves there.
   /// </summary>
   public unsafe void reset() {
-    NativeMethods.ResetWireframeModel(this.pPtr);
+    Module1.ResetWireframeModel(this.pPtr);
     GC.KeepAlive((object) this);
   }
 

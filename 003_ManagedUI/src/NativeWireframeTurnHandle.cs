@@ -35,7 +35,7 @@ public sealed partial class NativeWireframeTurnHandle : IDisposable
 	/// Clears the held native manager.
 	/// </summary>
 	public unsafe void reset() {
-		NativeMethods.ResetWireframeTurnManager(pPtr);
+		Module1.ResetWireframeTurnManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -16,7 +16,7 @@ public sealed partial class NativeWireframeTurnObserverHandle : IDisposable
 	/// Points the observer at the given native object.
 	/// </summary>
 	public unsafe void reset(ManagedUI.Interop.WireframeTurnObserverNative* ptr) {
-		NativeMethods.ResetWireframeTurnObserver(pPtr, ptr);
+		Module1.ResetWireframeTurnObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

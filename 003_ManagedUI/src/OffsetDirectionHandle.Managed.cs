@@ -28,7 +28,7 @@ public sealed partial class OffsetDirectionHandle : System.IDisposable
     {
         // Releases the native object the handle refers to; KeepAlive keeps this wrapper from being
         // finalized during the call.
-        NativeMethods.ResetOffsetDirection(this.pPtr);
+        Module1.ResetOffsetDirection(this.pPtr);
         System.GC.KeepAlive((object)this);
     }
 

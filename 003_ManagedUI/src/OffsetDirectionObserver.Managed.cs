@@ -9,7 +9,7 @@ public sealed partial class OffsetDirectionObserver : System.IDisposable
     {
         // Rebinds the observer to the given target; KeepAlive holds this wrapper until the native
         // call returns.
-        NativeMethods.ResetOffsetDirectionObserver(this.pPtr, ptr);
+        Module1.ResetOffsetDirectionObserver(this.pPtr, ptr);
         System.GC.KeepAlive((object)this);
     }
 

@@ -17,7 +17,7 @@ public sealed partial class ParallelLineManagerHandle: IDisposable
     public unsafe void reset()
     {
         // Resets the manager within the record; the record itself is freed only by Dispose.
-        NativeMethods.ResetParallelManager(pPtr);
+        Module1.ResetParallelManager(pPtr);
         GC.KeepAlive(this);
     }
 

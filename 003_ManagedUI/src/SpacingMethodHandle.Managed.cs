@@ -28,7 +28,7 @@ public sealed partial class SpacingMethodHandle : System.IDisposable
     {
         // Releases the referenced native object; KeepAlive keeps this wrapper from being finalized
         // during the call.
-        NativeMethods.ResetSpacingMethod(this.pPtr);
+        Module1.ResetSpacingMethod(this.pPtr);
         System.GC.KeepAlive((object)this);
     }
 

@@ -9,7 +9,7 @@ public sealed partial class SpacingMethodObserver : System.IDisposable
     {
         // Rebinds the native observer to the given target; KeepAlive holds this wrapper until the
         // call returns.
-        NativeMethods.ResetSpacingMethodObserver(this.pPtr, ptr);
+        Module1.ResetSpacingMethodObserver(this.pPtr, ptr);
         System.GC.KeepAlive((object)this);
     }
 

@@ -31,7 +31,7 @@ public sealed partial class SpiralManagerHandle : IDisposable
 	{
 		// Releases the native manager through the block; afterwards the pointer read from it
 		// should not be used.
-		NativeMethods.ResetSpiralManager(pPtr);
+		Module1.ResetSpiralManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

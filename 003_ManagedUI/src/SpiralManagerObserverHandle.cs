@@ -15,7 +15,7 @@ public sealed partial class SpiralManagerObserverHandle : IDisposable
 	{
 		// Hands the callback pointer to the native side; the callback must outlive this
 		// registration.
-		NativeMethods.ResetSpiralObserver(pPtr, ptr);
+		Module1.ResetSpiralObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -30,7 +30,7 @@ public sealed partial class SplineEditHandle : IDisposable
 	{
 		// Releases the native spline manager; any pointer returned earlier no longer refers to a
 		// live model.
-		NativeMethods.ResetSplineEditManager(pPtr);
+		Module1.ResetSplineEditManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

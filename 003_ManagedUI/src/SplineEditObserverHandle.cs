@@ -14,7 +14,7 @@ public sealed partial class SplineEditObserverHandle : IDisposable
 	public unsafe void reset(NativeSplineEditObserverCallback* ptr)
 	{
 		// The callback pointer must stay valid for as long as the native side holds it.
-		NativeMethods.ResetSplineEditObserver(pPtr, ptr);
+		Module1.ResetSplineEditObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -35,7 +35,7 @@ public sealed partial class NativeDraftDirectionHandle
   /// Dispose.
   /// </summary>
   public unsafe void reset() {
-    NativeModule.ResetDraftDirection(this.pPtr);
+    Module1.ResetDraftDirection(this.pPtr);
     GC.KeepAlive(this);
   }
 
@@ -70,7 +70,7 @@ public sealed partial class DraftDirectionObserverHandle
   /// Rebinds the native observer to ptr; the observer memory itself is released only by Dispose.
   /// </summary>
   public unsafe void reset(ManagedUI.Interop.OpaqueBlock045* ptr) {
-    NativeModule.ResetDraftDirectionObserver(this.pPtr, ptr);
+    Module1.ResetDraftDirectionObserver(this.pPtr, ptr);
     GC.KeepAlive(this);
   }
 

@@ -30,7 +30,7 @@ public sealed partial class SurfaceEditModelHandle : IDisposable
 
   public unsafe void reset()
   {
-    NativeModule.ResetNativeModel(pPtr);
+    Module1.ResetNativeModel(pPtr);
     GC.KeepAlive(this);
   }
 

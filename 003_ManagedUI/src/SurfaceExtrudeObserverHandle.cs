@@ -14,7 +14,7 @@ public sealed partial class SurfaceExtrudeObserverHandle : IDisposable
 	/// </summary>
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock053* ptr)
 	{
-		NativeMethods.ResetSurfaceExtrudeObserver(pPtr, ptr);
+		Module1.ResetSurfaceExtrudeObserver(pPtr, ptr);
 	}
 
 	[HandleProcessCorruptedStateExceptions]

@@ -35,7 +35,7 @@ public sealed partial class SurfaceFlatBoundaryHandle : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeModule.ResetSurfaceFlatBoundaryPointer(pPtr);
+		Module1.ResetSurfaceFlatBoundaryPointer(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -34,7 +34,7 @@ public sealed partial class SurfaceRuledLoftedManagerHandle : IDisposable
   /// Releases the native manager held by the block; GetManager must not be called afterwards.
   /// </summary>
   public unsafe void reset() {
-    NativeModule.ResetSurfaceRuledLoftedManager(pPtr);
+    Module1.ResetSurfaceRuledLoftedManager(pPtr);
     GC.KeepAlive(this);
   }
 

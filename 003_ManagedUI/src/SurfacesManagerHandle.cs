@@ -32,7 +32,7 @@ public sealed unsafe partial class SurfacesManagerHandle : IDisposable
     {
         // Resets the native manager held in the block; the wrapper itself stays usable until
         // Dispose.
-        NativeMethods.ResetSurfacesManager(pPtr);
+        Module1.ResetSurfacesManager(pPtr);
         GC.KeepAlive(this);
     }
 

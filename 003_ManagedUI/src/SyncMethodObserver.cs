@@ -11,7 +11,7 @@ public sealed partial class SyncMethodObserver : IDisposable
   /// Points the observer at the given native object, replacing the previous target.
   /// </summary>
   public unsafe void reset(ManagedUI.Interop.OpaqueBlock084* ptr) {
-    NativeModule.ResetSyncMethodObserver(pPtr, ptr);
+    Module1.ResetSyncMethodObserver(pPtr, ptr);
     GC.KeepAlive(this);
   }
 

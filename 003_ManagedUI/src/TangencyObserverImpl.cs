@@ -12,7 +12,7 @@ public sealed partial class TangencyObserverImpl : IDisposable
 	{
 		// Forwards the new observer target to native code; KeepAlive keeps this holder alive until
 		// the call returns.
-		NativeMethods.ResetTangencyObserver(pPtr, ptr);
+		Module1.ResetTangencyObserver(pPtr, ptr);
 		System.GC.KeepAlive(this);
 	}
 

@@ -24,7 +24,7 @@ public sealed unsafe partial class TextJustificationNativeHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetTextJustificationModel(this.pPtr);
+        Module1.ResetTextJustificationModel(this.pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -11,7 +11,7 @@ public sealed unsafe partial class TextJustificationObserver : IDisposable
     public void reset(ManagedUI.Interop.OpaqueBlock007* ptr)
     {
         // Passes both the owned record and the caller's block to the native reset.
-        NativeMethods.ResetTextJustificationObserver(this.pPtr, ptr);
+        Module1.ResetTextJustificationObserver(this.pPtr, ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]

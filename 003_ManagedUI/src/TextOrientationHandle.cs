@@ -31,7 +31,7 @@ public sealed partial class TextOrientationHandle : IDisposable
     public unsafe void reset()
     {
         // KeepAlive stops the finalizer from running while the native reset is in progress.
-        NativeModule.ResetTextOrientationModel(pPtr);
+        Module1.ResetTextOrientationModel(pPtr);
         GC.KeepAlive(this);
     }
 

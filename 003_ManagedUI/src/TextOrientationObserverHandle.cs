@@ -10,7 +10,7 @@ public sealed partial class TextOrientationObserverHandle : IDisposable
     {
         // Rebinds the native observer to the block; KeepAlive holds this handle until the call
         // returns.
-        NativeModule.ResetTextOrientationObserver(pPtr, ptr);
+        Module1.ResetTextOrientationObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -30,7 +30,7 @@ public sealed unsafe partial class WireframeCurveOnOneEdgeNativeHandle : IDispos
 
    public void reset ()
    {
-      NativeModule.ResetOneEdgeModel(pPtr);
+      Module1.ResetOneEdgeModel(pPtr);
       GC.KeepAlive(this);
    }
 

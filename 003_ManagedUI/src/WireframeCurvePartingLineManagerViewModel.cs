@@ -30,7 +30,7 @@ public sealed unsafe partial class WireframeCurvePartingLineNativeHandle : IDisp
 
    public void reset ()
    {
-      NativeModule.ResetPartingLineModel(pPtr);
+      Module1.ResetPartingLineModel(pPtr);
       GC.KeepAlive(this);
    }
 
@@ -66,7 +66,7 @@ public sealed unsafe partial class WireframeCurvePartingLineObserverHandle : IDi
    /// </summary>
    public void reset (ManagedUI.Interop.OpaqueBlock117* ptr)
    {
-      NativeModule.ResetPartingLineObserver(pPtr, ptr);
+      Module1.ResetPartingLineObserver(pPtr, ptr);
       GC.KeepAlive(this);
    }
 

@@ -32,7 +32,7 @@ public unsafe sealed partial class WireframeGridManagerHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetGridManager(pPtr);
+        Module1.ResetGridManager(pPtr);
         GC.KeepAlive(this);
     }
 

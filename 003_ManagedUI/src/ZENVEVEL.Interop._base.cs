@@ -37,7 +37,7 @@ public sealed partial class NativeGeometryHandle : IDisposable
 	{
 		// Releases the model held in the block without freeing the block itself. Dispose frees the
 		// block afterwards.
-		NativeMethods.ResetGeometryModel(pPtr);
+		Module1.ResetGeometryModel(pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -76,7 +76,7 @@ public sealed partial class NativeObserverHandle2 : IDisposable
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock041* ptr)
 	{
 		// Swaps the observed target for ptr inside the native observer record.
-		NativeMethods.ResetObserver(pPtr, ptr);
+		Module1.ResetObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 
@@ -128,7 +128,7 @@ public sealed partial class NativeManagerHandle : IDisposable
 	public unsafe void reset()
 	{
 		// Clears the held manager while keeping the handle itself disposable afterwards.
-		NativeMethods.ResetManagerModel(pPtr);
+		Module1.ResetManagerModel(pPtr);
 		GC.KeepAlive(this);
 	}
 

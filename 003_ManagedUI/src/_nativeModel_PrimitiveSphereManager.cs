@@ -30,7 +30,7 @@ public sealed partial class NativeSphereManagerHandle : IDisposable
 
   public unsafe void reset()
   {
-    NativeModule.ResetSharedPointer(this.pPtr);
+    Module1.ResetSharedPointer(this.pPtr);
     GC.KeepAlive(this);
   }
 
@@ -59,7 +59,7 @@ public sealed partial class NativeObserverHandle : IDisposable
 
   public unsafe void reset(ManagedUI.Interop.OpaqueBlock034* ptr)
   {
-    NativeModule.ResetObserverPointer(this.pPtr, ptr);
+    Module1.ResetObserverPointer(this.pPtr, ptr);
     GC.KeepAlive(this);
   }
 

@@ -23,7 +23,7 @@ public sealed partial class NativeModelHandle13 : IDisposable
     /// Resets the pointer held inside the blob. The handle itself stays allocated until Dispose.
     /// </summary>
     public unsafe void reset() {
-        NativeModule.ResetConeManagerPointer(pPtr);
+        Module1.ResetConeManagerPointer(pPtr);
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ public sealed partial class ModelObserverHandle19 : IDisposable
     /// Points the observer record at a new native block through the native module.
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock030* ptr) {
-        NativeModule.ResetObserverPointer(pPtr, ptr);
+        Module1.ResetObserverPointer(pPtr, ptr);
     }
 
     void Dispose(bool disposing) {

@@ -7,7 +7,7 @@ public sealed partial class NativeModelObserverHandle3:global::System.IDisposabl
 	/// </summary>
 	public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock115* ptr)
 	{
-		NativeModule.ResetModelObserver(pPtr, ptr);
+		Module1.ResetModelObserver(pPtr, ptr);
 		System.GC.KeepAlive(this);
 	}
 

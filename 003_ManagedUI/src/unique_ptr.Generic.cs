@@ -27,7 +27,7 @@ public sealed unsafe partial class NativeLineChainManagerHandle : IDisposable
 	/// </summary>
 	public void reset()
 	{
-		NativeMethods.ResetLineChainManager(pPtr);
+		Module1.ResetLineChainManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

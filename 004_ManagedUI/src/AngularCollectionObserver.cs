@@ -17,7 +17,7 @@ public sealed partial class AngularCollectionObserver : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeMethods.ResetAngularCollectionObserver(pPtr);
+		Module1.ResetAngularCollectionObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 

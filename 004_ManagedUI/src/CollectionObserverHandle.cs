@@ -25,7 +25,7 @@ public unsafe sealed partial class CollectionObserverHandle : IDisposable
     {
         // Clears the held collection observer through the native module; the handle object stays
         // usable.
-        NativeModule.ResetCollectionObserver(pPtr);
+        Module1.ResetCollectionObserver(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -28,7 +28,7 @@ public sealed partial class NativeFilletChainsHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetFilletChainsPointer(pPtr);
+        Module1.ResetFilletChainsPointer(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -60,7 +60,7 @@ public sealed partial class FilletChainsObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetFilletChainsObserverPointer(pPtr);
+        Module1.ResetFilletChainsObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

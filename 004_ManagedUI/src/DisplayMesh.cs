@@ -27,7 +27,7 @@ public sealed partial class NativeModelHandle13 : IDisposable
     {
         // Resets the native pointer through the native module; GC.KeepAlive keeps the handle from
         // being finalized during the call.
-        NativeModule.ResetModelPointer(pPtr);
+        Module1.ResetModelPointer(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -59,7 +59,7 @@ public sealed partial class ModelObserverHandle11 : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetModelObserverPointer(pPtr);
+        Module1.ResetModelObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -55,7 +55,7 @@ public unsafe sealed partial class HoleTableModelWrapper : IDisposable
   public void reset()
   {
     // Resets the native manager through pPtr. The wrapper itself stays usable.
-    NativeMethods.ResetHoleTableManager(this.pPtr);
+    Module1.ResetHoleTableManager(this.pPtr);
     GC.KeepAlive(this);
   }
 #endregion
@@ -69,7 +69,7 @@ public unsafe sealed partial class HoleTableObserverWrapper : IDisposable
   public void reset()
   {
     // Resets the native observer through pPtr without disposing the wrapper.
-    NativeMethods.ResetHoleTableObserver(this.pPtr);
+    Module1.ResetHoleTableObserver(this.pPtr);
     GC.KeepAlive(this);
   }
 

@@ -36,7 +36,7 @@ public sealed partial class EditableGeometryHandle2 : IDisposable
             )
     {
         // Clears the held geometry pointer natively; later reads see whatever pointer is left.
-        NativeModule.ResetEditableGeometryPointer(pPtr);
+        Module1.ResetEditableGeometryPointer(pPtr);
          System.GC.KeepAlive(this);
    }
 

@@ -32,7 +32,7 @@ public sealed unsafe partial class EditableGeometryModelHandle : IDisposable
     /// </summary>
     public void reset()
     {
-        NativeModule.ResetEditableGeometryModel(pPtr);
+        Module1.ResetEditableGeometryModel(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -12,7 +12,7 @@ public sealed unsafe partial class EditableGeometryObserverHandle : IDisposable
     /// </summary>
     public void reset()
     {
-        NativeModule.ResetEditableGeometryObserver(pPtr);
+        Module1.ResetEditableGeometryObserver(pPtr);
         GC.KeepAlive(this);
     }
 

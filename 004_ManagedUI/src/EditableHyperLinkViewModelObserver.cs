@@ -13,7 +13,7 @@ public sealed partial class NoteTypeValuesObserverHandle : IDisposable
     #region My Methods
     /// <summary>
     /// The first field of the record holds the observer pointer that is passed to
-    /// NativeModule.RemoveObserver.
+    /// Module1.RemoveObserver.
     /// </summary>
     [SpecialName]
     public unsafe NativeBlockSmall11* op_MemberSelection()
@@ -27,7 +27,7 @@ public sealed partial class NoteTypeValuesObserverHandle : IDisposable
     {
         // Clears the stored observer pointer; call this only after the observer has been removed
         // from its source.
-        NativeModule.ResetNoteTypeValuesObserverPointer(pPtr);
+        Module1.ResetNoteTypeValuesObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -62,7 +62,7 @@ public sealed partial class DraftingNoteManagerObserverHandle : IDisposable
     #region My Methods
     public unsafe void reset()
     {
-        NativeModule.ResetDraftingNoteManagerObserverPointer(pPtr);
+        Module1.ResetDraftingNoteManagerObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -97,7 +97,7 @@ public sealed partial class EditableNoteTypeObserverHandle : IDisposable
     #region My Methods
     public unsafe void reset()
     {
-        NativeModule.ResetEditableNoteTypeObserverPointer(pPtr);
+        Module1.ResetEditableNoteTypeObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -51,7 +51,7 @@ public sealed partial class EditableOffsetDirectionHandle : IDisposable
     {
         // Afterwards get() returns whatever the native reset leaves in the holder, so callers must
         // not keep using an earlier pointer.
-        global::NativeModule.ResetEditableOffsetDirection(this.pPtr);
+        global::Module1.ResetEditableOffsetDirection(this.pPtr);
         GC.KeepAlive(this);
     }
 

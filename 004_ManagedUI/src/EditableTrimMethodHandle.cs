@@ -36,7 +36,7 @@ public sealed partial class EditableTrimMethodHandle : IDisposable
     public unsafe void reset()
     {
         // Releases only the trim method, not the pointer storage owned by this wrapper.
-        NativeModule.ResetTrimMethodPointer(pPtr);
+        Module1.ResetTrimMethodPointer(pPtr);
         GC.KeepAlive(this);
     }
 

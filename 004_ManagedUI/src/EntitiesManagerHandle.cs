@@ -29,7 +29,7 @@ public sealed partial class EntitiesManagerHandle: IDisposable
     /// </summary>
     public unsafe void  reset()
     {
-        NativeMethods.ResetEntitiesManager(this.pPtr);
+        Module1.ResetEntitiesManager(this.pPtr);
         GC.KeepAlive(this);
     }//reset
 

@@ -11,7 +11,7 @@ public sealed partial class EntitiesObserverHandle: IDisposable
     /// </summary>
     public unsafe void  reset()
     {
-        NativeMethods.ResetEntitiesObserver(this.pPtr);
+        Module1.ResetEntitiesObserver(this.pPtr);
         GC.KeepAlive(this);
     }//reset
 

@@ -27,7 +27,7 @@ public sealed partial class EntityHandle : IDisposable
             )
     {
         // Resets the held entity pointer through the native module.
-        NativeModule.ResetEntityPointer(pPtr);
+        Module1.ResetEntityPointer(pPtr);
          System.GC.KeepAlive(this);
    }
 

@@ -17,7 +17,7 @@ public sealed partial class FenceObserverHandle : IDisposable
     public unsafe void reset()
     {
         // Resets the native fence observer; the pPtr field itself is unchanged.
-        NativeModule.ResetFenceObserver(pPtr);
+        Module1.ResetFenceObserver(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -12,7 +12,7 @@ public sealed partial class GeometryObserverHandle : IDisposable
             )
     {
         // Resets the native observer. KeepAlive after it stops finalization from racing the call.
-        NativeModule.ResetGeometryObserverPointer(pPtr);
+        Module1.ResetGeometryObserverPointer(pPtr);
          System.GC.KeepAlive(this);
    }
 

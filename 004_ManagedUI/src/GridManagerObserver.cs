@@ -37,7 +37,7 @@ public sealed partial class GridManagerObserver : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeMethods.ResetGridManager(this.pPtr);
+		Module1.ResetGridManager(this.pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -36,7 +36,7 @@ public sealed partial class HatchPatternHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ReleaseHatchPatternBlock(pPtr);
+        Module1.ReleaseHatchPatternBlock(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -23,7 +23,7 @@ public sealed partial class HorizontalValueObserver : IDisposable
     {
         // Releases the native observer through pPtr. Callers detach it first, as
         // ReleaseValueObservers does.
-        NativeMethods.ReleaseHorizontalValueObserver(pPtr);
+        Module1.ReleaseHorizontalValueObserver(pPtr);
         GC.KeepAlive(this);
     }
     

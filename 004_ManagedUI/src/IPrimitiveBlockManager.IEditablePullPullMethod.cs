@@ -9,7 +9,7 @@ public sealed partial class PushPullStateHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetPushPullState(pPtr);
+        Module1.ResetPushPullState(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -33,7 +33,7 @@ public sealed partial class PushPullMethodHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetPushPullMethod(pPtr);
+        Module1.ResetPushPullMethod(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -23,7 +23,7 @@ public sealed unsafe partial class FlowlineModelHandle : IDisposable
     public global::IWireframeCurveFlowlineManager* op_MemberSelection() { var __ret = *(global::IWireframeCurveFlowlineManager**)pPtr; System.GC.KeepAlive(this); return __ret; }
 
     /// <internalonly/>
-    public void reset() { NativeMethods.ResetFlowlineModel(pPtr); System.GC.KeepAlive(this); }
+    public void reset() { Module1.ResetFlowlineModel(pPtr); System.GC.KeepAlive(this); }
 
     /// <summary>
     /// On an explicit dispose the reference is destroyed. On the finalizer path the native
@@ -66,7 +66,7 @@ public sealed unsafe partial class FlowlineModelObserver : IDisposable
     private NativeInterop.NativeBlock088* pPtr;
 
     /// <internalonly/>
-    public void reset() { NativeMethods.ResetFlowlineObserver(pPtr); System.GC.KeepAlive(this); }
+    public void reset() { Module1.ResetFlowlineObserver(pPtr); System.GC.KeepAlive(this); }
 
     /// <summary>
     /// An explicit dispose destroys the reference. A finalizer call takes the finalize path

@@ -23,7 +23,7 @@ public sealed unsafe partial class IntersectionModelHandle : IDisposable
     public global::IWireframeCurveIntersectionManager* op_MemberSelection() { var __ret = *(global::IWireframeCurveIntersectionManager**)pPtr; System.GC.KeepAlive(this); return __ret; }
 
     /// <internalonly/>
-    public void reset() { NativeMethods.ResetIntersectionModel(pPtr); System.GC.KeepAlive(this); }
+    public void reset() { Module1.ResetIntersectionModel(pPtr); System.GC.KeepAlive(this); }
 
     /// <summary>
     /// An explicit dispose destroys the native reference. The finalizer path finalizes it instead.
@@ -64,7 +64,7 @@ public sealed unsafe partial class IntersectionModelObserver : IDisposable
     private NativeInterop.NativeBlock0892* pPtr;
 
     /// <internalonly/>
-    public void reset() { NativeMethods.ResetIntersectionObserver(pPtr); System.GC.KeepAlive(this); }
+    public void reset() { Module1.ResetIntersectionObserver(pPtr); System.GC.KeepAlive(this); }
 
     /// <summary>
     /// An explicit dispose takes DestroyReference. The finalizer takes FinalizeReference instead.

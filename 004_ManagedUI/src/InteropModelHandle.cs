@@ -20,7 +20,7 @@ public sealed unsafe partial class InteropModelHandle : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetInteropModel(pPtr);
+        Module1.ResetInteropModel(pPtr);
         GC.KeepAlive(this);
     }
 

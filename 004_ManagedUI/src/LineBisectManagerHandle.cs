@@ -28,7 +28,7 @@ public sealed partial class LineBisectManagerHandle: IDisposable
     /// </summary>
     public unsafe void  reset()
     {
-        NativeMethods.ResetLineBisectManager(this.pPtr);
+        Module1.ResetLineBisectManager(this.pPtr);
         GC.KeepAlive(this);
     }//reset
 

@@ -11,7 +11,7 @@ public sealed partial class LineBisectObserverHandle: IDisposable
     /// </summary>
     public unsafe void  reset()
     {
-        NativeMethods.ResetLineBisectObserver(this.pPtr);
+        Module1.ResetLineBisectObserver(this.pPtr);
         GC.KeepAlive(this);
     }//reset
 

@@ -10,7 +10,7 @@ public sealed partial class NativeResetHandle : global::System.IDisposable
 	public unsafe void reset()
 	{
 		// Releases the native pointer held by this handle; it must not be used afterwards.
-		NativeMethods.ResetHandlePointer(pPtr);
+		Module1.ResetHandlePointer(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -30,7 +30,7 @@ public sealed partial class NativeSurfaceEditManagerHandle : global::System.IDis
 	{
 		// Clears the native manager pointer; reading it through GetPointer after this is not
 		// valid.
-		NativeMethods.ResetSurfaceEditManagerPointer(pPtr);
+		Module1.ResetSurfaceEditManagerPointer(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -24,7 +24,7 @@ public sealed partial class NativeValueObserver2 : global::System.IDisposable
 	{
 		// Clears the native pointer; after this op_MemberSelection must not be used to reach the
 		// observer.
-		NativeMethods.ResetValueObserverPointer(pPtr);
+		Module1.ResetValueObserverPointer(pPtr);
 		GC.KeepAlive(this);
 	}
 

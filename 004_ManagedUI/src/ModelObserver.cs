@@ -8,7 +8,7 @@ public sealed partial class ModelObserver : IDisposable
 	{
 		// Releases the native observer immediately. The wrapper stays usable for Dispose
 		// afterwards.
-		NativeMethods.ResetModelObserver(pPtr);
+		Module1.ResetModelObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -21,7 +21,7 @@ public sealed partial class ModelObserver2 : IDisposable
     public unsafe void reset()
     {
         // Drops the native spacing-method observer reference; Dispose still releases the holder.
-        global::NativeModule.ResetSpacingMethodObserver(this.pPtr);
+        global::Module1.ResetSpacingMethodObserver(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -14,7 +14,7 @@ public unsafe sealed partial class ModelObserverHandle12 : IDisposable
     public void reset()
     {
         // Clears the held observer; KeepAlive prevents finalization during this native call.
-        NativeModule.ResetModelObserver(pPtr);
+        Module1.ResetModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 

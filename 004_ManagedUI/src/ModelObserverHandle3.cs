@@ -10,7 +10,7 @@ public sealed partial class ModelObserverHandle3 : IDisposable
 	public unsafe void reset()
 	{
 	  // Hands the raw observer block to native code to reset; pPtr itself stays as it is.
-	  NativeMethods.ResetModelObserverPointer(pPtr);
+	  Module1.ResetModelObserverPointer(pPtr);
 	  GC.KeepAlive(this);
 	}
 

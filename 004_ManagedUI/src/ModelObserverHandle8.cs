@@ -14,7 +14,7 @@ public sealed partial class ModelObserverHandle8 : IDisposable
     {
         // Releases the observed model observer while keeping the wrapper usable for a later
         // Dispose.
-        NativeModule.ResetModelObserverPointer(pPtr);
+        Module1.ResetModelObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ public sealed partial class NativeCurveManagerHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetCurveManager(this.pPtr);
+        Module1.ResetCurveManager(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ public unsafe sealed partial class NativeDirectionMethodHandle : IDisposable
     {
         // Clears the held direction method; KeepAlive prevents finalization during the native
         // call.
-        NativeModule.ResetDirectionMethod(pPtr);
+        Module1.ResetDirectionMethod(pPtr);
         GC.KeepAlive(this);
     }
 

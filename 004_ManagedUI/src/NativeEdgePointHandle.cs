@@ -18,7 +18,7 @@ public sealed partial class NativeEdgePointHandle
     public unsafe void reset()
     {
         // KeepAlive stops finalization from freeing pPtr during the native call.
-        NativeMethods.ResetEdgePointManager(pPtr);
+        Module1.ResetEdgePointManager(pPtr);
         GC.KeepAlive(this);
     }
     

@@ -46,7 +46,7 @@ public sealed partial class NativeGeometryHandle2 : IDisposable
         try
         {
             // Resets the native slot in place; the wrapper stays in use and can be disposed later.
-            NativeMethods.ResetGeometryHandle(this.pPtr);
+            Module1.ResetGeometryHandle(this.pPtr);
         }
         finally
         {

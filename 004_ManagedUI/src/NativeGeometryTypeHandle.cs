@@ -54,7 +54,7 @@ public sealed partial class NativeGeometryTypeHandle
     
     public unsafe void reset()
     {
-        NativeMethods.ResetGeometryType(this.pPtr);
+        Module1.ResetGeometryType(this.pPtr);
         GC.KeepAlive(this);
     }
     

@@ -19,7 +19,7 @@ public sealed partial class NativeGeometryTypeObserverHandle
     {
         // Resets the native observer through pPtr; KeepAlive stops the handle being finalized
         // mid-call.
-        NativeMethods.ResetGeometryTypeObserver(pPtr);
+        Module1.ResetGeometryTypeObserver(pPtr);
         GC.KeepAlive(this);
     }
     

@@ -27,7 +27,7 @@ public sealed partial class NativeModelHandle4 : global::System.IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ public sealed partial class NativeObserverHandle4 : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -100,7 +100,7 @@ public sealed partial class OriginalSurfaceMethodHandle2 : global::System.IDispo
 
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -128,7 +128,7 @@ public sealed partial class ValuesObserverHandle : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -165,7 +165,7 @@ public sealed partial class ValueObserverHandle2 : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -203,7 +203,7 @@ public sealed partial class TrimSurfacesHandle : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -231,7 +231,7 @@ public sealed partial class ModelObserverHandle4 : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::NativeMethods.Reset(pPtr);
+        global::Module1.Reset(pPtr);
     }
 
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

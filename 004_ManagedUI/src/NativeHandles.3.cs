@@ -20,7 +20,7 @@ public sealed unsafe partial class NativeModelHandle9 : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetModelHandle(pPtr);
+        Module1.ResetModelHandle(pPtr);
         // Keeps the handle alive until the native reset returns, so the finalizer cannot run
         // during the call.
         GC.KeepAlive(this);
@@ -84,7 +84,7 @@ public sealed unsafe partial class NativeArcPolarEndpointsHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetArcPolarEndpoints(pPtr);
+        Module1.ResetArcPolarEndpoints(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -120,7 +120,7 @@ public sealed unsafe partial class NativeModelObserverHandle4 : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetModelObserver(pPtr);
+        Module1.ResetModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -173,7 +173,7 @@ public sealed unsafe partial class NativeArcPolarManagerHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetArcPolarManager(pPtr);
+        Module1.ResetArcPolarManager(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -209,7 +209,7 @@ public sealed unsafe partial class NativeArcDataHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetArcData(pPtr);
+        Module1.ResetArcData(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -26,7 +26,7 @@ public sealed partial class NativeModelHandle14 : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeFunctions.ResetNativeModelPointer(pPtr);
+        Module1.ResetNativeModelPointer(pPtr);
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ public sealed partial class NativeObserverHandle8 : IDisposable
 
     public unsafe void reset()
     {
-        NativeFunctions.ResetModelObserverPointer(pPtr);
+        Module1.ResetModelObserverPointer(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -91,7 +91,7 @@ public sealed partial class EditableGeometryTypeHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeFunctions.ResetEditableGeometryTypePointer(pPtr);
+        Module1.ResetEditableGeometryTypePointer(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -116,7 +116,7 @@ public sealed partial class EditableGeometryTypeObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeFunctions.ResetEditableGeometryTypeObserverPointer(pPtr);
+        Module1.ResetEditableGeometryTypeObserverPointer(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -150,7 +150,7 @@ public sealed partial class ValueObserverHandle3 : IDisposable
 
     public unsafe void reset()
     {
-        NativeFunctions.ResetValueObserverPointer(pPtr);
+        Module1.ResetValueObserverPointer(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

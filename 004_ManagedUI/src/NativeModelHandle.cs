@@ -34,7 +34,7 @@ public sealed partial class NativeModelHandle : IDisposable
     public unsafe void reset()
     {
         // Resets the native pointer; readers that read the slot afterwards see the reset state.
-        NativeMethods.ResetNativeModelPointer(pPtr);
+        Module1.ResetNativeModelPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -50,7 +50,7 @@ public sealed partial class NativeModelHandle12 : IDisposable
     {
         // Afterwards the holder points to no content, so earlier pointers from get() must not be
         // used.
-        global::NativeModule.ResetEditableSpacingMethod(this.pPtr);
+        global::Module1.ResetEditableSpacingMethod(this.pPtr);
         GC.KeepAlive(this);
     }
 

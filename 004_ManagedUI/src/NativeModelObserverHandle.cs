@@ -14,7 +14,7 @@ public sealed partial class NativeModelObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetModelObserverPointer(pPtr);
+        Module1.ResetModelObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

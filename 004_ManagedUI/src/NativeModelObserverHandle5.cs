@@ -19,7 +19,7 @@ public sealed partial class NativeModelObserverHandle5
     public unsafe void reset()
     {
         // KeepAlive keeps pPtr valid until the native reset returns.
-        NativeMethods.ResetModelObserver(pPtr);
+        Module1.ResetModelObserver(pPtr);
         GC.KeepAlive(this);
     }
     

@@ -11,7 +11,7 @@ public sealed partial class NativeObserverHandle6 : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetCurveManagerObserver(this.pPtr);
+        Module1.ResetCurveManagerObserver(this.pPtr);
         GC.KeepAlive(this);
     }
 

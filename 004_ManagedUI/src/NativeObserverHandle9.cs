@@ -29,7 +29,7 @@ public sealed partial class NativeObserverHandle9 : IDisposable
         try
         {
             // Clears the native observer slot; the wrapper stays usable for a later Dispose.
-            NativeMethods.ResetObserverHandle(this.pPtr);
+            Module1.ResetObserverHandle(this.pPtr);
         }
         finally
         {

@@ -24,7 +24,7 @@ public sealed partial class NativePartingLineManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ResetPartingLineManager(pPtr);
+        Module1.ResetPartingLineManager(pPtr);
     }
 
     /// <summary>
@@ -62,7 +62,7 @@ public sealed partial class NativeModelObserverHandle6 : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetPartingLineObserver(pPtr);
+        Module1.ResetPartingLineObserver(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -33,7 +33,7 @@ public unsafe sealed partial class NativePlacementMethodHandle : IDisposable
     {
         // Releases or clears the held native object through the native module while the handle
         // itself stays alive.
-        NativeModule.ResetPlacementMethod(pPtr);
+        Module1.ResetPlacementMethod(pPtr);
         GC.KeepAlive(this);
     }
 

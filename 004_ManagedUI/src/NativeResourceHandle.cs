@@ -14,7 +14,7 @@ public unsafe sealed partial class NativeResourceHandle : IDisposable
     public void reset()
     {
         // Clears the held resource; KeepAlive prevents finalization during the native call.
-        NativeModule.ResetResource(pPtr);
+        Module1.ResetResource(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -28,7 +28,7 @@ public sealed partial class NativeRevolvedModelHandle : IDisposable
 	public unsafe void reset()
 	{
 		// Releases the native model, after which pointers returned earlier must not be used.
-		NativeModule.ResetRevolvedModel(pPtr);
+		Module1.ResetRevolvedModel(pPtr);
 		GC.KeepAlive(this);
 	}
 

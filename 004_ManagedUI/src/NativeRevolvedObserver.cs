@@ -10,10 +10,10 @@ public sealed partial class NativeRevolvedObserver : IDisposable
 		private unsafe NativeInterop . NativeBlock0573* pPtr ;
 
 		/// <summary>
-		/// Releases the native observer through NativeModule; KeepAlive prevents finalization
+		/// Releases the native observer through Module1; KeepAlive prevents finalization
 		/// during the call.
 		/// </summary>
-		public unsafe void reset ( ) { NativeModule . ResetRevolvedObserver ( pPtr ) ; GC . KeepAlive ( this ) ; }
+		public unsafe void reset ( ) { Module1 . ResetRevolvedObserver ( pPtr ) ; GC . KeepAlive ( this ) ; }
 
 		[HandleProcessCorruptedStateExceptions]
 		protected void Dispose ( [ MarshalAs ( UnmanagedType . U1 ) ] bool disposing ) { if ( disposing ) { Destructor ( ) ; } else { Finalizer ( ) ; } }

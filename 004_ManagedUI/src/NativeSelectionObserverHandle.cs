@@ -27,7 +27,7 @@ public sealed partial class NativeSelectionObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetSelectionObserverPointer(pPtr);
+        Module1.ResetSelectionObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -21,7 +21,7 @@ public sealed partial class ShortestPathManagerHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetShortestPathManager(pPtr);
+        Module1.ResetShortestPathManager(pPtr);
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ public sealed partial class NativeSessionHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetNativeSession(pPtr);
+        Module1.ResetNativeSession(pPtr);
     }
 
     /// <summary>

@@ -52,7 +52,7 @@ public sealed unsafe partial class NativeSliceManagerHandle : IDisposable
     public void reset()
     {
         // Releases the held manager in native code; pPtr itself still points to the storage.
-        NativeModule.ResetSliceManagerPointer(pPtr);
+        Module1.ResetSliceManagerPointer(pPtr);
         GC.KeepAlive(this);
     }
     #endregion reset()

@@ -21,7 +21,7 @@ public sealed unsafe partial class NativeSliceObserverHandle : IDisposable
     public void reset()
     {
         // Clears the held observer in native code; the handle stays usable until Dispose.
-        NativeModule.ResetSliceObserverPointer(pPtr);
+        Module1.ResetSliceObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
     #endregion reset()

@@ -31,7 +31,7 @@ public sealed partial class NativeSpacingMethodHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetSpacingMethod(this.pPtr);
+        Module1.ResetSpacingMethod(this.pPtr);
         GC.KeepAlive(this);
     }
 

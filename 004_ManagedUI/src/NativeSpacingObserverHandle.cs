@@ -12,7 +12,7 @@ public sealed partial class NativeSpacingObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetSpacingMethodObserver(this.pPtr);
+        Module1.ResetSpacingMethodObserver(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -21,7 +21,7 @@ public sealed partial class NativeSpacingOptionHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetSpacingOption(this.pPtr);
+        Module1.ResetSpacingOption(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -24,7 +24,7 @@ public sealed partial class NativeTangentDimensionHandle : IDisposable
 	{
 		// Releases the held native dimension. Pointers obtained earlier from GetDimension become
 		// invalid.
-		NativeMethods.ResetTangentDimension(pPtr);
+		Module1.ResetTangentDimension(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -12,7 +12,7 @@ public sealed partial class NativeValueHandle2 : IDisposable
         try
         {
             // Resets the native value slot; the wrapper stays valid for a later Dispose.
-            NativeMethods.ResetValueHandle(this.pPtr);
+            Module1.ResetValueHandle(this.pPtr);
         }
         finally
         {

@@ -27,7 +27,7 @@ public sealed partial class NativeValuesObserver2 : IDisposable
     public unsafe void reset()
     {
         // Releases the pointee but not the wrapper; Dispose frees the pointer itself.
-        NativeModule.ResetValuesObserverPointer(pPtr);
+        Module1.ResetValuesObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -16,7 +16,7 @@ public sealed partial class NativeValuesObserver4 : IDisposable
 	[SpecialName]
 	public unsafe ManagedUI . Interop . NativeBlockSmall49 * op_MemberSelection ( ) { NativeBlockSmall49 * ptr = (NativeBlockSmall49 *) * ( (void * *) pPtr ) ; GC . KeepAlive ( this ) ; return ptr ; }
 
-	public unsafe void reset ( ) { NativeModule . ResetValuesObserver ( pPtr ) ; GC . KeepAlive ( this ) ; }
+	public unsafe void reset ( ) { Module1 . ResetValuesObserver ( pPtr ) ; GC . KeepAlive ( this ) ; }
 
 	[HandleProcessCorruptedStateExceptions]
 	protected void Dispose ( [ MarshalAs ( UnmanagedType . U1 ) ] bool disposing ) { if ( disposing ) { Destructor ( ) ; } else { Finalizer ( ) ; } }

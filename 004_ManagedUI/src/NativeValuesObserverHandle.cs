@@ -28,7 +28,7 @@ public sealed partial class NativeValuesObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetValuesObserverPointer(pPtr);
+        Module1.ResetValuesObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -12,7 +12,7 @@ public sealed partial class ObserverHandle : IDisposable
             )
     {
         // Resets the native model observer. The handle is kept alive until the call returns.
-        NativeModule.ResetModelObserverPointer(pPtr);
+        Module1.ResetModelObserverPointer(pPtr);
          System.GC.KeepAlive(this);
    }
 

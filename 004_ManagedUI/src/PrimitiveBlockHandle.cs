@@ -33,7 +33,7 @@ public sealed partial class PrimitiveBlockHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetPrimitiveBlock(pPtr);
+        Module1.ResetPrimitiveBlock(pPtr);
         GC.KeepAlive(this);
     }
 

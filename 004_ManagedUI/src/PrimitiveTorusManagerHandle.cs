@@ -29,7 +29,7 @@ public sealed partial class PrimitiveTorusManagerHandle : IDisposable
 	public unsafe void reset()
 	{
 	  // Hands the raw block pointer to native code; the managed field itself is not changed here.
-	  NativeMethods.ResetPrimitiveTorusManagerPointer(pPtr);
+	  Module1.ResetPrimitiveTorusManagerPointer(pPtr);
 	  GC.KeepAlive(this);
 	}
 

@@ -13,7 +13,7 @@ public sealed partial class ProxyObserverHandle : IDisposable
     public unsafe void reset()
     {
         // Releases the proxy observer the pointer refers to; the wrapper stays until Dispose.
-        NativeModule.ResetProxyObserverPointer(pPtr);
+        Module1.ResetProxyObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
 

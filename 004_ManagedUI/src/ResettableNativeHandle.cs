@@ -12,7 +12,7 @@ public sealed partial class ResettableNativeHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ReleaseNativeRecord(pPtr);
+        Module1.ReleaseNativeRecord(pPtr);
         GC.KeepAlive(this);
     }
 

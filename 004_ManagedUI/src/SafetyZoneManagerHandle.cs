@@ -28,7 +28,7 @@ public sealed partial class SafetyZoneManagerHandle : IDisposable
 	public unsafe void reset()
 	{
 	  // Resets the native block in place; the managed field is not changed.
-	  NativeMethods.ResetSafetyZoneManagerPointer(pPtr);
+	  Module1.ResetSafetyZoneManagerPointer(pPtr);
 	  GC.KeepAlive(this);
 	}
 

@@ -10,7 +10,7 @@ public sealed partial class SafetyZoneObserverHandle : IDisposable
 	public unsafe void reset()
 	{
 	  // Resets the observer block in native code; pPtr stays as it is.
-	  NativeMethods.ResetSafetyZoneObserverPointer(pPtr);
+	  Module1.ResetSafetyZoneObserverPointer(pPtr);
 	  GC.KeepAlive(this);
 	}
 

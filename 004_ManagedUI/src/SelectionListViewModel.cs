@@ -13,7 +13,7 @@ public sealed partial class NativeObserverHandle3 : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetObserver(pPtr);
+        Module1.ResetObserver(pPtr);
         global::System.GC.KeepAlive(this);
     }
 
@@ -70,7 +70,7 @@ public sealed partial class NativeModelPointer : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetModelPointer(pPtr);
+        Module1.ResetModelPointer(pPtr);
         global::System.GC.KeepAlive(this);
     }
 

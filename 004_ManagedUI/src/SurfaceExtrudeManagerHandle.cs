@@ -37,7 +37,7 @@ public sealed partial class SurfaceExtrudeManagerHandle : IDisposable
     {
         // Releases or clears the held native model through the native module. Later GetNativeModel
         // calls read whatever pointer is left.
-        NativeModule.ResetSurfaceExtrudeManagerPointer(pPtr);
+        Module1.ResetSurfaceExtrudeManagerPointer(pPtr);
          System.GC.KeepAlive(this);
    }
 

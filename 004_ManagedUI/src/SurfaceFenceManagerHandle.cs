@@ -39,7 +39,7 @@ public sealed partial class SurfaceFenceManagerHandle : IDisposable
     public unsafe void reset()
     {
         // Resets the native manager; the pPtr field itself is unchanged.
-        NativeModule.ResetSurfaceFenceManager(pPtr);
+        Module1.ResetSurfaceFenceManager(pPtr);
         GC.KeepAlive(this);
     }
 

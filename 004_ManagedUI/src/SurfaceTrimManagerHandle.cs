@@ -37,7 +37,7 @@ public sealed partial class SurfaceTrimManagerHandle : IDisposable
     {
         // Only releases the manager the pointer refers to; the pointer storage lives until
         // Dispose.
-        NativeModule.ResetManagerPointer(pPtr);
+        Module1.ResetManagerPointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -16,7 +16,7 @@ public sealed partial class TangentCollectionObserver : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeMethods.ResetTangentCollectionObserver(pPtr);
+		Module1.ResetTangentCollectionObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -27,7 +27,7 @@ public sealed partial class TangentManagerHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeModule.ResetTangentManager(pPtr);
+		Module1.ResetTangentManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

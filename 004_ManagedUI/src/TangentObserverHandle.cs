@@ -8,7 +8,7 @@ public sealed partial class TangentObserverHandle : IDisposable
 	public unsafe void reset()
 	{
 		// Keeps this handle alive until the native reset returns.
-		NativeModule.ResetTangentObserver(pPtr);
+		Module1.ResetTangentObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 

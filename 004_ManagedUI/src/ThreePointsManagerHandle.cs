@@ -27,7 +27,7 @@ public sealed partial class ThreePointsManagerHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeModule.ResetThreePointsManager(pPtr);
+		Module1.ResetThreePointsManager(pPtr);
 		GC.KeepAlive(this);
 	}
 

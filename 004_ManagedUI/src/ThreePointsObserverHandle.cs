@@ -8,7 +8,7 @@ public sealed partial class ThreePointsObserverHandle : IDisposable
 	public unsafe void reset()
 	{
 		// Keeps this handle alive until the native reset returns.
-		NativeModule.ResetThreePointsObserver(pPtr);
+		Module1.ResetThreePointsObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -28,7 +28,7 @@ public sealed unsafe partial class TrimmedEdgeExtendNativeModel : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetTrimmedEdgeExtendNativeModel(pPtr);
+        Module1.ResetTrimmedEdgeExtendNativeModel(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -66,7 +66,7 @@ public sealed unsafe partial class TrimmedEdgeExtendModelObserver : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetTrimmedEdgeExtendModelObserver(pPtr);
+        Module1.ResetTrimmedEdgeExtendModelObserver(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -27,7 +27,7 @@ public sealed unsafe partial class TurnProfileNativeModel : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetTurnProfileNativeModel(pPtr);
+        Module1.ResetTurnProfileNativeModel(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -63,7 +63,7 @@ public sealed unsafe partial class TurnProfileModelObserver : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetTurnProfileModelObserver(pPtr);
+        Module1.ResetTurnProfileModelObserver(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -29,7 +29,7 @@ public sealed unsafe partial class TwoSurfacesModelHandle : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetTwoSurfacesModel(pPtr);
+        Module1.ResetTwoSurfacesModel(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -12,7 +12,7 @@ public sealed unsafe partial class TwoSurfacesObserverHandle : IDisposable
     /// </summary>
     public void reset()
     {
-        NativeModule.ResetTwoSurfacesObserver(pPtr);
+        Module1.ResetTwoSurfacesObserver(pPtr);
         GC.KeepAlive(this);
     }
 

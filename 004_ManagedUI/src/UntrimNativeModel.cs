@@ -27,7 +27,7 @@ public sealed unsafe partial class UntrimNativeModel : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetUntrimNativeModel(pPtr);
+        Module1.ResetUntrimNativeModel(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -62,7 +62,7 @@ public sealed unsafe partial class UntrimModelObserver : IDisposable
 
     public void reset()
     {
-        NativeModule.ResetUntrimModelObserver(pPtr);
+        Module1.ResetUntrimModelObserver(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

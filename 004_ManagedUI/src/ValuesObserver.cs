@@ -24,7 +24,7 @@ public sealed partial class ValuesObserver : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeMethods.ResetValuesObserver(this.pPtr);
+		Module1.ResetValuesObserver(this.pPtr);
 		GC.KeepAlive(this);
 	}
 	

@@ -33,7 +33,7 @@ public sealed partial class VerticalOriginNativePointer : IDisposable
     public unsafe void reset()
     {
         // After this call the pointer returned by GetNativeModel must not be used.
-        NativeMethods.ReleaseVerticalOriginModel(pPtr);
+        Module1.ReleaseVerticalOriginModel(pPtr);
         GC.KeepAlive(this);
     }
 

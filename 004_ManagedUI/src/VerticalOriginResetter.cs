@@ -12,7 +12,7 @@ public sealed partial class VerticalOriginResetter : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ReleaseVerticalModelObserver(pPtr);
+        Module1.ReleaseVerticalModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 

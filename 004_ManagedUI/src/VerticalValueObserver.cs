@@ -21,7 +21,7 @@ public sealed partial class VerticalValueObserver : IDisposable
     public unsafe void reset()
     {
         // Callers detach the observer before calling this, as ReleaseValueObservers does.
-        NativeMethods.ReleaseVerticalValueObserver(pPtr);
+        Module1.ReleaseVerticalValueObserver(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -18,7 +18,7 @@ public sealed partial class WireframeArcEndpointsObserver : IDisposable
     }
     public unsafe void reset()
     {
-        NativeMethods.ResetToken(pPtr);
+        Module1.ResetToken(pPtr);
     }
     #endregion Methods
     #region Dispose impl

@@ -36,7 +36,7 @@ public sealed partial class WireframeCurveOnAllEdgesNativeHandle : global::Syste
 	{
 		// Releases this wrapper's share of the native manager; GetNativeModel must not be used
 		// afterwards.
-		global::NativeModule.ResetAllEdgesManagerPointer(pPtr);
+		global::Module1.ResetAllEdgesManagerPointer(pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 
@@ -76,7 +76,7 @@ public sealed partial class WireframeCurveOnAllEdgesObserverHandle : global::Sys
 	public unsafe void reset()
 	{
 		// Drops this wrapper's reference to the native observer.
-		global::NativeModule.ResetAllEdgesObserverPointer(pPtr);
+		global::Module1.ResetAllEdgesObserverPointer(pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 

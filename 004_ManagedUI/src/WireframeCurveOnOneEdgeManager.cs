@@ -35,7 +35,7 @@ public sealed partial class WireframeCurveOnOneEdgeNativeHandle : global::System
 	public unsafe void reset()
 	{
 		// Releases this wrapper's share of the one-edge manager; later dereferences are invalid.
-		global::NativeModule.ResetOneEdgeManagerPointer(pPtr);
+		global::Module1.ResetOneEdgeManagerPointer(pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 
@@ -72,7 +72,7 @@ public sealed partial class WireframeCurveOnOneEdgeObserverHandle : global::Syst
 	public unsafe void reset()
 	{
 		// Drops this wrapper's reference to the native observer.
-		global::NativeModule.ResetOneEdgeObserverPointer(pPtr);
+		global::Module1.ResetOneEdgeObserverPointer(pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 

@@ -31,7 +31,7 @@ public sealed partial class WireframeSplineAutomaticManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetAutomaticManager(pPtr);
+        Module1.ResetAutomaticManager(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -13,7 +13,7 @@ public sealed partial class WireframeSplineAutomaticObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetAutomaticObserver(pPtr);
+        Module1.ResetAutomaticObserver(pPtr);
         GC.KeepAlive(this);
     }
 

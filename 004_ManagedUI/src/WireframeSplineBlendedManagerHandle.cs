@@ -29,7 +29,7 @@ public sealed partial class WireframeSplineBlendedManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetBlendedManager(pPtr);
+        Module1.ResetBlendedManager(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -12,7 +12,7 @@ public sealed partial class WireframeSplineBlendedObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetBlendedObserver(pPtr);
+        Module1.ResetBlendedObserver(pPtr);
         GC.KeepAlive(this);
     }
 

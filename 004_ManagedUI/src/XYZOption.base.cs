@@ -9,8 +9,8 @@ using System.Security.Cryptography;
 using System.Windows;
 
 using ManagedUI.Interop;
-using BridaNixBase.Interop;
-using BridaNixBase.ViewModels;
+using MCCoreBase.Interop;
+using MCCoreBase.ViewModels;
 using ZENVEVEL.ViewModels;
 
 public sealed partial class NativeUVManagerHandle: IDisposable
@@ -39,7 +39,7 @@ public sealed partial class NativeUVManagerHandle: IDisposable
     }
     public unsafe void reset()
     {
-        NativeMethods.ResetUVManager(this.pPtr);
+        Module1.ResetUVManager(this.pPtr);
         GC.KeepAlive(this);
     }
     /// <summary>

@@ -9,8 +9,8 @@ using System.Security.Cryptography;
 using System.Windows;
 
 using ManagedUI.Interop;
-using BridaNixBase.Interop;
-using BridaNixBase.ViewModels;
+using MCCoreBase.Interop;
+using MCCoreBase.ViewModels;
 using ZENVEVEL.ViewModels;
 
 public sealed partial class NativeUVObserverHandle: IDisposable
@@ -25,7 +25,7 @@ public sealed partial class NativeUVObserverHandle: IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ResetUVObserver(this.pPtr);
+        Module1.ResetUVObserver(this.pPtr);
         GC.KeepAlive(this);
     }
     /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using QuameFen.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -37,7 +37,7 @@ public sealed unsafe partial class NativeArrowheadStyleHandle : IDisposable
 	public void reset()
 	{
 		// Releases the held native model while the handle storage stays allocated until Dispose.
-		NativeModule.ResetArrowheadStyleHandle(pPtr);
+		Module1.ResetArrowheadStyleHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 	#endregion
@@ -78,7 +78,7 @@ public sealed unsafe partial class NativeArrowheadStyleObserver : IDisposable
 	/// </summary>
 	public void reset(ManagedUI.Interop.OpaqueBlock001* ptr)
 	{
-		NativeModule.ResetArrowheadStyleObserver(pPtr, ptr);
+		Module1.ResetArrowheadStyleObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 	#endregion
@@ -228,6 +228,12 @@ namespace ManagedUI.Interop
 		}
 
 		#endregion
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
 	}
 
 	/// <summary>

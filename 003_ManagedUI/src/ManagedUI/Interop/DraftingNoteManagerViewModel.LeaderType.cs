@@ -34,7 +34,7 @@ public sealed unsafe partial class NativeLeaderTypeHandle : IDisposable
 	public void reset()
 	{
 		// Clears the held native model but keeps the handle's own storage until Dispose.
-		NativeModule.ResetLeaderTypeHandle(pPtr);
+		Module1.ResetLeaderTypeHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 	#endregion

@@ -16,7 +16,7 @@ public sealed unsafe partial class NativeLeaderTypeObserver : IDisposable
 	/// </summary>
 	public void reset(ManagedUI.Interop.OpaqueBlock004* ptr)
 	{
-		NativeModule.ResetLeaderTypeObserver(pPtr, ptr);
+		Module1.ResetLeaderTypeObserver(pPtr, ptr);
 		// Keeps this wrapper reachable until the native call returns, so a finalizer cannot free
 		// pPtr while the call is still using it.
 		GC.KeepAlive(this);
@@ -176,6 +176,12 @@ namespace ManagedUI.Interop
 		}
 
 		#endregion
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
 	}
 
 	#endregion // Automation Code

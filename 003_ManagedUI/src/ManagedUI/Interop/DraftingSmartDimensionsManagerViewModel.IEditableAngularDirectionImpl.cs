@@ -28,7 +28,7 @@ public sealed partial class AngularModelHandle : IDisposable
     {
         // Releases the native model the blob refers to; pointers obtained from it earlier should
         // not be used afterwards.
-        NativeMethods.ResetAngularModel(pPtr);
+        Module1.ResetAngularModel(pPtr);
     }
 
     /// <summary>
@@ -60,7 +60,7 @@ public sealed partial class AngularModelObserver : IDisposable
 
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock010* ptr)
     {
-        NativeMethods.ResetAngularObserver(pPtr, ptr);
+        Module1.ResetAngularObserver(pPtr, ptr);
     }
 
     protected void Dispose(bool disposing)
@@ -205,6 +205,12 @@ namespace ManagedUI.Interop
         {
             Dispose(true);
             GC.SuppressFinalize(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 

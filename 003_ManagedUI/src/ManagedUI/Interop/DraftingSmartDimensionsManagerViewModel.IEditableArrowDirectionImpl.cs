@@ -19,7 +19,7 @@ public sealed partial class ArrowModelObserver : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock012* ptr)
     {
-        NativeMethods.ResetArrowObserver(pPtr, ptr);
+        Module1.ResetArrowObserver(pPtr, ptr);
     }
 
     /// <summary>
@@ -179,6 +179,12 @@ namespace ManagedUI.Interop
             Dispose(true);
             // Everything is released in Dispose(true), so finalization is suppressed.
             GC.SuppressFinalize(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 

@@ -23,7 +23,7 @@ public sealed partial class TangentModelHandle : IDisposable
     public unsafe void reset()
     {
         // The native model is released; pointers fetched earlier are no longer meant to be used.
-        NativeMethods.ResetTangentModel(pPtr);
+        Module1.ResetTangentModel(pPtr);
     }
 
     /// <summary>
@@ -55,7 +55,7 @@ public sealed partial class TangentModelObserver : IDisposable
 
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock017* ptr)
     {
-        NativeMethods.ResetTangentObserver(pPtr, ptr);
+        Module1.ResetTangentObserver(pPtr, ptr);
     }
 
     protected void Dispose(bool disposing)
@@ -194,6 +194,12 @@ namespace ManagedUI.Interop
         {
             Dispose(true);
             GC.SuppressFinalize(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

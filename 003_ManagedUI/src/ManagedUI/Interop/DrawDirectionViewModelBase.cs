@@ -184,6 +184,12 @@
             System.GC.SuppressFinalize(this);
         }
         #endregion
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }
 #pragma warning restore 1591

@@ -121,5 +121,11 @@ namespace ManagedUI.Interop
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }

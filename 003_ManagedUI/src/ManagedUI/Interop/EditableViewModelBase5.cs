@@ -145,5 +145,11 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
     GC.SuppressFinalize((object) this);
     GC.KeepAlive((object) this);
   }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 }

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
 using CNCSoftware.MVVM;
-using ManagedUI.Shared;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
 

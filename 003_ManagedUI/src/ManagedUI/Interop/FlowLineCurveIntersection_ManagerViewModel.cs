@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Input;
+using MCCoreBase.ViewModels.Entity;
 
 public sealed partial class WireframeCurveIntersectionHandle : IDisposable
 {
@@ -207,6 +208,20 @@ namespace ManagedUI.Interop
             GC.SuppressFinalize(this);
         }
         #endregion
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }
 

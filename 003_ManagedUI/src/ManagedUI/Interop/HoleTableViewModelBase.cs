@@ -6,6 +6,7 @@ namespace ManagedUI.Interop
     using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Input;
+    using MCCoreBase.ViewModels.Entity;
     
     /// <summary>
     /// Same teardown pattern as NativeModelViewModelBase4, but owns a hole table manager handle and
@@ -199,6 +200,20 @@ namespace ManagedUI.Interop
             this.Dispose(true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

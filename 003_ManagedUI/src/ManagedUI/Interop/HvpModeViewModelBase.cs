@@ -127,5 +127,11 @@ namespace ManagedUI.Interop
             // Finalization is suppressed because managed disposal has already released everything.
             GC.SuppressFinalize(this);
         }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }

@@ -252,6 +252,20 @@ namespace ManagedUI.Interop
         {
             this.raise_ErrorsChanged((object)this, new DataErrorsChangedEventArgs(propertyName));
         }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }
 
@@ -824,6 +838,20 @@ namespace ManagedUI.Interop
         public void RaiseErrorsChanged(string propertyName)
         {
             this.raise_ErrorsChanged((object)this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

@@ -209,5 +209,19 @@ public partial class WireframeArcPolarViewModelBase : INotifyPropertyChanged, IN
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }
+
+    public virtual bool HasErrors
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 }

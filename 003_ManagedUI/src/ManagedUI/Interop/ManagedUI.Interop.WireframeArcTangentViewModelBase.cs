@@ -193,5 +193,19 @@ public partial class WireframeArcTangentViewModelBase : INotifyPropertyChanged, 
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }
+
+    public virtual bool HasErrors
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 }

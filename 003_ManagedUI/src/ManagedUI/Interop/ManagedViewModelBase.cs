@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using CNCSoftware.MVVM.Input;
 
 namespace ManagedUI.Interop
 {
@@ -200,6 +199,20 @@ namespace ManagedUI.Interop
             // that add one.
             System.GC.SuppressFinalize(this);
             GC.KeepAlive( this );
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

@@ -19,7 +19,7 @@ public ISurfaceNetManager* GetNativeModel() { ISurfaceNetManager* result = (ISur
 public ISurfaceNetManager* op_MemberSelection() { ISurfaceNetManager* result = (ISurfaceNetManager*) *(long*) pPtr; GC.KeepAlive(this); return result; }
 
 public void reset() {
-NativeMethods.ResetSurfaceNetManagerPtr(pPtr);
+Module1.ResetSurfaceNetManagerPtr(pPtr);
 GC.KeepAlive(this);}
 /// <summary>
 /// Explicit disposal runs dispose(), finalizer-driven disposal runs finalize(); SuppressFinalize
@@ -31,7 +31,7 @@ GC.KeepAlive(this);}
 public sealed unsafe partial class NativeModelObserverPtr : IDisposable {
 private NativeLayouts.NativeRecord134* pPtr;
 public void reset(ManagedUI.Interop.OpaqueBlock072* ptr) {
-NativeMethods.ResetModelObserverPtr(pPtr, ptr);
+Module1.ResetModelObserverPtr(pPtr, ptr);
 GC.KeepAlive(this);}
 [HandleProcessCorruptedStateExceptions] protected void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing) {if (true == disposing) {dispose(); } else {finalize();}}public void Dispose() {Dispose(true);GC.SuppressFinalize(this); GC.KeepAlive(this);}
 
@@ -127,6 +127,20 @@ protected void RegisterCommandDestroyer(Action<ICommand> setter) { m_CommandDest
 /// </summary>
 [HandleProcessCorruptedStateExceptions] protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing) {if (true == disposing) {try { dispose();} finally {try {((IDisposable)m_spModelObserverImpl).Dispose();} finally {((IDisposable)m_spNativeModel).Dispose();}}}}
 public void Dispose() {Dispose(true);GC.SuppressFinalize(this);GC.KeepAlive(this);}
+
+    public virtual bool HasErrors
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 }
 
@@ -159,7 +173,7 @@ public ISurfaceNetManager.IEditableGeometryType* GetNativeModel() { ISurfaceNetM
 public ISurfaceNetManager.IEditableGeometryType* op_MemberSelection() { ISurfaceNetManager.IEditableGeometryType* result = (ISurfaceNetManager.IEditableGeometryType*) *(long*) pPtr; GC.KeepAlive(this); return result; }
 
 public void reset() {
-NativeMethods.ResetEditableGeometryPtr(pPtr);
+Module1.ResetEditableGeometryPtr(pPtr);
 GC.KeepAlive(this);}
 [HandleProcessCorruptedStateExceptions] protected void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing) {if (true == disposing) {dispose(); } else {finalize();}}public void Dispose() {Dispose(true);GC.SuppressFinalize(this); GC.KeepAlive(this);}
 
@@ -167,7 +181,7 @@ GC.KeepAlive(this);}
 public sealed unsafe partial class NativeEditableGeometryObserverPtr : IDisposable {
 private NativeLayouts.NativeRecord1332* pPtr;
 public void reset(ManagedUI.Interop.OpaqueBlock071* ptr) {
-NativeMethods.ResetEditableGeometryObserverPtr(pPtr, ptr);
+Module1.ResetEditableGeometryObserverPtr(pPtr, ptr);
 GC.KeepAlive(this);}
 [HandleProcessCorruptedStateExceptions] protected void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing) {if (true == disposing) {dispose(); } else {finalize();}}public void Dispose() {Dispose(true);GC.SuppressFinalize(this); GC.KeepAlive(this);}
 
@@ -237,6 +251,12 @@ public void RaiseErrorsChanged(string propertyName) { raise_ErrorsChanged((objec
 protected void RegisterCommandDestroyer(Action<ICommand> setter) { m_CommandDestroyer = (Action<ICommand>) Delegate.Combine(m_CommandDestroyer, setter); GC.KeepAlive(this); }
 [HandleProcessCorruptedStateExceptions] protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing) {if (true == disposing) {try { dispose();} finally {try {((IDisposable)m_spModelObserverImpl).Dispose();} finally {((IDisposable)m_spNativeModel).Dispose();}}}}
 public void Dispose() {Dispose(true);GC.SuppressFinalize(this);GC.KeepAlive(this);}
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 /// <summary>
 /// Editable geometry value holding the enum value alongside state flags that are plain

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
+using MCCoreBase.ViewModels.Entity;
 #endregion
 
 namespace ManagedUI.Interop
@@ -172,6 +173,20 @@ namespace ManagedUI.Interop
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 		#endregion
+
+		public virtual bool HasErrors
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
 	}
 	#endregion
 }

@@ -168,5 +168,18 @@ namespace ManagedUI.Interop
       raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
     }
 
+      public virtual bool HasErrors
+      {
+          get
+          {
+              return false;
+          }
+      }
+
+      public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+      {
+          // No errors are recorded on this view model: HasErrors is always false.
+          return System.Array.Empty<object>();
+      }
   }
 }

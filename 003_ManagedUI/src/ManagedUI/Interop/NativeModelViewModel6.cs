@@ -8,9 +8,10 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Windows;
 using System.Windows.Input;
+using MCCoreBase.ViewModels.Entity;
 using EditableBoolViewModel = ManagedUI.Interop.EditableBoolViewModel;
 using EditableDoubleViewModel = ManagedUI.Interop.EditableDoubleViewModel;
-using EntityReferenceViewModelCollection = ManagedUI.Interop.EntityReferenceViewModelCollection;
+using EntityReferenceViewModelCollection = MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection;
 
 namespace ManagedUI.Interop
 {
@@ -221,6 +222,20 @@ public partial class NativeModelViewModel6 : System.ComponentModel.INotifyProper
     m_CommandDestroyer = (Action<ICommand>)System.Delegate.Combine (m_CommandDestroyer, setter);
     GC.KeepAlive (this);
   }
+
+    public virtual bool HasErrors
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 
 }

@@ -6,6 +6,7 @@ namespace ManagedUI.Interop
     using System.Runtime.CompilerServices;
     using System.Windows;
     using System.Windows.Input;
+    using MCCoreBase.ViewModels.Entity;
     
     /// <summary>
     /// View model base that owns a native manager handle and a model observer, and tears down
@@ -202,6 +203,20 @@ namespace ManagedUI.Interop
             this.Dispose(true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

@@ -179,6 +179,12 @@ public partial class NativeValueViewModel : System.ComponentModel.INotifyPropert
     m_CommandDestroyer = (Action<ICommand>)System.Delegate.Combine (m_CommandDestroyer, setter);
     GC.KeepAlive (this);
   }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 
 }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using MCCoreBase.ViewModels.Entity;
 
 // *****************************************************************************
 //                                                                Public Members
@@ -187,5 +188,19 @@ namespace ManagedUI.Interop
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+      public virtual bool HasErrors
+      {
+          get
+          {
+              return false;
+          }
+      }
+
+      public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+      {
+          // No errors are recorded on this view model: HasErrors is always false.
+          return System.Array.Empty<object>();
+      }
   }
 }

@@ -6,6 +6,7 @@ namespace ManagedUI.Interop
     using System.Runtime.CompilerServices;
     using System.Runtime.ExceptionServices;
     using System.Windows.Input;
+    using MCCoreBase.ViewModels.Entity;
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public partial class NotifyingViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
@@ -171,6 +172,20 @@ namespace ManagedUI.Interop
         {
             this.Dispose(true);
             GC.SuppressFinalize(this);
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using ZENVEVEL;
 using ZENVEVEL.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ManagedUI.Interop
 {
@@ -239,6 +240,20 @@ namespace ManagedUI.Interop
 			Dispose(true);
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
+		}
+
+		public virtual bool HasErrors
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
 		}
 	}
 }

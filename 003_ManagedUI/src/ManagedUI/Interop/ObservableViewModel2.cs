@@ -7,7 +7,6 @@ namespace ManagedUI.Interop
   using global::System.Runtime.ExceptionServices;
   using System.Runtime.InteropServices;
   using System.Windows.Input;
-  using ManagedUI.Shared;
 
   [TypeConverter(typeof(ExpandableObjectConverter))]
   public partial class ObservableViewModel2 : INotifyPropertyChanged,
@@ -120,7 +119,7 @@ namespace ManagedUI.Interop
       GC.KeepAlive(this);
     }
 
-    protected void RegisterEntityReferencePropertyDestroyer(Action<global::ManagedUI.Interop.EntityReferenceViewModelCollection> setter) {
+    protected void RegisterEntityReferencePropertyDestroyer(Action<global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection> setter) {
       m_PropertyDestroyers.Add(setter);
       GC.KeepAlive(this);
     }
@@ -170,5 +169,19 @@ namespace ManagedUI.Interop
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
   }
 }

@@ -187,5 +187,11 @@ namespace ManagedUI.Interop
             System.GC.SuppressFinalize((object)this);
             System.GC.KeepAlive((object)this);
         }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }

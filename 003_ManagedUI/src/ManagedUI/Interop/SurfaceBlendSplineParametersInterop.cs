@@ -30,7 +30,7 @@ public sealed partial class SurfaceBlendParametersHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetSurfaceBlendParameters(pPtr);
+        Module1.ResetSurfaceBlendParameters(pPtr);
     }
 
     ~SurfaceBlendParametersHandle()
@@ -93,7 +93,7 @@ public sealed partial class SurfaceBlendObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock038* ptr)
     {
-        NativeModule.ResetSurfaceBlendObserver(pPtr, ptr);
+        Module1.ResetSurfaceBlendObserver(pPtr, ptr);
     }
 }
 
@@ -249,6 +249,20 @@ namespace ManagedUI.Interop
         public void RaiseErrorsChanged(string propertyName)
         {
             OnErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

@@ -11,6 +11,7 @@ using MCCoreBase.Interop.Planes;
 using ManagedUI;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 public sealed partial class NativeSurfaceDraftManagerHandle
   : IDisposable {
@@ -32,7 +33,7 @@ public sealed partial class NativeSurfaceDraftManagerHandle
   }
     
   public unsafe void reset() {
-    NativeModule.ResetSurfaceDraftManager(this.pPtr);
+    Module1.ResetSurfaceDraftManager(this.pPtr);
     GC.KeepAlive(this);
   }
 
@@ -70,7 +71,7 @@ public sealed partial class NativeModelObserverHandle
   private unsafe NativeLayouts.NativeRecord110* pPtr;
 
   public unsafe void reset(ManagedUI.Interop.OpaqueBlock048* ptr) {
-    NativeModule.ResetModelObserver(this.pPtr, ptr);
+    Module1.ResetModelObserver(this.pPtr, ptr);
     GC.KeepAlive(this);
   }
 
@@ -250,6 +251,20 @@ namespace ManagedUI.Interop {
     }
 
     #endregion
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
   }
 }
 
@@ -346,7 +361,7 @@ public sealed partial class NativeDraftMethodHandle
   }
     
   public unsafe void reset() {
-    NativeModule.ResetDraftMethod(this.pPtr);
+    Module1.ResetDraftMethod(this.pPtr);
     GC.KeepAlive(this);
   }
 
@@ -378,7 +393,7 @@ public sealed partial class DraftMethodObserverHandle
   private unsafe NativeLayouts.NativeRecord108* pPtr;
 
   public unsafe void reset(ManagedUI.Interop.OpaqueBlock046* ptr) {
-    NativeModule.ResetDraftMethodObserver(this.pPtr, ptr);
+    Module1.ResetDraftMethodObserver(this.pPtr, ptr);
     GC.KeepAlive(this);
   }
 
@@ -512,6 +527,12 @@ namespace ManagedUI.Interop {
     }
 
     #endregion
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
   }
 }
 

@@ -176,6 +176,12 @@ public partial class NativeModelViewModel3 : INotifyPropertyChanged, INotifyData
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 
 public abstract class DraftDirectionEditorBase : NativeModelViewModel3, IDisposable

@@ -171,6 +171,12 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 
 public abstract class GeometryTypeEditorBase : NativeGeometryModelViewModel, IDisposable

@@ -162,5 +162,19 @@ public partial class SurfaceOffsetViewModelBase : System.ComponentModel.INotifyP
         System.GC.SuppressFinalize(this);
         System.GC.KeepAlive(this);
     }
+
+    public virtual bool HasErrors
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 }

@@ -169,5 +169,19 @@ namespace ManagedUI.Interop
 		private bool m_IsDisposed;
 		private global::System.Action<global::System.Windows.Input.ICommand> m_CommandDestroyer;
 		private readonly global::System.Collections.Generic.List<global::System.Delegate> m_PropertyDestroyers;
+
+		public virtual bool HasErrors
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
 	}
 }

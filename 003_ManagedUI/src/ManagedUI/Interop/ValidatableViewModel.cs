@@ -7,7 +7,6 @@ namespace ManagedUI.Interop
   using global::System.Runtime.ExceptionServices;
   using System.Runtime.InteropServices;
   using System.Windows.Input;
-  using ManagedUI.Shared;
 
   [TypeConverter(typeof(ExpandableObjectConverter))]
   public partial class ValidatableViewModel : INotifyPropertyChanged,
@@ -141,5 +140,11 @@ namespace ManagedUI.Interop
       GC.SuppressFinalize(this);
       GC.KeepAlive(this);
     }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
   }
 }

@@ -27,7 +27,7 @@ public sealed partial class WireframeBlendedParametersHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetWireframeBlendedParameters(pPtr);
+        Module1.ResetWireframeBlendedParameters(pPtr);
     }
 
     ~WireframeBlendedParametersHandle()
@@ -90,7 +90,7 @@ public sealed partial class WireframeBlendedObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.NativeBlendedInput* ptr)
     {
-        NativeModule.ResetWireframeBlendedObserver(pPtr, ptr);
+        Module1.ResetWireframeBlendedObserver(pPtr, ptr);
     }
 }
 
@@ -233,6 +233,20 @@ namespace ManagedUI.Interop
         public void RaiseErrorsChanged(string propertyName)
         {
             OnErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

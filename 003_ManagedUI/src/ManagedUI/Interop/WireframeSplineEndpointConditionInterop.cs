@@ -50,7 +50,7 @@ public sealed partial class NativeObserverHandle7 : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.NativeEndpointConditionInput* ptr)
     {
-        NativeModule.ResetEndpointConditionObserver(pPtr, ptr);
+        Module1.ResetEndpointConditionObserver(pPtr, ptr);
     }
 }
 
@@ -230,6 +230,20 @@ namespace ManagedUI.Interop
         public void RaiseErrorsChanged(string propertyName)
         {
             OnErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
+using MCCoreBase.ViewModels.Entity;
 
 public unsafe sealed partial class NativeAutomaticManagerHandle : IDisposable
 {
@@ -304,6 +305,20 @@ namespace ManagedUI.Interop
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
 		}
+
+		public virtual bool HasErrors
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
 	}
 }
 
@@ -397,8 +412,8 @@ namespace ZENVEVEL.Interop
 	public class WireframeSplineAutomaticManagerViewModel : AutomaticManagerDialogViewModel
 	{
 		private bool m_IsDisposed;
-		private ManagedUI.Interop.EntityReferenceViewModelCollection m_UserPoints;
-		private ManagedUI.Interop.EntityReferenceViewModelCollection m_AutoPoints;
+		private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_UserPoints;
+		private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_AutoPoints;
 		private ManagedUI.Interop.EditableBoolViewModel m_EditEndConditions;
 		private WireframeSplineEndpointConditionViewModel m_StartEndpointCondition;
 		private WireframeSplineEndpointConditionViewModel m_EndEndpointCondition;
@@ -410,7 +425,7 @@ namespace ZENVEVEL.Interop
 		private ICommand m_AutoPointsGotFocusCommand;
 		private ICommand m_AutoPointsLostFocusCommand;
 
-		public ManagedUI.Interop.EntityReferenceViewModelCollection UserPoints
+		public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection UserPoints
 		{
 			get
 			{
@@ -430,10 +445,10 @@ namespace ZENVEVEL.Interop
 				// notification is raised, so handlers that read the property during the
 				// notification never see a disposed object. Assigning the same instance again does
 				// nothing apart from the registration above.
-				ManagedUI.Interop.EntityReferenceViewModelCollection userPoints = m_UserPoints;
+				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection userPoints = m_UserPoints;
 				if (userPoints != value)
 				{
-					ManagedUI.Interop.EntityReferenceViewModelCollection val = userPoints;
+					MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection val = userPoints;
 					m_UserPoints = value;
 					RaisePropertyChanged("UserPoints");
 					if (val != null)
@@ -445,7 +460,7 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		public ManagedUI.Interop.EntityReferenceViewModelCollection AutoPoints
+		public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection AutoPoints
 		{
 			get
 			{
@@ -457,10 +472,10 @@ namespace ZENVEVEL.Interop
 				{
 					RegisterEntityReferenceDestroyer(newValue => AutoPoints = newValue);
 				}
-				ManagedUI.Interop.EntityReferenceViewModelCollection autoPoints = m_AutoPoints;
+				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection autoPoints = m_AutoPoints;
 				if (autoPoints != value)
 				{
-					ManagedUI.Interop.EntityReferenceViewModelCollection val = autoPoints;
+					MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection val = autoPoints;
 					m_AutoPoints = value;
 					RaisePropertyChanged("AutoPoints");
 					if (val != null)
@@ -1016,6 +1031,20 @@ namespace ManagedUI.Interop
 			Dispose(true);
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
+		}
+
+		public virtual bool HasErrors
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
 		}
 	}
 }

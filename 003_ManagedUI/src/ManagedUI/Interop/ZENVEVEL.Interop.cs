@@ -189,6 +189,12 @@ namespace ManagedUI.Interop {
             global::System.GC.SuppressFinalize(this);
             global::System.GC.KeepAlive(this);
         }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
     
     /// <summary>Baseclass for params for METHOD OriginalEntityMethod based on native semantic value domain.</summary>
@@ -388,7 +394,7 @@ public sealed partial class NativeSelectionHandle : global::System.IDisposable {
     public unsafe void reset() {
         // This releases what the smart pointer refers to while leaving the wrapper itself
         // allocated. GetSelection may return null or a stale pointer after this call.
-        global::NativeModule.ResetSelectionTypePointer(this.pPtr);
+        global::Module1.ResetSelectionTypePointer(this.pPtr);
         global::System.GC.KeepAlive(this);
     }
     
@@ -421,7 +427,7 @@ public sealed partial class NativeModelObserverHandle13 : global::System.IDispos
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock026* ptr) {
         // The observer pointer is replaced with the given block, which may be null. Whatever the
         // native reset does with the previous target happens there.
-        global::NativeModule.ResetSelectionTypeObserverPointer(this.pPtr, ptr);
+        global::Module1.ResetSelectionTypeObserverPointer(this.pPtr, ptr);
         global::System.GC.KeepAlive(this);
     }
     
@@ -606,6 +612,12 @@ namespace ManagedUI.Interop {
             this.Dispose(true);
             global::System.GC.SuppressFinalize(this);
             global::System.GC.KeepAlive(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
     

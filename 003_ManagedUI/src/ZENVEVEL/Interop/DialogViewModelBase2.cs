@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
-using CNCSoftware.MVVM.Input;
 
 namespace ZENVEVEL.Interop 
 {

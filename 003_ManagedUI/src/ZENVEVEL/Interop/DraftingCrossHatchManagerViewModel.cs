@@ -14,7 +14,6 @@ using System.Windows.Input;
 
 using NativeLayouts;
 using ManagedUI.Interop;
-using ManagedUI.Shared.Enums;
 namespace ZENVEVEL.Interop
 {
     /// <summary>

@@ -31,7 +31,7 @@ namespace ZENVEVEL.Interop
         
         private global::ManagedUI.Interop.EditableDoubleViewModel m_MeshTolerance ;
         
-        private global::ManagedUI.Interop.EntityReferenceViewModelCollection m_EntityReferences ;
+        private global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_EntityReferences ;
         
         private global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel m_SelectionTypeAs ;
         
@@ -182,7 +182,7 @@ namespace ZENVEVEL.Interop
         /// <summary>
         /// The geometry picked for the mesh. The old collection is disposed when it is replaced.
         /// </summary>
-        public global::ManagedUI.Interop.EntityReferenceViewModelCollection EntityReferences
+        public global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection EntityReferences
         {
             get
             {
@@ -194,8 +194,8 @@ namespace ZENVEVEL.Interop
                 {
                     this.apge(v => this.EntityReferences = v);
                 }
-                global::ManagedUI.Interop.EntityReferenceViewModelCollection value0;
-                global::ManagedUI.Interop.EntityReferenceViewModelCollection value1 = this.m_EntityReferences;
+                global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection value0;
+                global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection value1 = this.m_EntityReferences;
                 if ((value1 != value))
                 {
                     value0 = value1;

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using CNCSoftware.MVVM;
 
 using ManagedUI.Interop;
-using ManagedUI.Shared;
 
 namespace ZENVEVEL.Interop
 {

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
-using CNCSoftware.MVVM.Input;
 using ManagedUI.Interop;
 using MCCoreBase.Interop.Planes;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {

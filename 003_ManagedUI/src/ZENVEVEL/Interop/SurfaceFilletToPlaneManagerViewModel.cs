@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using MCCoreBase.Interop.Planes;
 using ManagedUI.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {

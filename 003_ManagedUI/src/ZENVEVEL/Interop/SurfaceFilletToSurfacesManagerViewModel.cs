@@ -10,6 +10,7 @@ namespace ZENVEVEL.Interop
     using System.Security.Permissions;
     using System.Windows;
     using System.Windows.Input;
+    using MCCoreBase.ViewModels.Entity;
 
     #endregion
 

@@ -7,6 +7,7 @@ namespace ZENVEVEL.Interop
     using System.Runtime.ExceptionServices;
     using System.Security;
     using System.Windows.Input;
+    using MCCoreBase.ViewModels.Entity;
 
     public partial class SurfaceOverflowUVManagerViewModel : DialogViewModel7
     {

@@ -6,6 +6,7 @@ using System.Runtime;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {

@@ -4,7 +4,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Input;
-using ManagedUI.Shared;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
 

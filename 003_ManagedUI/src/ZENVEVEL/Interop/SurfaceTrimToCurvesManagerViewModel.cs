@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using ZENVEVEL;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {

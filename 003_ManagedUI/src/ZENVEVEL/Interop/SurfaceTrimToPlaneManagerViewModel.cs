@@ -8,6 +8,7 @@ namespace ZENVEVEL.Interop
 {
     using ManagedUI.Interop;
     using MCCoreBase.Interop.Planes;
+    using MCCoreBase.ViewModels.Entity;
 
     /// <summary>
     /// View model for the trim-to-plane dialog; each child view model is held in a private-set

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Input;
-using QuameFen.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.Interop
@@ -363,7 +363,7 @@ namespace ZENVEVEL.Interop
 		/// <summary>
 		/// Surfaces used to compute paths
 		/// </summary>
-		public ManagedUI.Interop.EntityReferenceViewModelCollection TargetSurfaces
+		public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection TargetSurfaces
 		{
 			get
 			{
@@ -386,7 +386,7 @@ namespace ZENVEVEL.Interop
 				}
 			}
 		}
-		private ManagedUI.Interop.EntityReferenceViewModelCollection m_TargetSurfaces;
+		private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_TargetSurfaces;
 		/// <summary>
 		/// Enable Curvature Comb
 		/// </summary>

@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
 using MCCoreBase.Interop.Planes;
-using ManagedUI.Shared;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {

@@ -17,7 +17,7 @@ namespace ZENVEVEL.Interop
 		private ManagedUI.Interop.EditableDoubleViewModel m_Spacing;
 		private ManagedUI.Interop.EditableDoubleViewModel m_Offset;
 		private ManagedUI.Interop.EditableStringViewModel m_PlaneName;
-		private ManagedUI.Interop.EntityReferenceViewModelCollection m_EntityReferences;
+		private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_EntityReferences;
 		private ManagedUI.Interop.EditableBoolViewModel m_JoinCurvesIntoEntity;
 		private ManagedUI.Interop.EditableBoolViewModel m_CreatePlaneAtSlice;
 		private ManagedUI.Interop.EditableBoolViewModel m_FindMultipleSolutions;
@@ -162,7 +162,7 @@ namespace ZENVEVEL.Interop
 				GC.KeepAlive(this);
 			}
 		}
-		public ManagedUI.Interop.EntityReferenceViewModelCollection EntityReferences
+		public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection EntityReferences
 		{
 			get
 			{
@@ -174,12 +174,12 @@ namespace ZENVEVEL.Interop
 				// disposed in the same way as the editable values.
 				if (value!= null)
 				{
-					RegisterEntityReferencesProperty(delegate(ManagedUI.Interop.EntityReferenceViewModelCollection setter)
+					RegisterEntityReferencesProperty(delegate(MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection setter)
 					{
 						EntityReferences=setter;
 					});
 				}
-				ManagedUI.Interop.EntityReferenceViewModelCollection field=m_EntityReferences;
+				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection field=m_EntityReferences;
 				if (field!=value)
 				{
 					field=m_EntityReferences;

@@ -1,5 +1,4 @@
 using CNCSoftware.MVVM;
-using ManagedUI.Shared;
 using System;
 using System.Windows.Input;
 using ManagedUI.Interop;
@@ -8,6 +7,7 @@ using MCCoreBase.Interop.Chaining;
 using System.ComponentModel; 
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {

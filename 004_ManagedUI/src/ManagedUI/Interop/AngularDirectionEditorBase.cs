@@ -173,9 +173,9 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void ReleaseObservers()
 		{
-			global::NativeMethods.DetachAngularCollectionObserver(m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachAngularCollectionObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			global::NativeMethods.DetachAngularCollectionObserver(m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachAngularCollectionObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;//for MarshalAs
 using System.Runtime.ExceptionServices;//for HandleProcessCorruptedStateExceptions
 
-using QuameFen.MVVM;//for our IViewModel
+using CNCSoftware.MVVM;//for our IViewModel
 
 
 [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -156,7 +156,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;//for MarshalAs
 using System.Runtime.ExceptionServices;//for HandleProcessCorruptedStateExceptions
 
-using QuameFen.MVVM;//for our IViewModel
+using CNCSoftware.MVVM;//for our IViewModel
 
 
 /// <summary>

@@ -38,7 +38,7 @@ namespace ManagedUI.Interop
         {
             // After reset the holder points to no content; op_MemberSelection must not be relied
             // on until it holds something again.
-            global::NativeModule.ResetCollectionObserver(this.pPtr);
+            global::Module1.ResetCollectionObserver(this.pPtr);
             GC.KeepAlive(this);
         }
 

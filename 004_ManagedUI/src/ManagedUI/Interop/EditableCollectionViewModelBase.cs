@@ -78,11 +78,11 @@ namespace ManagedUI.Interop
         {
             // Each observer is handed to the native side for deletion before its handle is reset,
             // so the handle still refers to the native object when DeleteObserver reads it.
-            global::NativeMethods.DeleteObserver(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DeleteObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             // The recent-values observer is released the same way and in the same order as the
             // standard-values observer.
-            global::NativeMethods.DeleteObserver(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DeleteObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             
             // The disposed flag is set only after both observers are released, so a throw from the

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
-using QuameFen.Mvvm.Commands;
+using CNCSoftware.MVVM.Commands;
 using ZENVEVEL.ViewModels;
 
 namespace ManagedUI.Interop

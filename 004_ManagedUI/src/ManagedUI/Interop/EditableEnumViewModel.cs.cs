@@ -146,9 +146,9 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseObservers()
         {
-            NativeMethods.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            NativeMethods.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             if (!m_IsDisposed)
             {

@@ -3,7 +3,7 @@ namespace ManagedUI.Interop
     using System;
     using System.ComponentModel;
     using System.Windows.Input;
-    using QuameFen.MVVM;
+    using CNCSoftware.MVVM;
     using System.Runtime.ExceptionServices;
     using System.Security;
 

@@ -38,9 +38,9 @@ namespace ManagedUI.Interop
         {
             // Detach comes before reset because detaching needs the observer pointer that reset
             // clears.
-            NativeModule.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            NativeModule.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
 
             // The flag only records that teardown ran; nothing shown reads it to skip a second

@@ -278,9 +278,9 @@ namespace ManagedUI.Interop
 		{
 			// op_MemberSelection reads through the observer's stored pointer, so it must be called
 			// before reset() on the same observer.
-			global::NativeMethods.ReleaseObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.ReleaseObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 			this.m_spStandardValuesObserver.reset();
-			global::NativeMethods.ReleaseObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.ReleaseObserver(this.m_spRecentValuesObserver.op_MemberSelection());
 			this.m_spRecentValuesObserver.reset();
 
 			// Marks the instance as disposed. The observers above are released on every call, so a

@@ -5,7 +5,7 @@ namespace ManagedUI.Interop
     using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.Windows.Input;
-    using QuameFen.MVVM;
+    using CNCSoftware.MVVM;
     using System.Runtime.ExceptionServices;
     using System.Security;
 

@@ -48,9 +48,9 @@ namespace ManagedUI.Interop
                     // Both observers are detached from their native collections and reset before
                     // base disposal, so no collection callback can arrive during or after
                     // teardown.
-                    NativeModule.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
+                    Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
                     m_spStandardValuesObserver.reset();
-                    NativeModule.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
+                    Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
                     m_spRecentValuesObserver.reset();
                     if (!m_IsDisposed)
                     {     

@@ -74,11 +74,11 @@ namespace ManagedUI.Interop
         {
             // The observer must be removed from its source before reset clears the pointer; if
             // reset came first, RemoveObserver would get the cleared pointer.
-            NativeModule.RemoveObserver(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.RemoveObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
 
             // Same remove-then-reset order for the recent-values observer.
-            NativeModule.RemoveObserver(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.RemoveObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
 
             if (!m_IsDisposed)

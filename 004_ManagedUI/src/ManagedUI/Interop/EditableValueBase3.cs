@@ -268,12 +268,12 @@ namespace ManagedUI.Interop
         {
             // Each observer is released from the native module before its handle is reset, so the
             // module never holds a pointer to an observer that was already cleared.
-            global::NativeModule.ReleaseObserver(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.ReleaseObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             // Recent values are handled the same way as standard values, one after the other; a
             // failure on the first pair stops the second, and the caller's finally blocks still
             // dispose both handles.
-            global::NativeModule.ReleaseObserver(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.ReleaseObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             // This only records the disposed state; the observers are released again on each call,
             // with or without this flag.

@@ -48,13 +48,13 @@ namespace ManagedUI.Interop
         {
             // The observers are detached from the native module before their pointers are reset,
             // so the module never calls back into an observer that has already been released.
-            NativeModule.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
 
             // Resetting releases the native observer but keeps this wrapper alive; the wrapper
             // itself is disposed later in Dispose.
             m_spStandardValuesObserver.reset();
 
-            NativeModule.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
 
             m_spRecentValuesObserver.reset();
 

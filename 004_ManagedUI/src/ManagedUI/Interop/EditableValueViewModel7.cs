@@ -44,10 +44,10 @@ namespace ManagedUI.Interop
         private unsafe void _InitializeComponent()
         {
             NativeObserverHandle9 spStandardValuesObserver = this.m_spStandardValuesObserver;
-            NativeMethods.DeregisterObserverProxy(spStandardValuesObserver.op_MemberSelection());
+            Module1.DeregisterObserverProxy(spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
             NativeObserverHandle9 spRecentValuesObserver = this.m_spRecentValuesObserver;
-            NativeMethods.DeregisterObserverProxy(spRecentValuesObserver.op_MemberSelection());
+            Module1.DeregisterObserverProxy(spRecentValuesObserver.op_MemberSelection());
             this.m_spRecentValuesObserver.reset();
             if (!this.m_IsDisposed)
             {

@@ -41,9 +41,9 @@ namespace ManagedUI.Interop
 		{
 			// Each observer is detached from the native side before being reset, so no callback
 			// arrives on a half-released observer.
-			NativeModule.DetachValuesObserver(m_spStandardValuesObserver.op_MemberSelection());
+			Module1.DetachValuesObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			NativeModule.DetachValuesObserver(m_spRecentValuesObserver.op_MemberSelection());
+			Module1.DetachValuesObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			// The flag is set only on the first call; later calls still detach and reset both
 			// observers again.

@@ -42,10 +42,10 @@ namespace ManagedUI.Interop
         private unsafe void ReleaseValueObservers()
         {
             NativeBlockSmall08* value = m_spStandardValuesObserver.op_MemberSelection();
-            global::NativeMethods.DetachHorizontalValueObserver(value);
+            global::Module1.DetachHorizontalValueObserver(value);
             m_spStandardValuesObserver.reset();
             NativeBlockSmall08* value2 = m_spRecentValuesObserver.op_MemberSelection();
-            global::NativeMethods.DetachHorizontalValueObserver(value2);
+            global::Module1.DetachHorizontalValueObserver(value2);
             m_spRecentValuesObserver.reset();
             // This only records disposal; nothing in this class reads the flag.
             if (!m_IsDisposed)

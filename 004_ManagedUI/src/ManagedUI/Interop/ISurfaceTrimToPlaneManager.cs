@@ -39,7 +39,7 @@ public sealed partial class SurfaceTrimToPlaneHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        NativeMethods.ResetSurfaceTrimToPlaneManager(pPtr);
+        Module1.ResetSurfaceTrimToPlaneManager(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -81,7 +81,7 @@ public sealed partial class ModelObserverHandle7 : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetModelObserver(pPtr);
+        Module1.ResetModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -130,7 +130,7 @@ public sealed partial class DirectionMethodHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetDirectionMethod(pPtr);
+        Module1.ResetDirectionMethod(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -169,7 +169,7 @@ public sealed partial class DirectionMethodObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetDirectionMethodObserver(pPtr);
+        Module1.ResetDirectionMethodObserver(pPtr);
         GC.KeepAlive(this);
     }
 

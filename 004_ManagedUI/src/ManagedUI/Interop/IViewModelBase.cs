@@ -11,7 +11,7 @@ public sealed partial class ModelObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetModelObserver(pPtr);
+        Module1.ResetModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 

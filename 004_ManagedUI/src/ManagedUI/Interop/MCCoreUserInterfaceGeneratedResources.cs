@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using CNC.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
-using CNC.Commands;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {

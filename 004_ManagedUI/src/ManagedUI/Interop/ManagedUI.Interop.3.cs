@@ -25,10 +25,10 @@ public abstract class EditableValueBase : EditableGeometryViewModelBase, IDispos
 	{
 	    // The observer is detached first, while the handle still holds its native pointer;
 	    // resetting before detaching would pass the emptied pointer to DetachObserver.
-	    NativeModule.DetachObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+	    Module1.DetachObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 	    ( this.m_spStandardValuesObserver  ).reset();
 	    // Recent values follow the same detach-then-reset order as standard values.
-	    NativeModule.DetachObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+	    Module1.DetachObserver(this.m_spRecentValuesObserver.op_MemberSelection());
 	    ( this.m_spRecentValuesObserver  ).reset();
 	    // The flag is set only once, and only after both observers have been detached.
 	    if (!this.m_IsDisposed)
@@ -576,7 +576,7 @@ public sealed partial class NativeModelHandle : IDisposable
     
     public unsafe void reset()
     {
-        NativeModule.ResetNativeModel(this.pPtr );
+        Module1.ResetNativeModel(this.pPtr );
         GC.KeepAlive(this);
     }
     
@@ -607,7 +607,7 @@ public sealed partial class ModelObserver : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetModelObserver(this.pPtr );
+        Module1.ResetModelObserver(this.pPtr );
         GC.KeepAlive(this);
     }
     
@@ -960,7 +960,7 @@ public sealed partial class EditableDraftMethodHandle : IDisposable
     
     public unsafe void reset()
     {
-        NativeModule.ResetEditableDraftMethod(this.pPtr );
+        Module1.ResetEditableDraftMethod(this.pPtr );
         GC.KeepAlive(this);
     }
     
@@ -989,7 +989,7 @@ public sealed partial class EditableDraftMethodObserver : IDisposable
 
     public unsafe void reset()
     {
-        NativeModule.ResetEditableDraftMethodObserver(this.pPtr );
+        Module1.ResetEditableDraftMethodObserver(this.pPtr );
         GC.KeepAlive(this);
     }
     

@@ -35,9 +35,9 @@ public abstract class EditableValueViewModelBase : ObservableViewModelBase, glob
 	/// </summary>
 	private unsafe void ReleaseObservers()
 	{
-		NativeMethods.DetachValueObserver(m_spStandardValuesObserver.op_MemberSelection());
+		Module1.DetachValueObserver(m_spStandardValuesObserver.op_MemberSelection());
 		m_spStandardValuesObserver.reset();
-		NativeMethods.DetachValueObserver(m_spRecentValuesObserver.op_MemberSelection());
+		Module1.DetachValueObserver(m_spRecentValuesObserver.op_MemberSelection());
 		m_spRecentValuesObserver.reset();
 		if (!m_IsDisposed)
 		{

@@ -245,7 +245,7 @@ public sealed partial class NativeModelHandle2 : System.IDisposable
     public unsafe void reset()
     {
         // Lets the native module release the model held by the block.
-        NativeModule.ResetModelHandle(pPtr);
+        Module1.ResetModelHandle(pPtr);
         System.GC.KeepAlive(this);
     }
 
@@ -292,7 +292,7 @@ public sealed partial class NativeModelObserverHandle2 : System.IDisposable
     public unsafe void reset()
     {
         // Lets the native module release the observer held by the block.
-        NativeModule.ResetObserverHandle(pPtr);
+        Module1.ResetObserverHandle(pPtr);
         System.GC.KeepAlive(this);
     }
 

@@ -195,7 +195,7 @@ public sealed partial class NativeObserver2 : global::System.IDisposable
 	
 	public unsafe void reset()
 	{
-		global::NativeMethods.ResetObserverPointer(this.pPtr);
+		global::Module1.ResetObserverPointer(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 	
@@ -246,9 +246,9 @@ namespace ManagedUI.Interop
 		
 		private unsafe void DestroyObservers()
 		{
-			global::NativeMethods.DetachObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 			this.m_spStandardValuesObserver.reset();
-			global::NativeMethods.DetachObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachObserver(this.m_spRecentValuesObserver.op_MemberSelection());
 			this.m_spRecentValuesObserver.reset();
 			if (this.m_IsDisposed)
 			{

@@ -24,7 +24,7 @@ namespace ManagedUI.Interop
         {
             // Drops the native observer reference while the managed wrapper stays alive until
             // Dispose.
-            global::NativeModule.ResetOffsetDirectionObserver(this.pPtr);
+            global::Module1.ResetOffsetDirectionObserver(this.pPtr);
             GC.KeepAlive(this);
         }
 

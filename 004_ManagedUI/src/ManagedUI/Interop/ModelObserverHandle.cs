@@ -19,7 +19,7 @@ namespace ManagedUI.Interop
         public unsafe void reset()
         {
             // Resets the native observer; the pPtr field keeps its value.
-            NativeModule.ResetModelObserver(pPtr);
+            Module1.ResetModelObserver(pPtr);
             GC.KeepAlive(this);
         }
 

@@ -3,7 +3,7 @@ namespace ManagedUI.Interop
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using QuameFen.MVVM;
+    using CNCSoftware.MVVM;
     using System.Runtime.CompilerServices;
     using System.Runtime.ExceptionServices;
     using System.Security;

@@ -5,9 +5,9 @@ using System.Diagnostics.Contracts;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using QuameFen.Mvvm;
-using QuameFen.Mvvm.Commands;
-using ZalvoBex.ViewModels;
+using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
+using MCCoreBase.ViewModels;
 
 namespace ManagedUI.Interop
 {

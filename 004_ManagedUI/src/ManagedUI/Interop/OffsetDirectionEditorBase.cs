@@ -59,12 +59,12 @@ namespace ManagedUI.Interop
                     // Each native collection observer is destroyed while the holder still points
                     // at it; the reset that follows clears the holder so later disposal does not
                     // touch the destroyed observer.
-                    global::NativeModule.DestroyCollectionObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+                    global::Module1.DestroyCollectionObserver(this.m_spStandardValuesObserver.op_MemberSelection());
                     this.m_spStandardValuesObserver.reset();
 
                     // The recent-values observer is torn down the same way, after the
                     // standard-values observer.
-                    global::NativeModule.DestroyCollectionObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+                    global::Module1.DestroyCollectionObserver(this.m_spRecentValuesObserver.op_MemberSelection());
                     this.m_spRecentValuesObserver.reset();
 
                     if (!this.m_IsDisposed)

@@ -35,9 +35,9 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseObservers()
         {
-            NativeMethods.DetachOriginalEntityValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachOriginalEntityValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
-            NativeMethods.DetachOriginalEntityValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachOriginalEntityValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
             this.m_spRecentValuesObserver.reset();
             // Marks the instance as released so later teardown steps can tell the observers are
             // already gone.

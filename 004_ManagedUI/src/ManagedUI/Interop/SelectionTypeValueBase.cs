@@ -35,9 +35,9 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseObservers()
         {
-            NativeMethods.DetachSelectionTypeValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachSelectionTypeValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
-            NativeMethods.DetachSelectionTypeValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachSelectionTypeValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
             this.m_spRecentValuesObserver.reset();
             if (!(this.m_IsDisposed))
             {

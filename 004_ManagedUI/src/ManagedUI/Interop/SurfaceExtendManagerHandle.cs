@@ -44,7 +44,7 @@ namespace ManagedUI.Interop
         {
             // Resets the native object that pPtr points to; the managed field pPtr itself keeps
             // its value.
-            NativeModule.ResetSurfaceExtendManager(pPtr);
+            Module1.ResetSurfaceExtendManager(pPtr);
             GC.KeepAlive(this);
         }
 

@@ -214,7 +214,7 @@ public sealed partial class DirectionValuesObserver : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		NativeFunctions.ResetDirectionValuesPointer(this.pPtr);
+		Module1.ResetDirectionValuesPointer(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -276,9 +276,9 @@ namespace ManagedUI.Interop
 		{
 			// The release goes through the pointer the holder stores. Calling reset first would
 			// drop that pointer and leave the native observer registered.
-			NativeFunctions.ReleaseDirectionValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+			Module1.ReleaseDirectionValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 			this.m_spStandardValuesObserver.reset();
-			NativeFunctions.ReleaseDirectionValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+			Module1.ReleaseDirectionValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
 			this.m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{
@@ -604,7 +604,7 @@ public sealed partial class OriginalSurfaceMethodHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeFunctions.ResetOriginalSurfaceMethodPointer(this.pPtr);
+		Module1.ResetOriginalSurfaceMethodPointer(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -635,7 +635,7 @@ public sealed partial class OriginalSurfaceModelObserver : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeFunctions.ResetOriginalSurfaceModelObserverPointer(this.pPtr);
+		Module1.ResetOriginalSurfaceModelObserverPointer(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -837,7 +837,7 @@ public sealed partial class OriginalSurfaceValuesObserver : IDisposable
 
 	public unsafe void reset()
 	{
-		NativeFunctions.ResetOriginalSurfaceValuesPointer(this.pPtr);
+		Module1.ResetOriginalSurfaceValuesPointer(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -883,9 +883,9 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void DestroyRegisteredHandlers()
 		{
-			NativeFunctions.ReleaseOriginalSurfaceValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+			Module1.ReleaseOriginalSurfaceValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 			this.m_spStandardValuesObserver.reset();
-			NativeFunctions.ReleaseOriginalSurfaceValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+			Module1.ReleaseOriginalSurfaceValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
 			this.m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{

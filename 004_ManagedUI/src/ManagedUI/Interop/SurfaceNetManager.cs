@@ -30,7 +30,7 @@ public sealed partial class SurfaceOffsetHandle : global::System.IDisposable
 	
 	public unsafe void reset()
 	{
-		global::NativeMethods.ResetOffsetManagerPointer(this.pPtr);
+		global::Module1.ResetOffsetManagerPointer(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 	
@@ -60,7 +60,7 @@ public sealed partial class SurfaceOffsetObserver : global::System.IDisposable
 	
 	public unsafe void reset()
 	{
-		global::NativeMethods.ResetOffsetObserverPointer(this.pPtr);
+		global::Module1.ResetOffsetObserverPointer(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 	
@@ -414,7 +414,7 @@ public sealed partial class EditableGeometryHandle4 : global::System.IDisposable
 	
 	public unsafe void reset()
 	{
-		global::NativeMethods.ResetGeometryPointer(this.pPtr);
+		global::Module1.ResetGeometryPointer(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 	
@@ -444,7 +444,7 @@ public sealed partial class EditableGeometryObserver2 : global::System.IDisposab
 	
 	public unsafe void reset()
 	{
-		global::NativeMethods.ResetGeometryObserverPointer(this.pPtr);
+		global::Module1.ResetGeometryObserverPointer(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 	

@@ -172,9 +172,9 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void ReleaseObservers()
 		{
-			global::NativeMethods.DetachTangentCollectionObserver(m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachTangentCollectionObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			global::NativeMethods.DetachTangentCollectionObserver(m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachTangentCollectionObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{

@@ -38,10 +38,10 @@ namespace ManagedUI.Interop
         private unsafe void ReleaseValueObservers()
         {
             NativeBlockSmall13* value = m_spStandardValuesObserver.op_MemberSelection();
-            global::NativeMethods.DetachVerticalValueObserver(value);
+            global::Module1.DetachVerticalValueObserver(value);
             m_spStandardValuesObserver.reset();
             NativeBlockSmall13* value2 = m_spRecentValuesObserver.op_MemberSelection();
-            global::NativeMethods.DetachVerticalValueObserver(value2);
+            global::Module1.DetachVerticalValueObserver(value2);
             m_spRecentValuesObserver.reset();
             // Only records disposal; no code here reads the flag.
             if (!m_IsDisposed)

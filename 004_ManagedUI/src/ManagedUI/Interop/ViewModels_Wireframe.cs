@@ -40,9 +40,9 @@ namespace ManagedUI.Interop
             #region Finalize members
             // Detach first, while the handle still yields the native pointer; after reset the
             // pointer can no longer be read from it.
-            NativeFunctions.DetachValueObserver(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachValueObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            NativeFunctions.DetachValueObserver(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachValueObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             #endregion
 

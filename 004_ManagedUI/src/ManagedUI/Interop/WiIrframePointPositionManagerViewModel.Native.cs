@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
-using QuameFen.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 
 public sealed partial class WireframePointPositionHandle : IDisposable

@@ -50,7 +50,7 @@ public sealed unsafe partial class NativeModelHandle11 : IDisposable
     /// </summary>
     public void reset()
     {
-        NativeMethods.ResetModelHandle(pPtr);
+        Module1.ResetModelHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -83,7 +83,7 @@ public sealed unsafe partial class NativeModelObserver3 : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetModelObserver(pPtr);
+        Module1.ResetModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -475,7 +475,7 @@ public sealed unsafe partial class EditableGeometryHandle3 : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetGeometryHandle(pPtr);
+        Module1.ResetGeometryHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -500,7 +500,7 @@ public sealed unsafe partial class EditableGeometryObserver : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetGeometryObserver(pPtr);
+        Module1.ResetGeometryObserver(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -703,7 +703,7 @@ public sealed unsafe partial class ValueCollectionHandle : IDisposable
 
     public void reset()
     {
-        NativeMethods.ResetValueCollection(pPtr);
+        Module1.ResetValueCollection(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -769,9 +769,9 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
     /// </summary>
     private unsafe void CleanupProperties()
     {
-        NativeMethods.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
+        Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
         m_spStandardValuesObserver.reset();
-        NativeMethods.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
+        Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
         m_spRecentValuesObserver.reset();
         // The flag guard makes repeated cleanup leave state unchanged.
         if (!m_IsDisposed)

@@ -113,9 +113,9 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyObservers()
         {
-            global::NativeMethods.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            global::NativeMethods.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             // This is the only place this level sets its disposed flag, so the flag becomes true
             // even when Dispose is reached through a derived class.

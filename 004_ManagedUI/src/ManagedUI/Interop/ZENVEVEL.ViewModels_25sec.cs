@@ -11,7 +11,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using QuameFen.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 namespace ManagedUI.Interop
 {

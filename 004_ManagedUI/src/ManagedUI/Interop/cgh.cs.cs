@@ -162,7 +162,7 @@ public sealed partial class NativeObserver : IDisposable
     }
     public unsafe void reset()
     {
-        NativeMethods.ResetRecord(pPtr);
+        Module1.ResetRecord(pPtr);
     }
     #endregion Methods
     #region Dispose impl

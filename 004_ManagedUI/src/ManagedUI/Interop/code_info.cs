@@ -167,7 +167,7 @@ public sealed partial class ValueCollectionObserver : System.IDisposable {
     }
     
     public unsafe void reset() {
-        NativeMethods.ResetValueCollectionObserver(this.pPtr);
+        Module1.ResetValueCollectionObserver(this.pPtr);
         System.GC.KeepAlive(this);
     }
     
@@ -315,9 +315,9 @@ namespace ManagedUI.Interop {
         /// reference to a reset observer.
         /// </summary>
         private unsafe void ReleaseValueObservers() {
-            NativeMethods.DetachValueObserver(this.m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachValueObserver(this.m_spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
-            NativeMethods.DetachValueObserver(this.m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachValueObserver(this.m_spRecentValuesObserver.op_MemberSelection());
             this.m_spRecentValuesObserver.reset();
             if ((this.m_IsDisposed == false)) {
                 this.m_IsDisposed = true;
@@ -810,7 +810,7 @@ public sealed partial class ConeModelHandle : System.IDisposable {
     public unsafe void reset() {
         // The native object is released, but this wrapper still exists. Calls that dereference
         // pPtr afterward are not guarded here.
-        NativeMethods.ResetConeModel(this.pPtr);
+        Module1.ResetConeModel(this.pPtr);
         System.GC.KeepAlive(this);
     }
     
@@ -836,7 +836,7 @@ public sealed partial class ConeModelHandle : System.IDisposable {
 public sealed partial class ConeModelObserver : System.IDisposable {
     
     public unsafe void reset() {
-        NativeMethods.ResetConeModelObserver(this.pPtr);
+        Module1.ResetConeModelObserver(this.pPtr);
         System.GC.KeepAlive(this);
     }
     

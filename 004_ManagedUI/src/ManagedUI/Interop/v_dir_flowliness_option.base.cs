@@ -11,8 +11,8 @@ using System.Security.Cryptography;
 using System.Windows;
 
 using ManagedUI.Interop;
-using BridaNixBase.Interop;
-using BridaNixBase.ViewModels;
+using MCCoreBase.Interop;
+using MCCoreBase.ViewModels;
 using ZENVEVEL.ViewModels;
 
 namespace ManagedUI.Interop

@@ -3,7 +3,7 @@ namespace ZENVEVEL.ViewModels
     using System;
     using System.ComponentModel;
     using System.Windows.Input;
-    using QuameFen.MVVM;
+    using CNCSoftware.MVVM;
     using ManagedUI.Interop;
     using System.Runtime.ExceptionServices;
     using System.Security;

@@ -546,12 +546,12 @@ public sealed partial class FacetSelectionHandle : IDisposable
         return result;
     }
     /// <summary>
-    /// Releases the native block through NativeModule. Pointers obtained earlier from this handle
+    /// Releases the native block through Module1. Pointers obtained earlier from this handle
     /// must not be used afterwards.
     /// </summary>
     public unsafe void reset()
     {
-        NativeModule.ResetFacetSelectionPointer(pPtr);
+        Module1.ResetFacetSelectionPointer(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -588,7 +588,7 @@ public sealed partial class ModelObserverHandle16 : IDisposable
     private unsafe NativeInterop.NativeRecord103* pPtr;
     public unsafe void reset()
     {
-        NativeModule.ResetModelObserverPointer(pPtr);
+        Module1.ResetModelObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -807,7 +807,7 @@ public sealed partial class BrushTypeHandle : IDisposable
     }
     public unsafe void reset()
     {
-        NativeModule.ResetBrushTypePointer(pPtr);
+        Module1.ResetBrushTypePointer(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -836,7 +836,7 @@ public sealed partial class BrushTypeObserverHandle : IDisposable
     private unsafe NativeInterop.NativeRecord102* pPtr;
     public unsafe void reset()
     {
-        NativeModule.ResetBrushTypeObserverPointer(pPtr);
+        Module1.ResetBrushTypeObserverPointer(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -1038,7 +1038,7 @@ public sealed partial class SelectionElementHandle : IDisposable
     }
     public unsafe void reset()
     {
-        NativeModule.ResetSelectionElementPointer(pPtr);
+        Module1.ResetSelectionElementPointer(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]

@@ -75,7 +75,7 @@ public sealed partial class DraftingNoteManagerHandle : IDisposable
     {
         // Passes the block itself, not the pointer it holds, so the native side can clear the
         // stored pointer.
-        NativeModule.ResetDraftingNoteManagerPointer(pPtr);
+        Module1.ResetDraftingNoteManagerPointer(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -133,7 +133,7 @@ public sealed partial class EditableNoteTypeHandle : IDisposable
     {
         // The native side clears the stored pointer; later reads through this handle get whatever
         // the block then holds.
-        NativeModule.ResetEditableNoteTypePointer(pPtr);
+        Module1.ResetEditableNoteTypePointer(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
-using QuameFen.MVVM;
-using QuameFen.MVVM.Extensions;
+using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Extensions;
 
 namespace ZENVEVEL.ViewModels
 {

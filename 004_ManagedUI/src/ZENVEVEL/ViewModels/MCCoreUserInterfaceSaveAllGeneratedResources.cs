@@ -5,10 +5,10 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
-using CNC.Commands;
+using CNCSoftware.MVVM.Commands;
 using CNC.Controls;
 using CNC.Controls.Common;
-using CNC.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.ViewModels

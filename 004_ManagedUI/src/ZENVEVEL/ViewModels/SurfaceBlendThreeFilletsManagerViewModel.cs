@@ -1,4 +1,4 @@
-using QuameFen.MVVM.Base;
+using CNCSoftware.MVVM.Base;
 using ManagedUI.Interop;
 using System;
 using System.ComponentModel;

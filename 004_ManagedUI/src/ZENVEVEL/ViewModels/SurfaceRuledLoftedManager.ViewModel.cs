@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Input;
 using ManagedUI.Interop;
-using ZalvoBex.ViewModels.Entity;
+using MCCoreBase.ViewModels.Entity;
 namespace ZENVEVEL.ViewModels
 {
     /// <summary>
@@ -179,8 +179,8 @@ namespace ZENVEVEL.ViewModels
         private EditableIntViewModel m_UFlowlines;
         private EditableIntViewModel m_VFlowlines;
         private EditableBoolViewModel m_IsRuled;
-        private global::ZalvoBex.ViewModels.Entity.EntityReferenceViewModelCollection m_ChainReferences;
-        private global::ZalvoBex.ViewModels.Entity.EntityReferenceViewModelCollection m_GuideCurves;
+        private global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_ChainReferences;
+        private global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_GuideCurves;
         private ICommand m_RemoveChainsCommand;
         private ICommand m_ReverseChainsCommand;
         private ICommand m_SelectChainsCommand;
@@ -370,7 +370,7 @@ namespace ZENVEVEL.ViewModels
         /// Chain entities selected for the surface. This is null once
         /// DestroyChainReferencesProperty has run.
         /// </summary>
-        public global::ZalvoBex.ViewModels.Entity.EntityReferenceViewModelCollection ChainReferences
+        public global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection ChainReferences
         {
             get
             {
@@ -385,7 +385,7 @@ namespace ZENVEVEL.ViewModels
         private void DestroyChainReferencesProperty()
         {
             m_InPropertyDestroyer = true;
-            global::ZalvoBex.ViewModels.Entity.EntityReferenceViewModelCollection localVar = m_ChainReferences;
+            global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection localVar = m_ChainReferences;
             m_ChainReferences = null;
             RaisePropertyChanged("ChainReferences");
             if (localVar != null)
@@ -400,7 +400,7 @@ namespace ZENVEVEL.ViewModels
         /// <summary>
         /// Guide curves for the loft. This is null once DestroyGuideCurvesProperty has run.
         /// </summary>
-        public global::ZalvoBex.ViewModels.Entity.EntityReferenceViewModelCollection GuideCurves
+        public global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection GuideCurves
         {
             get
             {
@@ -411,7 +411,7 @@ namespace ZENVEVEL.ViewModels
         private void DestroyGuideCurvesProperty()
         {
             m_InPropertyDestroyer = true;
-            global::ZalvoBex.ViewModels.Entity.EntityReferenceViewModelCollection localVar = m_GuideCurves;
+            global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection localVar = m_GuideCurves;
             m_GuideCurves = null;
             RaisePropertyChanged("GuideCurves");
             if (localVar != null)

@@ -3,7 +3,7 @@ using System.Resources;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
-using QuameFen.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.ViewModels

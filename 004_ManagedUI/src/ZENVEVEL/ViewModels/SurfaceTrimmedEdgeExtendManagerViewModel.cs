@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 using System.Runtime.ExceptionServices;
-using QuameFen.MVVM;
+using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.ViewModels

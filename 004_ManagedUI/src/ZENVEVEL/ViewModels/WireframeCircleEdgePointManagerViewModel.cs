@@ -1,4 +1,4 @@
-using QuameFen.Mvvm.Commands;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using System;
 using System.ComponentModel;

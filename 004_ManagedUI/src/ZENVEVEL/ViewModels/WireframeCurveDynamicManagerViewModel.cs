@@ -1,5 +1,5 @@
-using QuameFen.MVVM;
-using QuameFen.MVVM.Extensions;
+using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Extensions;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.ExceptionServices;

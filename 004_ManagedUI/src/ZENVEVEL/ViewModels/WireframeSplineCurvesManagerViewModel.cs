@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
-using CNC.Commands;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.ViewModels

@@ -1,0 +1,495 @@
+using System;
+using System.Runtime.InteropServices;
+using ManagedUI.Controllers;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Builds the controller that Invoke* hands the host for one dialog: its view factory, and the
+	/// factory of its ViewModel on the host's manager (null until the dialog is joined to its
+	/// manager).
+	/// </summary>
+	internal unsafe static IManagedViewController* OpenController(ViewFactory view, ViewModelFactory viewModel)
+	{
+		ControllerFunction function;
+		function.View = GCHandle.ToIntPtr(GCHandle.Alloc(view));
+		function.ViewModel = viewModel == null ? IntPtr.Zero : GCHandle.ToIntPtr(GCHandle.Alloc(viewModel));
+		ControllerAllocator allocator;
+		ManagedViewController* controller = (ManagedViewController*)AllocateMemory((ulong)sizeof(ManagedViewController));
+		return &ConstructViewController(controller, &function, &allocator)->Base;
+	}
+
+	// Which Invoke* opens which dialog, in the order of the view factories (Module1.2 to Module1.4).
+	// MarshalSlotNN and ViewHandleNN open the NN-th factory; the ten NativeHandle* entries, in
+	// alphabetical order, take the numbers left over (38 to 46, and 94). A dialog's ViewModel
+	// factory replaces the null beside its view factory.
+	internal unsafe static IManagedViewController* CreateMarshalSlot01Controller()
+	{
+		return OpenController(() => CreateBoundingBoxManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot02Controller()
+	{
+		return OpenController(() => CreateSafetyZoneManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot03Controller()
+	{
+		return OpenController(() => CreateWireframeLineEndpointsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot04Controller()
+	{
+		return OpenController(() => CreateWireframeLineParallelManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot05Controller()
+	{
+		return OpenController(() => CreateWireframeLinePerpendicularManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot06Controller()
+	{
+		return OpenController(() => CreateWireframeLineBisectManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot07Controller()
+	{
+		return OpenController(() => CreateWireframeLineTangentThroughPointManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot08Controller()
+	{
+		return OpenController(() => CreateWireframeLineNormalGridManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot09Controller()
+	{
+		return OpenController(() => CreateWireframeLineNormalChainManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot10Controller()
+	{
+		return OpenController(() => CreateWireframeLineNormalPointManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot11Controller()
+	{
+		return OpenController(() => CreateWireframeRectangleManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot12Controller()
+	{
+		return OpenController(() => CreateWireframeRectangularShapesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot13Controller()
+	{
+		return OpenController(() => CreateWireframePointPositionManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot14Controller()
+	{
+		return OpenController(() => CreateWireframePointSegmentManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot15Controller()
+	{
+		return OpenController(() => CreateWireframePointSmallArcsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot16Controller()
+	{
+		return OpenController(() => CreateWireframePointDynamicManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot17Controller()
+	{
+		return OpenController(() => CreateWireframeArcEndpointsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot18Controller()
+	{
+		return OpenController(() => CreateWireframeArcPolarEndpointsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot19Controller()
+	{
+		return OpenController(() => CreateWireframeArcPolarManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot20Controller()
+	{
+		return OpenController(() => CreateWireframeArcTangentManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot21Controller()
+	{
+		return OpenController(() => CreateWireframeArcThreePointsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot22Controller()
+	{
+		return OpenController(() => CreateWireframeCircleCenterpointManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot23Controller()
+	{
+		return OpenController(() => CreateWireframeCircleEdgePointManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot24Controller()
+	{
+		return OpenController(() => CreateWireframeChamferChainsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot25Controller()
+	{
+		return OpenController(() => CreateWireframeChamferEntitiesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot26Controller()
+	{
+		return OpenController(() => CreateWireframeFilletChainsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot27Controller()
+	{
+		return OpenController(() => CreateWireframeFilletEntitiesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot28Controller()
+	{
+		return OpenController(() => CreateWireframeSplineManualManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot29Controller()
+	{
+		return OpenController(() => CreateWireframeSplineAutomaticManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot30Controller()
+	{
+		return OpenController(() => CreateWireframeSplineCurvesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot31Controller()
+	{
+		return OpenController(() => CreateWireframeSplineBlendedManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot32Controller()
+	{
+		return OpenController(() => CreateWireframeSplineModifyManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot33Controller()
+	{
+		return OpenController(() => CreateSplineSimplifyManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot34Controller()
+	{
+		return OpenController(() => CreateSplineEditManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot35Controller()
+	{
+		return OpenController(() => CreateAlignNoteManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot36Controller()
+	{
+		return OpenController(() => CreateSmartDimensionsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateMarshalSlot37Controller()
+	{
+		return OpenController(() => CreateNoteManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleJyController()
+	{
+		return OpenController(() => CreateCrossHatchManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleJzController()
+	{
+		return OpenController(() => CreateCheckAssociativityManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKaController()
+	{
+		return OpenController(() => CreateLeaderManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKbController()
+	{
+		return OpenController(() => CreateHoleTableManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKcController()
+	{
+		return OpenController(() => CreateCurveCenterManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKdController()
+	{
+		return OpenController(() => CreateCurveOnOneEdgeManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKeController()
+	{
+		return OpenController(() => CreateCurveOnAllEdgesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKfController()
+	{
+		return OpenController(() => CreateCurveConstantParameterManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKgController()
+	{
+		return OpenController(() => CreateCurveFlowlineManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle47Controller()
+	{
+		return OpenController(() => CreateCurveDynamicManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle48Controller()
+	{
+		return OpenController(() => CreateCurveSliceManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle49Controller()
+	{
+		return OpenController(() => CreateCurvePartingLineManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle50Controller()
+	{
+		return OpenController(() => CreateCurveIntersectionManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle51Controller()
+	{
+		return OpenController(() => CreateCurveSliceAlongCurveManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle52Controller()
+	{
+		return OpenController(() => CreateSurfaceRuledLoftedManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle53Controller()
+	{
+		return OpenController(() => CreateSurfaceRevolvedManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle54Controller()
+	{
+		return OpenController(() => CreateSurfaceOffsetManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle55Controller()
+	{
+		return OpenController(() => CreateSurfaceSweptManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle56Controller()
+	{
+		return OpenController(() => CreateSurfaceNetManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle57Controller()
+	{
+		return OpenController(() => CreateSurfaceFenceManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle58Controller()
+	{
+		return OpenController(() => CreateSurfaceTrimToSurfacesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle59Controller()
+	{
+		return OpenController(() => CreateSurfaceTrimToCurvesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle60Controller()
+	{
+		return OpenController(() => CreateSurfaceTrimToPlaneManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle61Controller()
+	{
+		return OpenController(() => CreateSurfaceTrimmedEdgeExtendManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle62Controller()
+	{
+		return OpenController(() => CreateSurfaceExtendManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle63Controller()
+	{
+		return OpenController(() => CreateSurfaceFromSolidsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle64Controller()
+	{
+		return OpenController(() => CreateSurfaceFlatBoundaryManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle65Controller()
+	{
+		return OpenController(() => CreateSurfaceFillHolesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle66Controller()
+	{
+		return OpenController(() => CreateSurfaceSplitManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle67Controller()
+	{
+		return OpenController(() => CreateSurfaceUntrimManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle68Controller()
+	{
+		return OpenController(() => CreateSurfaceDraftManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle69Controller()
+	{
+		return OpenController(() => CreateSurfaceExtrudeManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle70Controller()
+	{
+		return OpenController(() => CreateSurfaceFilletToCurvesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle71Controller()
+	{
+		return OpenController(() => CreateSurfaceFilletToPlaneManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle72Controller()
+	{
+		return OpenController(() => CreateSurfaceFilletToSurfacesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle73Controller()
+	{
+		return OpenController(() => CreateSurfaceBlendThreeFilletsManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle74Controller()
+	{
+		return OpenController(() => CreateSurfaceBlendTwoSurfacesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle75Controller()
+	{
+		return OpenController(() => CreateSurfaceBlendThreeSurfacesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle76Controller()
+	{
+		return OpenController(() => CreateSurfaceEditManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle77Controller()
+	{
+		return OpenController(() => CreateSurfaceOverflowUVManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle78Controller()
+	{
+		return OpenController(() => CreateSurfaceReflowUVManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle79Controller()
+	{
+		return OpenController(() => CreateSurfaceEditUVManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle80Controller()
+	{
+		return OpenController(() => CreateSurfacePowerSurfaceManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle81Controller()
+	{
+		return OpenController(() => CreateWireframeEllipseManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle82Controller()
+	{
+		return OpenController(() => CreateWireframePolygonManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle83Controller()
+	{
+		return OpenController(() => CreateWireframeSpiralManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle84Controller()
+	{
+		return OpenController(() => CreateWireframeHelixManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle85Controller()
+	{
+		return OpenController(() => CreateWireframeBoltCircleManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle86Controller()
+	{
+		return OpenController(() => CreateWireframeTurnProfileManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle87Controller()
+	{
+		return OpenController(() => CreateWireframeSilhouetteBoundaryManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle88Controller()
+	{
+		return OpenController(() => CreateWireframeCreateLettersManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle89Controller()
+	{
+		return OpenController(() => CreateMeshFromEntitiesManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle90Controller()
+	{
+		return OpenController(() => CreatePrimitiveTorusManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle91Controller()
+	{
+		return OpenController(() => CreatePrimitiveSphereManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle92Controller()
+	{
+		return OpenController(() => CreatePrimitiveCylinderManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle93Controller()
+	{
+		return OpenController(() => CreatePrimitiveBlockManagerView(null), null);
+	}
+
+	internal unsafe static IManagedViewController* CreateNativeHandleKhController()
+	{
+		return OpenController(() => CreatePrimitiveConeManagerView(null), null);
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using ManagedUI.Interop;
+using NativeLayouts;
+
+partial class NativeWitnessVisibleHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void atta()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void attb()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class WitnessVisibleObserver
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void attc()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void attd()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ahuf(NativeLayouts.NativeBlob027* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void aidh(NativeLayouts.NativeRecord83* slot, OpaqueBlock021* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

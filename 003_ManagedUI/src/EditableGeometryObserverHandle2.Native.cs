@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class EditableGeometryObserverHandle2
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void augd()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void auge()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void aise(global::NativeLayouts.Block16Part50* slot, global::ManagedUI.Interop.OpaqueBlock122* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Runtime.ExceptionServices;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class EditableGeometryTypeHandle2
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void awjh()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void awji()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class EditableGeometryObserverHandle3
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void awjj()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void awjk()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void amab(NativeLayouts.NativeBlob075* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void ambj(NativeLayouts.NativeRecord116* slot, ManagedUI.Interop.OpaqueBlock054* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeDirectionMethodHolder
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyNativePointer()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeNativePointer()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void CSharp_std_shared_ptr_ZENVEVEL_Interop_ISurfaceTrimToPlaneManager_IEditableDirectionMethod__reset(NativeLayouts.NativeBlob112* slot)
+	{
+		ClearSlot(slot);
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class LinePlacementMethodNativeHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void ReleaseOnDispose()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void ReleaseOnFinalize()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetLinePlacementMethodPointer(NativeLayouts.NativeRecord22* slot)
+	{
+		ClearSlot(slot);
+	}
+}

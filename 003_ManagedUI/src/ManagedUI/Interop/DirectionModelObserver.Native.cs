@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using CNCSoftware.MVVM;
+using ManagedUI.Interop;
+using ZENVEVEL.Interop;
+using NativeLayouts;
+
+partial class DirectionModelObserver
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void atsq()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void atsr()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void aidi(NativeLayouts.NativeRecord80* slot, OpaqueBlock018* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using ManagedUI.Interop;
+using ZENVEVEL.Interop;
+using NativeLayouts;
+
+namespace ManagedUI.Interop
+{
+  public class DisposableViewModelBase : ProjectMethodValueBase
+  {
+    private ICommand m_AssignValueCommand;
+
+    [DisplayName("AssignValue")]
+    public ICommand AssignValueCommand
+    {
+      get
+      {
+        return this.m_AssignValueCommand;
+      }
+      private set
+      {
+        if (value != null)
+          this.RegisterCommandDestroyer(command => this.AssignValueCommand = command);
+        ICommand oldCommand = this.m_AssignValueCommand;
+        if (oldCommand != value)
+        {
+          this.m_AssignValueCommand = value;
+          this.RaisePropertyChanged("AssignValueCommand");
+          IDisposable disposable = oldCommand as IDisposable;
+          if (disposable != null)
+            disposable.Dispose();
+        }
+        GC.KeepAlive((object) this);
+      }
+    }
+
+    /// <summary>
+    /// This auto-property replaces the base storage, so m_Value in the base class is not read or
+    /// written through this type.
+    /// </summary>
+    public override ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod Value { get; set; }
+
+    private void OnAssignValueCommand(string value)
+    {
+      // Enum.Parse is case-sensitive here. An unknown name throws ArgumentException and null
+      // throws ArgumentNullException. Numeric text is also accepted: "1" yields the member with
+      // value 1, and it is accepted even if no member has that value.
+      this.Value = (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod) Enum.Parse(typeof (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod), value);
+      GC.KeepAlive((object) this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+      if (disposing)
+        base.Dispose(true);
+      else
+        base.Dispose(false);
+    }
+  }
+}

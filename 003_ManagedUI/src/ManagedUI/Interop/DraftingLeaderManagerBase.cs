@@ -1,0 +1,27 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+namespace ZENVEVEL.Interop
+{
+    public class DraftingLeaderManagerBase : DraftingLeaderNativeViewModel, IDisposable
+    {
+        public global::System.Windows.Input.ICommand OKCommand { get; set; }
+
+        public global::System.Windows.Input.ICommand ApplyCommand { get; set; }
+
+        public global::System.Windows.Input.ICommand CancelCommand { get; set; }
+
+        public global::System.Windows.Input.ICommand HelpCommand { get; set; }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+    }
+}

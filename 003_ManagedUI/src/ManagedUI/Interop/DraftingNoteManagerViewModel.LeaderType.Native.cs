@@ -1,0 +1,33 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeLeaderTypeHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetLeaderTypeHandle(NativeLayouts.NativeBlob010* slot)
+	{
+		ClearSlot(slot);
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using ManagedUI.Interop;
+using ZENVEVEL.Interop;
+using NativeLayouts;
+
+partial class EditableProjectMethodHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void ReleaseManaged()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void ReleaseNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetEditableProjectMethodPointer(NativeBlob110* slot)
+	{
+		ClearSlot(slot);
+	}
+}

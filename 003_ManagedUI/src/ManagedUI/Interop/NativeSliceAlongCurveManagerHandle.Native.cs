@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.InteropServices;
+using ManagedUI.Interop;
+using NativeLayouts;
+
+partial class NativeSliceAlongCurveManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetSliceAlongCurveManager(NativeLayouts.NativeRecord6* slot)
+	{
+		ClearSlot(slot);
+	}
+}

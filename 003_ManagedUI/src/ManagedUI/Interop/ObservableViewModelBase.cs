@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public partial class ObservableViewModelBase : System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, IDisposable
+	{
+        private System.ComponentModel.PropertyChangedEventHandler nativeEvent_PropertyChanged;
+		private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> nativeEvent_ErrorsChanged;
+
+		/// <summary>
+		/// Owns the native geometry-type model. It is reset during managed disposal and then
+		/// disposed.
+		/// </summary>
+		protected readonly global::NativeGeometryHandle m_spNativeModel;
+
+		private readonly global::NativeObserverHandle2 m_spModelObserverImpl;
+
+		private bool m_IsDisposed;
+
+		/// <summary>
+		/// Collects the setters of all command properties, so one call with null clears them during
+		/// disposal.
+		/// </summary>
+		private Action<ICommand> m_CommandDestroyer;
+		private readonly List<Delegate> m_PropertyDestroyers;
+
+		#region Methods
+
+		/// <summary>
+		/// Clears every command first, which disposes each command that implements IDisposable.
+		/// Then the native model is reset, so commands never outlive it.
+		/// </summary>
+		private void InternalDisposeManaged()
+		{
+			{
+				if (m_CommandDestroyer != null)
+				{
+					m_CommandDestroyer(null);
+					m_CommandDestroyer = null;
+				}
+
+                foreach (var value in m_PropertyDestroyers)
+				{
+					// Every delegate here must accept a single reference-type argument, because
+					// null is passed by DynamicInvoke.
+					value.DynamicInvoke(new object[] { null });
+				}
+
+
+			}
+
+			// Runs after the commands are cleared, so a command's Dispose can still reach the
+			// native model.
+			m_spNativeModel.reset();
+
+			if (!m_IsDisposed)
+			{
+				m_IsDisposed = true;
+			}
+		}
+
+		private void InternalDisposeUnmanaged()
+		{
+		}
+
+		#endregion
+
+		#region INotifyPropertyChanged
+
+		[SpecialName]
+		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		{
+			// A local copy guards against a handler being removed between the check and the
+			// invocation.
+			var oh = nativeEvent_PropertyChanged;
+			if (oh != null)
+			{
+				oh(value0, value1);
+			}
+		}
+
+		public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
+		{
+			// Synchronized add and remove keep Delegate.Combine and Remove from racing on the same
+			// field.
+			[MethodImpl(MethodImplOptions.Synchronized)] add
+			{
+				nativeEvent_PropertyChanged = (System.ComponentModel.PropertyChangedEventHandler)Delegate.Combine(nativeEvent_PropertyChanged, value);
+				GC.KeepAlive(this);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)] remove
+			{
+				nativeEvent_PropertyChanged = (System.ComponentModel.PropertyChangedEventHandler)Delegate.Remove(nativeEvent_PropertyChanged, value);
+				GC.KeepAlive(this);
+			}
+		}
+
+		/// <summary>
+		/// Raises the event <see cref="PropertyChanged">PropertyChanged</see>.
+		/// </summary>
+		public virtual void RaisePropertyChanged(string propertyName)
+		{
+			raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+		}
+
+		#endregion
+
+		#region INotifyDataErrorInfo
+
+		/// <summary>
+		/// Get-only auto property. It stays false unless a derived class overrides it.
+		/// </summary>
+		public virtual bool HasErrors { get; }
+
+		[SpecialName]
+		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		{
+			var oh = nativeEvent_ErrorsChanged;
+			if (oh != null)
+			{
+				oh(value0, value1);
+			}
+		}
+
+		public virtual event System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)] add
+			{
+				nativeEvent_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)Delegate.Combine(nativeEvent_ErrorsChanged, value);
+				GC.KeepAlive(this);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)] remove
+			{
+				nativeEvent_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)Delegate.Remove(nativeEvent_ErrorsChanged, value);
+				GC.KeepAlive(this);
+			}
+		}
+
+		/// <summary>
+		/// Raises the event <see cref="ErrorsChanged">ErrorsChanged</see>.
+		/// </summary>
+		public void RaiseErrorsChanged(string propertyName)
+		{
+			raise_ErrorsChanged(this, new System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
+		}
+
+		#endregion
+
+		#region Properties
+
+		// Subscriptors can use this property to acquire the raw native pointer for arguments and operations.
+		public unsafe global::ISurfaceBlendThreeSurfacesManager.IEditableGeometryType* RawNativeModel
+		{
+			get
+			{
+				// The handle's first slot holds the interface pointer, which is read on each
+				// access rather than cached.
+				var result = m_spNativeModel.GetModelPointer();
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		#endregion
+
+		#region Events
+
+		/// <summary>
+		/// Lets the destructor keep track of <paramref name="setter" />.
+		/// </summary>
+        /// <param name="setter"></param>
+		protected void RegisterCommandDestroyer(System.Action<ICommand> setter)
+		{
+			// Setters accumulate. Disposal invokes all of them once, each with null.
+			m_CommandDestroyer = (System.Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
+			GC.KeepAlive(this);
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Releases all managed and unmanaged resoures.
+		/// </summary>
+		/// <param name="disposing">True if called from user code.</param>
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// Order matters: managed clearing first, then the observer, then the model handle. The
+			// finally chain guarantees the last two still run if an earlier step throws.
+			if (disposing)
+			{
+				try
+				{
+					InternalDisposeManaged();
+				}
+				finally
+				{
+					try
+					{
+						m_spModelObserverImpl.Dispose();
+					}
+					finally
+					{
+						m_spNativeModel.Dispose();
+					}
+				}
+			}
+			else
+			{
+				InternalDisposeUnmanaged();
+			}
+		}
+
+		public	 void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using ManagedUI.Interop;
+using NativeLayouts;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+
+partial class NativePointPositionManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class NativePointPositionObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void akvv(NativeRecord27* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void akwj(Block16Part69* slot, PointPositionHandleType* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,111 @@
+using ZENVEVEL.Interop;
+using ManagedUI.Interop;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Input;
+using MCCoreBase.ViewModels.Entity;
+using NativeLayouts;
+
+partial class NativeAutomaticManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void avyx()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void avyy()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class NativeAutomaticManagerObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void avyz()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void avza()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class NativeBlendedManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void awah()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void awai()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class NativeBlendedManagerObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void awaj()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void awak()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void alkg(NativeLayouts.NativeRecord40* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void alku(NativeLayouts.Block16Part82* slot, ManagedUI.Interop.NativeObserverCallbacks2* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+
+	internal static unsafe void almi(NativeLayouts.NativeRecord41* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void almw(NativeLayouts.Block16Part83* slot, ManagedUI.Interop.NativeBlendedObserverCallbacks* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

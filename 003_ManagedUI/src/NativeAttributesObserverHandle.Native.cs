@@ -1,0 +1,30 @@
+using System;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeAttributesObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DisposeNative()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeNative()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void amns(NativeLayouts.NativeRecord1312* slot, ManagedUI.Interop.OpaqueBlock069* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

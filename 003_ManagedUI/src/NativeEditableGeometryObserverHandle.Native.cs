@@ -1,0 +1,30 @@
+using System;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeEditableGeometryObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void awvq()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void awvr()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void amvy(NativeLayouts.Block16Part01* slot, ManagedUI.Interop.OpaqueBlock073* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

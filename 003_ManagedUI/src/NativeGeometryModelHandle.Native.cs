@@ -1,0 +1,33 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System;
+using System.Runtime.ExceptionServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeGeometryModelHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void arsi()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void arsj()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void aerd(global::NativeLayouts.NativeBlob057* slot)
+	{
+		ClearSlot(slot);
+	}
+}

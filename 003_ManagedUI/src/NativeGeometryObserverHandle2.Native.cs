@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+using System;
+using System.Runtime.ExceptionServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeGeometryObserverHandle2
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void arsk()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void arsl()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void aeto(global::NativeLayouts.NativeRecord99* slot, global::ManagedUI.Interop.OpaqueBlock037* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

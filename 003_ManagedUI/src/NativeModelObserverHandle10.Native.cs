@@ -1,0 +1,30 @@
+using System;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeModelObserverHandle10
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void awuu()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void awuv()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void amvx(NativeLayouts.Block16Part02* slot, ManagedUI.Interop.OpaqueBlock074* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

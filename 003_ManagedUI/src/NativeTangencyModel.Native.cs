@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.ExceptionServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeTangencyModel
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void Destroy()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetTangencyModel(NativeLayouts.NativeBlob099* slot)
+	{
+		ClearSlot(slot);
+	}
+}

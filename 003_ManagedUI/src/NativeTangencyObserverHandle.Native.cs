@@ -1,0 +1,32 @@
+using System.Runtime.InteropServices;
+using System;
+using System.Runtime.ExceptionServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeTangencyObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void arry()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void arrz()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void aetu(global::NativeLayouts.Block16Part05* slot, global::ManagedUI.Interop.OpaqueBlock077* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class ObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void ReleaseManaged()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void ReleaseUnmanaged()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class PolarObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void ReleaseManaged()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void ReleaseUnmanaged()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void afng(global::NativeLayouts.Block16Part25* slot, global::ManagedUI.Interop.OpaqueBlock097* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+
+	internal static unsafe void afpj(global::NativeLayouts.Block16Part26* slot, global::ManagedUI.Interop.OpaqueBlock098* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class UnmanagedSourceHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DestroyInstance()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeInstance()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void agjc(NativeLayouts.Block16Part36* slot, ManagedUI.Interop.OpaqueBlock108* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

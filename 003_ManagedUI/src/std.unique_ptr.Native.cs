@@ -1,0 +1,30 @@
+using System;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class NativeModelObserverHandle3
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void OnDispose()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void OnFinalize()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetModelObserver(global::NativeLayouts.Block16Part43* slot, global::ManagedUI.Interop.OpaqueBlock115* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -1,0 +1,17 @@
+partial class ChainHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}

@@ -1,0 +1,49 @@
+partial class NativeFilletChainsHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void OnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class FilletChainsObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void OnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetFilletChainsPointer(global::NativeInterop.NativeChunkNimbus* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetFilletChainsObserverPointer(global::NativeInterop.NativeBlock1002* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,49 @@
+partial class HoleTableModelWrapper
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class HoleTableObserverWrapper
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetHoleTableManager(global::NativeInterop.OpaqueBlock32* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetHoleTableObserver(global::NativeInterop.NativeRecord107* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class EditableAttributesHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetEditableAttributes(global::NativeInterop.NativeSpanJuniper* cell)
+    {
+        ClearCell(cell);
+    }
+}

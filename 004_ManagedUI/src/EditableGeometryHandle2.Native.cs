@@ -1,0 +1,25 @@
+partial class EditableGeometryHandle2
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void OnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetEditableGeometryPointer(global::NativeInterop.NativeCellSable* cell)
+    {
+        ClearCell(cell);
+    }
+}

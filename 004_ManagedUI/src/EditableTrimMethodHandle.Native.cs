@@ -1,0 +1,25 @@
+partial class EditableTrimMethodHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetTrimMethodPointer(global::NativeInterop.NativeTokenHarbor* cell)
+    {
+        ClearCell(cell);
+    }
+}

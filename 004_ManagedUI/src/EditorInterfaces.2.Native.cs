@@ -1,0 +1,73 @@
+partial class NativeGeometryTypeHandle2
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void bvig()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bvif()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeGeometryTypeObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void bvii()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bvih()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeValueListHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void bvio()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bvin()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void bjea(global::NativeInterop.NativeSpanHarbor* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void bjdq(global::NativeInterop.NativeBlock0422* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void bjdv(global::NativeInterop.NativeRecord070* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,49 @@
+partial class NativeBoundaryHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void bvhu()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bvht()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeValuesObserver3
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void bvhw()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bvhv()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void bjec(global::NativeInterop.NativeSpanIris* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void bjdo(global::NativeInterop.NativeBlock0432* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class GeometryTypeNativeHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void axne(global::NativeInterop.NativeSpanRaven* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class HorizontalOriginHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOriginManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOriginNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void aqfk(global::NativeInterop.OpaqueBlock36* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class PushPullMethodHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetPushPullMethod(global::NativeInterop.OpaqueBlock73* cell)
+    {
+        ClearCell(cell);
+    }
+}

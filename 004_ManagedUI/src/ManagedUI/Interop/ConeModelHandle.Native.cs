@@ -1,0 +1,78 @@
+partial class ValueCollectionObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class ConeModelHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class ConeModelObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetValueCollectionObserver(global::NativeInterop.NativeRecord052* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetConeModel(global::NativeInterop.OpaqueBlock75* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetConeModelObserver(global::NativeInterop.NativeBlock005* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void DetachValueObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+}

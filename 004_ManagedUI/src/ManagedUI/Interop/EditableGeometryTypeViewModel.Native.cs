@@ -1,0 +1,101 @@
+partial class NativeModelHandle3
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeModelObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeDirectionHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeDirectionObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void avvw(global::NativeInterop.NativeSpanAmber* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void avuw(global::NativeInterop.NativeBlock035* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void avvu(global::NativeInterop.NativeCellYarrow* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void avuy(global::NativeInterop.NativeBlock033* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void avmx(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+}

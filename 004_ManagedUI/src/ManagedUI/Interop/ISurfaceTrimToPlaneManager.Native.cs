@@ -1,0 +1,96 @@
+partial class SurfaceTrimToPlaneHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class ModelObserverHandle7
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeManaged()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class DirectionMethodHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class DirectionMethodObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeManaged()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetSurfaceTrimToPlaneManager(global::NativeInterop.NativeTokenGarnet* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetModelObserver(global::NativeInterop.NativeBlock0672* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetDirectionMethod(global::NativeInterop.NativeTokenFjord* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetDirectionMethodObserver(global::NativeInterop.NativeBlock0663* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

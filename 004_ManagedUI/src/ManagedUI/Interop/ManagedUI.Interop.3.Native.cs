@@ -1,0 +1,84 @@
+namespace ManagedUI.Interop
+{
+    partial class NativeModelHandle
+    {
+        /// <summary>
+        /// Frees the block. The host object it points to belongs to the host and stays.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            global::Module1.FreeCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class ModelObserver
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class EditableDraftMethodHandle
+    {
+        /// <summary>
+        /// Frees the block. The host object it points to belongs to the host and stays.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            global::Module1.FreeCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class EditableDraftMethodObserver
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetNativeModel(global::NativeInterop.NativeCellOnyx* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetModelObserver(global::NativeInterop.NativeBlock023* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetEditableDraftMethod(global::NativeInterop.NativeCellMaple* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetEditableDraftMethodObserver(global::NativeInterop.NativeBlock021* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

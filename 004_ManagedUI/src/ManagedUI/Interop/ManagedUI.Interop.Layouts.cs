@@ -1,0 +1,81 @@
+// Layouts of ManagedUI's own native blocks: each is reached only by pointer, its size fitting what
+// the callers read and write through it.
+using System.Runtime.InteropServices;
+
+namespace ManagedUI.Interop
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock111 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock114 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge19 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge20 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge21 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge22 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge23 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge24 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge25 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge26 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge27 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge28 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge29 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge30 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge31 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge34 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge35 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge36 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge37 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge38 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge39 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge41 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge42 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge47 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge48 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockLarge49 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall01 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall03 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall05 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall10 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall11 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall14 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall15 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall16 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall17 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall18 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall19 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall20 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall21 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall22 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall23 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall24 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall25 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall26 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall27 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall28 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall29 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall30 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall31 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall36 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall37 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall38 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall39 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall40 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall41 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall44 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall46 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall47 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall48 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall49 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall50 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall51 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall52 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall55 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall56 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall58 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall61 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall63 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall64 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall65 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall66 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall67 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall70 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall73 { }
+}

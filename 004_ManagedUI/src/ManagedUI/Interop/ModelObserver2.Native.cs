@@ -1,0 +1,29 @@
+namespace ManagedUI.Interop
+{
+    partial class ModelObserver2
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void DisposeNative()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+
+        private unsafe void FinalizeNative()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetOffsetDirectionObserver(global::NativeInterop.NativeBlock1054* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,29 @@
+namespace ManagedUI.Interop
+{
+    partial class ModelObserverHandle
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void ReleaseManagedResources()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+
+        private unsafe void ReleaseNativeResources()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetModelObserver(global::NativeInterop.NativeBlock0262* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

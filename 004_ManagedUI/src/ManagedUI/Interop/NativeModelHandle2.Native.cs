@@ -1,0 +1,25 @@
+partial class NativeModelHandle2
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetModelHandle(global::NativeInterop.OpaqueBlock80* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,107 @@
+partial class DirectionValuesObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class OriginalSurfaceMethodHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class OriginalSurfaceModelObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class OriginalSurfaceValuesObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetDirectionValuesPointer(global::NativeInterop.NativeRecord064* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetOriginalSurfaceMethodPointer(global::NativeInterop.NativeCellZephyr* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetOriginalSurfaceModelObserverPointer(global::NativeInterop.NativeBlock034* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetOriginalSurfaceValuesPointer(global::NativeInterop.NativeRecord065* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ReleaseDirectionValuesObserver(void* observer)
+    {
+        DestroyNativeObserver(observer);
+    }
+
+    internal static unsafe void ReleaseOriginalSurfaceValuesObserver(void* observer)
+    {
+        DestroyNativeObserver(observer);
+    }
+}

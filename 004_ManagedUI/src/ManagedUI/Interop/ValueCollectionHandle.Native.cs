@@ -1,0 +1,120 @@
+partial class NativeModelHandle11
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeModelObserver3
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class EditableGeometryHandle3
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class EditableGeometryObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class ValueCollectionHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetModelHandle(global::NativeInterop.NativeChunkMaple* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetModelObserver(global::NativeInterop.NativeBlock0992* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetGeometryHandle(global::NativeInterop.NativeChunkLumen* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetGeometryObserver(global::NativeInterop.NativeBlock0982* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetValueCollection(global::NativeInterop.NativeRecord088* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class MirrorAxisHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseAxisManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseAxisNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void apyc(global::NativeInterop.OpaqueBlock38* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,26 @@
+partial class ModelObserver2
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetSpacingMethodObserver(global::NativeInterop.NativeBlock1064* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

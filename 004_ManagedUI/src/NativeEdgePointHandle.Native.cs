@@ -1,0 +1,25 @@
+partial class NativeEdgePointHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void OnDestroy()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetEdgePointManager(global::NativeInterop.NativeTokenWillow* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,143 @@
+partial class DraftingCrossHatchHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeCore()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeCore()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeObserverHandle11
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeCore()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeCore()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class WrappingHandle2
+{
+    /// <summary>
+    /// Releases the wrapped object the block owns, then frees the block.
+    /// </summary>
+    private unsafe void DisposeCore()
+    {
+        global::Module1.FreeOwnedCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeCore()
+    {
+        global::Module1.FreeOwnedCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class CollectionObserverHandle5
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeCore()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeCore()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class DraftingLeaderHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeCore()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeCore()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class LeaderObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DisposeCore()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeCore()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetCrossHatchManagerPointer(global::NativeInterop.OpaqueBlock31* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetModelObserverPointer(global::NativeInterop.NativeRecord106* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetWrappingPointer(global::NativeInterop.Blob16K* cell)
+    {
+        ResetOwnedCell(cell);
+    }
+
+    internal static unsafe void ResetCollectionObserverPointer(global::NativeInterop.NativeRecord026* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetLeaderManagerPointer(global::NativeInterop.OpaqueBlock33* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetLeaderObserverPointer(global::NativeInterop.NativeRecord108* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

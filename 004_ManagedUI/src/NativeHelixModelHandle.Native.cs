@@ -1,0 +1,25 @@
+partial class NativeHelixModelHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void btcd()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void btcc()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void beef(global::NativeInterop.NativeChunkPebble* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,26 @@
+partial class NativeHelixObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void btcf()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void btce()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void beed(global::NativeInterop.NativeBlock1022* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class NativeLineChainModelHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void btde()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void btdd()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void beiy(global::NativeInterop.NativeChunkUmber* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,26 @@
+partial class NativeLineChainObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void btdg()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void btdf()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void behy(global::NativeInterop.NativeBlock1074* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

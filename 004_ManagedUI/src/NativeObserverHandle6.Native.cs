@@ -1,0 +1,26 @@
+partial class NativeObserverHandle6
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetCurveManagerObserver(global::NativeInterop.NativeBlock0962* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

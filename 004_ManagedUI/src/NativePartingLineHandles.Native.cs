@@ -1,0 +1,49 @@
+partial class NativePartingLineManagerHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseNativePointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNativePointer()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeModelObserverHandle6
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseNativePointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNativePointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetPartingLineManager(global::NativeInterop.NativeChunkFjord* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetPartingLineObserver(global::NativeInterop.NativeBlock0922* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class NativePlacementMethodHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void OnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetPlacementMethod(global::NativeInterop.NativeChunkZephyr* cell)
+    {
+        ClearCell(cell);
+    }
+}

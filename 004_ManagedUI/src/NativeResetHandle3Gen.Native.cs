@@ -1,0 +1,25 @@
+partial class NativeResetHandle3
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetNativeRecord130(global::NativeInterop.NativeRecord130* cell)
+    {
+        ClearCell(cell);
+    }
+}

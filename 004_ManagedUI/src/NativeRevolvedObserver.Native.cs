@@ -1,0 +1,26 @@
+partial class NativeRevolvedObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void Destructor()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void Finalizer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetRevolvedObserver(global::NativeInterop.NativeBlock0573* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

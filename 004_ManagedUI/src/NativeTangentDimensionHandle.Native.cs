@@ -1,0 +1,25 @@
+partial class NativeTangentDimensionHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseManagedResources()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseNativeResources()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetTangentDimension(global::NativeInterop.OpaqueBlock50* cell)
+    {
+        ClearCell(cell);
+    }
+}

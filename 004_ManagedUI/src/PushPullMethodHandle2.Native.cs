@@ -1,0 +1,25 @@
+partial class PushPullMethodHandle2
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseManagedPushPull()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseUnmanagedPushPull()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void asez(global::NativeInterop.OpaqueBlock77* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class ResettableNativeHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeResources()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeResources()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ReleaseNativeRecord(global::NativeInterop.NativeRecord132* cell)
+    {
+        ClearCell(cell);
+    }
+}

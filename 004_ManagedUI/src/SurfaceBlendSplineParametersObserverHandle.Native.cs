@@ -1,0 +1,26 @@
+partial class SurfaceBlendSplineParametersObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void Dispose0()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void Dispose1()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void atbp(global::NativeInterop.NativeBlock0133* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

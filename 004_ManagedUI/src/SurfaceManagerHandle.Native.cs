@@ -1,0 +1,17 @@
+partial class SurfaceManagerHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}

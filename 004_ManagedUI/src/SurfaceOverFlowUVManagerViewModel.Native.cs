@@ -1,0 +1,73 @@
+partial class NativeModelHandle5
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeModelObserver2
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class NativeValuesObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeNative()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void axbo(global::NativeInterop.NativeSpanPebble* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void axbe(global::NativeInterop.NativeBlock050* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void axbj(global::NativeInterop.NativeRecord074* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,26 @@
+partial class TangentCollectionObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseManagedResources()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseNativeResources()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetTangentCollectionObserver(global::NativeInterop.NativeRecord045* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,49 @@
+partial class TrimmedEdgeExtendNativeModel
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class TrimmedEdgeExtendModelObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetTrimmedEdgeExtendNativeModel(global::NativeInterop.NativeTokenJuniper* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetTrimmedEdgeExtendModelObserver(global::NativeInterop.NativeBlock0702* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,49 @@
+partial class TurnProfileNativeModel
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class TurnProfileModelObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetTurnProfileNativeModel(global::NativeInterop.NativeRecord024* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetTurnProfileModelObserver(global::NativeInterop.Blob16G* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

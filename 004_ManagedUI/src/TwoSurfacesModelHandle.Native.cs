@@ -1,0 +1,25 @@
+partial class TwoSurfacesModelHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeManagedState()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseNativeState()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetTwoSurfacesModel(global::NativeInterop.NativeCellKestrel* cell)
+    {
+        ClearCell(cell);
+    }
+}

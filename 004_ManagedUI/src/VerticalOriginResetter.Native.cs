@@ -1,0 +1,25 @@
+partial class VerticalOriginResetter
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void DisposeNative()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ReleaseVerticalModelObserver(global::NativeInterop.NativeRecord116* cell)
+    {
+        ClearCell(cell);
+    }
+}

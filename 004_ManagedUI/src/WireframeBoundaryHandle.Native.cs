@@ -1,0 +1,25 @@
+partial class WireframeBoundaryHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void bttl()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bttk()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void bfqi(global::NativeInterop.NativeRecord012* cell)
+    {
+        ClearCell(cell);
+    }
+}

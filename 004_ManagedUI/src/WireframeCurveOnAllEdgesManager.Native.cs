@@ -1,0 +1,49 @@
+partial class WireframeCurveOnAllEdgesNativeHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class WireframeCurveOnAllEdgesObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetAllEdgesManagerPointer(global::NativeInterop.NativeChunkDelta* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetAllEdgesObserverPointer(global::NativeInterop.NativeBlock0902* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

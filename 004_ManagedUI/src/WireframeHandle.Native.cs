@@ -1,0 +1,25 @@
+partial class WireframeHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void bttn()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bttm()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void bfqg(global::NativeInterop.NativeBlock1282* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class WireframeSplineBlendedManagerHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void OnDisposing()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalizing()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetBlendedManager(global::NativeInterop.NativeRecord015* cell)
+    {
+        ClearCell(cell);
+    }
+}

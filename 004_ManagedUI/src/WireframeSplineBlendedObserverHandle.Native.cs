@@ -1,0 +1,26 @@
+partial class WireframeSplineBlendedObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void OnDisposing()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void OnFinalizing()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetBlendedObserver(global::NativeInterop.NativeBlock1313* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}

@@ -1,0 +1,25 @@
+partial class NativeUVManagerHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DisposeManaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void DisposeUnmanaged()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetUVManager(global::NativeCellQuartz* cell)
+    {
+        ClearCell(cell);
+    }
+}

@@ -1,0 +1,120 @@
+partial class FacetSelectionHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class ModelObserverHandle16
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class BrushTypeHandle
+{
+    /// <summary>
+    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class BrushTypeObserverHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+partial class SelectionElementHandle
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void FinalizeHandle()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetFacetSelectionPointer(global::NativeInterop.OpaqueBlock26* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetModelObserverPointer(global::NativeInterop.NativeRecord103* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetBrushTypePointer(global::NativeInterop.OpaqueBlock25* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void ResetBrushTypeObserverPointer(global::NativeInterop.NativeRecord102* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void ResetSelectionElementPointer(global::NativeInterop.NativeRecord029* cell)
+    {
+        ResetObserverCell(cell);
+    }
+}
