@@ -41,3 +41,16 @@ partial class NativeManualObserver
 		pPtr = null;
 	}
 }
+
+internal partial class Module1
+{
+	internal static unsafe void SharedPtr_IWireframeSplineManualManager_reset(NativeLayouts.NativeRecord46* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void SharedPtr_EditableWireframeSplineManualOptions_reset(NativeLayouts.Block16Part88* slot, global::ManagedUI.Interop.NativeManualObserverCallbacks* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -33,7 +33,7 @@ public sealed partial class NativeManualHandle : System.IDisposable
   public unsafe void reset()
   {
     // Resets the shared pointer in place; the handle stays usable until Dispose.
-    WireframeSimplificationNativeModule.SharedPtr_IWireframeSplineManualManager_reset(pPtr);
+    Module1.SharedPtr_IWireframeSplineManualManager_reset(pPtr);
     System.GC.KeepAlive(this);
   }
 
@@ -68,7 +68,7 @@ public sealed partial class NativeManualObserver : System.IDisposable
   {
     // The callback table must outlive the native observer, because native code calls back through
     // it.
-    WireframeSimplificationNativeModule.SharedPtr_EditableWireframeSplineManualOptions_reset(pPtr, ptr);
+    Module1.SharedPtr_EditableWireframeSplineManualOptions_reset(pPtr, ptr);
     System.GC.KeepAlive(this);
   }
 

@@ -41,3 +41,16 @@ partial class NativeCurvesObserver
 		pPtr = null;
 	}
 }
+
+internal partial class Module1
+{
+	internal static unsafe void SharedPtr_IWireframeSplineCurvesManager_reset(NativeLayouts.NativeRecord43* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void SharedPtr_EditableWireframeSplineCurvesOptions_reset(NativeLayouts.Block16Part85* slot, global::ManagedUI.Interop.NativeCurvesObserverCallbacks* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

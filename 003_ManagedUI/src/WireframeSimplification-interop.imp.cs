@@ -35,7 +35,7 @@ public sealed partial class NativeSplineCurvesHandle : System.IDisposable
   {
     // After this call the next read of the manager pointer reflects the reset state, so callers
     // should not cache the pointer across it.
-    WireframeSimplificationNativeModule.SharedPtr_IWireframeSplineCurvesManager_reset(pPtr);
+    Module1.SharedPtr_IWireframeSplineCurvesManager_reset(pPtr);
     System.GC.KeepAlive(this);
   }
 
@@ -72,7 +72,7 @@ public sealed partial class NativeCurvesObserver : System.IDisposable
   {
     // The callback table is handed to the native side, so it must stay valid for as long as the
     // native observer can call it.
-    WireframeSimplificationNativeModule.SharedPtr_EditableWireframeSplineCurvesOptions_reset(pPtr, ptr);
+    Module1.SharedPtr_EditableWireframeSplineCurvesOptions_reset(pPtr, ptr);
     System.GC.KeepAlive(this);
   }
 

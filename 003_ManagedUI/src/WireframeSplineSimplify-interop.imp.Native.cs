@@ -41,3 +41,16 @@ partial class NativeSimplifyObserver
 		pPtr = null;
 	}
 }
+
+internal partial class Module1
+{
+	internal static unsafe void SharedPtr_IWireframeSplineSimplifyManager_reset(NativeLayouts.NativeRecord49* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void SharedPtr_WireframeSplineSimplifyObserver_reset(NativeLayouts.Block16Part91* slot, global::ManagedUI.Interop.NativeSimplifyObserverCallbacks* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

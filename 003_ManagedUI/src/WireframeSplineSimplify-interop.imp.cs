@@ -31,7 +31,7 @@ public sealed partial class NativeSimplifyHandle : System.IDisposable
   public unsafe void reset()
   {
     // Resets the shared pointer without releasing the handle, which stays valid until Dispose.
-    WireframeSimplificationNativeModule.SharedPtr_IWireframeSplineSimplifyManager_reset(pPtr);
+    Module1.SharedPtr_IWireframeSplineSimplifyManager_reset(pPtr);
     System.GC.KeepAlive(this);
   }
 
@@ -65,7 +65,7 @@ public sealed partial class NativeSimplifyObserver : System.IDisposable
   {
     // Native code keeps calling through this callback table, so it must stay valid until the
     // observer is reset or disposed.
-    WireframeSimplificationNativeModule.SharedPtr_WireframeSplineSimplifyObserver_reset(pPtr, ptr);
+    Module1.SharedPtr_WireframeSplineSimplifyObserver_reset(pPtr, ptr);
     System.GC.KeepAlive(this);
   }
 

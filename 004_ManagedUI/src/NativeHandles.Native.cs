@@ -141,3 +141,11 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+internal partial class Module1
+{
+    internal static unsafe global::NativeInterop.Blob16K* ConstructWrappingPointer(global::NativeInterop.Blob16K* memory, global::NativeInterop.WrappingFunction* target)
+    {
+        return (global::NativeInterop.Blob16K*)ConstructOwnedCell(memory, target);
+    }
+}

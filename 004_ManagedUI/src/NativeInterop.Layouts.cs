@@ -312,12 +312,12 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockQuartz { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockRaven { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSable { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall02 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall02 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall08 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall13 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall32 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall33 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall59 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall32 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall33 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall59 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockTundra { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockViolet { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockWillow { }

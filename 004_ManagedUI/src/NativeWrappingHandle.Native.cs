@@ -5,3 +5,11 @@ internal partial class Module1
         ResetOwnedCell(cell);
     }
 }
+
+internal partial class Module1
+{
+    internal static unsafe global::NativeInterop.Blob16L* axvi(global::NativeInterop.Blob16L* memory, global::NativeInterop.NativeBlock* t)
+    {
+        return (global::NativeInterop.Blob16L*)ConstructOwnedCell(memory, t);
+    }
+}

@@ -23,3 +23,11 @@ internal partial class Module1
         ResetOwnedCell(cell);
     }
 }
+
+internal partial class Module1
+{
+    internal static unsafe global::NativeInterop.Blob16J* ConstructWrapping(global::NativeInterop.Blob16J* memory, global::NativeInterop.NativeWrapping* wrapping)
+    {
+        return (global::NativeInterop.Blob16J*)ConstructOwnedCell(memory, wrapping);
+    }
+}

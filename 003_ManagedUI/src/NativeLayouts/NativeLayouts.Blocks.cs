@@ -932,4 +932,8 @@ namespace NativeLayouts
 
     [StructLayout(LayoutKind.Sequential, Size = 64)]
     public struct alx { }
+
+    // The block of the handles this part adds (ArrowNativeModel, ...): the pointer first.
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct HandleBlock { }
 }

@@ -1,4 +1,4 @@
-using ISurfaceRuledLoftedManager;
+using static ISurfaceRuledLoftedManager;
 using ZENVEVEL.Interop;
 using NativeLayouts;
 using System;
@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using CNCSoftware.MVVM;
-using static ZENVEVEL.Interop.SurfaceRuledLoftedManagerViewModel;
+using static ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel;
 
 namespace ManagedUI.Interop {
     public class AssignableSyncMethodEditor : SyncMethodEditorBase {

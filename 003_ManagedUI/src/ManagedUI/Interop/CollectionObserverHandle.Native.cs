@@ -43,7 +43,7 @@ internal partial class Module1
 		return block;
 	}
 
-	internal static unsafe void ResetCollectionObserverRecord(NativeRecord53* slot, NativeCollectionObserver* ptr)
+	internal static unsafe void ResetCollectionObserverRecord(NativeRecord53* slot, ManagedUI.Interop.CollectionObserverImpl* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

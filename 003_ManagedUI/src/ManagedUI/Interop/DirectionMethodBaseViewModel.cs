@@ -37,11 +37,11 @@ namespace ManagedUI.Interop
             }
         }
 
-        public override SurfaceFilletToCurvesManagerViewModel.DirectionMethod Value { get; set; }
+        public override ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.DirectionMethod Value { get; set; }
 
         private void OnAssignValueCommand(string value)
         {
-            Value = (SurfaceFilletToCurvesManagerViewModel.DirectionMethod)Enum.Parse(typeof(SurfaceFilletToCurvesManagerViewModel.DirectionMethod), value);
+            Value = (ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.DirectionMethod)Enum.Parse(typeof(ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.DirectionMethod), value);
             GC.KeepAlive(this);
         }
 

@@ -11,7 +11,7 @@ namespace ManagedUI.Interop
     public abstract class DirectionMethodViewModelBase2 : NativeModelViewModelBase6, IDisposable
     {
         private ICommand m_EnterKeyCommand;
-        private SurfaceFilletToCurvesManagerViewModel.DirectionMethod m_Value;
+        private ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.DirectionMethod m_Value;
 
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
@@ -36,7 +36,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual SurfaceFilletToCurvesManagerViewModel.DirectionMethod Value
+        public virtual ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.DirectionMethod Value
         {
             get => this.m_Value;
             set => this.m_Value = value;

@@ -1,4 +1,4 @@
-using ZENVEVEL.Interop.DraftingNoteManagerViewModel;
+using static ZENVEVEL.Interop.DraftingNoteManagerViewModel;
 using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;

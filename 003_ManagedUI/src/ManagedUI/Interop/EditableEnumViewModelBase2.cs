@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
   public abstract class EditableEnumViewModelBase2 : ValidatableViewModel, IDisposable
   {
     ICommand m_EnterKeyCommand;
-    SurfaceRuledLoftedManagerViewModel.GeometryType m_GeometryType;
+    ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.GeometryType m_GeometryType;
 
     void DisposeManaged() {
     }
@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
       }
     }
 
-    public virtual SurfaceRuledLoftedManagerViewModel.GeometryType Value {
+    public virtual ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.GeometryType Value {
       get {
         return m_GeometryType;
       }

@@ -174,6 +174,18 @@ namespace ManagedUI.Interop
 			GC.KeepAlive(this);
 		}
 
+		protected void RegisterIntPropertyDestroyer(Action<EditableIntViewModel> setter)
+		{
+			m_PropertyDestroyers.Add(setter);
+			GC.KeepAlive(this);
+		}
+
+		protected void RegisterEntityCollectionDestroyer(Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection> setter)
+		{
+			m_PropertyDestroyers.Add(setter);
+			GC.KeepAlive(this);
+		}
+
 		protected void RegisterCommandDestroyer(Action<ICommand> setter)
 		{
 			m_CommandDestroyer = (Action<ICommand>)System.Delegate.Combine(m_CommandDestroyer, setter);

@@ -103,7 +103,7 @@ namespace ManagedUI.Interop
 
         #region Private Member Variables
 
-        protected void CreateBoolPropertyDestroyer( System.Action<EditableBoolViewModel> setter )
+        protected void RegisterBoolPropertyDestroyer( System.Action<EditableBoolViewModel> setter )
         {
             // Every property kind goes into one untyped list, and that list is later invoked
             // through DynamicInvoke.
@@ -111,19 +111,19 @@ namespace ManagedUI.Interop
             GC.KeepAlive( this );
         }
 
-        protected void CreateDoublePropertyDestroyer( System.Action<EditableDoubleViewModel> setter )
+        protected void RegisterDoublePropertyDestroyer( System.Action<EditableDoubleViewModel> setter )
         {
             m_PropertyDestroyers.Add( setter );
             GC.KeepAlive( this );
         }
 
-        protected void CreateStringPropertyDestroyer( System.Action<EditableStringViewModel> setter )
+        protected void RegisterStringPropertyDestroyer( System.Action<EditableStringViewModel> setter )
         {
             m_PropertyDestroyers.Add( setter );
             GC.KeepAlive( this );
         }
 
-        protected void CreateIntPropertyDestroyer( System.Action<EditableIntViewModel> setter )
+        protected void RegisterIntPropertyDestroyer( System.Action<EditableIntViewModel> setter )
         {
             m_PropertyDestroyers.Add( setter );
             GC.KeepAlive( this );

@@ -119,7 +119,7 @@ public void RaiseErrorsChanged(string propertyName) { raise_ErrorsChanged((objec
 /// Only geometry-type setters can be registered here; other property types need their own
 /// registration method.
 /// </summary>
-protected void RegisterPropertyDestroyer(Action<ZENVEVEL.Interop.SurfaceNetManagerViewModel.EditableGeometryTypeViewModel> setter) { m_PropertyDestroyers.Add(setter); GC.KeepAlive(this);}
+protected void RegisterPropertyDestroyer(Action<ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.EditableGeometryTypeViewModel> setter) { m_PropertyDestroyers.Add(setter); GC.KeepAlive(this);}
 protected void RegisterCommandDestroyer(Action<ICommand> setter) { m_CommandDestroyer = (Action<ICommand>) Delegate.Combine(m_CommandDestroyer, setter); GC.KeepAlive(this); }
 /// <summary>
 /// Nested finally blocks make sure the observer and then the model pointer are always disposed even
@@ -264,7 +264,7 @@ public void Dispose() {Dispose(true);GC.SuppressFinalize(this);GC.KeepAlive(this
 /// </summary>
 public abstract class EditableGeometryValueViewModelBase : ManagedUI.Interop.NativeEditableGeometryViewModelBase, IDisposable {
 private ICommand m_EnterKeyCommand;
-private ZENVEVEL.Interop.SurfaceNetManagerViewModel.GeometryType m_Value;
+private ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType m_Value;
 [DisplayName("EnterKey")]
 public ICommand EnterKeyCommand {
 get { return m_EnterKeyCommand; }
@@ -283,7 +283,7 @@ GC.KeepAlive(this);
 /// The setter does not raise PropertyChanged, so bound views only see the change after another
 /// notification.
 /// </summary>
-public virtual ZENVEVEL.Interop.SurfaceNetManagerViewModel.GeometryType Value { get { return this.m_Value; } set { m_Value = value; } }
+public virtual ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType Value { get { return this.m_Value; } set { m_Value = value; } }
 public Boolean IsEnabled { get; set; }
 public Boolean IsHardLocked { get; set; }
 public Boolean IsSoftLocked { get; set; }
@@ -311,12 +311,12 @@ GC.KeepAlive(this);
 /// Overrides with an auto-property, so the base field m_Value is no longer read or written through
 /// Value here.
 /// </summary>
-public override ZENVEVEL.Interop.SurfaceNetManagerViewModel.GeometryType Value { get; set; }
+public override ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType Value { get; set; }
 private void OnAssignValueCommand(string value)
 {
 // Enum.Parse throws on a name that is not a member; a numeric string parses even when no member
 // has that value.
-this.Value = (ZENVEVEL.Interop.SurfaceNetManagerViewModel.GeometryType) Enum.Parse((Type) typeof(ZENVEVEL.Interop.SurfaceNetManagerViewModel.GeometryType), (string) value);
+this.Value = (ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType) Enum.Parse((Type) typeof(ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType), (string) value);
 GC.KeepAlive(this);
 }
 [HandleProcessCorruptedStateExceptions] protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing) {if (true == disposing) {base.Dispose(true);} else {base.Dispose(false);}}

@@ -82,7 +82,7 @@ namespace ManagedUI.Interop
 			GC.KeepAlive(this);
 		}
 
-		protected void RegisterGeometryPropertyDestroyer(Action<SurfaceFillHolesManagerViewModel.EditableGeometryTypeViewModel> setter)
+		protected void RegisterGeometryPropertyDestroyer(Action<ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.EditableGeometryTypeViewModel> setter)
 		{
 			m_PropertyDestroyers.Add(setter);
 			GC.KeepAlive(this);

@@ -128,12 +128,12 @@ namespace ManagedUI.Interop
     /// All typed register methods store into one list, so the order of registration is the order of
     /// clearing.
     /// </summary>
-    protected void RegisterGeometryTypePropertyDestroyer(Action<global::ZENVEVEL.Interop.SurfaceRuledLoftedManagerViewModel.EditableGeometryTypeViewModel> setter) {
+    protected void RegisterGeometryTypePropertyDestroyer(Action<global::ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.EditableGeometryTypeViewModel> setter) {
       m_PropertyDestroyers.Add(setter);
       GC.KeepAlive(this);
     }
 
-    protected void RegisterSyncMethodPropertyDestroyer(Action<global::ZENVEVEL.Interop.SurfaceRuledLoftedManagerViewModel.EditableSyncMethodViewModel> setter) {
+    protected void RegisterSyncMethodPropertyDestroyer(Action<global::ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.EditableSyncMethodViewModel> setter) {
       m_PropertyDestroyers.Add(setter);
       GC.KeepAlive(this);
     }

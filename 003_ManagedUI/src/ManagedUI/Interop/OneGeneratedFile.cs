@@ -240,7 +240,7 @@ namespace ManagedUI.Interop
             GC.KeepAlive(this);
         }
 
-        protected void RegisterGeometryTypeDestroyer(Action<ZENVEVEL.Interop.WireframeRectangleManagerViewModel.EditableGeometryTypeViewModel> setter)
+        protected void RegisterGeometryTypeDestroyer(Action<ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.EditableGeometryTypeViewModel> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
             GC.KeepAlive(this);
@@ -619,7 +619,7 @@ namespace ManagedUI.Interop
     {
         private ICommand m_EnterKeyCommand;
 
-        private ZENVEVEL.Interop.WireframeRectangleManagerViewModel.GeometryType m_Value;
+        private ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.GeometryType m_Value;
 
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
@@ -654,7 +654,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual ZENVEVEL.Interop.WireframeRectangleManagerViewModel.GeometryType Value
+        public virtual ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.GeometryType Value
         {
             get
             {
@@ -768,7 +768,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        public override ZENVEVEL.Interop.WireframeRectangleManagerViewModel.GeometryType Value
+        public override ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.GeometryType Value
         {
             get;
             set;
@@ -779,7 +779,7 @@ namespace ManagedUI.Interop
             // Enum.Parse throws for a name that is not defined in GeometryType. It also accepts a
             // numeric string, even one outside the declared members, so the assigned value is not
             // always one of Surface, Sheet or Mesh.
-            this.Value = (ZENVEVEL.Interop.WireframeRectangleManagerViewModel.GeometryType)Enum.Parse(typeof(ZENVEVEL.Interop.WireframeRectangleManagerViewModel.GeometryType), value);
+            this.Value = (ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.GeometryType)Enum.Parse(typeof(ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.GeometryType), value);
             GC.KeepAlive(this);
         }
 

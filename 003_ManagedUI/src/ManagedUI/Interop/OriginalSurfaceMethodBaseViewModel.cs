@@ -37,11 +37,11 @@ namespace ManagedUI.Interop
             }
         }
 
-        public override SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod Value { get; set; }
+        public override ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod Value { get; set; }
 
         private void OnAssignValueCommand(string value)
         {
-            Value = (SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod)Enum.Parse(typeof(SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod), value);
+            Value = (ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod)Enum.Parse(typeof(ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod), value);
             GC.KeepAlive(this);
         }
 

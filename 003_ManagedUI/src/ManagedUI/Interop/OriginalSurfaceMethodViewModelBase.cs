@@ -11,7 +11,7 @@ namespace ManagedUI.Interop
     public abstract class OriginalSurfaceMethodViewModelBase : OriginalSurfaceViewModelBase, IDisposable
     {
         private ICommand m_EnterKeyCommand;
-        private SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod m_Value;
+        private ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod m_Value;
 
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
@@ -36,7 +36,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod Value
+        public virtual ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod Value
         {
             get => this.m_Value;
             set => this.m_Value = value;

@@ -13,6 +13,82 @@ using ZENVEVEL.Interop;
 using MCCoreBase.ViewModels.Entity;
 using NativeLayouts;
 
+partial class NativeSurfaceDraftManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DoDispose()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void DoFinalize()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class NativeModelObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DoDispose()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void DoFinalize()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class NativeDraftMethodHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DoDispose()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void DoFinalize()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class DraftMethodObserverHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DoDispose()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void DoFinalize()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
 internal partial class Module1
 {
 	internal static unsafe void ResetSurfaceDraftManager(NativeLayouts.NativeBlob069* slot)

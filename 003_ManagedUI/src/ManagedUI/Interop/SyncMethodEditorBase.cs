@@ -1,4 +1,4 @@
-using ISurfaceRuledLoftedManager;
+using static ISurfaceRuledLoftedManager;
 using ZENVEVEL.Interop;
 using System;
 using System.ComponentModel;
@@ -18,7 +18,7 @@ namespace ManagedUI.Interop
         /// Backing field for Value; subclasses that override Value without calling base leave it
         /// unused.
         /// </summary>
-        private SurfaceRuledLoftedManagerViewModel.SyncMethod m_hValue;
+        private ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.SyncMethod m_hValue;
 
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
@@ -48,7 +48,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual SurfaceRuledLoftedManagerViewModel.SyncMethod Value
+        public virtual ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.SyncMethod Value
         {
             get
             {

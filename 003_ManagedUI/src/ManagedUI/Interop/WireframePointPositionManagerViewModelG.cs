@@ -387,5 +387,41 @@ namespace ZENVEVEL.Interop
             ThreadPoint = 1,
             CutPoint = 2,
         }
+
+        private PointToEdit m_CurrentlyEditing;
+
+        public PointToEdit CurrentlyEditing
+        {
+            get
+            {
+                return m_CurrentlyEditing;
+            }
+            set
+            {
+                if (m_CurrentlyEditing != value)
+                {
+                    m_CurrentlyEditing = value;
+                    RaisePropertyChanged("CurrentlyEditing");
+                }
+            }
+        }
+
+        private SelectionMode m_Mode;
+
+        public SelectionMode Mode
+        {
+            get
+            {
+                return m_Mode;
+            }
+            set
+            {
+                if (m_Mode != value)
+                {
+                    m_Mode = value;
+                    RaisePropertyChanged("Mode");
+                }
+            }
+        }
     }
 }

@@ -355,5 +355,23 @@ namespace ZENVEVEL.Interop {
             Delete = 2,
             Move = 3,
         }
+
+        private PostConversionAction m_ConversionAction;
+
+        public PostConversionAction ConversionAction
+        {
+            get
+            {
+                return m_ConversionAction;
+            }
+            set
+            {
+                if (m_ConversionAction != value)
+                {
+                    m_ConversionAction = value;
+                    RaisePropertyChanged("ConversionAction");
+                }
+            }
+        }
     }
 }

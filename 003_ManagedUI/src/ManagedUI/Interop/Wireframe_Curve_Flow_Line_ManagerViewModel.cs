@@ -574,5 +574,41 @@ namespace ZENVEVEL.Interop
         /// </summary>
         private void OnEnumCreateCurvesInCommand(string value) => CreateCurvesIn = (ParametricDirection)Enum.Parse(typeof(ParametricDirection), value);
         #endregion
+
+        private SubDivisionMethod m_Method;
+
+        public SubDivisionMethod Method
+        {
+            get
+            {
+                return m_Method;
+            }
+            set
+            {
+                if (m_Method != value)
+                {
+                    m_Method = value;
+                    RaisePropertyChanged("Method");
+                }
+            }
+        }
+
+        private ParametricDirection m_CreateCurvesIn;
+
+        public ParametricDirection CreateCurvesIn
+        {
+            get
+            {
+                return m_CreateCurvesIn;
+            }
+            set
+            {
+                if (m_CreateCurvesIn != value)
+                {
+                    m_CreateCurvesIn = value;
+                    RaisePropertyChanged("CreateCurvesIn");
+                }
+            }
+        }
     }
 }

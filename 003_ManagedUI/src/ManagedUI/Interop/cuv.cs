@@ -775,5 +775,59 @@ namespace ZENVEVEL.Interop
         }
 
         private bool m_IsDisposed;
+
+        private ShapeMethod m_CreateShapeAs;
+
+        public ShapeMethod CreateShapeAs
+        {
+            get
+            {
+                return m_CreateShapeAs;
+            }
+            set
+            {
+                if (m_CreateShapeAs != value)
+                {
+                    m_CreateShapeAs = value;
+                    RaisePropertyChanged("CreateShapeAs");
+                }
+            }
+        }
+
+        private PointMethod m_DefineOriginPointBy;
+
+        public PointMethod DefineOriginPointBy
+        {
+            get
+            {
+                return m_DefineOriginPointBy;
+            }
+            set
+            {
+                if (m_DefineOriginPointBy != value)
+                {
+                    m_DefineOriginPointBy = value;
+                    RaisePropertyChanged("DefineOriginPointBy");
+                }
+            }
+        }
+
+        private ShapeOriginType m_ShapeOrigin;
+
+        public ShapeOriginType ShapeOrigin
+        {
+            get
+            {
+                return m_ShapeOrigin;
+            }
+            set
+            {
+                if (m_ShapeOrigin != value)
+                {
+                    m_ShapeOrigin = value;
+                    RaisePropertyChanged("ShapeOrigin");
+                }
+            }
+        }
     }
 }

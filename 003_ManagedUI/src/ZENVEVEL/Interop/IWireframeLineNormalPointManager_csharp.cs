@@ -237,5 +237,41 @@ namespace ZENVEVEL.Interop
         }
 
         #endregion Handlers
+
+        private PointToEdit m_CurrentlyEditing;
+
+        public PointToEdit CurrentlyEditing
+        {
+            get
+            {
+                return m_CurrentlyEditing;
+            }
+            set
+            {
+                if (m_CurrentlyEditing != value)
+                {
+                    m_CurrentlyEditing = value;
+                    RaisePropertyChanged("CurrentlyEditing");
+                }
+            }
+        }
+
+        private OffsetDirection m_Direction;
+
+        public OffsetDirection Direction
+        {
+            get
+            {
+                return m_Direction;
+            }
+            set
+            {
+                if (m_Direction != value)
+                {
+                    m_Direction = value;
+                    RaisePropertyChanged("Direction");
+                }
+            }
+        }
     }
 }

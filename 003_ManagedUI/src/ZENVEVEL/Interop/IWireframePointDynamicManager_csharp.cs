@@ -177,5 +177,23 @@ namespace ZENVEVEL.Interop
         }
 
         #endregion Handlers
+
+        private PointToEdit m_CurrentlyEditing;
+
+        public PointToEdit CurrentlyEditing
+        {
+            get
+            {
+                return m_CurrentlyEditing;
+            }
+            set
+            {
+                if (m_CurrentlyEditing != value)
+                {
+                    m_CurrentlyEditing = value;
+                    RaisePropertyChanged("CurrentlyEditing");
+                }
+            }
+        }
     }
 }

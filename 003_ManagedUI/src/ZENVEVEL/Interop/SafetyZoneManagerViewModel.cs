@@ -889,4 +889,94 @@ public partial class SafetyZoneManagerViewModel : DialogCommandsViewModel
 			}
 		}
 	}
+
+	private SafetyZoneShape m_Shape;
+
+	public SafetyZoneShape Shape
+	{
+		get
+		{
+			return m_Shape;
+		}
+		set
+		{
+			if (m_Shape != value)
+			{
+				m_Shape = value;
+				RaisePropertyChanged("Shape");
+			}
+		}
+	}
+
+	private CylinderAxis m_Axis;
+
+	public CylinderAxis Axis
+	{
+		get
+		{
+			return m_Axis;
+		}
+		set
+		{
+			if (m_Axis != value)
+			{
+				m_Axis = value;
+				RaisePropertyChanged("Axis");
+			}
+		}
+	}
+
+	private WrapType m_DefineWrapUsing;
+
+	public WrapType DefineWrapUsing
+	{
+		get
+		{
+			return m_DefineWrapUsing;
+		}
+		set
+		{
+			if (m_DefineWrapUsing != value)
+			{
+				m_DefineWrapUsing = value;
+				RaisePropertyChanged("DefineWrapUsing");
+			}
+		}
+	}
+
+	private AdjustByMethod m_AdjustBy;
+
+	public AdjustByMethod AdjustBy
+	{
+		get
+		{
+			return m_AdjustBy;
+		}
+		set
+		{
+			if (m_AdjustBy != value)
+			{
+				m_AdjustBy = value;
+				RaisePropertyChanged("AdjustBy");
+			}
+		}
+	}
+
+	private ZoneDirection m_Direction;
+
+	public ZoneDirection Direction
+	{
+		get
+		{
+			return m_Direction;
+		}
+		set
+		{
+			if (m_Direction != value)
+			{
+				m_Direction = value;
+				RaisePropertyChanged("Direction");
+			}
+		}
+	}
 }

@@ -139,5 +139,23 @@ namespace ZENVEVEL.Interop
             }
         }
         #endregion
+
+        private BlendDirection m_Direction;
+
+        public BlendDirection Direction
+        {
+            get
+            {
+                return m_Direction;
+            }
+            set
+            {
+                if (m_Direction != value)
+                {
+                    m_Direction = value;
+                    RaisePropertyChanged("Direction");
+                }
+            }
+        }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Input;
 using CNCSoftware.MVVM;
-using GeometryType = ZENVEVEL.Interop.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType;
+using GeometryType = ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType;
 namespace ZENVEVEL.Interop
 {
     /// <summary>

@@ -472,10 +472,6 @@ namespace ZENVEVEL.Interop
       }
     }
 
-    /// <summary>
-    /// The double-valued properties go through RegisterDoublePropertyDestroyer, which lives outside
-    /// the shown base class, unlike the bool and int ones.
-    /// </summary>
     public ManagedUI.Interop.EditableDoubleViewModel CurvatureCombScale
     {
       get
@@ -590,5 +586,95 @@ namespace ZENVEVEL.Interop
     }
 
     #endregion
+
+      private ResultMethod m_CreateResultBy;
+
+      public ResultMethod CreateResultBy
+      {
+          get
+          {
+              return m_CreateResultBy;
+          }
+          set
+          {
+              if (m_CreateResultBy != value)
+              {
+                  m_CreateResultBy = value;
+                  RaisePropertyChanged("CreateResultBy");
+              }
+          }
+      }
+
+      private DisplayMode m_DisplayControlGeometryAs;
+
+      public DisplayMode DisplayControlGeometryAs
+      {
+          get
+          {
+              return m_DisplayControlGeometryAs;
+          }
+          set
+          {
+              if (m_DisplayControlGeometryAs != value)
+              {
+                  m_DisplayControlGeometryAs = value;
+                  RaisePropertyChanged("DisplayControlGeometryAs");
+              }
+          }
+      }
+
+      private ModifyMethod m_ModifyPointsBy;
+
+      public ModifyMethod ModifyPointsBy
+      {
+          get
+          {
+              return m_ModifyPointsBy;
+          }
+          set
+          {
+              if (m_ModifyPointsBy != value)
+              {
+                  m_ModifyPointsBy = value;
+                  RaisePropertyChanged("ModifyPointsBy");
+              }
+          }
+      }
+
+      private AlignmentOption m_AlignGnomonTo;
+
+      public AlignmentOption AlignGnomonTo
+      {
+          get
+          {
+              return m_AlignGnomonTo;
+          }
+          set
+          {
+              if (m_AlignGnomonTo != value)
+              {
+                  m_AlignGnomonTo = value;
+                  RaisePropertyChanged("AlignGnomonTo");
+              }
+          }
+      }
+
+      private CurvatureCombTeethSpacingOption m_SpaceCurvatureCombTeethBy;
+
+      public CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
+      {
+          get
+          {
+              return m_SpaceCurvatureCombTeethBy;
+          }
+          set
+          {
+              if (m_SpaceCurvatureCombTeethBy != value)
+              {
+                  m_SpaceCurvatureCombTeethBy = value;
+                  RaisePropertyChanged("SpaceCurvatureCombTeethBy");
+              }
+          }
+      }
   }
 }

@@ -325,5 +325,23 @@ namespace ZENVEVEL.Interop
 				base.Dispose(false);
 			}
 		}
+
+		private BlendMethod m_Method;
+
+		public BlendMethod Method
+		{
+			get
+			{
+				return m_Method;
+			}
+			set
+			{
+				if (m_Method != value)
+				{
+					m_Method = value;
+					RaisePropertyChanged("Method");
+				}
+			}
+		}
 	}
 }

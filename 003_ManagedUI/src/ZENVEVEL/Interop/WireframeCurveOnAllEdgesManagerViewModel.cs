@@ -281,5 +281,23 @@ namespace ZENVEVEL.Interop
       private EditableDoubleViewModel m_BreakAngle;
       private EditableDoubleViewModel m_EdgeAngleTolerance;
       private EditableBoolViewModel m_FitArcsAndLines;
+
+       private LoopLocation m_KeepLoopsOn;
+
+       public LoopLocation KeepLoopsOn
+       {
+           get
+           {
+               return m_KeepLoopsOn;
+           }
+           set
+           {
+               if (m_KeepLoopsOn != value)
+               {
+                   m_KeepLoopsOn = value;
+                   RaisePropertyChanged("KeepLoopsOn");
+               }
+           }
+       }
    }
 }

@@ -503,5 +503,23 @@ namespace ZENVEVEL.Interop
 		/// OnEnumSpaceCurvatureCombTeethByCommand.
 		/// </summary>
 		public enum CurvatureCombTeethSpacingOption { ChordHeightTol, NumberOfTeeth }
+
+		private CurvatureCombTeethSpacingOption m_SpaceCurvatureCombTeethBy;
+
+		public CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
+		{
+			get
+			{
+				return m_SpaceCurvatureCombTeethBy;
+			}
+			set
+			{
+				if (m_SpaceCurvatureCombTeethBy != value)
+				{
+					m_SpaceCurvatureCombTeethBy = value;
+					RaisePropertyChanged("SpaceCurvatureCombTeethBy");
+				}
+			}
+		}
 	}
 }

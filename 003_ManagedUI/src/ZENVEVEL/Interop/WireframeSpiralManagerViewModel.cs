@@ -222,4 +222,22 @@ public partial class WireframeSpiralManagerViewModel : DialogViewModelBase11
 			base.Dispose(disposing: false);
 		}
 	}
+
+	private SpiralDirection m_Direction;
+
+	public SpiralDirection Direction
+	{
+		get
+		{
+			return m_Direction;
+		}
+		set
+		{
+			if (m_Direction != value)
+			{
+				m_Direction = value;
+				RaisePropertyChanged("Direction");
+			}
+		}
+	}
 }

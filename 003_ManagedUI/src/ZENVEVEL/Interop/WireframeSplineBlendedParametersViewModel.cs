@@ -109,5 +109,23 @@ namespace ZENVEVEL.Interop
             DefinedDirection = 0,
             OppositeDirection,
         }
+
+        private BlendDirection m_Direction;
+
+        public BlendDirection Direction
+        {
+            get
+            {
+                return m_Direction;
+            }
+            set
+            {
+                if (m_Direction != value)
+                {
+                    m_Direction = value;
+                    RaisePropertyChanged("Direction");
+                }
+            }
+        }
     }
 }

@@ -126,6 +126,114 @@ namespace ZENVEVEL.Interop
             }
         }
         #endregion
+
+        private OriginalSplinesOption m_OriginalSplinesAction;
+
+        public OriginalSplinesOption OriginalSplinesAction
+        {
+            get
+            {
+                return m_OriginalSplinesAction;
+            }
+            set
+            {
+                if (m_OriginalSplinesAction != value)
+                {
+                    m_OriginalSplinesAction = value;
+                    RaisePropertyChanged("OriginalSplinesAction");
+                }
+            }
+        }
+
+        private DisplayMode m_DisplayControlGeometryAs;
+
+        public DisplayMode DisplayControlGeometryAs
+        {
+            get
+            {
+                return m_DisplayControlGeometryAs;
+            }
+            set
+            {
+                if (m_DisplayControlGeometryAs != value)
+                {
+                    m_DisplayControlGeometryAs = value;
+                    RaisePropertyChanged("DisplayControlGeometryAs");
+                }
+            }
+        }
+
+        private ModifyMethod m_ModifyPointsBy;
+
+        public ModifyMethod ModifyPointsBy
+        {
+            get
+            {
+                return m_ModifyPointsBy;
+            }
+            set
+            {
+                if (m_ModifyPointsBy != value)
+                {
+                    m_ModifyPointsBy = value;
+                    RaisePropertyChanged("ModifyPointsBy");
+                }
+            }
+        }
+
+        private AlignmentOption m_AlignGnomonTo;
+
+        public AlignmentOption AlignGnomonTo
+        {
+            get
+            {
+                return m_AlignGnomonTo;
+            }
+            set
+            {
+                if (m_AlignGnomonTo != value)
+                {
+                    m_AlignGnomonTo = value;
+                    RaisePropertyChanged("AlignGnomonTo");
+                }
+            }
+        }
+
+        private CurvatureCombTeethSpacingOption m_SpaceCurvatureCombTeethBy;
+
+        public CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
+        {
+            get
+            {
+                return m_SpaceCurvatureCombTeethBy;
+            }
+            set
+            {
+                if (m_SpaceCurvatureCombTeethBy != value)
+                {
+                    m_SpaceCurvatureCombTeethBy = value;
+                    RaisePropertyChanged("SpaceCurvatureCombTeethBy");
+                }
+            }
+        }
+
+        private TangenciesOption m_TangenciesBy;
+
+        public TangenciesOption TangenciesBy
+        {
+            get
+            {
+                return m_TangenciesBy;
+            }
+            set
+            {
+                if (m_TangenciesBy != value)
+                {
+                    m_TangenciesBy = value;
+                    RaisePropertyChanged("TangenciesBy");
+                }
+            }
+        }
     }
 
 

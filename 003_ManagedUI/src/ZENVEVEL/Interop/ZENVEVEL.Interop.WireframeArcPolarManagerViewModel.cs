@@ -311,5 +311,23 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
             }
         }
     }
+
+    private PointToEdit m_CurrentlyEditing;
+
+    public PointToEdit CurrentlyEditing
+    {
+        get
+        {
+            return m_CurrentlyEditing;
+        }
+        set
+        {
+            if (m_CurrentlyEditing != value)
+            {
+                m_CurrentlyEditing = value;
+                RaisePropertyChanged("CurrentlyEditing");
+            }
+        }
+    }
 }
 }

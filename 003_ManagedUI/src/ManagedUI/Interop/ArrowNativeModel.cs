@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// Holds the block whose first field points at the host's IDraftingSmartDimensionsManager.IEditableArrowDirection; the
+/// host owns it, so reset only clears the pointer and Dispose frees the block.
+/// </summary>
+public sealed partial class ArrowNativeModel : IDisposable
+{
+    private unsafe NativeLayouts.HandleBlock* pPtr;
+
+    public unsafe IDraftingSmartDimensionsManager.IEditableArrowDirection* get()
+    {
+        IDraftingSmartDimensionsManager.IEditableArrowDirection* result = *(IDraftingSmartDimensionsManager.IEditableArrowDirection**)pPtr;
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public unsafe void reset()
+    {
+        Module1.ClearSlot(pPtr);
+        GC.KeepAlive(this);
+    }
+
+    public unsafe void Dispose()
+    {
+        Module1.DeleteBlock(pPtr);
+        pPtr = null;
+        GC.KeepAlive(this);
+    }
+}
