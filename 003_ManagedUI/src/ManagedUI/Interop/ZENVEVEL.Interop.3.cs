@@ -1284,5 +1284,23 @@ namespace ZENVEVEL.Interop
 			Entity1 = 1,
 			Entity2 = 2
 		}
+
+		private TrimMethod m_TrimOption;
+
+		public TrimMethod TrimOption
+		{
+			get
+			{
+				return m_TrimOption;
+			}
+			set
+			{
+				if (m_TrimOption != value)
+				{
+					m_TrimOption = value;
+					RaisePropertyChanged("TrimOption");
+				}
+			}
+		}
 	}
 }

@@ -520,6 +520,96 @@ namespace ZENVEVEL.Interop
             }
         }
         #endregion
+
+        private CircleType m_CreateCircleAs;
+
+        public CircleType CreateCircleAs
+        {
+            get
+            {
+                return m_CreateCircleAs;
+            }
+            set
+            {
+                if (m_CreateCircleAs != value)
+                {
+                    m_CreateCircleAs = value;
+                    RaisePropertyChanged("CreateCircleAs");
+                }
+            }
+        }
+
+        private FullCircleMethod m_DefineFullCircleBy;
+
+        public FullCircleMethod DefineFullCircleBy
+        {
+            get
+            {
+                return m_DefineFullCircleBy;
+            }
+            set
+            {
+                if (m_DefineFullCircleBy != value)
+                {
+                    m_DefineFullCircleBy = value;
+                    RaisePropertyChanged("DefineFullCircleBy");
+                }
+            }
+        }
+
+        private EntityType m_CreateEntitiesAs;
+
+        public EntityType CreateEntitiesAs
+        {
+            get
+            {
+                return m_CreateEntitiesAs;
+            }
+            set
+            {
+                if (m_CreateEntitiesAs != value)
+                {
+                    m_CreateEntitiesAs = value;
+                    RaisePropertyChanged("CreateEntitiesAs");
+                }
+            }
+        }
+
+        private AxisDefinition m_DefineAxisBy;
+
+        public AxisDefinition DefineAxisBy
+        {
+            get
+            {
+                return m_DefineAxisBy;
+            }
+            set
+            {
+                if (m_DefineAxisBy != value)
+                {
+                    m_DefineAxisBy = value;
+                    RaisePropertyChanged("DefineAxisBy");
+                }
+            }
+        }
+
+        private CircleDirection m_Direction;
+
+        public CircleDirection Direction
+        {
+            get
+            {
+                return m_Direction;
+            }
+            set
+            {
+                if (m_Direction != value)
+                {
+                    m_Direction = value;
+                    RaisePropertyChanged("Direction");
+                }
+            }
+        }
     }
     #endregion
 }
