@@ -12,13 +12,13 @@ internal partial class Module1
 	/// cannot be turned back into a GCHandle and throws instead of giving null.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe ManagedUI.Interop.NativeViewModelBase6 ReadHandleTarget(NativeViewModelHandle* root)
+	internal static unsafe ManagedUI.Interop.LineNormalChainNativeViewModel ReadHandleTarget(NativeViewModelHandle* root)
 	{
 		// The handle is stored as a 64-bit value. The slot is therefore always read and written as
 		// a long, whatever the declared handle type is.
 		IntPtr target = (IntPtr)(*(long*)root);
 		GCHandle gCHandle = (GCHandle)target;
-		return (ManagedUI.Interop.NativeViewModelBase6)gCHandle.Target;
+		return (ManagedUI.Interop.LineNormalChainNativeViewModel)gCHandle.Target;
 	}
 
 	/// <summary>
@@ -44,7 +44,7 @@ internal partial class Module1
 	/// previous slot contents are overwritten without being freed. Each AllocHandle needs exactly
 	/// one matching FreeHandle.
 	/// </summary>
-	internal static unsafe NativeViewModelHandle* AllocHandle(NativeViewModelHandle* root, ManagedUI.Interop.NativeViewModelBase6 value)
+	internal static unsafe NativeViewModelHandle* AllocHandle(NativeViewModelHandle* root, ManagedUI.Interop.LineNormalChainNativeViewModel value)
 	{
 		*(long*)root = (long)(IntPtr)GCHandle.Alloc(value);
 		// Returns the same slot pointer so that callers can chain the construction.

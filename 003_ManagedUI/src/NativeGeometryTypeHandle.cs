@@ -2,7 +2,7 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeGeometryTypeHandle : IDisposable
+public sealed partial class FillHolesGeometryTypeHandle : IDisposable
 {
 	private unsafe NativeLayouts.NativeBlob077* pPtr;
 

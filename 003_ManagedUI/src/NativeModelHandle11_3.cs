@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using NativeLayouts;
 using ManagedUI.Interop;
 
-public sealed partial class NativeModelHandle11: IDisposable
+public sealed partial class LineEndpointsManagerHandle: IDisposable
 {
     private unsafe NativeRecord14 * pPtr;
     /// <summary>

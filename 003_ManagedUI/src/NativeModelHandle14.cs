@@ -4,7 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
-public sealed partial class NativeModelHandle14 : IDisposable {
+public sealed partial class FilletToCurvesOriginalSurfaceMethodHandle : IDisposable {
     private unsafe NativeLayouts.NativeBlob080* pPtr;
 
     public unsafe ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* GetNativeModel() {

@@ -3,7 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 
-public sealed partial class NativeModelHandle3 : IDisposable
+public sealed partial class ReflowUVManagerHandle : IDisposable
 {
     /// <summary>
     /// Points to a native slot whose first field holds the model pointer.

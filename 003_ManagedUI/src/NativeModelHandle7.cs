@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeModelHandle7 : IDisposable
+public sealed partial class ChamferEntitiesManagerHandle : IDisposable
 {
     private unsafe NativeLayouts.NativeBlob125* pPtr;
 
@@ -36,7 +36,7 @@ public sealed partial class NativeModelHandle7 : IDisposable
     /// The finalizer takes the non-disposing path, which only finalizes native state and touches no
     /// other managed objects.
     /// </summary>
-    ~NativeModelHandle7()
+    ~ChamferEntitiesManagerHandle()
     {
         this.Dispose(false);
     }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeModelPointer : IDisposable
+public sealed partial class CurveSliceManagerHandle : IDisposable
 {
     private unsafe NativeLayouts.NativeRecord7* pPtr;
 

@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 /// <summary>
 /// Owns the native holder of an editable push pull method and gives access to it.
 /// </summary>
-public sealed unsafe partial class PushPullMethodHandle : IDisposable
+public sealed unsafe partial class CylinderPushPullMethodHandle : IDisposable
 {
 	private NativeLayouts.NativeBlob049* pPtr;
 

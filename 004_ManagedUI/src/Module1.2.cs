@@ -16,23 +16,6 @@ using ManagedUI.Interop;
 internal partial class Module1
 {
     /// <summary>
-    /// Byte size of an array of 8-byte pointers. The limit 2305843009213693951 is 2^61 - 1, the
-    /// largest count whose product with 8 still fits in a ulong: (2^61 - 1) * 8 = 2^64 - 8. One
-    /// more element would wrap the product around to a small size.
-    /// </summary>
-    internal static ulong GetPointerArrayByteSize(ulong _Count)
-    {
-        // The check runs before the multiply, so the product never wraps. A count of 0 passes and
-        // yields 0 bytes.
-        if (2305843009213693951 < _Count)
-        {
-            ThrowLengthError();
-        }
-
-        return _Count * 8;
-    }
-
-    /// <summary>
     /// Copies the address stored at source into _Obj. Only the address moves; the node itself is
     /// neither copied nor freed.
     /// </summary>

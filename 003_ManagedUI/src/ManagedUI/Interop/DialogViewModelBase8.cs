@@ -7,7 +7,7 @@ using ManagedUI.Interop;
 
 namespace ZENVEVEL.Interop
 {
-public class DialogViewModelBase8 : ManagedUI.Interop.ViewModelBase3, IDisposable
+public class DialogViewModelBase8 : ManagedUI.Interop.CurveSliceAlongCurveNativeViewModel, IDisposable
 {
 	/// <summary>
 	/// These dialog commands are plain auto-properties with no destroyer registration, so

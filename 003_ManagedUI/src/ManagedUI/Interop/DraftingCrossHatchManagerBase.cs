@@ -11,7 +11,7 @@ using ManagedUI.Interop;
 
 namespace ZENVEVEL.Interop
 {
-    public class DraftingCrossHatchManagerBase : NativeModelViewModel12, IDisposable
+    public class DraftingCrossHatchManagerBase : CrossHatchNativeViewModel, IDisposable
     {
         public global::System.Windows.Input.ICommand OKCommand { get; set; }
 

@@ -32,7 +32,7 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
-		/// Same order as NativeModelViewModel4: command setters, then property destroyers, then the
+		/// Same order as ExtrudeNativeViewModel: command setters, then property destroyers, then the
 		/// native reset. The destroyer list is kept, so a repeated call invokes it again.
 		/// </summary>
 		private void ReleaseModel()

@@ -1,7 +1,7 @@
 namespace ManagedUI.Interop {
 
 [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
-public partial class EditableGeometryViewModelBase2 : System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, System.IDisposable {
+public partial class OffsetGeometryTypeViewModelBase : System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, System.IDisposable {
     private System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
     public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
         // Instance-level locking keeps concurrent add and remove from overwriting each other's

@@ -1,6 +1,6 @@
 namespace ManagedUI.Interop {
 
-public abstract class EditableValueViewModelBase5 : EditableGeometryViewModelBase2, System.IDisposable {
+public abstract class EditableValueViewModelBase5 : OffsetGeometryTypeViewModelBase, System.IDisposable {
     private System.Windows.Input.ICommand m_EnterKeyCommand;
 
     [System.ComponentModel.DisplayName("EnterKey")]

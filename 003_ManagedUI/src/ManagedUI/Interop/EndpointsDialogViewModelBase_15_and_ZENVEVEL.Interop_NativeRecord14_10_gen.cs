@@ -70,7 +70,7 @@ namespace ManagedUI.Interop
         #endregion // INotifyDataErrorInfo Region
     
 
-        protected readonly NativeModelHandle11 m_spNativeModel;
+        protected readonly LineEndpointsManagerHandle m_spNativeModel;
         /// <summary>
         /// KeepAlive keeps the handle's finalizer from releasing the record while the pointer is
         /// still being read.

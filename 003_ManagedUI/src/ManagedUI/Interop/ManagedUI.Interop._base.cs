@@ -230,13 +230,13 @@ namespace ManagedUI.Interop
 
 	#endregion
 
-	#region EditableValueBase
+	#region BlendThreeSurfacesGeometryTypeValueBase
 
 	/// <summary>
 	/// Base for editable geometry-type values. It adds an Enter-key command and UI state flags, on
 	/// top of the disposal done by ObservableViewModelBase.
 	/// </summary>
-	public abstract class EditableValueBase : ObservableViewModelBase, IDisposable
+	public abstract class BlendThreeSurfacesGeometryTypeValueBase : ObservableViewModelBase, IDisposable
 	{
 		private ICommand m_EnterKeyCommand;
 		private ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType m_Value;
@@ -341,9 +341,9 @@ namespace ManagedUI.Interop
 
 	#endregion
 
-	#region AssignableValueViewModel2
+	#region BlendThreeSurfacesGeometryTypeValue
 
-	public class AssignableValueViewModel2 : EditableValueBase
+	public class BlendThreeSurfacesGeometryTypeValue : BlendThreeSurfacesGeometryTypeValueBase
 	{
 		private ICommand m_AssignValueCommand;
 

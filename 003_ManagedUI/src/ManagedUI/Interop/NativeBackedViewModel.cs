@@ -7,7 +7,7 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public partial class NativeBackedViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+	public partial class PowerSurfaceNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
 	{
 		#region Events
 

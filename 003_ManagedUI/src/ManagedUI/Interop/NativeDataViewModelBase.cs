@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     public partial class NativeDataViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         /// <summary>
-        /// Same disposal scheme as NativeViewModelBase, but wrapping an editable geometry handle
+        /// Same disposal scheme as BlendTwoSurfacesNativeViewModel, but wrapping an editable geometry handle
         /// rather than the manager.
         /// </summary>
         protected readonly NativeModelHandle m_spNativeModel;

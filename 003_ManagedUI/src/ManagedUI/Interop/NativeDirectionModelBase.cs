@@ -16,7 +16,7 @@ namespace ManagedUI.Interop
     {
         private PropertyChangedEventHandler propertyChanged;
         private EventHandler<DataErrorsChangedEventArgs> errorsChanged;
-        protected readonly NativeDirectionHandle m_spNativeModel;
+        protected readonly SmartDimensionsTextDirectionHandle m_spNativeModel;
         private readonly DirectionModelObserver m_spModelObserverImpl;
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;

@@ -265,7 +265,7 @@ namespace ManagedUI.Interop
 		private ICommand m_EnterKeyCommand;
 	}
 	
-	public class AssignableValueViewModel4
+	public class SweptGeometryTypeValue
 		: ManagedUI.Interop.EditableValueViewModelBase6
 	{
 		/// <summary>

@@ -11,7 +11,7 @@ namespace ManagedUI.Interop
 	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public partial class NativeGeometryTypeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
 	{
-		protected readonly NativeGeometryTypeHandle m_spNativeModel;
+		protected readonly FillHolesGeometryTypeHandle m_spNativeModel;
 
 		private readonly NativeGeometryTypeObserverHandle m_spModelObserverImpl;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeModelHandle5 : IDisposable {
+public sealed partial class ArcEndpointsManagerHandle : IDisposable {
 
     private unsafe global::NativeLayouts.NativeBlob118* pPtr;
     /// <summary>
@@ -63,14 +63,14 @@ namespace ManagedUI.Interop {
     using System.Windows.Input;
 
     [TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
-    public partial class NativeViewModelBase3 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public partial class ArcEndpointsNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
 
         /// <summary>
         /// Owns the native model handle. It is reset in OnDisposing and then disposed after the
         /// observer.
         /// </summary>
-        protected readonly global::NativeModelHandle5 m_spNativeModel;
+        protected readonly global::ArcEndpointsManagerHandle m_spNativeModel;
         private readonly global::ObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;

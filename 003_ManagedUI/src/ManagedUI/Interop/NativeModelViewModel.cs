@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
 	/// destruction of the registered commands and properties.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public partial class NativeModelViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+	public partial class CylinderNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
 	{
 		protected readonly global::CylinderManagerHandle m_spNativeModel;
 		private readonly global::CylinderObserverHandle m_spModelObserverImpl;
@@ -179,5 +179,5 @@ namespace ManagedUI.Interop
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
 		}
-	} // \class NativeModelViewModel
+	} // \class CylinderNativeViewModel
 } // \namespace ManagedUI.Interop

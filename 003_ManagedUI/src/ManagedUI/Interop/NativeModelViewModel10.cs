@@ -10,7 +10,7 @@ using NativeLayouts;
 
 namespace ManagedUI.Interop {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeModelViewModel10 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
+    public partial class SyncMethodNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
         private PropertyChangedEventHandler m_PropertyChanged;
         private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
         protected readonly SyncMethodHandle m_spNativeModel;

@@ -6,7 +6,7 @@ namespace ManagedUI.Interop
     using global::System.Windows.Input;
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public unsafe partial class NativeModelViewModel11 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public unsafe partial class HatchPatternReferenceNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         /// <summary>
         /// Handle owning the native hatch pattern reference; reset in teardown, then disposed.

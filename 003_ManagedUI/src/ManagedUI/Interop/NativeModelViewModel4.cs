@@ -8,7 +8,7 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public partial class NativeModelViewModel4 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+	public partial class ExtrudeNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
 	{
 		/// <summary>
 		/// Owns the native manager. Every wrapped property reads through it, so it is reset only

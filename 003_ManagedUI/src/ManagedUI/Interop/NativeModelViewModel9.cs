@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeModelViewModel9: System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, System.IDisposable
+    public partial class FromSolidsNativeViewModel: System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, System.IDisposable
     {
         private PropertyChangedEventHandler m_PropertyChanged;
 

@@ -6,7 +6,7 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public partial class BlendTwoSurfacesNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         protected readonly NativeManagerHandle m_spNativeModel;
         private readonly ViewModelObserverHandle m_spModelObserverImpl;

@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     using System.Windows.Input;
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeViewModelBase4 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public partial class ChamferEntitiesNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         /// <summary>
         /// Reads straight through the handle without checking disposal, so it must not be used
@@ -57,7 +57,7 @@ namespace ManagedUI.Interop
         #endregion
 
         #region Private data members
-        protected readonly global::NativeModelHandle7 m_spNativeModel;
+        protected readonly global::ChamferEntitiesManagerHandle m_spNativeModel;
         private readonly global::ModelObserverHandle10 m_spModelObserverImpl;
         private bool m_IsDisposed;
         #endregion

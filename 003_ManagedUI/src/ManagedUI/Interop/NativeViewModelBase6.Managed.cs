@@ -1,7 +1,7 @@
 namespace ManagedUI.Interop
 {
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
-    public partial class NativeViewModelBase6 : System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, System.IDisposable
+    public partial class LineNormalChainNativeViewModel : System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, System.IDisposable
     {
         /// <summary>
         /// Backing delegate for PropertyChanged, combined and removed under the synchronized

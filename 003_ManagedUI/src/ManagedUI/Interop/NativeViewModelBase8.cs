@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
 	using Microsoft.Win32;
 
 	[ TypeConverter( typeof( ExpandableObjectConverter ) ) ]
-	public partial class NativeViewModelBase8
+	public partial class SplitNativeViewModel
 		: INotifyPropertyChanged,
 			INotifyDataErrorInfo,
 			System.IDisposable

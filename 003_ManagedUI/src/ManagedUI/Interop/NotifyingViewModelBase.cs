@@ -17,7 +17,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private PropertyChangedEventHandler __PropertyChanged_pb;
         private EventHandler<DataErrorsChangedEventArgs> __ErrorsChanged_pb;
-        protected readonly global::NativeModelHandle3 m_spNativeModel;
+        protected readonly global::ReflowUVManagerHandle m_spNativeModel;
         private readonly global::ModelObserverHandle6 m_spModelObserverImpl;
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;

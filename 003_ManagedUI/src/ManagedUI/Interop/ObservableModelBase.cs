@@ -9,7 +9,7 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class ObservableModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public partial class SplineModifyNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         public virtual event PropertyChangedEventHandler PropertyChanged;
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;

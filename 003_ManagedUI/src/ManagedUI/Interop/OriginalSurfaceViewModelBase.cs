@@ -16,7 +16,7 @@ namespace ManagedUI.Interop
         private PropertyChangedEventHandler m_PropertyChanged;
         private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
 
-        protected readonly NativeModelHandle14 m_spNativeModel;
+        protected readonly FilletToCurvesOriginalSurfaceMethodHandle m_spNativeModel;
         private readonly ModelObserverHandle20 m_spModelObserverImpl;
 
         private bool m_IsDisposed;

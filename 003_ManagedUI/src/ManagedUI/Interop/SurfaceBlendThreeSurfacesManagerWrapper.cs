@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
     /// Value is typed as SurfaceBlendThreeFilletsManagerViewModel.GeometryType, so every subclass
     /// edits that enum.
     /// </summary>
-    public abstract class EditableValueViewModelBase : EditableViewModelBase, IDisposable
+    public abstract class EditableValueViewModelBase : BlendThreeFilletsGeometryTypeViewModelBase, IDisposable
     {
         private ICommand m_EnterKeyCommand;
 

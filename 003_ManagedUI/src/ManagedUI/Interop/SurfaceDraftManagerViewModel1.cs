@@ -14,7 +14,7 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     private PropertyChangedEventHandler m_PropertyChangedHandler;
     private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChangedHandler;
 
-    protected readonly NativeModelHandle2 m_spNativeModel;
+    protected readonly DraftGeometryTypeHandle m_spNativeModel;
     private readonly ModelObserverHandle4 m_spModelObserverImpl;
     private bool m_IsDisposed;
     private Action<ICommand> m_CommandDestroyer;

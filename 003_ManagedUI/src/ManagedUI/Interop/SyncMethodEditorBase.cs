@@ -11,7 +11,7 @@ using NativeLayouts;
 
 namespace ManagedUI.Interop
 {
-    public abstract class SyncMethodEditorBase : NativeModelViewModel10, IDisposable
+    public abstract class SyncMethodEditorBase : SyncMethodNativeViewModel, IDisposable
     {
         private ICommand m_EnterKeyCommand;
         /// <summary>

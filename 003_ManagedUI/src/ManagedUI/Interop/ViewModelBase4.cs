@@ -11,10 +11,10 @@ using MCCoreBase.Interop.Planes;
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Represents a ViewModelBase4.
+    /// Represents a CurveSliceNativeViewModel.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class ViewModelBase4 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public class CurveSliceNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         #region Implementation
 
@@ -74,7 +74,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// The pointer to the native object.
         /// </summary>
-        protected readonly global::NativeModelPointer m_spNativeModel = null;
+        protected readonly global::CurveSliceManagerHandle m_spNativeModel = null;
         /// <summary>
         /// Released in Dispose before the native model, so the observer never outlives the model it
         /// watches.
@@ -82,12 +82,12 @@ namespace ManagedUI.Interop
         private readonly global::ModelObserverHandle11 m_spModelObserverImpl = null;
 
         /// <summary>
-        /// This flag is used to indicate whether or not the ViewModelBase4 is disposed.
+        /// This flag is used to indicate whether or not the CurveSliceNativeViewModel is disposed.
         /// </summary>
         private bool m_IsDisposed = false;
 
         /// <summary>
-        /// Gets the raw native model for this <see cref="ViewModelBase4"/>.
+        /// Gets the raw native model for this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         public unsafe IWireframeCurveSliceManager* RawNativeModel
         {
@@ -103,13 +103,13 @@ namespace ManagedUI.Interop
 
         /// <summary>
         /// The delegate used to dispose of all of the commands
-        /// belonging to this ViewModelBase4.
+        /// belonging to this CurveSliceNativeViewModel.
         /// </summary>
         private Action<ICommand> m_CommandDestroyer = null;
 
         /// <summary>
         /// The List used to store the destroyers for all of the View/Model{View}Models
-        /// belonging to this ViewModelBase4.
+        /// belonging to this CurveSliceNativeViewModel.
         /// </summary>
         private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
@@ -160,7 +160,7 @@ namespace ManagedUI.Interop
         #region Protected Method(s)
 
         /// <summary>
-        /// Registers a <see cref="EditableBoolViewModel"/> destroyer with this <see cref="ViewModelBase4"/>.
+        /// Registers a <see cref="EditableBoolViewModel"/> destroyer with this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         /// <param name="setter">The setter for the property.</param>
         protected void RegisterBoolProperty(Action<EditableBoolViewModel> setter)
@@ -172,7 +172,7 @@ namespace ManagedUI.Interop
         }//RegisterBoolProperty
 
         /// <summary>
-        /// Registers a <see cref="EditableDoubleViewModel"/> destroyer with this <see cref="ViewModelBase4"/>.
+        /// Registers a <see cref="EditableDoubleViewModel"/> destroyer with this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         /// <param name="setter">The setter for the property.</param>
         protected void RegisterDoubleProperty(Action<EditableDoubleViewModel> setter)
@@ -182,7 +182,7 @@ namespace ManagedUI.Interop
         }//RegisterDoubleProperty
 
         /// <summary>
-        /// Registers a <see cref="EditableStringViewModel"/> destroyer with this <see cref="ViewModelBase4"/>.
+        /// Registers a <see cref="EditableStringViewModel"/> destroyer with this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         /// <param name="setter">The setter for the property.</param>
         protected void RegisterStringProperty(Action<EditableStringViewModel> setter)
@@ -192,7 +192,7 @@ namespace ManagedUI.Interop
         }//RegisterStringProperty
 
         /// <summary>
-        /// Registers a <see cref="EntityReferenceViewModelCollection"/> destroyer with this <see cref="ViewModelBase4"/>.
+        /// Registers a <see cref="EntityReferenceViewModelCollection"/> destroyer with this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         /// <param name="setter">The setter for the property.</param>
         protected void RegisterEntityReferencesProperty(Action<EntityReferenceViewModelCollection> setter)
@@ -202,7 +202,7 @@ namespace ManagedUI.Interop
         }//RegisterEntityReferencesProperty
 
         /// <summary>
-        /// Registers a <see cref="PlaneSelectionViewModel"/> destroyer with this <see cref="ViewModelBase4"/>.
+        /// Registers a <see cref="PlaneSelectionViewModel"/> destroyer with this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         /// <param name="setter">The setter for the property.</param>
         protected void RegisterPlaneSelectionProperty(Action<PlaneSelectionViewModel> setter)
@@ -212,7 +212,7 @@ namespace ManagedUI.Interop
         }//RegisterPlaneSelectionProperty
 
         /// <summary>
-        /// Registers a <see cref="ICommand"/> destroyer with this <see cref="ViewModelBase4"/>.
+        /// Registers a <see cref="ICommand"/> destroyer with this <see cref="CurveSliceNativeViewModel"/>.
         /// </summary>
         /// <param name="setter">The setter for the command.</param>
         protected void RegisterCommandDestroyer(Action<ICommand> setter)
@@ -229,7 +229,7 @@ namespace ManagedUI.Interop
         #region Destructor(s)
 
         /// <summary>
-        /// Releases the resources used by the ViewModelBase4 instance.
+        /// Releases the resources used by the CurveSliceNativeViewModel instance.
         /// </summary>
         /// <param name="disposing"><c>True</c> to release both managed and unmanaged resources, <c>false</c> to release only unmanaged resources.</param>
         [HandleProcessCorruptedStateExceptions]
@@ -263,7 +263,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Releases references to objects for garbage collection.
         /// </summary>
-        ~ViewModelBase4()
+        ~CurveSliceNativeViewModel()
         {
             // Passes false, which here releases nothing, since the wrapped native objects handle
             // their own finalization.
@@ -287,5 +287,5 @@ namespace ManagedUI.Interop
         }//Dispose
 
         #endregion
-    }//ViewModelBase4
+    }//CurveSliceNativeViewModel
 }//ManagedUI.Interop

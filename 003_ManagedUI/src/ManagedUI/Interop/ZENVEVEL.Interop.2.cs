@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeModelHandle4 : System.IDisposable {
+public sealed partial class TrimToSurfacesTrimMethodHandle : System.IDisposable {
     
     private unsafe NativeLayouts.NativeBlob114* pPtr;
     
@@ -55,7 +55,7 @@ public sealed partial class NativeModelHandle4 : System.IDisposable {
     }
 }
 
-public sealed partial class NativeModelObserver : System.IDisposable {
+public sealed partial class TrimMethodModelObserver : System.IDisposable {
     
     private unsafe NativeLayouts.Block16Part21* pPtr;
     
@@ -95,15 +95,15 @@ namespace ManagedUI.Interop {
     
     
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class ViewModelBase2 : INotifyPropertyChanged, INotifyDataErrorInfo, System.IDisposable {
+    public partial class TrimMethodNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, System.IDisposable {
         
         private PropertyChangedEventHandler m_PropertyChanged;
         
         private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
         
-        protected readonly NativeModelHandle4 m_spNativeModel;
+        protected readonly TrimToSurfacesTrimMethodHandle m_spNativeModel;
         
-        private readonly NativeModelObserver m_spModelObserverImpl;
+        private readonly TrimMethodModelObserver m_spModelObserverImpl;
         
         private bool m_IsDisposed;
         
@@ -262,7 +262,7 @@ namespace ManagedUI.Interop {
         }
     }
     
-    public abstract class EditableValueViewModelBase3 : ViewModelBase2, System.IDisposable {
+    public abstract class TrimMethodValueViewModelBase : TrimMethodNativeViewModel, System.IDisposable {
         
         private System.Windows.Input.ICommand m_EnterKeyCommand;
         
@@ -296,7 +296,7 @@ namespace ManagedUI.Interop {
         }
         
         /// <summary>
-        /// Plain backing field with no change notification. EnumValueViewModel overrides it with an
+        /// Plain backing field with no change notification. TrimMethodValueViewModel overrides it with an
         /// auto-property, which hides this field.
         /// </summary>
         public virtual ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value {
@@ -366,7 +366,7 @@ namespace ManagedUI.Interop {
         }
     }
     
-    public class EnumValueViewModel : EditableValueViewModelBase3 {
+    public class TrimMethodValueViewModel : TrimMethodValueViewModelBase {
         
         private System.Windows.Input.ICommand m_AssignValueCommand;
         
@@ -438,7 +438,7 @@ namespace ZENVEVEL.Interop {
     /// </summary>
     public class SurfaceTrimToSurfacesManagerViewModel : TrimSurfacesDialogViewModel {
         
-        public class EditableTrimMethodViewModel : ManagedUI.Interop.EnumValueViewModel {
+        public class EditableTrimMethodViewModel : ManagedUI.Interop.TrimMethodValueViewModel {
             
             private bool m_IsDisposed;
             

@@ -7,7 +7,7 @@ namespace ZENVEVEL.Interop
     /// Adds OK, Apply, Cancel and Help commands. Their setters register no destroyer and raise no
     /// notification, so base cleanup never disposes them and bindings do not see later changes.
     /// </summary>
-    public class DialogCommandsViewModel2 : ManagedUI.Interop.NativeModelViewModel9, IDisposable
+    public class DialogCommandsViewModel2 : ManagedUI.Interop.FromSolidsNativeViewModel, IDisposable
     {
         private ICommand m_OKCommand;
 

@@ -8,7 +8,7 @@ namespace ZENVEVEL.Interop
 	/// <summary>
 	/// Provides the commands shared by all dialogs.
 	/// </summary>
-	public class DialogViewModel : ManagedUI.Interop.NativeModelViewModel, IDisposable
+	public class DialogViewModel : ManagedUI.Interop.CylinderNativeViewModel, IDisposable
 	{
 		/// <summary/>
 		public ICommand OKCommand { get; set; }

@@ -8,7 +8,7 @@ namespace ZENVEVEL.Interop
     /// <summary>
     /// Represents a dialog view model with OK, Apply, Cancel and Help commands.
     /// </summary>
-    public class DialogViewModel13 : ViewModelBase4, IDisposable
+    public class DialogViewModel13 : CurveSliceNativeViewModel, IDisposable
     {
         #region Properties
 

@@ -8,7 +8,7 @@ namespace ZENVEVEL.Interop
 	/// Adds the standard dialog commands; these plain properties do not notify, so they must be set
 	/// before the view binds.
 	/// </summary>
-	public class DialogViewModel9 : ManagedUI.Interop.NativeBackedViewModel, IDisposable
+	public class DialogViewModel9 : ManagedUI.Interop.PowerSurfaceNativeViewModel, IDisposable
 	{
 		#region Commands
 

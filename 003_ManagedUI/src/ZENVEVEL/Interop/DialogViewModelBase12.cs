@@ -10,7 +10,7 @@ namespace ZENVEVEL.Interop
     /// Supplies the standard OK, Apply, Cancel and Help command slots; these plain auto-properties
     /// are not disposed or notified on change.
     /// </summary>
-    public class DialogViewModelBase12 : ObservableModelBase, IDisposable
+    public class DialogViewModelBase12 : SplineModifyNativeViewModel, IDisposable
     {
         public DialogViewModelBase12()
         {

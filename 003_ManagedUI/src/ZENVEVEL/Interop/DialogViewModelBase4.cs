@@ -10,7 +10,7 @@ namespace ZENVEVEL.Interop
     /// Adds settable dialog commands to the native view model base. These commands are plain
     /// fields, registered with no destroyer, so disposal does not clear or dispose them.
     /// </summary>
-    public class DialogViewModelBase4 : NativeViewModelBase3, IDisposable
+    public class DialogViewModelBase4 : ArcEndpointsNativeViewModel, IDisposable
     {
         private ICommand m_OKCommand;
         private ICommand m_ApplyCommand;

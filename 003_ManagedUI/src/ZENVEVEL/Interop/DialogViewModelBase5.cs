@@ -10,7 +10,7 @@ namespace ZENVEVEL.Interop
     /// Adds the OK, Apply, Cancel and Help commands, which are plain fields and, unlike the derived
     /// commands, are not cleared or disposed on disposal.
     /// </summary>
-    public class DialogViewModelBase5 : ManagedUI.Interop.NativeViewModelBase4, IDisposable
+    public class DialogViewModelBase5 : ManagedUI.Interop.ChamferEntitiesNativeViewModel, IDisposable
     {
         #region Private data members
         private ICommand m_OKCommand;

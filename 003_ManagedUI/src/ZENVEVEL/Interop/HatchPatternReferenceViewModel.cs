@@ -12,7 +12,7 @@ namespace ZENVEVEL.Interop
     /// View model over a hatch pattern reference; all native ownership and teardown live in the
     /// base class.
     /// </summary>
-    public class HatchPatternReferenceViewModel : ManagedUI.Interop.NativeModelViewModel11, IDisposable
+    public class HatchPatternReferenceViewModel : ManagedUI.Interop.HatchPatternReferenceNativeViewModel, IDisposable
     {
         private bool m_IsDisposed;
 

@@ -10,7 +10,7 @@ namespace ZENVEVEL.Interop
 	/// Base for modal dialogs. The command properties are plain auto-properties, so they are not
 	/// cleared through the destroyer mechanism.
 	/// </summary>
-	public class ModalDialogViewModel : NativeModelViewModel4, IDisposable
+	public class ModalDialogViewModel : ExtrudeNativeViewModel, IDisposable
 	{
 		public ICommand OKCommand { get; set; }
 
@@ -23,7 +23,7 @@ namespace ZENVEVEL.Interop
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// Adds nothing to disposal. Cleanup lives in NativeModelViewModel4.
+			// Adds nothing to disposal. Cleanup lives in ExtrudeNativeViewModel.
 			base.Dispose(disposing);
 		}
 	}

@@ -10,7 +10,7 @@ namespace ZENVEVEL.Interop
     /// are public and plain, so swapping a command raises no change notification and disposes
     /// nothing.
     /// </summary>
-    public class DialogViewModel4 : ManagedUI.Interop.NativeViewModelBase
+    public class DialogViewModel4 : ManagedUI.Interop.BlendTwoSurfacesNativeViewModel
     {
         private ICommand _OKCommand;
         private ICommand _ApplyCommand;

@@ -15,7 +15,7 @@ namespace ZENVEVEL.Interop
 	/// notification and no disposal of the old command.
 	/// </summary>
 	public class DialogViewModelBase15
-		: ManagedUI.Interop.NativeViewModelBase8,
+		: ManagedUI.Interop.SplitNativeViewModel,
 			System.IDisposable
 	{
 		public System.Windows.Input.ICommand OKCommand

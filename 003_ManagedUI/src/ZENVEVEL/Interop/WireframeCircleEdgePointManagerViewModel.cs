@@ -8,7 +8,7 @@ using ZENVEVEL.Interop;
 
 namespace ZENVEVEL.Interop
 {
-    public partial class WireframeCircleEdgePointManagerViewModel : ViewModelBase2
+    public partial class WireframeCircleEdgePointManagerViewModel : CircleEdgePointViewModelBase
     {
         public enum SelectionMode
         {

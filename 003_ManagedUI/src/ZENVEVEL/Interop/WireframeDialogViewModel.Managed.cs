@@ -4,7 +4,7 @@ namespace ZENVEVEL.Interop
     /// Dialog-level view model whose four commands are plain settable slots; unlike the editor
     /// commands they raise no change notice and are not cleared on disposal.
     /// </summary>
-    public class WireframeDialogViewModel : ManagedUI.Interop.NativeViewModelBase6, System.IDisposable
+    public class WireframeDialogViewModel : ManagedUI.Interop.LineNormalChainNativeViewModel, System.IDisposable
     {
         private System.Windows.Input.ICommand m_OKCommand;
 

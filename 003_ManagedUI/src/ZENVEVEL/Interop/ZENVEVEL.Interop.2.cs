@@ -471,7 +471,7 @@ namespace ZENVEVEL.Interop
 		/// Geometry-type selector whose value is assigned by member name through
 		/// AssignValueCommand.
 		/// </summary>
-		public class EditableGeometryTypeViewModel : ManagedUI.Interop.AssignableValueViewModel2
+		public class EditableGeometryTypeViewModel : ManagedUI.Interop.BlendThreeSurfacesGeometryTypeValue
 		{
 			private bool m_IsDisposed;
 

@@ -8,7 +8,7 @@ using ManagedUI.Interop;
 /// Holds the OK, Apply, Cancel and Help commands; the setters raise no change notification, so set
 /// them before binding.
 /// </summary>
-public class DialogViewModel22 : ManagedUI.Interop.NativeViewModelBase11, IDisposable {
+public class DialogViewModel22 : ManagedUI.Interop.FilletToPlaneNativeViewModel, IDisposable {
 	// Fields, properties and events
 	private ICommand m_OKCommand;
 	private ICommand m_ApplyCommand;

@@ -217,7 +217,7 @@ namespace ZENVEVEL.Interop
 		/// <summary>
 		/// Editable option for GeometryType; adds nothing but a disposed flag to its base.
 		/// </summary>
-		public class EditableGeometryTypeViewModel : AssignableValueViewModel4
+		public class EditableGeometryTypeViewModel : SweptGeometryTypeValue
 		{
 			private bool m_IsDisposed;
 

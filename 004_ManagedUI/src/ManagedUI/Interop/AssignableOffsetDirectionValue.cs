@@ -43,7 +43,7 @@ namespace ManagedUI.Interop
         /// This auto property replaces the base field, so base.m_Value is no longer read through
         /// Value.
         /// </summary>
-        public override global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection Value
+        public override global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection Value
         {
             get;
             set;
@@ -54,7 +54,7 @@ namespace ManagedUI.Interop
             // Enum.Parse is case-sensitive and accepts member names or numbers. A null argument
             // throws ArgumentNullException, and an unknown name throws ArgumentException before
             // Value changes.
-            Value = (global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection)global::System.Enum.Parse(enumType:((object)global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection.Normal).GetType(), value:value);
+            Value = (global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection)global::System.Enum.Parse(enumType:((object)global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection.Normal).GetType(), value:value);
             global::System.GC.KeepAlive(obj:this);
         }
         

@@ -79,14 +79,14 @@ namespace ManagedUI.Interop
         /// Auto-property overrides the base Value, so reads and writes here do not touch the base
         /// m_Value field.
         /// </summary>
-        public override SurfaceFenceManagerViewModel.GeometryType Value { get; set; }
+        public override ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType Value { get; set; }
         
         private void OnAssignValueCommand(string value)
         {
             // Enum.Parse throws on a name that is not a GeometryType member and on null; the match
             // is case-sensitive, so "surface" fails while "Surface" works.
-            Value = (SurfaceFenceManagerViewModel.GeometryType)
-                        global::System.Enum.Parse(((global::System.Enum)SurfaceFenceManagerViewModel.GeometryType.Surface).GetType(),
+            Value = (ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType)
+                        global::System.Enum.Parse(((global::System.Enum)ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType.Surface).GetType(),
                         value);
             global::System.GC.KeepAlive(this);
         }

@@ -34,7 +34,7 @@ namespace ManagedUI.Interop
 		/// <summary>
 		/// This override stores its own value and does not use the base field m_Value.
 		/// </summary>
-		public override SurfaceOffsetManagerViewModel.GeometryType Value
+		public override ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType Value
 		{
 			get;
 			set;
@@ -44,7 +44,7 @@ namespace ManagedUI.Interop
 		{
 			// Enum.Parse throws ArgumentException for a name that is not Surface, Sheet or Mesh,
 			// and ArgumentNullException for null; matching is case-sensitive.
-			Value = (SurfaceOffsetManagerViewModel.GeometryType)Enum.Parse(typeof(SurfaceOffsetManagerViewModel.GeometryType), value);
+			Value = (ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType)Enum.Parse(typeof(ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType), value);
 			GC.KeepAlive(this);
 		}
 

@@ -518,15 +518,15 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Derived types decide how a native value maps into an entry of the collection.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
+        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
 
-        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
+        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
 
-        ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType m_Value;
+        ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType m_Value;
 
-        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> m_StandardValues;
+        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> m_StandardValues;
 
-        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> m_RecentValues;
+        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> m_RecentValues;
 
         readonly global::NativeValuesObserverHandle3 m_spStandardValuesObserver;
         readonly global::NativeValuesObserverHandle3 m_spRecentValuesObserver;
@@ -577,7 +577,7 @@ namespace ManagedUI.Interop
         /// The setter raises no change notification.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType Value
+        public virtual ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType Value
         {
             get { return m_Value; }
             set
@@ -645,7 +645,7 @@ namespace ManagedUI.Interop
         /// instance.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> StandardValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> StandardValues
         {
             get { return m_StandardValues; }
             set
@@ -673,7 +673,7 @@ namespace ManagedUI.Interop
         }
 
         [System.ComponentModel.Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> RecentValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> RecentValues
         {
             get { return m_RecentValues; }
             set
@@ -689,7 +689,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType strVal_ = Value;
+                ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType strVal_ = Value;
                 string Result = "{" + strVal_ + "}";
                 GC.KeepAlive(this);
                 return Result;
@@ -785,7 +785,7 @@ public class AssignableValueViewModel6 : EditableValueViewModel10
     /// Auto-property override. It bypasses m_Value in the base, so the base getter and
     /// DebuggerDisplay follow this property.
     /// </summary>
-    public override ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType Value
+    public override ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType Value
     { get; set; }
 
     /// <summary>
@@ -795,7 +795,7 @@ public class AssignableValueViewModel6 : EditableValueViewModel10
     void OnAssignValueCommand(string value)
     {
         // The type of the Surface member is used only to get the GeometryType enum type.
-        Value = (ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType)Enum.Parse(global::ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType.Surface.GetType(), value);
+        Value = (ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType)Enum.Parse(global::ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType.Surface.GetType(), value);
         GC.KeepAlive(this);
     }
 

@@ -76,7 +76,7 @@ namespace ManagedUI.Interop
 			GC.KeepAlive(this);
 		}
 
-		public override ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod Value
+		public override ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod Value
 		{
 			get;set;
 		}
@@ -87,7 +87,7 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private void OnAssignValueCommand(string value)
 		{
-			Value = (ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod)Enum.Parse(((object)(ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod)(object)ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod.Current).GetType(), value);
+			Value = (ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod)Enum.Parse(((object)(ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod)(object)ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod.Current).GetType(), value);
 			GC.KeepAlive(this);
 		}
 

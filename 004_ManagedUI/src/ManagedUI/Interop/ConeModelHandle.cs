@@ -56,9 +56,9 @@ namespace ManagedUI.Interop {
         private ICommand m_EnterKeyCommand;
         
         private ICommand m_DeleteCommand;
-        private ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod bniw;
+        private ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod bniw;
         [CategoryAttribute("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod Value {
+        public virtual ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod Value {
             get {
                 return this.bniw;
             }
@@ -114,9 +114,9 @@ namespace ManagedUI.Interop {
             [param: MarshalAsAttribute(UnmanagedType.U1)]
             set;
         }
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> bnix;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> bnix;
         [CategoryAttribute("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> StandardValues {
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> StandardValues {
             get {
                 return this.bnix;
             }
@@ -140,9 +140,9 @@ namespace ManagedUI.Interop {
             [param: MarshalAsAttribute(UnmanagedType.U1)]
             set;
         }
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> bniy;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> bniy;
         [CategoryAttribute("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> RecentValues {
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> RecentValues {
             get {
                 return this.bniy;
             }
@@ -244,26 +244,26 @@ namespace ManagedUI.Interop {
             get {
                 // For example, a value of Absolute shows as "{Absolute}" in the debugger.
                 string retval = ("{" 
-                            + (((ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod)(this.Value)).ToString() + "}"));
+                            + (((ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)(this.Value)).ToString() + "}"));
                 GC.KeepAlive(this);
                 return retval;
             }
         }
         
-        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue);
+        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue);
         
-        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue);
+        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue);
     }
     
     public class EditableEnumViewModel : ManagedUI.Interop.EditableEnumViewModelBase {
         
         private bool m_IsDisposed;
-        private ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod m_Value;
+        private ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod m_Value;
         /// <summary>
         /// This keeps its own backing field, so the base class field is neither read nor written
         /// through this property.
         /// </summary>
-        public override ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod Value {
+        public override ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod Value {
             get {
                 return this.m_Value;
             }
@@ -298,7 +298,7 @@ namespace ManagedUI.Interop {
         private void OnAssignValueCommand(string value) {
             // Enum.Parse is case-sensitive and throws on an unknown name or a null string. A
             // numeric string parses even if it matches no defined member, for example "5".
-            this.Value = ((ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod)(System.Enum.Parse(ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod.Incremental.GetType(), value)));
+            this.Value = ((ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)(System.Enum.Parse(ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod.Incremental.GetType(), value)));
             System.GC.KeepAlive(this);
         }
         

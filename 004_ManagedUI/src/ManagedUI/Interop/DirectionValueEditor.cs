@@ -43,7 +43,7 @@ namespace ManagedUI.Interop
         //     
         // Public properties
         // 
-        public override DraftingNoteManagerViewModel.DrawDirection Value { get; set; }
+        public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection Value { get; set; }
 
         // 
         // Commands
@@ -52,7 +52,7 @@ namespace ManagedUI.Interop
         {
             // Throws on null or on a name that is not a DrawDirection member. Matching is
             // case-sensitive.
-            Value = (DraftingNoteManagerViewModel.DrawDirection)Enum.Parse(typeof(DraftingNoteManagerViewModel.DrawDirection), value);
+            Value = (ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection)Enum.Parse(typeof(ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection), value);
         }
 
         [HandleProcessCorruptedStateExceptions]

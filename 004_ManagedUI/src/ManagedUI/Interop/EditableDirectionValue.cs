@@ -18,9 +18,9 @@ namespace ManagedUI.Interop {
         private bool m_IsDisposed = false;
         private ICommand m_EnterKeyCommand;
         private ICommand m_DeleteCommand;
-        private DraftingNoteManagerViewModel.DrawDirection m_Value;
-        private ObservableCollection<DraftingNoteManagerViewModel.DrawDirection> m_StandardValues;
-        private ObservableCollection<DraftingNoteManagerViewModel.DrawDirection> m_RecentValues;
+        private ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection m_Value;
+        private ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> m_RecentValues;
 
         private readonly StandardValuesObserver m_spStandardValuesObserver;
         private readonly StandardValuesObserver m_spRecentValuesObserver;
@@ -28,8 +28,8 @@ namespace ManagedUI.Interop {
         //     
         // Collection support
         // 
-        protected abstract void AddCollectionValue(ObservableCollection<DraftingNoteManagerViewModel.DrawDirection> collection, NativeInterop.OpaqueBlock87* spValue);
-        protected abstract void RemoveCollectionValue(ObservableCollection<DraftingNoteManagerViewModel.DrawDirection> collection, NativeInterop.OpaqueBlock87* spValue);
+        protected abstract void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> collection, NativeInterop.OpaqueBlock87* spValue);
+        protected abstract void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> collection, NativeInterop.OpaqueBlock87* spValue);
 
         /// <summary>
         /// Releases each observer's native target through Module1.aqia, then resets the handle,
@@ -89,7 +89,7 @@ namespace ManagedUI.Interop {
         // Public properties
         // 
         [Category("EditableValue")]
-        public virtual DraftingNoteManagerViewModel.DrawDirection Value
+        public virtual ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection Value
         {
             get { return m_Value; }
             // Assigning raises no PropertyChanged.
@@ -126,7 +126,7 @@ namespace ManagedUI.Interop {
 
 
         [Category("EditableValue")]
-        public ObservableCollection<DraftingNoteManagerViewModel.DrawDirection> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> StandardValues
         {
             get { return m_StandardValues; }
             set
@@ -146,7 +146,7 @@ namespace ManagedUI.Interop {
 
 
         [Category("EditableValue")]
-        public ObservableCollection<DraftingNoteManagerViewModel.DrawDirection> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> RecentValues
         {
             get { return m_RecentValues; }
             set

@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ZENVEVEL.ViewModels;
-using ArcSymbolMethod = ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArcSymbolMethod;
+using ArcSymbolMethod = ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArcSymbolMethod;
 namespace ManagedUI.Interop
 {
 /// <summary>
@@ -64,7 +64,7 @@ namespace ManagedUI.Interop
 		/// <summary>
 		/// Gets or sets the current value.
 		/// </summary>
-		/// <value>The current value of type ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArcSymbolMethod.</value>
+		/// <value>The current value of type ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArcSymbolMethod.</value>
 		[Category("EditableValue")]
 		public virtual ArcSymbolMethod Value { get { return m_Value; } set { m_Value = value; } }
 		#endregion

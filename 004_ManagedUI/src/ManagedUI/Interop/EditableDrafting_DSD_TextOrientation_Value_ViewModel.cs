@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ZENVEVEL.ViewModels;
-using TextOrientation = ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextOrientation;
+using TextOrientation = ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextOrientation;
 namespace ManagedUI.Interop
 {
 /// <summary>
@@ -63,7 +63,7 @@ namespace ManagedUI.Interop
 		/// <summary>
 		/// Gets or sets the current value.
 		/// </summary>
-		/// <value>The current value of type ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextOrientation.</value>
+		/// <value>The current value of type ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextOrientation.</value>
 		[Category("EditableValue")]
 		public virtual TextOrientation Value { get { return m_Value; } set { m_Value = value; } }
 		#endregion

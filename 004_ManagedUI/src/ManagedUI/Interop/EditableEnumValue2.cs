@@ -77,7 +77,7 @@ namespace ManagedUI.Interop
     /// Auto-property that replaces the base getter and setter, so the base m_Value field is not
     /// read or written through this type.
     /// </summary>
-    public override global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType Value { get; set; }
+    public override global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType Value { get; set; }
     
     /// <summary>
     /// Enum.Parse is case-sensitive here and throws for null, empty or unknown names. A numeric
@@ -85,7 +85,7 @@ namespace ManagedUI.Interop
     /// </summary>
     private void OnAssignValueCommand(string value)
     {
-      this.Value = (global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType)(global::System.Enum.Parse(typeof(global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType), value));
+      this.Value = (global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType)(global::System.Enum.Parse(typeof(global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType), value));
     }
   }
 }

@@ -37,7 +37,7 @@ namespace ManagedUI.Interop
         #endregion
 
         #region Value
-        override public extern WireframeCircleEdgePointManagerViewModel.GeometryType Value
+        override public extern ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
         {
             set;
             get;
@@ -80,7 +80,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private void OnAssignValueCommand(string value)
         {
-            this.Value = (WireframeCircleEdgePointManagerViewModel.GeometryType)System.Enum.Parse(WireframeCircleEdgePointManagerViewModel.GeometryType.Surface.GetType(), value);
+            this.Value = (ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType)System.Enum.Parse(ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType.Surface.GetType(), value);
             System.GC.KeepAlive(this);
         }
         #endregion

@@ -59,7 +59,7 @@ namespace ManagedUI.Interop
         /// its own auto property, and then m_Value is no longer read through Value.
         /// </summary>
         [Category("EditableValue")]
-        public virtual SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value
+        public virtual ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value
         { [global::System.Diagnostics.DebuggerStepThrough] get { return m_Value; } [global::System.Diagnostics.DebuggerStepThrough] set { m_Value = value; } }
         #endregion
         #region IsEnabled
@@ -98,7 +98,7 @@ namespace ManagedUI.Interop
         /// old instance until something else notifies them.
         /// </summary>
         [Category("EditableValue")]
-        public ObservableCollection<SurfaceTrimToSurfacesManagerViewModel.TrimMethod> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod> StandardValues
         { [global::System.Diagnostics.DebuggerStepThrough] get { return m_StandardValues; } [global::System.Diagnostics.DebuggerStepThrough] set { m_StandardValues = value; } }
         #endregion
         #region UseRecentValues
@@ -113,7 +113,7 @@ namespace ManagedUI.Interop
         #endregion CanRemoveRecentValues
         #region RecentValues
         [Category("EditableValue")]
-        public ObservableCollection<SurfaceTrimToSurfacesManagerViewModel.TrimMethod> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod> RecentValues
         { [global::System.Diagnostics.DebuggerStepThrough] get { return m_RecentValues; } [global::System.Diagnostics.DebuggerStepThrough] set { m_RecentValues = value; } }
         #endregion
         #region DebuggerDisplay
@@ -138,8 +138,8 @@ namespace ManagedUI.Interop
         /// Derived classes convert a native value block into a TrimMethod and add it to or remove
         /// it from the given collection.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<SurfaceTrimToSurfacesManagerViewModel.TrimMethod> collection, NativeBlockLumen* spValue);
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<SurfaceTrimToSurfacesManagerViewModel.TrimMethod> collection, NativeBlockLumen* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod> collection, NativeBlockLumen* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod> collection, NativeBlockLumen* spValue);
         /// <summary>
         /// Detaches each observer from its native source before resetting the handle. Reset first
         /// and the detach would receive whatever the cleared record holds.
@@ -207,9 +207,9 @@ namespace ManagedUI.Interop
         private Boolean m_IsDisposed;
         private ICommand m_EnterKeyCommand;
         private ICommand m_DeleteCommand;
-        private SurfaceTrimToSurfacesManagerViewModel.TrimMethod m_Value;
-        private ObservableCollection<SurfaceTrimToSurfacesManagerViewModel.TrimMethod> m_StandardValues;
-        private ObservableCollection<SurfaceTrimToSurfacesManagerViewModel.TrimMethod> m_RecentValues;
+        private ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod m_Value;
+        private ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod> m_RecentValues;
         private readonly NativeObserver m_spStandardValuesObserver;
         private readonly NativeObserver m_spRecentValuesObserver;
 

@@ -61,7 +61,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// The current value.
         /// </summary>
-        public override global::ZENVEVEL.ViewModels.PrimitiveCylinderManagerViewModel.PointDefinitionMethod Value
+        public override global::ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod Value
         {
             get;
             set;
@@ -75,7 +75,7 @@ namespace ManagedUI.Interop
             // Enum.Parse accepts a member name or a numeric string; a null value throws
             // ArgumentNullException and an unknown name throws ArgumentException, leaving Value
             // unchanged.
-            this.Value = (global::ZENVEVEL.ViewModels.PrimitiveCylinderManagerViewModel.PointDefinitionMethod)Enum.Parse(typeof(global::ZENVEVEL.ViewModels.PrimitiveCylinderManagerViewModel.PointDefinitionMethod), value);
+            this.Value = (global::ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod)Enum.Parse(typeof(global::ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod), value);
             GC.KeepAlive(this);
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
-using SpacingMethod = ZENVEVEL.ViewModels.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod;
+using SpacingMethod = ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod;
 
 namespace ManagedUI.Interop
 {

@@ -69,7 +69,7 @@ namespace ManagedUI.Interop
         /// This auto-property hides the base field, so the base getter and setter never run through
         /// this type.
         /// </summary>
-        override public ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType Value { get; set; }
+        override public ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType Value { get; set; }
 
         /// <summary>
         /// The string must name a GeometryType member, such as "Sheet", or Enum.Parse throws
@@ -79,7 +79,7 @@ namespace ManagedUI.Interop
         {
             // Parsing is case-sensitive, and a numeric string such as "2" also parses and becomes
             // Mesh.
-            Value = (ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType)Enum.Parse((((ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType)ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType.Surface).GetType()), value);
+            Value = (ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType)Enum.Parse((((ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType)ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType.Surface).GetType()), value);
         }
     }
 }

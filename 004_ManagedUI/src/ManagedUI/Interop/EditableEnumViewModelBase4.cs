@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 using NativeInterop;
-using SpacingMethod = ZENVEVEL.ViewModels.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod;
+using SpacingMethod = ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod;
 
 namespace ManagedUI.Interop
 {

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
 	using System.Runtime.InteropServices;
 
 	using ZENVEVEL.ViewModels;
-	using SpacingMethod = ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.SpacingMethod;
+	using SpacingMethod = ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.SpacingMethod;
 
 	/// <summary>
 	/// Presents a view model container of an editable enum standard value base implementation.

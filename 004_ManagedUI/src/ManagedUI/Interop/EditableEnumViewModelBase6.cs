@@ -15,9 +15,9 @@ namespace ManagedUI.Interop
         bool m_IsDisposed;
         ICommand m_EnterKeyCommand;
         ICommand m_DeleteCommand;
-        ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType m_Value;
-        ObservableCollection<ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType> m_StandardValues;
-        ObservableCollection<ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType> m_RecentValues;
+        ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType m_Value;
+        ObservableCollection<ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType> m_StandardValues;
+        ObservableCollection<ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType> m_RecentValues;
         readonly CollectionObserverHandle2 m_spStandardValuesObserver;
         readonly CollectionObserverHandle2 m_spRecentValuesObserver;
 
@@ -107,7 +107,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        virtual public ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType Value
+        virtual public ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType Value
         {
             get
             {
@@ -140,7 +140,7 @@ namespace ManagedUI.Interop
         public bool HasValue { get; set; }
 
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType> StandardValues
         {
             get
             {
@@ -159,7 +159,7 @@ namespace ManagedUI.Interop
         public bool CanRemoveRecentValues { get; set; }
 
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType> RecentValues
         {
             get
             {
@@ -179,7 +179,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                return "{" + (((ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType)Value).ToString()) + "}";
+                return "{" + (((ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType)Value).ToString()) + "}";
             }
         }
 
@@ -187,7 +187,7 @@ namespace ManagedUI.Interop
         /// Derived classes convert a native value to GeometryType and put it into the given
         /// collection.
         /// </summary>
-        abstract protected unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockFjord* spValue);
-        abstract protected unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.SurfaceRevolvedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockFjord* spValue);
+        abstract protected unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockFjord* spValue);
+        abstract protected unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockFjord* spValue);
     }
 }

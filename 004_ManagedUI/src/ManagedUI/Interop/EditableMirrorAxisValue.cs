@@ -18,9 +18,9 @@ namespace ManagedUI.Interop {
         private bool m_IsDisposed = false;        
         private ICommand m_EnterKeyCommand;
         private ICommand m_DeleteCommand;
-        private DraftingNoteManagerViewModel.MirrorAxis m_Value;
-        private ObservableCollection<DraftingNoteManagerViewModel.MirrorAxis> m_StandardValues;        
-        private ObservableCollection<DraftingNoteManagerViewModel.MirrorAxis> m_RecentValues;
+        private ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis m_Value;
+        private ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> m_StandardValues;        
+        private ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> m_RecentValues;
 
         /// <summary>
         /// Both observer handles are readonly and created elsewhere; Dispose assumes neither is
@@ -32,8 +32,8 @@ namespace ManagedUI.Interop {
         //     
         // Collection support
         // 
-        protected abstract void AddCollectionValue(ObservableCollection<DraftingNoteManagerViewModel.MirrorAxis> collection, NativeInterop.OpaqueBlock90* spValue);
-        protected abstract void RemoveCollectionValue(ObservableCollection<DraftingNoteManagerViewModel.MirrorAxis> collection, NativeInterop.OpaqueBlock90* spValue);
+        protected abstract void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> collection, NativeInterop.OpaqueBlock90* spValue);
+        protected abstract void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> collection, NativeInterop.OpaqueBlock90* spValue);
 
         /// <summary>
         /// Hands each observer's native target to Module1.apxb and then resets the handle, standard
@@ -97,7 +97,7 @@ namespace ManagedUI.Interop {
         // Public properties
         // 
         [Category("EditableValue")]
-        public virtual DraftingNoteManagerViewModel.MirrorAxis Value
+        public virtual ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis Value
         {
             get { return m_Value; }
             // The setter raises no PropertyChanged, so bound views see a new value only when some
@@ -138,7 +138,7 @@ namespace ManagedUI.Interop {
         /// Replacing the collection raises no change notification either.
         /// </summary>
         [Category("EditableValue")]
-        public ObservableCollection<DraftingNoteManagerViewModel.MirrorAxis> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> StandardValues
         {
             get { return m_StandardValues; }
             set
@@ -158,7 +158,7 @@ namespace ManagedUI.Interop {
 
 
         [Category("EditableValue")]
-        public ObservableCollection<DraftingNoteManagerViewModel.MirrorAxis> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> RecentValues
         {
             get { return m_RecentValues; }
             set

@@ -19,9 +19,9 @@ namespace ManagedUI.Interop
         /// Value reads and writes this field directly, and setting Value raises no change
         /// notification.
         /// </summary>
-        private ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType _NoteType;
-        private ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType> m_StandardValues = null;
-        private ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType> m_RecentValues = null;
+        private ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType _NoteType;
+        private ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType> m_StandardValues = null;
+        private ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType> m_RecentValues = null;
         /// <summary>
         /// Order: remove native observers first, then the base disposes the model, then the
         /// value-list observer handles themselves are disposed.
@@ -90,9 +90,9 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Subclasses map a native value into the collection; the base only declares the hook.
         /// </summary>
-        unsafe protected abstract void AddCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType> collection, NativeInterop.OpaqueBlock91* spValue);
+        unsafe protected abstract void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType> collection, NativeInterop.OpaqueBlock91* spValue);
 
-        unsafe protected abstract void RemoveCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType> collection, NativeInterop.OpaqueBlock91* spValue);
+        unsafe protected abstract void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType> collection, NativeInterop.OpaqueBlock91* spValue);
         #endregion My Methods
 
         #region ViewModel Generated Methods and Fields
@@ -115,7 +115,7 @@ namespace ManagedUI.Interop
         [DisplayName("DeleteCommand")]
         public ICommand DeleteCommand { get { return m_DeleteCommand; } }
         [Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType Value { get { return _NoteType; } set { _NoteType = value; } }
+        public virtual ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType Value { get { return _NoteType; } set { _NoteType = value; } }
         [Category("EditableValue")]
         public bool IsEnabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
         [Category("EditableValue")]
@@ -133,7 +133,7 @@ namespace ManagedUI.Interop
         /// instance.
         /// </summary>
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType> StandardValues { get { return m_StandardValues; } set { m_StandardValues = value; } }
+        public ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType> StandardValues { get { return m_StandardValues; } set { m_StandardValues = value; } }
         [Category("EditableValue")]
         public bool UseRecentValues { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
         [Category("EditableValue")]
@@ -142,7 +142,7 @@ namespace ManagedUI.Interop
         /// Like StandardValues, setting this raises no change notification.
         /// </summary>
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.NoteType> RecentValues { get { return m_RecentValues; } set { m_RecentValues = value; } }
+        public ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.NoteType> RecentValues { get { return m_RecentValues; } set { m_RecentValues = value; } }
         #region ViewModel only code block
 
         private bool m_IsDisposed = false;

@@ -12,9 +12,9 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private global::System.Windows.Input.ICommand m_EnterKeyCommand;
         private global::System.Windows.Input.ICommand m_DeleteCommand;
-        private global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection m_Value;
-        private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection> m_StandardValues;
-        private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection> m_RecentValues;
+        private global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection m_Value;
+        private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> m_StandardValues;
+        private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> m_RecentValues;
         /// <summary>
         /// Both collection observers must be detached in OnDispose before they are disposed in
         /// Dispose(bool).
@@ -25,9 +25,9 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Subclasses decide how a native value becomes an entry in the given collection.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection> collection, global::NativeInterop.NativeBlockTundra* spValue);
+        protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> collection, global::NativeInterop.NativeBlockTundra* spValue);
         
-        protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection> collection, global::NativeInterop.NativeBlockTundra* spValue);
+        protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> collection, global::NativeInterop.NativeBlockTundra* spValue);
         
         /// <summary>
         /// Each observer goes through berr first and reset second, so its pointer is still valid
@@ -90,11 +90,11 @@ namespace ManagedUI.Interop
         /// change notification.
         /// </summary>
         [global::System.ComponentModel.Category(category:"EditableValue")]
-        public virtual global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection Value
+        public virtual global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection Value
         {
             get
             {
-                return (global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection)m_Value;
+                return (global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection)m_Value;
             }
             
             set
@@ -161,11 +161,11 @@ namespace ManagedUI.Interop
         /// Replacing the collection raises no PropertyChanged, so bindings keep the old instance.
         /// </summary>
         [global::System.ComponentModel.Category(category:"EditableValue")]
-        public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection> StandardValues
+        public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> StandardValues
         {
             get
             {
-                return (global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection>)m_StandardValues;
+                return (global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection>)m_StandardValues;
             }
             
             set
@@ -196,11 +196,11 @@ namespace ManagedUI.Interop
         /// Replacing the collection raises no PropertyChanged, so bindings keep the old instance.
         /// </summary>
         [global::System.ComponentModel.Category(category:"EditableValue")]
-        public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection> RecentValues
+        public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> RecentValues
         {
             get
             {
-                return (global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection>)m_RecentValues;
+                return (global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection>)m_RecentValues;
             }
             
             set
@@ -215,7 +215,7 @@ namespace ManagedUI.Interop
             {
                 // The value is boxed as Enum so that ToString gives the member name, or the number
                 // when it matches no member.
-                global::System.Enum val0 = (global::ZENVEVEL.ViewModels.WireframeLineNormalGridManagerViewModel.OffsetDirection)Value;
+                global::System.Enum val0 = (global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection)Value;
                 global::System.String local0 = val0.ToString();
                 global::System.String local4 = global::System.String.Concat(global::System.String.Concat("{", local0), "}");
                 global::System.GC.KeepAlive(obj:this);

@@ -53,7 +53,7 @@ namespace ManagedUI.Interop
 
 
         [Category("EditableValue")]
-        public virtual global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection Value
+        public virtual global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection Value
         {
             get { return m_Value; }
             set { m_Value = value; }
@@ -84,7 +84,7 @@ namespace ManagedUI.Interop
 
 
         [Category("EditableValue")]
-        public ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection> StandardValues
+        public ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection> StandardValues
         {
             get { return m_StandardValues; }
             set { m_StandardValues = value; }
@@ -100,7 +100,7 @@ namespace ManagedUI.Interop
 
 
         [Category("EditableValue")]
-        public ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection> RecentValues
+        public ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection> RecentValues
         {
             get { return m_RecentValues; }
             set { m_RecentValues = value; }
@@ -126,11 +126,11 @@ namespace ManagedUI.Interop
         private ICommand m_DeleteCommand;
 
 
-        private global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection m_Value;
+        private global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection m_Value;
 
-        private ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection> m_StandardValues;
+        private ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection> m_StandardValues;
 
-        private ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection> m_RecentValues;
+        private ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection> m_RecentValues;
 
         private readonly global::NativeValuesObserverHandle2 m_spStandardValuesObserver;
         private readonly global::NativeValuesObserverHandle2 m_spRecentValuesObserver;
@@ -138,8 +138,8 @@ namespace ManagedUI.Interop
         /// Subclasses turn a native value into a managed item and insert it; called for native
         /// collection changes.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection> collection, global::NativeInterop.OpaqueBlock102* spValue);
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection> collection, global::NativeInterop.OpaqueBlock102* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection> collection, global::NativeInterop.OpaqueBlock102* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection> collection, global::NativeInterop.OpaqueBlock102* spValue);
 
 
 

@@ -22,7 +22,7 @@ namespace ManagedUI.Interop
     private bool m_IsDisposed;
     private ICommand m_EnterKeyCommand;
     private ICommand m_DeleteCommand;
-    private global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType m_Value;
+    private global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType m_Value;
     private readonly global::NativeValueListHandle m_spStandardValuesObserver;
     private readonly global::NativeValueListHandle m_spRecentValuesObserver;
     
@@ -30,8 +30,8 @@ namespace ManagedUI.Interop
     /// Called with a native value pointer; the implementation converts it and adds the matching
     /// GeometryType to the given collection.
     /// </summary>
-    protected abstract void AddCollectionValue(ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock126* spValue);
-    protected abstract void RemoveCollectionValue(ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock126* spValue);
+    protected abstract void AddCollectionValue(ObservableCollection<global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock126* spValue);
+    protected abstract void RemoveCollectionValue(ObservableCollection<global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock126* spValue);
     /// <summary>
     /// Disposing tears down in a fixed order: detach the observers, then let the base release the
     /// native model, then dispose the observer handles. Each step is in a finally so a throw in one
@@ -137,7 +137,7 @@ namespace ManagedUI.Interop
     /// Plain backing field with no change notification; subclasses may override it.
     /// </summary>
     [global::System.ComponentModel.CategoryAttribute("EditableValue")]
-    public virtual global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType Value
+    public virtual global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType Value
     {
       get
       {
@@ -167,10 +167,10 @@ namespace ManagedUI.Interop
     [global::System.ComponentModel.CategoryAttribute("EditableValue")]
     public global::System.Boolean HasValue { [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] get; [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] set; }
     
-    private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType> m_StandardValues;
+    private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType> m_StandardValues;
     
     [global::System.ComponentModel.CategoryAttribute("EditableValue")]
-    public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType> StandardValues
+    public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType> StandardValues
     {
       get
       {
@@ -188,10 +188,10 @@ namespace ManagedUI.Interop
     [global::System.ComponentModel.CategoryAttribute("EditableValue")]
     public global::System.Boolean CanRemoveRecentValues { [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] get; [param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] set; }
     
-    private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType> m_RecentValues;
+    private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType> m_RecentValues;
     
     [global::System.ComponentModel.CategoryAttribute("EditableValue")]
-    public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType> RecentValues
+    public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType> RecentValues
     {
       get
       {
@@ -213,7 +213,7 @@ namespace ManagedUI.Interop
       {
         global::System.String entityName;
         var retVal = "}";
-        entityName = ((global::ZENVEVEL.ViewModels.SurfaceFlatBoundaryManagerViewModel.GeometryType)(this.Value)).ToString();
+        entityName = ((global::ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel.GeometryType)(this.Value)).ToString();
         var ret = "{" + entityName + retVal;
         return ret;
       }

@@ -79,7 +79,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public virtual ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod Value
+		public virtual ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod Value
 		{
 			get
 			{
@@ -146,7 +146,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod> StandardValues
+		public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod> StandardValues
 		{
 			get
 			{
@@ -177,7 +177,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod> RecentValues
+		public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod> RecentValues
 		{
 			get
 			{
@@ -197,7 +197,7 @@ namespace ManagedUI.Interop
 			get
 			{
 				var lret_0 = "{";
-				var lret_1 = ((ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod)(object)this.Value).ToString();
+				var lret_1 = ((ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod)(object)this.Value).ToString();
 				var lret_2 = "}";
 				var lret = ((lret_0+lret_1)+lret_2);
 				GC.KeepAlive(this);
@@ -259,9 +259,9 @@ namespace ManagedUI.Interop
 		bool m_IsDisposed;
 		System.Windows.Input.ICommand m_EnterKeyCommand;
 		System.Windows.Input.ICommand m_DeleteCommand;
-		ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod m_Value;
-		System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod> m_StandardValues;
-		System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod> m_RecentValues;
+		ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod m_Value;
+		System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod> m_StandardValues;
+		System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod> m_RecentValues;
 
 		readonly EditableAttributesProxyObserver m_spStandardValuesObserver;
 		readonly EditableAttributesProxyObserver m_spRecentValuesObserver;
@@ -270,7 +270,7 @@ namespace ManagedUI.Interop
 		/// Derived classes map a native value into the managed list; the pointer comes from the
 		/// native side and is only valid during the call.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod> collection, NativeInterop.OpaqueBlock127* spValue);
-		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.SurfaceFromSolidsManagerViewModel.AttributesMethod> collection, NativeInterop.OpaqueBlock127* spValue);
+		protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod> collection, NativeInterop.OpaqueBlock127* spValue);
+		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod> collection, NativeInterop.OpaqueBlock127* spValue);
 	}
 }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
 using NativeInterop;
-using GeometryType = ZENVEVEL.ViewModels.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType;
+using GeometryType = ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType;
 
 namespace ManagedUI.Interop
 {

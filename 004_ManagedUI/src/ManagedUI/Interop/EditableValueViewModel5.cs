@@ -17,11 +17,11 @@ namespace ManagedUI.Interop
 
         private ICommand m_DeleteCommand;
 
-        private ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod _Value;
+        private ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod _Value;
 
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> _StandardValues;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> _StandardValues;
 
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> _RecentValues;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> _RecentValues;
 
         readonly NativeValuesObserver2 m_spStandardValuesObserver;
 
@@ -33,7 +33,7 @@ namespace ManagedUI.Interop
         /// <param name="collection">The name of the collection to be added. <c>StandardValues</c> or <c>RecentValues</c>.</param>
         /// <param name="spValue">Value that is added to the collection.</param>
         /// <remarks>This method is called by OnStandardValuesAdded or OnRecentValueAdded to actually add the value to the collection.</remarks>
-        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> collection, NativeInterop.NativeBlockKestrel* spValue);
+        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> collection, NativeInterop.NativeBlockKestrel* spValue);
 
         /// <summary>
         /// When implemented in a derived observer, removes the value from the collection of possible values.
@@ -41,7 +41,7 @@ namespace ManagedUI.Interop
         /// <param name="collection">The name of the collection to be added. <c>StandardValues</c> or <c>RecentValues</c>.</param>
         /// <param name="spValue">Value that is removed from the collection.</param>
         /// <remarks>This method is called by OnStandardValuesRemoved or OnRecentValueRemoved to actually remove the value from the collection.</remarks>
-        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> collection, NativeInterop.NativeBlockKestrel* spValue);
+        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> collection, NativeInterop.NativeBlockKestrel* spValue);
 
         // IEditableValueImplementation Destructor
         private unsafe void Dispose_IEditableValueImplementation_()
@@ -120,7 +120,7 @@ namespace ManagedUI.Interop
         /// so _Value is then unused by that type.
         /// </summary>
         [Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
+        public virtual ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
         {
             get
             {
@@ -152,7 +152,7 @@ namespace ManagedUI.Interop
         public bool HasValue { get; set; }
 
         [Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> StandardValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> StandardValues
         {
             get
             {
@@ -172,7 +172,7 @@ namespace ManagedUI.Interop
         public bool CanRemoveRecentValues { get; set; }
 
         [Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> RecentValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod> RecentValues
         {
             get
             {

@@ -21,21 +21,21 @@ namespace ManagedUI.Interop
         
         private ICommand m_DeleteCommand;
         
-        private ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType m_Value;
+        private ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType m_Value;
         
-        private ObservableCollection<ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType> m_StandardValues;
         
-        private ObservableCollection<ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType> m_RecentValues;
+        private ObservableCollection<ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType> m_RecentValues;
         
         private readonly unsafe NativeObserverHandle9 m_spStandardValuesObserver;
         
         private readonly unsafe NativeObserverHandle9 m_spRecentValuesObserver;
         
         /// <summary>Method to add a value to a collection.</summary>
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType> collection, NativeInterop.OpaqueBlock118* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType> collection, NativeInterop.OpaqueBlock118* spValue);
         
         /// <summary>Method to remove a value from a collection.</summary>
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType> collection, NativeInterop.OpaqueBlock118* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType> collection, NativeInterop.OpaqueBlock118* spValue);
         
         /// <summary>
         /// Detaches both collection observers from native notices and resets them, so no callback
@@ -99,7 +99,7 @@ namespace ManagedUI.Interop
         /// about notification.
         /// </summary>
         [Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType Value
+        public virtual ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType Value
         {
             get
             {
@@ -166,7 +166,7 @@ namespace ManagedUI.Interop
         }
         
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType> StandardValues
         {
             get
             {
@@ -197,7 +197,7 @@ namespace ManagedUI.Interop
         }
         
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.SurfaceFenceManagerViewModel.GeometryType> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfaceFenceManagerViewModel.GeometryType> RecentValues
         {
             get
             {

@@ -15,11 +15,11 @@ namespace ManagedUI.Interop
 	{
 		private bool m_IsDisposed;
 
-		private SurfaceOffsetManagerViewModel.GeometryType m_Value;
+		private ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType m_Value;
 
-		private ObservableCollection<SurfaceOffsetManagerViewModel.GeometryType> m_StandardValues;
+		private ObservableCollection<ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType> m_StandardValues;
 
-		private ObservableCollection<SurfaceOffsetManagerViewModel.GeometryType> m_RecentValues;
+		private ObservableCollection<ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType> m_RecentValues;
 
 		private ICommand m_EnterKeyCommand;
 
@@ -33,9 +33,9 @@ namespace ManagedUI.Interop
 		/// Called by the values observers to mirror native additions into StandardValues or
 		/// RecentValues.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue(ObservableCollection<SurfaceOffsetManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockBirch* spValue);
+		protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockBirch* spValue);
 
-		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<SurfaceOffsetManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockBirch* spValue);
+		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockBirch* spValue);
 
 		private unsafe void Destructor()
 		{
@@ -78,7 +78,7 @@ namespace ManagedUI.Interop
 		public ICommand DeleteCommand => m_DeleteCommand;
 
 		[Category("EditableValue")]
-		public virtual SurfaceOffsetManagerViewModel.GeometryType Value
+		public virtual ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType Value
 		{
 			get
 			{
@@ -145,7 +145,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public ObservableCollection<SurfaceOffsetManagerViewModel.GeometryType> StandardValues
+		public ObservableCollection<ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType> StandardValues
 		{
 			get
 			{
@@ -176,7 +176,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public ObservableCollection<SurfaceOffsetManagerViewModel.GeometryType> RecentValues
+		public ObservableCollection<ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType> RecentValues
 		{
 			get
 			{

@@ -127,7 +127,7 @@ namespace ManagedUI.Interop
 
         #region Value
         [Category("EditableValue")]
-        public virtual WireframeCircleEdgePointManagerViewModel.GeometryType Value
+        public virtual ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
         {
             set;
             get;
@@ -205,7 +205,7 @@ namespace ManagedUI.Interop
 
         #region StandardValues
         [Category("EditableValue")]
-        public ObservableCollection<WireframeCircleEdgePointManagerViewModel.GeometryType> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType> StandardValues
         {
             get
             {
@@ -243,7 +243,7 @@ namespace ManagedUI.Interop
 
         #region RecentValues
         [Category("EditableValue")]
-        public ObservableCollection<WireframeCircleEdgePointManagerViewModel.GeometryType> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType> RecentValues
         {
             get
             {
@@ -257,8 +257,8 @@ namespace ManagedUI.Interop
         #endregion
 
         #region Internals
-        private ObservableCollection<WireframeCircleEdgePointManagerViewModel.GeometryType> m_StandardValues;
-        private ObservableCollection<WireframeCircleEdgePointManagerViewModel.GeometryType> m_RecentValues;
+        private ObservableCollection<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType> m_RecentValues;
 
         private readonly NativeValueObserver3 m_spStandardValuesObserver;
 
@@ -266,11 +266,11 @@ namespace ManagedUI.Interop
         /// Derived classes turn a native value into a GeometryType and add it; called for both
         /// standard and recent value lists.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<WireframeCircleEdgePointManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockNimbus* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockNimbus* spValue);
 
         private readonly NativeValueObserver3 m_spRecentValuesObserver;
 
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<WireframeCircleEdgePointManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockNimbus* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockNimbus* spValue);
 
         /// <summary>
         /// Renders as the value in braces, e.g. Value Sheet shows as "{Sheet}".

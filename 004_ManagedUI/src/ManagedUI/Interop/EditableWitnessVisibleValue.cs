@@ -54,7 +54,7 @@ namespace ManagedUI.Interop
 
 
         [Category("EditableValue")]
-        public virtual global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible Value
+        public virtual global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible Value
         {
             get { return m_Value; }
             set { m_Value = value; }
@@ -85,7 +85,7 @@ namespace ManagedUI.Interop
 
 
         [Category("EditableValue")]
-        public ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible> StandardValues
+        public ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible> StandardValues
         {
             get { return m_StandardValues; }
             set { m_StandardValues = value; }
@@ -101,7 +101,7 @@ namespace ManagedUI.Interop
 
 
         [Category("EditableValue")]
-        public ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible> RecentValues
+        public ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible> RecentValues
         {
             get { return m_RecentValues; }
             set { m_RecentValues = value; }
@@ -127,11 +127,11 @@ namespace ManagedUI.Interop
         private ICommand m_DeleteCommand;
 
 
-        private global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible m_Value;
+        private global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible m_Value;
 
-        private ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible> m_StandardValues;
+        private ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible> m_StandardValues;
 
-        private ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible> m_RecentValues;
+        private ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible> m_RecentValues;
 
         private readonly global::NativeWitnessValuesObserver m_spStandardValuesObserver;
         private readonly global::NativeWitnessValuesObserver m_spRecentValuesObserver;
@@ -139,8 +139,8 @@ namespace ManagedUI.Interop
         /// Subclasses turn a native value into a managed item and insert it; called for native
         /// collection changes.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible> collection, global::NativeInterop.OpaqueBlock105* spValue);
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.WitnessVisible> collection, global::NativeInterop.OpaqueBlock105* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible> collection, global::NativeInterop.OpaqueBlock105* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.WitnessVisible> collection, global::NativeInterop.OpaqueBlock105* spValue);
 
 
 

@@ -56,7 +56,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// An auto-property override, so this class no longer uses the base class _Value field.
         /// </summary>
-        public override global::ZENVEVEL.ViewModels.SurfaceBlendThreeFilletsManagerViewModel.GeometryType Value { get; set; }
+        public override global::ZENVEVEL.Interop.SurfaceBlendThreeFilletsManagerViewModel.GeometryType Value { get; set; }
 
         private void OnAssignValueCommand(string value)
         {
@@ -64,7 +64,7 @@ namespace ManagedUI.Interop
             {
                 // Enum.Parse uses the GeometryType type and is case-sensitive here; "Mesh" gives
                 // GeometryType.Mesh, and a name that is not defined throws ArgumentException.
-                this.Value = (global::ZENVEVEL.ViewModels.SurfaceBlendThreeFilletsManagerViewModel.GeometryType)Enum.Parse(((global::ZENVEVEL.ViewModels.SurfaceBlendThreeFilletsManagerViewModel.GeometryType)global::ZENVEVEL.ViewModels.SurfaceBlendThreeFilletsManagerViewModel.GeometryType.Surface).GetType(), value);
+                this.Value = (global::ZENVEVEL.Interop.SurfaceBlendThreeFilletsManagerViewModel.GeometryType)Enum.Parse(((global::ZENVEVEL.Interop.SurfaceBlendThreeFilletsManagerViewModel.GeometryType)global::ZENVEVEL.Interop.SurfaceBlendThreeFilletsManagerViewModel.GeometryType.Surface).GetType(), value);
             }
             GC.KeepAlive(this);
         }

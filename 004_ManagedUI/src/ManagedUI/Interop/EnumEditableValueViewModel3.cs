@@ -99,14 +99,14 @@ namespace ManagedUI.Interop
         /// Hides the base field-backed value with its own storage, so base code reading _Value
         /// directly will not see values set here.
         /// </summary>
-        public override ZENVEVEL.ViewModels.SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value { get; set; }
+        public override ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value { get; set; }
 
         private void OnAssignValueCommand(string value)
         {
             // The string must be an exact enum member name, "Defined" or "Opposite", else
             // Enum.Parse throws ArgumentException; a null value throws ArgumentNullException.
             // Numeric strings such as "1" also parse and give Opposite.
-            Value = (SurfaceTrimToPlaneManagerViewModel.DirectionMethod)Enum.Parse(SurfaceTrimToPlaneManagerViewModel.DirectionMethod.Defined.GetType(), value);
+            Value = (ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod)Enum.Parse(ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel.DirectionMethod.Defined.GetType(), value);
         }
     }
 }

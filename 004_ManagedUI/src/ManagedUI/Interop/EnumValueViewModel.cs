@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using ManagedUI.Interop;
 using System.Windows.Input;
-using GeometryType = ZENVEVEL.ViewModels.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType;
+using GeometryType = ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType;
 
 namespace ManagedUI.Interop
 {

@@ -33,13 +33,13 @@ namespace ManagedUI.Interop
         /// This auto-property replaces the base backing field, so base.Value and m_Value are not
         /// updated by assignments here.
         /// </summary>
-        public override ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin Value { get; set; }
+        public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin Value { get; set; }
 
         private void OnAssignValueCommand(string value)
         {
             // Enum.Parse is case-sensitive and throws for names that are not defined. Numeric
             // strings such as "1" are accepted even when no member has that value.
-            Value = (ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin)Enum.Parse(((object)ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin.Left).GetType(), value);
+            Value = (ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin)Enum.Parse(((object)ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin.Left).GetType(), value);
             GC.KeepAlive(this);
         }
 

@@ -16,11 +16,11 @@ namespace ManagedUI.Interop
 
         private System.Windows.Input.ICommand m_DeleteCommand;
 
-        private ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin m_Value;
+        private ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin m_Value;
 
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin> m_StandardValues;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin> m_StandardValues;
 
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin> m_RecentValues;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin> m_RecentValues;
 
         private readonly HorizontalValueObserver m_spStandardValuesObserver;
 
@@ -30,9 +30,9 @@ namespace ManagedUI.Interop
         /// Called with a native value pointer that the subclass must turn into an enum entry; the
         /// pointer is not kept here.
         /// </summary>
-        protected unsafe abstract void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin> collection, OpaqueBlock88* spValue);
+        protected unsafe abstract void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin> collection, OpaqueBlock88* spValue);
 
-        protected unsafe abstract void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin> collection, OpaqueBlock88* spValue);
+        protected unsafe abstract void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin> collection, OpaqueBlock88* spValue);
         
         /// <summary>
         /// Each observer is detached from its native source before reset releases it, so the source
@@ -77,7 +77,7 @@ namespace ManagedUI.Interop
         public System.Windows.Input.ICommand DeleteCommand => m_DeleteCommand;
         
         [Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin Value
+        public virtual ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin Value
         {
             get
             {
@@ -144,7 +144,7 @@ namespace ManagedUI.Interop
         }
         
         [Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin> StandardValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin> StandardValues
         {
             get
             {
@@ -175,7 +175,7 @@ namespace ManagedUI.Interop
         }
         
         [Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin> RecentValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin> RecentValues
         {
             get
             {
@@ -191,7 +191,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.HorizontalOrigin value = Value;
+                ZENVEVEL.Interop.DraftingNoteManagerViewModel.HorizontalOrigin value = Value;
                 // Boxing through object lets Enum.ToString give the member name, or the number for
                 // undefined values. For example Left gives "{Left}".
                 string text = ((Enum)(object)value).ToString();

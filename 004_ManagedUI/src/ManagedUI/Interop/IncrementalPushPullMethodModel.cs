@@ -52,14 +52,14 @@ namespace ManagedUI.Interop
 		/// This auto-property replaces the base storage, so the base field m_Value is not used for
 		/// this type.
 		/// </summary>
-		public override PrimitiveCylinderManagerViewModel.PushPullMethod Value { get; set; }
+		public override ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod Value { get; set; }
 		
 		private void OnAssignValueCommand(string value)
 		{
 			// Enum.Parse is case-sensitive; an unknown name or an empty string throws
 			// ArgumentException and a null string throws ArgumentNullException, and a numeric
 			// string is accepted even when no member matches it.
-			Value = (PrimitiveCylinderManagerViewModel.PushPullMethod)Enum.Parse(typeof(PrimitiveCylinderManagerViewModel.PushPullMethod), value);
+			Value = (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)Enum.Parse(typeof(ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod), value);
 			GC.KeepAlive(this);
 		}
 		

@@ -37,7 +37,7 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 	[System.ComponentModel.DisplayName("DeleteCommand")]
 	public ICommand DeleteCommand => m_DeleteCommand;
 
-	private ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle m_Value;
+	private ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle m_Value;
 
 	[System.ComponentModel.Category("EditableValue")]
 	public bool IsEnabled
@@ -94,7 +94,7 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 	}
 
 	[System.ComponentModel.Category("EditableValue")]
-	public virtual ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle Value
+	public virtual ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle Value
 	{
 		get
 		{
@@ -106,10 +106,10 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 		}
 	}
 
-	private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle> m_StandardValues;
+	private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle> m_StandardValues;
 
 	[System.ComponentModel.Category("EditableValue")]
-	public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle> StandardValues
+	public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle> StandardValues
 	{
 		get
 		{
@@ -139,10 +139,10 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 		set;
 	}
 
-	private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle> m_RecentValues;
+	private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle> m_RecentValues;
 
 	[System.ComponentModel.Category("EditableValue")]
-	public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle> RecentValues
+	public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle> RecentValues
 	{
 		get
 		{
@@ -220,12 +220,12 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 	/// <summary>
 	/// Derived classes add the item that spValue points to into the given collection.
 	/// </summary>
-	protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle> collection, global::NativeInterop.OpaqueBlock86* spValue);
+	protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle> collection, global::NativeInterop.OpaqueBlock86* spValue);
 
 	/// <summary>
 	/// Derived classes remove the item that spValue points to from the given collection.
 	/// </summary>
-	protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle> collection, global::NativeInterop.OpaqueBlock86* spValue);
+	protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle> collection, global::NativeInterop.OpaqueBlock86* spValue);
 }
 
 
@@ -235,7 +235,7 @@ public partial class AssignableValueEditor : EditableValueBase8
 	/// This auto-property has its own backing field, so it bypasses the base m_Value.
 	/// DebuggerDisplay reads it through the virtual call.
 	/// </summary>
-	public override ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle Value { get; set; }
+	public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle Value { get; set; }
 
 	private bool m_IsDisposed;
 
@@ -251,7 +251,7 @@ public partial class AssignableValueEditor : EditableValueBase8
 		// is case-sensitive here. It throws on null, on an empty string, or on an unknown name. A
 		// numeric string is accepted even when no member has that value, so "99" assigns
 		// (ArrowheadStyle)99.
-		Value = (ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle)Enum.Parse(((ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle)ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.ArrowheadStyle.Wedge).GetType(), value);
+		Value = (ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle)Enum.Parse(((ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle)ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle.Wedge).GetType(), value);
 	}
 
 	private void MarkDisposed()

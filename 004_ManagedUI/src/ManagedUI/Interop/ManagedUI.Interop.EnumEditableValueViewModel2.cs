@@ -27,7 +27,7 @@ public class EnumEditableValueViewModel2 : EditableValueViewModelBase
 		global::System.GC.KeepAlive(this);
 	}
 
-	public override SurfaceDraftManagerViewModel.GeometryType Value
+	public override ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType Value
 	{
 		get;
 		set;
@@ -37,7 +37,7 @@ public class EnumEditableValueViewModel2 : EditableValueViewModelBase
 	{
 		// Enum.Parse is case-sensitive and throws on a name that is not a GeometryType member, for
 		// example "surface" or "". Example: "Mesh" gives GeometryType.Mesh.
-		this.Value = (SurfaceDraftManagerViewModel.GeometryType)global::System.Enum.Parse(SurfaceDraftManagerViewModel.GeometryType.Surface.GetType(), value);
+		this.Value = (ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType)global::System.Enum.Parse(ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType.Surface.GetType(), value);
 		global::System.GC.KeepAlive(this);
 	}
 

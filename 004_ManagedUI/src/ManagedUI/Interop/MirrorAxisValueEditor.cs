@@ -43,7 +43,7 @@ namespace ManagedUI.Interop
         //     
         // Public properties
         // 
-        public override DraftingNoteManagerViewModel.MirrorAxis Value { get; set; }
+        public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis Value { get; set; }
 
         // 
         // Commands
@@ -53,7 +53,7 @@ namespace ManagedUI.Interop
             // Enum.Parse is case-sensitive here and throws on null or on a name that is not a
             // MirrorAxis member. A numeric string is accepted even if it matches no defined
             // member.
-            Value = (DraftingNoteManagerViewModel.MirrorAxis)Enum.Parse(typeof(DraftingNoteManagerViewModel.MirrorAxis), value);
+            Value = (ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis)Enum.Parse(typeof(ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis), value);
         }
 
         [HandleProcessCorruptedStateExceptions]

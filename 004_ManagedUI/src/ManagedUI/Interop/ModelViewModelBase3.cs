@@ -5,7 +5,6 @@ namespace ManagedUI.Interop
 	using System.Runtime.CompilerServices;
 	using System.Runtime.ExceptionServices;
 	using System.Runtime.InteropServices;
-	using IViewModelBase = global::ManagedUI.Interop.IViewModelBase;
 
 	/// <summary>
 	/// Provides a base implementation of the <see cref="T:System.ComponentModel.INotifyPropertyChanged"/> and

@@ -70,7 +70,7 @@ namespace ManagedUI.Interop
 
         #region [Properties]
 
-        public override ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
+        public override ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
         {
             get;
             set;
@@ -86,7 +86,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private void OnAssignValueCommand(string value)
         {
-            Value = (ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency)Enum.Parse(typeof(ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency), value);
+            Value = (ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency)Enum.Parse(typeof(ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency), value);
             GC.KeepAlive(this);
         }
 

@@ -111,7 +111,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
+        public virtual ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
         {
             set;
             get;
@@ -172,7 +172,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency> StandardValues
         {
             set { m_StandardValues = value; }
             get { return m_StandardValues; }
@@ -197,7 +197,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public ObservableCollection<ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency> RecentValues
         {
             set { m_RecentValues = value; }
             get { return m_RecentValues; }
@@ -232,16 +232,16 @@ namespace ManagedUI.Interop
 
         private ICommand m_DeleteCommand;
 
-        private ObservableCollection<ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency> m_StandardValues;
 
-        private ObservableCollection<ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency> m_RecentValues;
+        private ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency> m_RecentValues;
         private bool m_IsDisposed = false;
 
         #endregion [Private Fields]
 
-        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency> collection, NativeInterop.NativeBlockEmber* spValue);
+        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency> collection, NativeInterop.NativeBlockEmber* spValue);
 
-        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfacePowerSurfaceManagerViewModel.NormalTangency> collection, NativeInterop.NativeBlockEmber* spValue);
+        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency> collection, NativeInterop.NativeBlockEmber* spValue);
 
         #region [Dispose]
 

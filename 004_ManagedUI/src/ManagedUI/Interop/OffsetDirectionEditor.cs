@@ -55,7 +55,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Gets or sets the value.
         /// </summary>
-        public override ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection Value { get; set; }
+        public override ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection Value { get; set; }
 
         #endregion
 
@@ -70,8 +70,8 @@ namespace ManagedUI.Interop
             // Enum.Parse throws on a null string or on a name that is not a member, and is
             // case-sensitive. A numeric string is also accepted, even if it matches no named
             // member.
-            this.Value = (ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection)
-              Enum.Parse(ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection.Normal.GetType(), value);
+            this.Value = (ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection)
+              Enum.Parse(ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection.Normal.GetType(), value);
             GC.KeepAlive(this);
         }
 

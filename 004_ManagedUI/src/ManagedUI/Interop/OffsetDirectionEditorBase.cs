@@ -34,7 +34,7 @@ namespace ManagedUI.Interop
         /// <param name="collection">User interface collection to add to.</param>
         /// <param name="spValue">Native value to guard.</param>
         protected unsafe abstract void AddCollectionValue(
-          System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection> collection,
+          System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection> collection,
           NativeInterop.NativeBlockRaven* spValue);
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace ManagedUI.Interop
         /// <param name="collection">User interface collection to remove from.</param>
         /// <param name="spValue">Native value.</param>
         protected unsafe abstract void RemoveCollectionValue(
-          System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection> collection,
+          System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection> collection,
           NativeInterop.NativeBlockRaven* spValue);
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace ManagedUI.Interop
         /// Gets or sets the value.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection Value { get; set; }
+        public virtual ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection Value { get; set; }
 
         /// <summary>
         /// Gets or sets a value specifying whether this value is enabled.
@@ -196,7 +196,7 @@ namespace ManagedUI.Interop
         /// Gets or sets the standard values.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection> StandardValues { get; set; }
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection> StandardValues { get; set; }
 
         /// <summary>
         /// Gets or sets a value specifying whether the recent values are to be used.
@@ -215,7 +215,7 @@ namespace ManagedUI.Interop
         /// Gets or sets the recent values.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.WireframeLineNormalChainManagerViewModel.OffsetDirection> RecentValues { get; set; }
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection> RecentValues { get; set; }
 
         /// <summary>
         /// Gets the debugger display.

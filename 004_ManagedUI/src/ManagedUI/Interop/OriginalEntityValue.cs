@@ -44,7 +44,7 @@ namespace ManagedUI.Interop
             GC.KeepAlive(this);
         }
 
-        public override MeshFromEntitiesManagerViewModel.OriginalEntityMethod Value { get; set; }
+        public override ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod Value { get; set; }
 
         /// <summary>
         /// Enum.Parse throws on a name that is not an OriginalEntityMethod member and is
@@ -53,7 +53,7 @@ namespace ManagedUI.Interop
         private void OnAssignValueCommand(string value)
         {
             // The Keep value is used only to get the enum type.
-            this.Value = (MeshFromEntitiesManagerViewModel.OriginalEntityMethod)Enum.Parse(((MeshFromEntitiesManagerViewModel.OriginalEntityMethod)(MeshFromEntitiesManagerViewModel.OriginalEntityMethod.Keep)).GetType(), value);
+            this.Value = (ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod)Enum.Parse(((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod)(ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod.Keep)).GetType(), value);
             GC.KeepAlive(this);
         }
 

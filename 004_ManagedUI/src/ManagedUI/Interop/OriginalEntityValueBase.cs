@@ -19,15 +19,15 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private ICommand m_EnterKeyCommand;
         private ICommand m_DeleteCommand;
-        private MeshFromEntitiesManagerViewModel.OriginalEntityMethod m_Value;
-        private ObservableCollection<MeshFromEntitiesManagerViewModel.OriginalEntityMethod> m_StandardValues;
-        private ObservableCollection<MeshFromEntitiesManagerViewModel.OriginalEntityMethod> m_RecentValues;
+        private ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod m_Value;
+        private ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod> m_RecentValues;
         private readonly NativeValuesObserverHandle m_spStandardValuesObserver;
         private readonly NativeValuesObserverHandle m_spRecentValuesObserver;
 
         // Methods
 
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<MeshFromEntitiesManagerViewModel.OriginalEntityMethod> collection, NativeInterop.OpaqueBlock106* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod> collection, NativeInterop.OpaqueBlock106* spValue);
 
         /// <summary>
         /// Detaches each observer before resetting its handle, because the detach call needs the
@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<MeshFromEntitiesManagerViewModel.OriginalEntityMethod> collection, NativeInterop.OpaqueBlock106* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod> collection, NativeInterop.OpaqueBlock106* spValue);
 
         // Properties
 
@@ -93,7 +93,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public virtual MeshFromEntitiesManagerViewModel.OriginalEntityMethod Value
+        public virtual ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod Value
         {
             get
             {
@@ -160,7 +160,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public ObservableCollection<MeshFromEntitiesManagerViewModel.OriginalEntityMethod> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod> StandardValues
         {
             get
             {
@@ -191,7 +191,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public ObservableCollection<MeshFromEntitiesManagerViewModel.OriginalEntityMethod> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod> RecentValues
         {
             get
             {
@@ -209,7 +209,7 @@ namespace ManagedUI.Interop
             {
                 // Shown by the debugger through DebuggerDisplay; the result looks like "{Keep}"
                 // for the Keep value.
-                string text1 = ((MeshFromEntitiesManagerViewModel.OriginalEntityMethod)(this.Value)).ToString();
+                string text1 = ((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod)(this.Value)).ToString();
                 string text2 = ("{" + text1) + "}";
                 GC.KeepAlive(this);
                 return text2;

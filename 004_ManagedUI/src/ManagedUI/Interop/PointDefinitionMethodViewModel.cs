@@ -28,9 +28,9 @@ namespace ManagedUI.Interop
 		private ICommand m_EnterKeyCommand;
 		private ICommand m_DeleteCommand;
 
-		private PrimitiveCylinderManagerViewModel.PointDefinitionMethod m_Value;
-		private ObservableCollection<PrimitiveCylinderManagerViewModel.PointDefinitionMethod> m_StandardValues;
-		private ObservableCollection<PrimitiveCylinderManagerViewModel.PointDefinitionMethod> m_RecentValues;
+		private ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod m_Value;
+		private ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod> m_StandardValues;
+		private ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod> m_RecentValues;
 
 		private readonly NativeCollectionObserver m_spStandardValuesObserver;
 		private readonly NativeCollectionObserver m_spRecentValuesObserver;
@@ -43,8 +43,8 @@ namespace ManagedUI.Interop
 		/// Subclasses turn a native value into an entry of the given list, or remove it from that
 		/// list.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue(ObservableCollection<PrimitiveCylinderManagerViewModel.PointDefinitionMethod> collection, OpaqueBlock109* spValue);
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<PrimitiveCylinderManagerViewModel.PointDefinitionMethod> collection, OpaqueBlock109* spValue);
+		protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod> collection, OpaqueBlock109* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod> collection, OpaqueBlock109* spValue);
 
 		private unsafe void ReleaseValueObservers()
 		{
@@ -102,7 +102,7 @@ namespace ManagedUI.Interop
 		}
 		
 		[Category("EditableValue")]
-		public virtual PrimitiveCylinderManagerViewModel.PointDefinitionMethod Value
+		public virtual ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod Value
 		{
 			get
 			{
@@ -134,7 +134,7 @@ namespace ManagedUI.Interop
 		public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 		
 		[Category("EditableValue")]
-		public ObservableCollection<PrimitiveCylinderManagerViewModel.PointDefinitionMethod> StandardValues
+		public ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod> StandardValues
 		{
 			get
 			{
@@ -153,7 +153,7 @@ namespace ManagedUI.Interop
 		public bool CanRemoveRecentValues { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 		
 		[Category("EditableValue")]
-		public ObservableCollection<PrimitiveCylinderManagerViewModel.PointDefinitionMethod> RecentValues
+		public ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PointDefinitionMethod> RecentValues
 		{
 			get
 			{

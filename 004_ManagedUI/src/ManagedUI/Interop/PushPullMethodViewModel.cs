@@ -28,9 +28,9 @@ namespace ManagedUI.Interop
 		private ICommand m_EnterKeyCommand;
 		private ICommand m_DeleteCommand;
 
-		private PrimitiveCylinderManagerViewModel.PushPullMethod m_Value;
-		private ObservableCollection<PrimitiveCylinderManagerViewModel.PushPullMethod> m_StandardValues;
-		private ObservableCollection<PrimitiveCylinderManagerViewModel.PushPullMethod> m_RecentValues;
+		private ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod m_Value;
+		private ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod> m_StandardValues;
+		private ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod> m_RecentValues;
 
 		private readonly NativeValueObserver m_spStandardValuesObserver;
 		private readonly NativeValueObserver m_spRecentValuesObserver;
@@ -43,8 +43,8 @@ namespace ManagedUI.Interop
 		/// Subclasses decide how a native value is turned into an entry of the standard or recent
 		/// list.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue(ObservableCollection<PrimitiveCylinderManagerViewModel.PushPullMethod> collection, OpaqueBlock110* spValue);
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<PrimitiveCylinderManagerViewModel.PushPullMethod> collection, OpaqueBlock110* spValue);
+		protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod> collection, OpaqueBlock110* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod> collection, OpaqueBlock110* spValue);
 
 		private unsafe void ReleaseValueObservers()
 		{
@@ -102,7 +102,7 @@ namespace ManagedUI.Interop
 		}
 		
 		[Category("EditableValue")]
-		public virtual PrimitiveCylinderManagerViewModel.PushPullMethod Value
+		public virtual ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod Value
 		{
 			get
 			{
@@ -135,7 +135,7 @@ namespace ManagedUI.Interop
 		public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 		
 		[Category("EditableValue")]
-		public ObservableCollection<PrimitiveCylinderManagerViewModel.PushPullMethod> StandardValues
+		public ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod> StandardValues
 		{
 			get
 			{
@@ -154,7 +154,7 @@ namespace ManagedUI.Interop
 		public bool CanRemoveRecentValues { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 		
 		[Category("EditableValue")]
-		public ObservableCollection<PrimitiveCylinderManagerViewModel.PushPullMethod> RecentValues
+		public ObservableCollection<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod> RecentValues
 		{
 			get
 			{

@@ -44,7 +44,7 @@ namespace ManagedUI.Interop
             GC.KeepAlive(this);
         }
 
-        public override MeshFromEntitiesManagerViewModel.SelectionType Value { get; set; }
+        public override ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType Value { get; set; }
 
         /// <summary>
         /// Enum.Parse throws on an unknown or wrongly cased name; a numeric string parses even when
@@ -53,7 +53,7 @@ namespace ManagedUI.Interop
         private void OnAssignValueCommand(string value)
         {
             // The Entities value is used only to get the enum type.
-            this.Value = (MeshFromEntitiesManagerViewModel.SelectionType)Enum.Parse(((MeshFromEntitiesManagerViewModel.SelectionType)(MeshFromEntitiesManagerViewModel.SelectionType.Entities)).GetType(), value);
+            this.Value = (ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType)Enum.Parse(((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType)(ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType.Entities)).GetType(), value);
             GC.KeepAlive(this);
         }
 

@@ -19,15 +19,15 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private ICommand m_EnterKeyCommand;
         private ICommand m_DeleteCommand;
-        private MeshFromEntitiesManagerViewModel.SelectionType m_Value;
-        private ObservableCollection<MeshFromEntitiesManagerViewModel.SelectionType> m_StandardValues;
-        private ObservableCollection<MeshFromEntitiesManagerViewModel.SelectionType> m_RecentValues;
+        private ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType m_Value;
+        private ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType> m_StandardValues;
+        private ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType> m_RecentValues;
         private readonly NativeSelectionObserverHandle m_spStandardValuesObserver;
         private readonly NativeSelectionObserverHandle m_spRecentValuesObserver;
 
         // Methods
 
-        protected abstract unsafe void AddCollectionValue(ObservableCollection<MeshFromEntitiesManagerViewModel.SelectionType> collection, NativeInterop.OpaqueBlock107* spValue);
+        protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType> collection, NativeInterop.OpaqueBlock107* spValue);
 
         /// <summary>
         /// Detaches each observer before resetting its handle, because the detach call needs the
@@ -45,7 +45,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<MeshFromEntitiesManagerViewModel.SelectionType> collection, NativeInterop.OpaqueBlock107* spValue);
+        protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType> collection, NativeInterop.OpaqueBlock107* spValue);
 
         // Properties
 
@@ -88,7 +88,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public virtual MeshFromEntitiesManagerViewModel.SelectionType Value
+        public virtual ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType Value
         {
             get
             {
@@ -155,7 +155,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public ObservableCollection<MeshFromEntitiesManagerViewModel.SelectionType> StandardValues
+        public ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType> StandardValues
         {
             get
             {
@@ -186,7 +186,7 @@ namespace ManagedUI.Interop
         }
 
         [Category("EditableValue")]
-        public ObservableCollection<MeshFromEntitiesManagerViewModel.SelectionType> RecentValues
+        public ObservableCollection<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType> RecentValues
         {
             get
             {
@@ -204,7 +204,7 @@ namespace ManagedUI.Interop
             {
                 // Shown by the debugger through DebuggerDisplay; the result looks like
                 // "{Entities}" for the Entities value.
-                string text1 = ((MeshFromEntitiesManagerViewModel.SelectionType)(this.Value)).ToString();
+                string text1 = ((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType)(this.Value)).ToString();
                 string text2 = ("{" + text1) + "}";
                 GC.KeepAlive(this);
                 return text2;

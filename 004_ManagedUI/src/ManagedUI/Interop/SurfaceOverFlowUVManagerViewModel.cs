@@ -350,8 +350,8 @@ namespace ManagedUI.Interop
         /// Derived types must map a native value pointer into the collection; the pointer is valid
         /// only during the call.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockCedar* spValue);
-        protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockCedar* spValue);
+        protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockCedar* spValue);
+        protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockCedar* spValue);
 
         private System.Windows.Input.ICommand m_EnterKeyCommand;
 
@@ -374,7 +374,7 @@ namespace ManagedUI.Interop
         /// Property to access/store the current value.
         /// </summary>
         [global::System.ComponentModel.Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType Value
+        public virtual ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType Value
         {
             get
             {
@@ -386,7 +386,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        private ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType m_Value;
+        private ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType m_Value;
 
         [global::System.ComponentModel.Category("EditableValue")]
         public bool IsEnabled { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] get; [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] set; }
@@ -407,7 +407,7 @@ namespace ManagedUI.Interop
         public bool HasValue { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] get; [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] set; }
 
         [global::System.ComponentModel.Category("EditableValue")]
-        public global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType> StandardValues
+        public global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> StandardValues
         {
             get
             {
@@ -419,7 +419,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        private global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType> m_StandardValues;
+        private global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> m_StandardValues;
 
         [global::System.ComponentModel.Category("EditableValue")]
         public bool UseRecentValues { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] get; [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] set; }
@@ -428,7 +428,7 @@ namespace ManagedUI.Interop
         public bool CanRemoveRecentValues { [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] get; [param: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] set; }
 
         [global::System.ComponentModel.Category("EditableValue")]
-        public global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType> RecentValues
+        public global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> RecentValues
         {
             get
             {
@@ -440,7 +440,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        private global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType> m_RecentValues;
+        private global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> m_RecentValues;
 
         protected virtual string DebuggerDisplay
         {
@@ -550,13 +550,13 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Property to access/store the current value.
         /// </summary>
-        public override ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType Value { get; set; }
+        public override ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType Value { get; set; }
 
         private void OnAssignValueCommand(string value)
         {
             // Enum.Parse is case-sensitive and accepts numeric strings. It throws on null, an
             // empty string or an unknown name, and the value stays unchanged.
-            this.Value = (ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType)global::System.Enum.Parse(typeof(ZENVEVEL.ViewModels.SurfaceOverflowUVManagerViewModel.GeometryType), value);
+            this.Value = (ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType)global::System.Enum.Parse(typeof(ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType), value);
             global::System.GC.KeepAlive(this);
         }
         #endregion Native Access

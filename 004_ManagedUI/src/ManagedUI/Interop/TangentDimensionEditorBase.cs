@@ -52,7 +52,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public virtual DraftingSmartDimensionsManagerViewModel.TangentDimension Value
+		public virtual ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension Value
 		{
 			get
 			{
@@ -119,7 +119,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public ObservableCollection<DraftingSmartDimensionsManagerViewModel.TangentDimension> StandardValues
+		public ObservableCollection<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension> StandardValues
 		{
 			get
 			{
@@ -150,7 +150,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category("EditableValue")]
-		public ObservableCollection<DraftingSmartDimensionsManagerViewModel.TangentDimension> RecentValues
+		public ObservableCollection<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension> RecentValues
 		{
 			get
 			{
@@ -162,9 +162,9 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		protected abstract unsafe void AddCollectionValue(ObservableCollection<DraftingSmartDimensionsManagerViewModel.TangentDimension> collection, NativeInterop.OpaqueBlock101* spValue);
+		protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension> collection, NativeInterop.OpaqueBlock101* spValue);
 
-		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<DraftingSmartDimensionsManagerViewModel.TangentDimension> collection, NativeInterop.OpaqueBlock101* spValue);
+		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension> collection, NativeInterop.OpaqueBlock101* spValue);
 
 		/// <summary>
 		/// Detach each observer before reset, so the native collections cannot call into a freed
@@ -188,11 +188,11 @@ namespace ManagedUI.Interop
 
 		private ICommand m_DeleteCommand;
 
-		private DraftingSmartDimensionsManagerViewModel.TangentDimension m_Value;
+		private ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension m_Value;
 
-		private ObservableCollection<DraftingSmartDimensionsManagerViewModel.TangentDimension> m_StandardValues;
+		private ObservableCollection<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension> m_StandardValues;
 
-		private ObservableCollection<DraftingSmartDimensionsManagerViewModel.TangentDimension> m_RecentValues;
+		private ObservableCollection<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TangentDimension> m_RecentValues;
 
 		private readonly global::TangentCollectionObserver m_spStandardValuesObserver;
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using System.Linq.Expressions;
 using System.ComponentModel;
-using TextDirection = ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection;
+using TextDirection = ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection;
 
 
 namespace ManagedUI.Interop
@@ -38,7 +38,7 @@ namespace ManagedUI.Interop
 
 
 
-        public override global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.TextDirection Value { get; set; }
+        public override global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.TextDirection Value { get; set; }
 
         /// <summary>
         /// The string must be a TextDirection member name, e.g. "Right"; Enum.Parse throws on null,

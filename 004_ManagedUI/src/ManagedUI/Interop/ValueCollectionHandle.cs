@@ -578,11 +578,11 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
 
     private ICommand m_DeleteCommand;
 
-    private WireframeEllipseManagerViewModel.GeometryType _value;
+    private ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType _value;
 
-    private ObservableCollection<WireframeEllipseManagerViewModel.GeometryType> _standardValues;
+    private ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> _standardValues;
 
-    private ObservableCollection<WireframeEllipseManagerViewModel.GeometryType> _recentValues;
+    private ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> _recentValues;
 
     private readonly ValueCollectionHandle m_spStandardValuesObserver;
 
@@ -593,9 +593,9 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
     /// Derived classes turn a native collection entry into a GeometryType and add it; the base
     /// class does not interpret entries.
     /// </summary>
-    protected abstract unsafe void AddCollectionValue(ObservableCollection<WireframeEllipseManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockQuartz* spValue);
+    protected abstract unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockQuartz* spValue);
 
-    protected abstract unsafe void RemoveCollectionValue(ObservableCollection<WireframeEllipseManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockQuartz* spValue);
+    protected abstract unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockQuartz* spValue);
     
     /// <summary>
     /// Each observer is detached from its native collection before reset, so no change callback can
@@ -658,7 +658,7 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
     /// its own auto property, so this field is bypassed there.
     /// </summary>
     [Category("EditableValue")]
-    public virtual WireframeEllipseManagerViewModel.GeometryType Value
+    public virtual ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType Value
     {
         get { return _value; }
         set { _value = value; }
@@ -683,7 +683,7 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
     public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 
     [Category("EditableValue")]
-    public ObservableCollection<WireframeEllipseManagerViewModel.GeometryType> StandardValues
+    public ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> StandardValues
     {
         get { return _standardValues; }
         set { _standardValues = value; }
@@ -696,7 +696,7 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
     public bool CanRemoveRecentValues { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 
     [Category("EditableValue")]
-    public ObservableCollection<WireframeEllipseManagerViewModel.GeometryType> RecentValues
+    public ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> RecentValues
     {
         get { return _recentValues; }
         set { _recentValues = value; }
@@ -814,7 +814,7 @@ public class AssignableValueViewModel2 : EditableValueViewModel6
     /// Overrides the base property with separate storage, so the base _value field is not updated
     /// through this type.
     /// </summary>
-    public override WireframeEllipseManagerViewModel.GeometryType Value { get; set; }
+    public override ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType Value { get; set; }
 
     /// <summary>
     /// Text must name a GeometryType member, case-sensitive, or Enum.Parse throws
@@ -824,7 +824,7 @@ public class AssignableValueViewModel2 : EditableValueViewModel6
     private void OnAssignValueCommand(string value)
     {
         // GetType on a member supplies the enum type, the same as typeof(GeometryType).
-        Value = (WireframeEllipseManagerViewModel.GeometryType)Enum.Parse(WireframeEllipseManagerViewModel.GeometryType.Surface.GetType(), value);
+        Value = (ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType)Enum.Parse(ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType.Surface.GetType(), value);
         GC.KeepAlive(this);
     }
     

@@ -17,19 +17,19 @@ namespace ManagedUI.Interop
 
         private System.Windows.Input.ICommand m_DeleteCommand;
 
-        private ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin m_Value;
+        private ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin m_Value;
 
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin> m_StandardValues;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin> m_StandardValues;
 
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin> m_RecentValues;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin> m_RecentValues;
 
         private readonly VerticalValueObserver m_spStandardValuesObserver;
 
         private readonly VerticalValueObserver m_spRecentValuesObserver;
 
-        protected unsafe abstract void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin> collection, OpaqueBlock93* spValue);
+        protected unsafe abstract void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin> collection, OpaqueBlock93* spValue);
 
-        protected unsafe abstract void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin> collection, OpaqueBlock93* spValue);
+        protected unsafe abstract void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin> collection, OpaqueBlock93* spValue);
         
         /// <summary>
         /// Detaching comes before each reset so a native source never calls into a released
@@ -71,7 +71,7 @@ namespace ManagedUI.Interop
         public System.Windows.Input.ICommand DeleteCommand => m_DeleteCommand;
         
         [Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin Value
+        public virtual ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin Value
         {
             get
             {
@@ -138,7 +138,7 @@ namespace ManagedUI.Interop
         }
         
         [Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin> StandardValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin> StandardValues
         {
             get
             {
@@ -169,7 +169,7 @@ namespace ManagedUI.Interop
         }
         
         [Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin> RecentValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin> RecentValues
         {
             get
             {
@@ -185,7 +185,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                ZENVEVEL.ViewModels.DraftingNoteManagerViewModel.VerticalOrigin value = Value;
+                ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin value = Value;
                 // The enum is boxed so ToString gives the member name. For example, a member Top
                 // would show as "{Top}".
                 string text = ((Enum)(object)value).ToString();

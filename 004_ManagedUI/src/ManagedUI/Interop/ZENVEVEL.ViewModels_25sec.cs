@@ -30,13 +30,13 @@ namespace ManagedUI.Interop
 		/// Implementers add the item that spValue refers to into the given bound collection. The
 		/// pointer is only guaranteed to be usable during the call.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle> collection, global::NativeInterop.OpaqueBlock98* spValue);
+		protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> collection, global::NativeInterop.OpaqueBlock98* spValue);
 
 		/// <summary>
 		/// This is the removal counterpart of AddCollectionValue, applied to the same collection
 		/// type.
 		/// </summary>
-		protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle> collection, global::NativeInterop.OpaqueBlock98* spValue);
+		protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> collection, global::NativeInterop.OpaqueBlock98* spValue);
 
 		private unsafe void Dispose_ManagedObjects()
 		{
@@ -85,7 +85,7 @@ namespace ManagedUI.Interop
 			// release native state while the method is still running.
 			global::System.GC.KeepAlive(this);
 		}
-		private global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle m_Value;
+		private global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle m_Value;
 
 		private global::System.Windows.Input.ICommand m_DeleteCommand;
 
@@ -99,7 +99,7 @@ namespace ManagedUI.Interop
 			}
 		}
 		[global::System.ComponentModel.CategoryAttribute(@"EditableValue")]
-		public virtual global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle Value
+		public virtual global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle Value
 		{
 			get
 			{
@@ -158,12 +158,12 @@ namespace ManagedUI.Interop
 			[param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 			set;
 		}
-		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle> m_StandardValues;
+		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> m_StandardValues;
 
 		private readonly global::LeaderStyleValuesObserver m_spStandardValuesObserver;
 
 		[global::System.ComponentModel.CategoryAttribute(@"EditableValue")]
-		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle> StandardValues
+		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> StandardValues
 		{
 			get
 			{
@@ -190,12 +190,12 @@ namespace ManagedUI.Interop
 			[param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 			set;
 		}
-		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle> m_RecentValues;
+		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> m_RecentValues;
 
 		private readonly global::LeaderStyleValuesObserver m_spRecentValuesObserver;
 
 		[global::System.ComponentModel.CategoryAttribute(@"EditableValue")]
-		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle> RecentValues
+		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> RecentValues
 		{
 			get
 			{
@@ -300,7 +300,7 @@ namespace ManagedUI.Interop
 		}
 		#endregion
 		#region overrides
-		public override global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle Value
+		public override global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle Value
 		{
 			get;
 			set;
@@ -313,7 +313,7 @@ namespace ManagedUI.Interop
 			// case-sensitively and also accepts numeric strings and comma-separated flag names. It
 			// throws ArgumentNullException for null and ArgumentException for an empty or unknown
 			// name, and in that case Value is left unchanged.
-			Value = (global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle)Enum.Parse(((object)default(global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.LeaderStyle)).GetType(), value);
+			Value = (global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle)Enum.Parse(((object)default(global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle)).GetType(), value);
 			global::System.GC.KeepAlive(this);
 		}
 		#endregion
@@ -663,9 +663,9 @@ namespace ManagedUI.Interop
 		/// Implementers insert the native item that spValue refers to into the collection. The
 		/// pointer is used only during the call.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection> collection, global::NativeInterop.OpaqueBlock96* spValue);
+		protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> collection, global::NativeInterop.OpaqueBlock96* spValue);
 
-		protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection> collection, global::NativeInterop.OpaqueBlock96* spValue);
+		protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> collection, global::NativeInterop.OpaqueBlock96* spValue);
 
 		private unsafe void Dispose_ManagedObjects()
 		{
@@ -706,7 +706,7 @@ namespace ManagedUI.Interop
 			
 			global::System.GC.KeepAlive(this);
 		}
-		private global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection m_Value;
+		private global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection m_Value;
 
 		private global::System.Windows.Input.ICommand m_DeleteCommand;
 
@@ -720,7 +720,7 @@ namespace ManagedUI.Interop
 			}
 		}
 		[global::System.ComponentModel.CategoryAttribute(@"EditableValue")]
-		public virtual global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection Value
+		public virtual global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection Value
 		{
 			get
 			{
@@ -779,12 +779,12 @@ namespace ManagedUI.Interop
 			[param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 			set;
 		}
-		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection> m_StandardValues;
+		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> m_StandardValues;
 
 		private readonly global::ArrowDirectionValuesObserver m_spStandardValuesObserver;
 
 		[global::System.ComponentModel.CategoryAttribute(@"EditableValue")]
-		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection> StandardValues
+		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> StandardValues
 		{
 			get
 			{
@@ -811,12 +811,12 @@ namespace ManagedUI.Interop
 			[param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 			set;
 		}
-		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection> m_RecentValues;
+		private global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> m_RecentValues;
 
 		private readonly global::ArrowDirectionValuesObserver m_spRecentValuesObserver;
 
 		[global::System.ComponentModel.CategoryAttribute(@"EditableValue")]
-		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection> RecentValues
+		public global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> RecentValues
 		{
 			get
 			{
@@ -913,7 +913,7 @@ namespace ManagedUI.Interop
 		}
 		#endregion
 		#region overrides
-		public override global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection Value
+		public override global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection Value
 		{
 			get;
 			set;
@@ -924,7 +924,7 @@ namespace ManagedUI.Interop
 		{
 			// Enum.Parse is case-sensitive and accepts numeric text. It throws for null, empty or
 			// unknown names, and Value stays as it was.
-			Value = (global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection)Enum.Parse(((object)default(global::ZENVEVEL.ViewModels.DraftingSmartDimensionsManagerViewModel.ArrowDirection)).GetType(), value);
+			Value = (global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection)Enum.Parse(((object)default(global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection)).GetType(), value);
 			global::System.GC.KeepAlive(this);
 		}
 		#endregion

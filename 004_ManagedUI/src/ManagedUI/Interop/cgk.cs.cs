@@ -34,7 +34,7 @@ namespace ManagedUI.Interop
         /// Auto property that shadows the base's m_Value storage. Base code that reads Value gets
         /// this one, but the base field itself stays unchanged.
         /// </summary>
-        public override SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value { get; set; }
+        public override ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value { get; set; }
         #endregion
         #endregion Properties
         #region Methods
@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
         private void OnAssignValueCommand(String value)
         {
             // GetType on Both only supplies typeof(TrimMethod); the member chosen does not matter.
-            this.Value = (SurfaceTrimToSurfacesManagerViewModel.TrimMethod)Enum.Parse(SurfaceTrimToSurfacesManagerViewModel.TrimMethod.Both.GetType(), value);
+            this.Value = (ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod)Enum.Parse(ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod.Both.GetType(), value);
         }
         #endregion
         #region Dispose impl

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using ManagedUI.Interop;
+
+namespace ManagedUI.Interop
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class BlendThreeFilletsGeometryTypeViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    {
+        protected readonly NativeEditableGeometryHandle m_spNativeModel;
+
+        private readonly ModelObserverProxy m_spModelObserverImpl;
+
+        private bool m_IsDisposed;
+
+        private Action<ICommand> m_CommandDestroyer;
+
+        private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// The order matches InteropViewModelBase.DoDispose: command setters, then property
+        /// setters, then the native handle reset. The same repeat-call behaviour applies.
+        /// </summary>
+        private void DoDispose()
+        {
+            var commandDestroyer = m_CommandDestroyer;
+            if (commandDestroyer != null)
+            {
+                commandDestroyer(null);
+                m_CommandDestroyer = null;
+            }
+            foreach (var propertyDestroyer in m_PropertyDestroyers)
+            {
+                // DynamicInvoke with a single null argument fits any one-parameter setter in the
+                // list. A failing setter's exception arrives as TargetInvocationException.
+                propertyDestroyer.DynamicInvoke(new object[] { null });
+            }
+            m_spNativeModel.reset();
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+            }
+        }
+
+        public virtual event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        {
+            var value = PropertyChanged;
+            if (value != null)
+            {
+                value(value0, value1);
+            }
+        }
+
+        public virtual void RaisePropertyChanged(string propertyName)
+        {
+            raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// This is a get-only auto property, so only a constructor can change it from false.
+        /// </summary>
+        public virtual bool HasErrors
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+        }
+
+        public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        {
+            var value = ErrorsChanged;
+            if (value != null)
+            {
+                value(value0, value1);
+            }
+        }
+
+        public void RaiseErrorsChanged(string propertyName)
+        {
+            this.raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// The pointer is read from the handle's block and is not tracked, so do not hold it past
+        /// Dispose.
+        /// </summary>
+        public unsafe ISurfaceBlendThreeFilletsManager.IEditableGeometryType* RawNativeModel
+        {
+            get
+            {
+                var result = this.m_spNativeModel.GetGeometryType();
+                System.GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        protected void RegisterCommandDestroyer(Action<ICommand> setter)
+        {
+            this.m_CommandDestroyer = (Action<ICommand>)System.Delegate.Combine(this.m_CommandDestroyer, setter);
+            System.GC.KeepAlive(this);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            // Observer and handle disposal run in finally blocks, so a throwing DoDispose still
+            // releases both. The false path does nothing here.
+            if (A_0)
+            {
+                try
+                {
+                    this.DoDispose();
+                }
+                finally
+                {
+                    try
+                    {
+                        this.m_spModelObserverImpl.Dispose();
+                    }
+                    finally
+                    {
+                        try
+                        {
+                            this.m_spNativeModel.Dispose();
+                        }
+                        finally
+                        {
+                        }
+                    }
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+            System.GC.KeepAlive(this);
+        }
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.InteropServices;
+using ManagedUI.Interop;
+
+namespace ManagedUI.Interop
+{
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public partial class CurveSliceAlongCurveNativeViewModel: System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, IDisposable 
+    {
+        /// <summary>
+        /// Hook to notify any listeners that our value has changed.
+        /// </summary>
+        public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
+        {
+            // The handler is copied to a local so an unsubscribe on another thread between the
+            // null check and the call cannot cause a null invocation.
+            var handler = PropertyChanged;
+            if (handler != null)
+                handler(sender, args);
+        }
+        public virtual void RaisePropertyChanged(string propertyName) { raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName)); }
+
+        /// <summary>
+        /// Hook to notify any listeners that error has changed.
+        /// </summary>
+        public virtual event EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged;
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
+        {
+            var handler = ErrorsChanged;
+            if (handler != null)
+                handler(sender, args);
+        }
+        public void  RaiseErrorsChanged(string propertyName) { raise_ErrorsChanged(this, new System.ComponentModel.DataErrorsChangedEventArgs(propertyName)); }
+ 
+        /// <summary>
+        /// Returns the native object as a pointer
+        /// </summary>
+        public unsafe IWireframeCurveSliceAlongCurveManager* RawNativeModel { get { return m_spNativeModel.GetSliceAlongCurveManager(); } }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    public partial class CurveSliceAlongCurveNativeViewModel
+    {
+        protected readonly global::NativeSliceAlongCurveManagerHandle m_spNativeModel;
+        private readonly global::NativeModelObserverHandle4 m_spModelObserverImpl;
+        private bool m_IsDisposed;
+        private Action<System.Windows.Input.ICommand> m_CommandDestroyer;
+        /// <summary>
+        /// Destroyers have different setter types, so they are stored as Delegate and invoked
+        /// dynamically.
+        /// </summary>
+        private readonly List<Delegate> m_PropertyDestroyers;
+
+        protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+        protected void RegisterDoublePropertyDestroyer(Action<EditableDoubleViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+        protected void RegisterStringPropertyDestroyer(Action<EditableStringViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+        protected void RegisterEntityCollectionDestroyer(Action<EntityReferenceViewModelCollection> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+        protected void RegisterIntPropertyDestroyer(Action<EditableIntViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+        protected void RegisterSpacingMethodDestroyer(Action<ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.EditableSpacingMethodViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+        protected void RegisterCommandDestroyer(Action<System.Windows.Input.ICommand> setter)
+        {
+            // Command setters are combined into one multicast delegate. A single call with null
+            // clears every registered command.
+            m_CommandDestroyer += setter;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    public partial class CurveSliceAlongCurveNativeViewModel
+    {
+        /// <summary>
+        /// Runs the registered destroyers and releases the native model.
+        /// </summary>
+        private void ReleaseNativeModel()
+        {
+            // Commands are cleared first so their disposal runs while the native model is still
+            // alive.
+            if (null != m_CommandDestroyer)
+            {   m_CommandDestroyer(null);
+                // The delegate is cleared so a second release does not call the setters again.
+                m_CommandDestroyer = null;
+            }
+
+            // The destroyer list is not cleared, so a second release would assign null again. That
+            // is harmless, because the setters skip equal references.
+            foreach (var del in m_PropertyDestroyers)
+            {
+                // The argument array holds one null element. Passing null itself to DynamicInvoke
+                // would mean no arguments and fail on the one-parameter setter.
+                del.DynamicInvoke(new object[] { null });
+            }
+            // The native model is reset only after every managed wrapper that may reference it has
+            // been disposed.
+            m_spNativeModel.reset();
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+            }
+        }
+
+        /// <summary>
+        /// Used to remove our ourselves as a listener from our native model.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing) 
+        {
+            // On the finalizer path nothing is released here. Managed wrappers and native handles
+            // may already be finalized.
+            if (disposing)
+            {
+                try 
+                {
+                    // Nested finally blocks make the observer and the native handle disposal run
+                    // even if an earlier step throws.
+                    ReleaseNativeModel();
+                }
+                finally 
+                {
+                    // The observer handle is disposed before the model handle, so the listener
+                    // goes away before the model it watches.
+                    try { m_spModelObserverImpl.Dispose(); }
+                    finally 
+                    {
+                        try { m_spNativeModel.Dispose(); }
+                        finally { }
+                    }
+                }
+            }
+            else
+            {
+                
+            }
+        }
+
+        /// <summary>
+        /// This is not virtual. Derived classes extend cleanup through Dispose(bool) and must call
+        /// the base method.
+        /// </summary>
+        public void Dispose() { Dispose(true); GC.SuppressFinalize(this); }
+    }
+}
