@@ -6,3 +6,10 @@ using System.Runtime.InteropServices;
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 public struct NativeCollection { }
+
+/// <summary>
+/// A host collection of hatch pattern references as HatchPatternReferenceCollection takes it; no
+/// caller reads its members.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+public struct je { }

@@ -13,3 +13,24 @@ internal partial class Module1
         return (global::NativeInterop.Blob16L*)ConstructOwnedCell(memory, t);
     }
 }
+
+partial class NativeWrappingHandle
+{
+    /// <summary>
+    /// Releases the wrapped object the block owns, then frees the block.
+    /// </summary>
+    private unsafe void bpyu()
+    {
+        global::Module1.FreeOwnedCell(pPtr);
+        pPtr = null;
+    }
+
+    /// <summary>
+    /// Releases the wrapped object the block owns, then frees the block.
+    /// </summary>
+    private unsafe void bpyv()
+    {
+        global::Module1.FreeOwnedCell(pPtr);
+        pPtr = null;
+    }
+}

@@ -133,5 +133,19 @@ namespace ManagedUI.Interop
         {
             setter(new HatchPatternReferenceCollection((global::je*)collection));
         }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }

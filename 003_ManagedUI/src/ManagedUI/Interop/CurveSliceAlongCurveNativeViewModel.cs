@@ -40,6 +40,20 @@ namespace ManagedUI.Interop
         /// Returns the native object as a pointer
         /// </summary>
         public unsafe IWireframeCurveSliceAlongCurveManager* RawNativeModel { get { return m_spNativeModel.GetSliceAlongCurveManager(); } }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }
 

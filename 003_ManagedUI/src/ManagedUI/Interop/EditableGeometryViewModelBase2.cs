@@ -137,5 +137,11 @@ public partial class OffsetGeometryTypeViewModelBase : System.ComponentModel.INo
         System.GC.SuppressFinalize(this);
         System.GC.KeepAlive(this);
     }
+
+    public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+    {
+        // No errors are recorded on this view model: HasErrors is always false.
+        return System.Array.Empty<object>();
+    }
 }
 }

@@ -179,5 +179,11 @@ public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INot
 		GC.SuppressFinalize(this);
 		GC.KeepAlive(this);
 	}
+
+	public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+	{
+		// No errors are recorded on this view model: HasErrors is always false.
+		return System.Array.Empty<object>();
+	}
 }
 }

@@ -168,7 +168,7 @@ namespace ManagedUI.Interop
 			{
 				// The pointer is not owned by the caller and is only valid until this view model
 				// is disposed.
-				var result = m_spNativeModel.get();
+				var result = m_spNativeModel.GetSurfacesManager();
 				// Keeps this object reachable until the pointer has been read from the handle.
 				GC.KeepAlive(this);
 				return result;

@@ -139,6 +139,12 @@ namespace ManagedUI.Interop
 		private bool m_IsDisposed;
 		private System.Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
+
+				public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+				{
+					// No errors are recorded on this view model: HasErrors is always false.
+					return System.Array.Empty<object>();
+				}
 	}
 	
 	/// <summary>

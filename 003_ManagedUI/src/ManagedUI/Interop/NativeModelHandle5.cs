@@ -192,5 +192,19 @@ namespace ManagedUI.Interop {
             GC.KeepAlive(this);
         }
         #endregion IDisposable Support
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }

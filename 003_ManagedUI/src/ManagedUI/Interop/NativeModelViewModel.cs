@@ -179,5 +179,19 @@ namespace ManagedUI.Interop
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
 		}
+
+		public virtual bool HasErrors
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+		{
+			// No errors are recorded on this view model: HasErrors is always false.
+			return System.Array.Empty<object>();
+		}
 	} // \class CylinderNativeViewModel
 } // \namespace ManagedUI.Interop

@@ -1,4 +1,4 @@
-using ISurfaceRuledLoftedManager;
+using static ISurfaceRuledLoftedManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -144,6 +144,12 @@ namespace ManagedUI.Interop {
             Dispose(true);
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

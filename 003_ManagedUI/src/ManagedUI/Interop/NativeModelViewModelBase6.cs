@@ -18,7 +18,7 @@ namespace ManagedUI.Interop
         private PropertyChangedEventHandler m_PropertyChanged;
         private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
 
-        protected readonly NativeDirectionMethodHandle m_spNativeModel;
+        protected readonly NativeDirectionHandle m_spNativeModel;
         private readonly NativeSurfaceMethodHandle m_spModelObserverImpl;
 
         private bool m_IsDisposed;
@@ -95,7 +95,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                global::ISurfaceFilletToCurvesManager.IEditableDirectionMethod* rawNativeModel = m_spNativeModel.@get();
+                global::ISurfaceFilletToCurvesManager.IEditableDirectionMethod* rawNativeModel = m_spNativeModel.GetNativePointer();
                 GC.KeepAlive(this);
                 return rawNativeModel;
             }

@@ -228,5 +228,19 @@ namespace ManagedUI.Interop
             System.GC.SuppressFinalize((object)this);
             System.GC.KeepAlive((object)this);
         }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }

@@ -524,5 +524,23 @@ namespace ZENVEVEL.Interop
                 }
             }
         }
+
+        private BlendShape m_Shape;
+
+        public BlendShape Shape
+        {
+            get
+            {
+                return m_Shape;
+            }
+            set
+            {
+                if (m_Shape != value)
+                {
+                    m_Shape = value;
+                    RaisePropertyChanged("Shape");
+                }
+            }
+        }
     }
 }

@@ -260,6 +260,12 @@ namespace ManagedUI.Interop {
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
     
     public abstract class TrimMethodValueViewModelBase : TrimMethodNativeViewModel, System.IDisposable {

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 namespace ZENVEVEL.Interop
 {
-	public partial class BoundingBoxManagerViewModel : DialogViewModel
+	public partial class BoundingBoxManagerViewModel : ManagedUI.Interop.DialogViewModel
 	{
 		/// <summary>
 		/// Member names are used as command parameter strings through Enum.Parse, so renaming a
@@ -1235,6 +1235,114 @@ namespace ZENVEVEL.Interop
 			// unless that property raises "Wrap" itself.
 			DefineWrapUsing = (WrapType)Enum.Parse(typeof(WrapType), value);
 			GC.KeepAlive(this);
+		}
+
+		private BoundingBoxShape m_Shape;
+
+		public BoundingBoxShape Shape
+		{
+			get
+			{
+				return m_Shape;
+			}
+			set
+			{
+				if (m_Shape != value)
+				{
+					m_Shape = value;
+					RaisePropertyChanged("Shape");
+				}
+			}
+		}
+
+		private CylinderAxis m_Axis;
+
+		public CylinderAxis Axis
+		{
+			get
+			{
+				return m_Axis;
+			}
+			set
+			{
+				if (m_Axis != value)
+				{
+					m_Axis = value;
+					RaisePropertyChanged("Axis");
+				}
+			}
+		}
+
+		private RectangularOriginType m_RectangularOrigin;
+
+		public RectangularOriginType RectangularOrigin
+		{
+			get
+			{
+				return m_RectangularOrigin;
+			}
+			set
+			{
+				if (m_RectangularOrigin != value)
+				{
+					m_RectangularOrigin = value;
+					RaisePropertyChanged("RectangularOrigin");
+				}
+			}
+		}
+
+		private CylindricalOriginType m_CylindricalOrigin;
+
+		public CylindricalOriginType CylindricalOrigin
+		{
+			get
+			{
+				return m_CylindricalOrigin;
+			}
+			set
+			{
+				if (m_CylindricalOrigin != value)
+				{
+					m_CylindricalOrigin = value;
+					RaisePropertyChanged("CylindricalOrigin");
+				}
+			}
+		}
+
+		private OrientationType m_Orientation;
+
+		public OrientationType Orientation
+		{
+			get
+			{
+				return m_Orientation;
+			}
+			set
+			{
+				if (m_Orientation != value)
+				{
+					m_Orientation = value;
+					RaisePropertyChanged("Orientation");
+				}
+			}
+		}
+
+		private WrapType m_DefineWrapUsing;
+
+		public WrapType DefineWrapUsing
+		{
+			get
+			{
+				return m_DefineWrapUsing;
+			}
+			set
+			{
+				if (m_DefineWrapUsing != value)
+				{
+					m_DefineWrapUsing = value;
+					RaisePropertyChanged("DefineWrapUsing");
+				}
+			}
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace ZENVEVEL.Interop
 	/// Dialog base holding the OK, Apply, Cancel and Help commands. Unlike the editable properties,
 	/// these setters raise no change notification and dispose nothing.
 	/// </summary>
-	public class DialogViewModel19 : DialogViewModelBase, IDisposable
+	public class DialogViewModel19 : RevolvedViewModelBase, IDisposable
 	{
 		public ICommand OKCommand
 		{

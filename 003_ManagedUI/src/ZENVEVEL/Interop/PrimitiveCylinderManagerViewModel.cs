@@ -652,5 +652,23 @@ namespace ZENVEVEL.Interop
         //----------------------- Dispose End -----------------------
 
         #endregion
+
+        private CylinderDirection m_Direction;
+
+        public CylinderDirection Direction
+        {
+            get
+            {
+                return m_Direction;
+            }
+            set
+            {
+                if (m_Direction != value)
+                {
+                    m_Direction = value;
+                    RaisePropertyChanged("Direction");
+                }
+            }
+        }
     }
 }

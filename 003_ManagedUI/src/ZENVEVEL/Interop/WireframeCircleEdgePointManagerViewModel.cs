@@ -517,5 +517,23 @@ namespace ZENVEVEL.Interop
         }
         #endregion Command implementation
         #endregion Legacy API
+
+        private SelectionMode m_Mode;
+
+        public SelectionMode Mode
+        {
+            get
+            {
+                return m_Mode;
+            }
+            set
+            {
+                if (m_Mode != value)
+                {
+                    m_Mode = value;
+                    RaisePropertyChanged("Mode");
+                }
+            }
+        }
     }
 }

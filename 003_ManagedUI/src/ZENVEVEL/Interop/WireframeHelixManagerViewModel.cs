@@ -340,5 +340,23 @@ namespace ZENVEVEL.Interop
 				}
 			}
 		}
+
+		private HelixDirection m_Direction;
+
+		public HelixDirection Direction
+		{
+			get
+			{
+				return m_Direction;
+			}
+			set
+			{
+				if (m_Direction != value)
+				{
+					m_Direction = value;
+					RaisePropertyChanged("Direction");
+				}
+			}
+		}
 	}
 }

@@ -251,6 +251,24 @@ namespace ZENVEVEL.Interop
 				}
 			}
 		}
+
+		private OrientationMode m_Orientation;
+
+		public OrientationMode Orientation
+		{
+			get
+			{
+				return m_Orientation;
+			}
+			set
+			{
+				if (m_Orientation != value)
+				{
+					m_Orientation = value;
+					RaisePropertyChanged("Orientation");
+				}
+			}
+		}
 	}
 }
 

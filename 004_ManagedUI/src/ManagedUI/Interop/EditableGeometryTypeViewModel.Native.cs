@@ -99,3 +99,22 @@ internal partial class Module1
         DetachNativeObserver(observer);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class ModelViewModelBase
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void DestroyInstanceModelProperties()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

@@ -82,3 +82,103 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class EditableDraftMethodHandle
+    {
+        /// <summary>
+        /// Frees the block. The host object it points to belongs to the host and stays.
+        /// </summary>
+        private unsafe void ReleaseManaged()
+        {
+            global::Module1.FreeCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class EditableDraftMethodObserver
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void ReleaseManaged()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class ModelObserver
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void ReleaseManaged()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class NativeModelHandle
+    {
+        /// <summary>
+        /// Frees the block. The host object it points to belongs to the host and stays.
+        /// </summary>
+        private unsafe void ReleaseManaged()
+        {
+            global::Module1.FreeCell(pPtr);
+            pPtr = null;
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class ValidatingViewModelBase2
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void ReleaseManaged()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class ViewModelBase3
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void ReleaseManaged()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

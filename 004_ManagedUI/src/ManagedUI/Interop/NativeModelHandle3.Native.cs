@@ -5,3 +5,27 @@ internal partial class Module1
         ClearCell(cell);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class NativeModelHandle3
+    {
+        /// <summary>
+        /// Frees the block. The host object it points to belongs to the host and stays.
+        /// </summary>
+        private unsafe void bpye()
+        {
+            global::Module1.FreeCell(pPtr);
+            pPtr = null;
+        }
+
+        /// <summary>
+        /// Frees the block. The host object it points to belongs to the host and stays.
+        /// </summary>
+        private unsafe void bpyf()
+        {
+            global::Module1.FreeCell(pPtr);
+            pPtr = null;
+        }
+    }
+}

@@ -5,3 +5,29 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class NativeObserverHandle2
+    {
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void bpyg()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+
+        /// <summary>
+        /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+        /// the view model freed), then frees the block.
+        /// </summary>
+        private unsafe void bpyh()
+        {
+            global::Module1.FreeObserverCell(pPtr);
+            pPtr = null;
+        }
+    }
+}

@@ -95,3 +95,41 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class EditableGeometryViewModelBase2
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void bvfn()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class NativeModelViewModel9
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void bvfb()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

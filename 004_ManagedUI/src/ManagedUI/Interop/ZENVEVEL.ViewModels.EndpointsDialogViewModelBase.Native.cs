@@ -47,3 +47,22 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class NativeEndpointsViewModelBase
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void Dispose_Derived()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

@@ -5,3 +5,45 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+partial class NativeObserver
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnDispose()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void ReleaseOnFinalize()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class NativeViewModelBase6
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void DestroyInstance()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

@@ -118,3 +118,41 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class EditableBrushViewModel
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void DestroyViewModel()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class FacetSelectionViewModel
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void DestroyViewModel()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

@@ -69,3 +69,22 @@ internal partial class Module1
         public ulong Length;
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class NativeModelViewModel15
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void DisposeImpl()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}

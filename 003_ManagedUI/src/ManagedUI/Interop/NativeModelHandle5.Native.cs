@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class ArcEndpointsManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void ReleaseManaged()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void ReleaseUnmanaged()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void afms(global::NativeLayouts.NativeBlob118* slot)
+	{
+		ClearSlot(slot);
+	}
+}

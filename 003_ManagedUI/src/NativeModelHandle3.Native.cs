@@ -1,0 +1,24 @@
+using NativeLayouts;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using ManagedUI.Interop;
+
+partial class ReflowUVManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void __dtor()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void __finalize()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class ChamferEntitiesManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeNative()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}

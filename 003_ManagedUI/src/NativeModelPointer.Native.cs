@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class CurveSliceManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void _Dispose()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void _DisposeFinal()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void WireframeCurveSliceManager_reset(NativeLayouts.NativeRecord7* slot)
+	{
+		ClearSlot(slot);
+	}
+}
