@@ -1,8 +1,8 @@
 using System;
+using NativeLayouts;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using NativeLayouts;
 using ManagedUI.Interop;
 
 partial class LineEndpointsManagerHandle
@@ -21,5 +21,13 @@ partial class LineEndpointsManagerHandle
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	internal static unsafe void ResetEndpointsManager(NativeRecord14* slot)
+	{
+		ClearSlot(slot);
 	}
 }

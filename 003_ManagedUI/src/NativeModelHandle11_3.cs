@@ -1,4 +1,5 @@
 using System;
+using NativeLayouts;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -19,7 +20,7 @@ public sealed partial class LineEndpointsManagerHandle: IDisposable
     {
         // Resets the native manager held in the record but leaves the record itself in place;
         // Dispose is what releases the record.
-        NativeMethods.ResetEndpointsManager(pPtr);
+        Module1.ResetEndpointsManager(pPtr);
         GC.KeepAlive(this);
     }
 

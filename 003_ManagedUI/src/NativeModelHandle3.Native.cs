@@ -22,3 +22,11 @@ partial class ReflowUVManagerHandle
 		pPtr = null;
 	}
 }
+
+internal partial class Module1
+{
+	internal static unsafe void ResetSharedModel(NativeBlob101* slot)
+	{
+		ClearSlot(slot);
+	}
+}

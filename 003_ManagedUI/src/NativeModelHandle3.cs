@@ -31,7 +31,7 @@ public sealed partial class ReflowUVManagerHandle : IDisposable
     public unsafe void reset()
     {
         // Resets the shared model through the native module.
-        NativeModule.ResetSharedModel(this.pPtr);
+        Module1.ResetSharedModel(this.pPtr);
         GC.KeepAlive(this);
     }
 

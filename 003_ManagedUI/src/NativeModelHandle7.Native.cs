@@ -23,3 +23,11 @@ partial class ChamferEntitiesManagerHandle
 		pPtr = null;
 	}
 }
+
+internal partial class Module1
+{
+	internal static unsafe void ResetEntitiesManager(NativeLayouts.NativeBlob125* slot)
+	{
+		ClearSlot(slot);
+	}
+}

@@ -28,7 +28,7 @@ public sealed partial class ChamferEntitiesManagerHandle : IDisposable
 
     public unsafe void reset()
     {
-        NativeMethods.ResetEntitiesManager(this.pPtr);
+        Module1.ResetEntitiesManager(this.pPtr);
         GC.KeepAlive(this);
     }
 

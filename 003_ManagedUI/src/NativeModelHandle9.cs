@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeModelHandle9 : IDisposable
+public sealed partial class EllipseManagerHandle : IDisposable
 {
     /// <summary>
     /// Holds a pointer to a native record whose first field is read as the manager pointer. Every

@@ -126,4 +126,14 @@ internal partial class Module1
         ((void**)memory)[1] = null;
         return memory;
     }
+
+    /// <summary>
+    /// Reads the value that a standard- or recent-values collection hands to AddCollectionValue
+    /// and RemoveCollectionValue: spValue is the item's smart pointer, whose first eight bytes
+    /// point at the item, an enumeration value stored as a 32-bit integer.
+    /// </summary>
+    internal static unsafe int ReadCollectionValue(void* spValue)
+    {
+        return **(int**)spValue;
+    }
 }

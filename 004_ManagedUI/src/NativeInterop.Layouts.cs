@@ -322,6 +322,7 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockViolet { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockWillow { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockZephyr { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeCell { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeCellBirch { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellCedar { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellEmber { }
@@ -362,6 +363,7 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeChunkXenon { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeChunkYarrow { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeChunkZephyr { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeCollectionHandle { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeHandle68 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord001 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord002 { }

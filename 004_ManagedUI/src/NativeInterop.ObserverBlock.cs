@@ -9,7 +9,7 @@ namespace NativeInterop
     /// model it reports to, or 0.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal unsafe struct ObserverBlock
+    public unsafe struct ObserverBlock
     {
         public IModelObserver Observer;
         public IObservableModel* Model;

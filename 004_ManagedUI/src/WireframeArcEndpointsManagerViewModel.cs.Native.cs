@@ -6,7 +6,7 @@ internal partial class Module1
     }
 }
 
-partial class public
+partial class WireframeArcEndpointsObserver
 {
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.

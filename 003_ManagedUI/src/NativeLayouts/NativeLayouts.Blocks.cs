@@ -936,4 +936,43 @@ namespace NativeLayouts
     // The block of the handles this part adds (ArrowNativeModel, ...): the pointer first.
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct HandleBlock { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct Block16Part21 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob024 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob049 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob068 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob077 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob080 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob101 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob114 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob118 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeBlob125 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeRecord14 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeRecord7 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeRecord9 { }
 }

@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Lets a command parameter string choose the direction value.
     /// </summary>
-    public class AssignValueViewModel2 : EditableValueViewModelBase2
+    public class AssignValueViewModel2 : TrimToPlaneDirectionMethodValueBase
     {
         private ICommand m_AssignValueCommand;
 

@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
 /// <summary>
 /// Adds an assign command that parses text into an OffsetDirection value.
 /// </summary>
-public class AssignableValueViewModel3 : EditableValueViewModel3
+public class LineNormalGridOffsetDirectionValue : LineNormalGridOffsetDirectionValueBase
 {
   /// <summary>Releases resources held by this object</summary>
   /// <param name="disposing">Whether managed resources are to be released</param>

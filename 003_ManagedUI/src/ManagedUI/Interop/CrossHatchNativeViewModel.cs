@@ -8,7 +8,6 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using NativeLayouts;
 using ManagedUI.Interop;
-using ManagedUI.Shared.Enums;
 
 namespace ManagedUI.Interop
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using ManagedUI.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ManagedUI.Interop
 {

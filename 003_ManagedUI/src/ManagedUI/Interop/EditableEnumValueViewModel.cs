@@ -11,7 +11,7 @@ namespace ManagedUI.Interop
 	/// Editable value whose type is the surface fillet model's original surface method, so it can
 	/// only hold Delete or Keep.
 	/// </summary>
-	public class EditableEnumValueViewModel : EditableValueBaseViewModel
+	public class FilletToPlaneOriginalSurfaceMethodValue : EditableValueBaseViewModel
 	{
 		private ICommand m_AssignValueCommand;
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using ManagedUI.Interop;
 using MCCoreBase.Interop;
 using MCCoreBase.Interop.Chaining;
-using ManagedUI.Shared;
 using System.Windows;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -18,7 +17,7 @@ namespace ManagedUI.Interop
     /// Base for enum-valued editors; it holds the state flags and an Enter-key command alongside
     /// the spacing value.
     /// </summary>
-    public abstract class EditableEnumViewModelBase : SpacingMethodViewModelBase, IDisposable
+    public abstract class LineNormalChainSpacingMethodValueBase : SpacingMethodViewModelBase, IDisposable
     {
         private ICommand m_EnterKeyCommand;
 

@@ -11,7 +11,7 @@ namespace ManagedUI.Interop {
 /// <summary>
 /// Editable value for a GeometryType enum, set by name through AssignValueCommand.
 /// </summary>
-public class EditableGeometryValueViewModel : EditableValueViewModelBase4 {
+public class EditableGeometryValueViewModel : PolygonGeometryTypeValueBase {
   private ICommand m_AssignValueCommand;
 
   [DisplayName("AssignValue")]

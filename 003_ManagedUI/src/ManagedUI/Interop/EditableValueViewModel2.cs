@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace ManagedUI.Interop
 {
-    public abstract class EditableValueViewModel2 : NativeEditableGeometryViewModel, IDisposable
+    public abstract class EllipseGeometryTypeValueBase : NativeEditableGeometryViewModel, IDisposable
     {
         private ICommand m_EnterKeyCommand;
 

@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
 /// Disposal forwards to NativeValueViewModel, which clears the commands and releases the native
 /// handles.
 /// </summary>
-public abstract class EditableValueViewModel3 : global::ManagedUI.Interop.NativeValueViewModel, System.IDisposable
+public abstract class LineNormalGridOffsetDirectionValueBase : global::ManagedUI.Interop.NativeValueViewModel, System.IDisposable
 {
   /// <summary>Releases resources held by this object</summary>
   /// <param name="disposing">Whether managed resources are to be released</param>

@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Adds value state and an Enter-key command on top of the direction base class.
     /// </summary>
-    public abstract class EditableValueViewModelBase2 : DirectionMethodViewModelBase
+    public abstract class TrimToPlaneDirectionMethodValueBase : DirectionMethodViewModelBase
     {
         private ICommand m_EnterKeyCommand;
         private SurfaceTrimToPlaneManagerViewModel.DirectionMethod m_Value;

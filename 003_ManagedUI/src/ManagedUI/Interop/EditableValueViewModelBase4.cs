@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 
 namespace ManagedUI.Interop {
-public abstract class EditableValueViewModelBase4 : EditableViewModelBase5, IDisposable {
+public abstract class PolygonGeometryTypeValueBase : EditableViewModelBase5, IDisposable {
   /// <summary>
   /// Setting a non-null command also registers a setter that assigns null during release, which
   /// disposes the command at that point.

@@ -11,7 +11,7 @@ using ManagedUI.Interop;
 
 namespace ManagedUI.Interop
 {
-    public class EnumAssignViewModel : EditableEnumViewModelBase
+    public class EnumAssignViewModel : LineNormalChainSpacingMethodValueBase
     {
         private void OnAssignValueCommand(string value)
         {

@@ -7,6 +7,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using MCCoreBase.Interop.Planes;
 using ZENVEVEL.Interop;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ManagedUI.Interop
 {

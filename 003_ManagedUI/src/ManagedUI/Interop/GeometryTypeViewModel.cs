@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Geometry-type editor that adds a command assigning Value from a string.
     /// </summary>
-    public class GeometryTypeViewModel : EditableValueViewModel2
+    public class GeometryTypeViewModel : EllipseGeometryTypeValueBase
     {
         private ICommand m_AssignValueCommand;
 

@@ -97,7 +97,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected readonly global::NativeModelHandle9 m_spNativeModel;
+        protected readonly global::EllipseManagerHandle m_spNativeModel;
 
         private readonly global::ModelObserverHandle12 m_spModelObserverImpl;
 

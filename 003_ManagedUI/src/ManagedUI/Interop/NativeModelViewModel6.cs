@@ -592,9 +592,9 @@ public class WireframeLineNormalGridManagerViewModel : global::ZENVEVEL.Interop.
 
   /// <summary>
   /// Editable wrapper for the offset direction value. Its Value and AssignValueCommand come from
-  /// AssignableValueViewModel3.
+  /// LineNormalGridOffsetDirectionValue.
   /// </summary>
-  public class EditableOffsetDirectionViewModel : global::ManagedUI.Interop.AssignableValueViewModel3
+  public class EditableOffsetDirectionViewModel : global::ManagedUI.Interop.LineNormalGridOffsetDirectionValue
   {
     #region System.IDisposable Members
 

@@ -1,3 +1,4 @@
+using MCCoreBase.ViewModels.Entity;
 namespace ManagedUI.Interop
 {
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]

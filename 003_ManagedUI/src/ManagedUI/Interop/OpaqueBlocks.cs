@@ -294,4 +294,7 @@ namespace ManagedUI.Interop
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     public struct OpaqueBlock135 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    public struct OpaqueBlock093 { }
 }

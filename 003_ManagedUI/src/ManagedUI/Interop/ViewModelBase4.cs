@@ -7,6 +7,7 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
 using MCCoreBase.Interop.Planes;
+using MCCoreBase.ViewModels.Entity;
 
 namespace ManagedUI.Interop
 {

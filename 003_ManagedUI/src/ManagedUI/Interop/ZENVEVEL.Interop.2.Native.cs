@@ -42,3 +42,16 @@ partial class TrimMethodModelObserver
 		pPtr = null;
 	}
 }
+
+internal partial class Module1
+{
+	internal static unsafe void ResetModel(NativeLayouts.NativeBlob114* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void ResetObserver(NativeLayouts.Block16Part21* slot, ManagedUI.Interop.OpaqueBlock093* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}

@@ -27,7 +27,7 @@ public sealed partial class TrimToSurfacesTrimMethodHandle : System.IDisposable 
     /// Drops the model held by the native block. The handle itself stays valid until Dispose.
     /// </summary>
     public unsafe void reset() {
-        NativeModule.ResetModel(pPtr);
+        Module1.ResetModel(pPtr);
         GC.KeepAlive(this);
     }
     
@@ -64,7 +64,7 @@ public sealed partial class TrimMethodModelObserver : System.IDisposable {
     /// long as the observer references it.
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock093* ptr) {
-        NativeModule.ResetObserver(pPtr, ptr);
+        Module1.ResetObserver(pPtr, ptr);
         GC.KeepAlive(this);
     }
     
@@ -503,9 +503,9 @@ namespace ZENVEVEL.Interop {
         /// Both surface sets are owned by this view model. Replacing either one disposes the
         /// previous collection.
         /// </summary>
-        private ManagedUI.Interop.EntityReferenceViewModelCollection m_SurfaceSet1;
+        private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_SurfaceSet1;
         
-        private ManagedUI.Interop.EntityReferenceViewModelCollection m_SurfaceSet2;
+        private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_SurfaceSet2;
         
         private ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel m_TrimOptionAs;
         private ManagedUI.Interop.EditableBoolViewModel m_ExtendCurvesToEdge;
@@ -516,7 +516,7 @@ namespace ZENVEVEL.Interop {
         
         private ManagedUI.Interop.EditableBoolViewModel m_KeepOriginalSurface;
         
-        public ManagedUI.Interop.EntityReferenceViewModelCollection SurfaceSet1 {
+        public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection SurfaceSet1 {
             get {
                 return this.m_SurfaceSet1;
             }
@@ -525,13 +525,13 @@ namespace ZENVEVEL.Interop {
             // the command chain.
             private set {
                 if ((((object)(value)) != null)) {
-                    this.RegisterEntityReferencesDestroyer(new System.Action<ManagedUI.Interop.EntityReferenceViewModelCollection>(collection => this.SurfaceSet1 = collection));
+                    this.RegisterEntityReferencesDestroyer(new System.Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection>(collection => this.SurfaceSet1 = collection));
                 }
-                ManagedUI.Interop.EntityReferenceViewModelCollection oldValueDisposable_1;
+                MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValueDisposable_1;
                 // Compared by reference with object casts, so any user-defined equality on the
                 // collection type is bypassed.
                 if ((((object)(this.m_SurfaceSet1)) != ((object)(value)))) {
-                    ManagedUI.Interop.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet1;
+                    MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet1;
                     this.m_SurfaceSet1 = value;
                     this.RaisePropertyChanged("SurfaceSet1");
                     oldValueDisposable_1 = oldValue_1;
@@ -543,17 +543,17 @@ namespace ZENVEVEL.Interop {
             }
         }
         
-        public ManagedUI.Interop.EntityReferenceViewModelCollection SurfaceSet2 {
+        public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection SurfaceSet2 {
             get {
                 return this.m_SurfaceSet2;
             }
             private set {
                 if ((((object)(value)) != null)) {
-                    this.RegisterEntityReferencesDestroyer(new System.Action<ManagedUI.Interop.EntityReferenceViewModelCollection>(collection => this.SurfaceSet2 = collection));
+                    this.RegisterEntityReferencesDestroyer(new System.Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection>(collection => this.SurfaceSet2 = collection));
                 }
-                ManagedUI.Interop.EntityReferenceViewModelCollection oldValueDisposable_1;
+                MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValueDisposable_1;
                 if ((((object)(this.m_SurfaceSet2)) != ((object)(value)))) {
-                    ManagedUI.Interop.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet2;
+                    MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet2;
                     this.m_SurfaceSet2 = value;
                     this.RaisePropertyChanged("SurfaceSet2");
                     oldValueDisposable_1 = oldValue_1;

@@ -5,7 +5,7 @@ using System.Windows.Input;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using ZENVEVEL.Interop;
-public class EditableEnumBaseViewModel : DirectionMethodViewModel {
+public class EditableEnumBaseViewModel : FilletToPlaneDirectionMethodValueBase {
 	// Fields, properties and events
 	private ICommand m_AssignValueCommand;
 	[DisplayName("AssignValue")]

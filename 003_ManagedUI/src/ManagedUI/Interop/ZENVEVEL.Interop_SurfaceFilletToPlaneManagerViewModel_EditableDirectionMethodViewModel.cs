@@ -8,7 +8,7 @@ using ZENVEVEL.Interop;
 /// <summary>
 /// Holds the direction-method value and its Enter-key command for the fillet dialog.
 /// </summary>
-public abstract class DirectionMethodViewModel : EditableDirectionViewModelBase, IDisposable {
+public abstract class FilletToPlaneDirectionMethodValueBase : EditableDirectionViewModelBase, IDisposable {
 	// Fields, properties and events
 	private ICommand m_EnterKeyCommand;
 	private SurfaceFilletToPlaneManagerViewModel.DirectionMethod m_Value;

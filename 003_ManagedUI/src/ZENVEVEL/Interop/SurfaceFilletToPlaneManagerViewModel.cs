@@ -9,7 +9,7 @@ using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {
-	public partial class SurfaceFilletToPlaneManagerViewModel : InteropViewModelBase
+	public partial class SurfaceFilletToPlaneManagerViewModel : DialogViewModel22
 	{
 		private bool m_IsDisposed;
 
@@ -89,7 +89,7 @@ namespace ZENVEVEL.Interop
 				// registers nothing further.
 				if (value != null)
 				{
-					this.arej(new Action<EntityReferenceViewModelCollection>(newValue => this.EntityReferences = newValue));
+					this.RegisterEntityReferenceDestroyer(new Action<EntityReferenceViewModelCollection>(newValue => this.EntityReferences = newValue));
 				}
 				EntityReferenceViewModelCollection entityReferences = this.m_EntityReferences;
 				// Reassigning the same instance neither raises a change nor disposes it, which
@@ -124,7 +124,7 @@ namespace ZENVEVEL.Interop
 				{
 					// Same replace-then-dispose rule as the other properties: a new value is
 					// stored and announced first, then the old one is released.
-					this.arek(new Action<PlaneSelectionViewModel>(newValue => this.PlaneSelector = newValue));
+					this.RegisterPlaneSelectionDestroyer(new Action<PlaneSelectionViewModel>(newValue => this.PlaneSelector = newValue));
 				}
 				PlaneSelectionViewModel planeSelector = this.m_PlaneSelector;
 				if (planeSelector != value)
@@ -154,7 +154,7 @@ namespace ZENVEVEL.Interop
 					// Direction and original-surface options use their own nested types, so each
 					// registers through its own method rather than the shared ones for bool,
 					// double and string values.
-					this.arel(new Action<SurfaceFilletToPlaneManagerViewModel.EditableDirectionMethodViewModel>(newValue => this.DirectionAs = newValue));
+					this.RegisterDirectionMethodDestroyer(new Action<SurfaceFilletToPlaneManagerViewModel.EditableDirectionMethodViewModel>(newValue => this.DirectionAs = newValue));
 				}
 				SurfaceFilletToPlaneManagerViewModel.EditableDirectionMethodViewModel directionAs = this.m_DirectionAs;
 				if (directionAs != value)
@@ -183,7 +183,7 @@ namespace ZENVEVEL.Interop
 				{
 					// Radius, DefaultRadius and JoinTolerance all register through areh, the
 					// registration shared by the double values.
-					this.areh(new Action<EditableDoubleViewModel>(newValue => this.Radius = newValue));
+					this.RegisterDoubleDestroyer(new Action<EditableDoubleViewModel>(newValue => this.Radius = newValue));
 				}
 				EditableDoubleViewModel radius = this.m_Radius;
 				if (radius != value)
@@ -212,7 +212,7 @@ namespace ZENVEVEL.Interop
 				{
 					// MaxRadius is held as a string value, not a double, and registers through
 					// arei.
-					this.arei(new Action<EditableStringViewModel>(newValue => this.MaxRadius = newValue));
+					this.RegisterStringDestroyer(new Action<EditableStringViewModel>(newValue => this.MaxRadius = newValue));
 				}
 				EditableStringViewModel maxRadius = this.m_MaxRadius;
 				if (maxRadius != value)
@@ -240,7 +240,7 @@ namespace ZENVEVEL.Interop
 				if (value != null)
 				{
 					// All the bool options register through areg.
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.CreateVariableFillet = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.CreateVariableFillet = newValue));
 				}
 				EditableBoolViewModel createVariableFillet = this.m_CreateVariableFillet;
 				if (createVariableFillet != value)
@@ -267,7 +267,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areh(new Action<EditableDoubleViewModel>(newValue => this.DefaultRadius = newValue));
+					this.RegisterDoubleDestroyer(new Action<EditableDoubleViewModel>(newValue => this.DefaultRadius = newValue));
 				}
 				EditableDoubleViewModel defaultRadius = this.m_DefaultRadius;
 				if (defaultRadius != value)
@@ -294,7 +294,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.TrimSurface = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.TrimSurface = newValue));
 				}
 				EditableBoolViewModel trimSurface = this.m_TrimSurface;
 				if (trimSurface != value)
@@ -321,7 +321,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.arem(new Action<SurfaceFilletToPlaneManagerViewModel.EditableOriginalSurfaceMethodViewModel>(newValue => this.OriginalSurfaceUsing = newValue));
+					this.RegisterOriginalSurfaceDestroyer(new Action<SurfaceFilletToPlaneManagerViewModel.EditableOriginalSurfaceMethodViewModel>(newValue => this.OriginalSurfaceUsing = newValue));
 				}
 				SurfaceFilletToPlaneManagerViewModel.EditableOriginalSurfaceMethodViewModel originalSurfaceUsing = this.m_OriginalSurfaceUsing;
 				if (originalSurfaceUsing != value)
@@ -348,7 +348,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.JoinResults = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.JoinResults = newValue));
 				}
 				EditableBoolViewModel joinResults = this.m_JoinResults;
 				if (joinResults != value)
@@ -375,7 +375,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areh(new Action<EditableDoubleViewModel>(newValue => this.JoinTolerance = newValue));
+					this.RegisterDoubleDestroyer(new Action<EditableDoubleViewModel>(newValue => this.JoinTolerance = newValue));
 				}
 				EditableDoubleViewModel joinTolerance = this.m_JoinTolerance;
 				if (joinTolerance != value)
@@ -402,7 +402,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.AutoPreview = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.AutoPreview = newValue));
 				}
 				EditableBoolViewModel autoPreview = this.m_AutoPreview;
 				if (autoPreview != value)
@@ -429,7 +429,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.CreateFillet = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.CreateFillet = newValue));
 				}
 				EditableBoolViewModel createFillet = this.m_CreateFillet;
 				if (createFillet != value)
@@ -456,7 +456,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.CreateCenter = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.CreateCenter = newValue));
 				}
 				EditableBoolViewModel createCenter = this.m_CreateCenter;
 				if (createCenter != value)
@@ -483,7 +483,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.CreateRails = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.CreateRails = newValue));
 				}
 				EditableBoolViewModel createRails = this.m_CreateRails;
 				if (createRails != value)
@@ -510,7 +510,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.FindMultiples = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.FindMultiples = newValue));
 				}
 				EditableBoolViewModel findMultiples = this.m_FindMultiples;
 				if (findMultiples != value)
@@ -537,7 +537,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.RollOverEdges = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.RollOverEdges = newValue));
 				}
 				EditableBoolViewModel rollOverEdges = this.m_RollOverEdges;
 				if (rollOverEdges != value)
@@ -564,7 +564,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.CreateChamfer = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.CreateChamfer = newValue));
 				}
 				EditableBoolViewModel createChamfer = this.m_CreateChamfer;
 				if (createChamfer != value)
@@ -591,7 +591,7 @@ namespace ZENVEVEL.Interop
 			{
 				if (value != null)
 				{
-					this.areg(new Action<EditableBoolViewModel>(newValue => this.DeleteUntrimmedSurfaces = newValue));
+					this.RegisterBoolDestroyer(new Action<EditableBoolViewModel>(newValue => this.DeleteUntrimmedSurfaces = newValue));
 				}
 				EditableBoolViewModel deleteUntrimmedSurfaces = this.m_DeleteUntrimmedSurfaces;
 				if (deleteUntrimmedSurfaces != value)
@@ -1064,7 +1064,7 @@ namespace ZENVEVEL.Interop
 		/// Model for the original surface option, reusing the enum value model so that AssignValue
 		/// parses a string into Delete or Keep.
 		/// </summary>
-		public class EditableOriginalSurfaceMethodViewModel : EditableEnumValueViewModel
+		public class EditableOriginalSurfaceMethodViewModel : FilletToPlaneOriginalSurfaceMethodValue
 		{
 			private bool m_IsDisposed;
 

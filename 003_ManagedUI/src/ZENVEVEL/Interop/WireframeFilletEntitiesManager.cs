@@ -287,5 +287,23 @@ namespace ZENVEVEL.Interop
             Clearance,
             Relief
         }
+
+        private FilletStyle m_Style;
+
+        public FilletStyle Style
+        {
+            get
+            {
+                return m_Style;
+            }
+            set
+            {
+                if (m_Style != value)
+                {
+                    m_Style = value;
+                    RaisePropertyChanged("Style");
+                }
+            }
+        }
     }
 }

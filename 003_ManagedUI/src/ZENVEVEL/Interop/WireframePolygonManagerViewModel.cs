@@ -275,5 +275,23 @@ namespace ZENVEVEL.Interop
       Flat,
       Corner,
     }
+
+      private RadiusMethod m_CreateRadiusAs;
+
+      public RadiusMethod CreateRadiusAs
+      {
+          get
+          {
+              return m_CreateRadiusAs;
+          }
+          set
+          {
+              if (m_CreateRadiusAs != value)
+              {
+                  m_CreateRadiusAs = value;
+                  RaisePropertyChanged("CreateRadiusAs");
+              }
+          }
+      }
   }
 }

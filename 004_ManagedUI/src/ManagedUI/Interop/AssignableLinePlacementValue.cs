@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
-using static ZENVEVEL.ViewModels.WireframeLineParallelManagerViewModel;
+using static ZENVEVEL.Interop.WireframeLineParallelManagerViewModel;
 
 
 

@@ -8,7 +8,7 @@ using ZENVEVEL.ViewModels;
 
 namespace ManagedUI.Interop
 {
-	public class AssignableValueViewModel5 : EditableValueViewModel9
+	public partial class AssignableValueViewModel5 : EditableValueViewModel9
 	{
 		private bool m_IsDisposed;
 

@@ -1,3 +1,13 @@
+using CNCSoftware.MVVM;
+using ManagedUI.Interop;
+using ManagedUI;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Input;
+using System.Windows;
+using System;
+
 partial class NativeModelHandle16
 {
     /// <summary>
@@ -114,6 +124,26 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
                 m_PropertyDestroyer?.Invoke();
             }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class AssignableValueViewModel6
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue)
+        {
+            collection.Add((ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue)
+        {
+            collection.Remove((ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

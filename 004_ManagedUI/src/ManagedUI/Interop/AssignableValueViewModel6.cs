@@ -333,10 +333,8 @@ namespace ZENVEVEL.ViewModels
  using System.Windows;
  using System.Windows.Input;
  using CNCSoftware.MVVM;
- using ManagedUI.Helpers;
 
  using ManagedUI;
- using ZENVEVEL.Grip;
 
  /// <summary>
  /// Holds the OK, Apply, Cancel and Help commands. The native handles belong to the base class,
@@ -749,15 +747,13 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using CNCSoftware.MVVM;
-using ManagedUI.Helpers;
 
 using ManagedUI;
-using ZENVEVEL.Grip;
 
 /// <summary>
 /// Adds a command that assigns the value from its name.
 /// </summary>
-public class AssignableValueViewModel6 : EditableValueViewModel10
+public partial class AssignableValueViewModel6 : EditableValueViewModel10
 {
 
     bool m_IsDisposed;

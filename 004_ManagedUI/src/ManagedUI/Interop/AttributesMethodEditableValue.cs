@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
 	/// Editable AttributesMethod value that can also be set from a command taking the enum name as
 	/// text.
 	/// </summary>
-	public class AttributesMethodEditableValue : EditableValueBase6
+	public partial class AttributesMethodEditableValue : EditableValueBase6
 	{
 		/// <summary>
 		/// The local flag is set before the base class disposes, and the base is reached even if

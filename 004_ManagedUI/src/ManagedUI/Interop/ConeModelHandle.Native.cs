@@ -1,3 +1,10 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using System;
+
 partial class ValueCollectionObserver
 {
     /// <summary>
@@ -92,6 +99,26 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
                 m_PropertyDestroyer?.Invoke();
             }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class EditableEnumViewModel
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue)
+        {
+            collection.Add((ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue)
+        {
+            collection.Remove((ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

@@ -255,7 +255,7 @@ namespace ManagedUI.Interop {
         protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue);
     }
     
-    public class EditableEnumViewModel : ManagedUI.Interop.EditableEnumViewModelBase {
+    public partial class EditableEnumViewModel : ManagedUI.Interop.EditableEnumViewModelBase {
         
         private bool m_IsDisposed;
         private ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod m_Value;

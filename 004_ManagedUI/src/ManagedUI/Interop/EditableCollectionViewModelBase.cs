@@ -6,7 +6,7 @@ namespace ManagedUI.Interop
     using System.Diagnostics;
     using System.Runtime.InteropServices;
     using System.Windows.Input;
-    using static ZENVEVEL.ViewModels.SurfaceFilletToPlaneManagerViewModel;
+    using static ZENVEVEL.Interop.SurfaceFilletToPlaneManagerViewModel;
 
     /// <summary>
     /// Base class for EditableValueViewModel-types

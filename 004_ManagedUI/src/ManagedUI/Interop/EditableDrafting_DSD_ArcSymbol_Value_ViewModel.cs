@@ -276,7 +276,7 @@ namespace ManagedUI.Interop
 	/// Class implementing an editable value viewmodel
 	/// and of enum type 'ArcSymbolMethod'.
 	/// </summary>
-	public class ArcSymbolMethodEditor :
+	public partial class ArcSymbolMethodEditor :
 		ArcSymbolMethodEditorBase
 	{
 		/// <summary>

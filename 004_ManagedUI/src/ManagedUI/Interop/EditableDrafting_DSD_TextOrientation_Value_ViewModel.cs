@@ -274,7 +274,7 @@ namespace ManagedUI.Interop
 	/// Class implementing an editable value viewmodel
 	/// and of enum type 'TextOrientation'.
 	/// </summary>
-	public class TextOrientationEditor :
+	public partial class TextOrientationEditor :
 		TextOrientationEditorBase
 	{
 		/// <summary>

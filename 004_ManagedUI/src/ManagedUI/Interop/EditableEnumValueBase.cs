@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Implements the managed wrapper class for an editable enum value view model.
     /// </summary>
-    public class EditableEnumValueBase : EditableValueBase3
+    public partial class EditableEnumValueBase : EditableValueBase3
     {
         #region [DisplayName("AssignValueCommand")]
 

@@ -7,7 +7,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Editable view model for the point definition method of a primitive.
     /// </summary>
-    public class EditableEnumViewModel2 : ManagedUI.Interop.PointDefinitionMethodViewModel
+    public partial class EditableEnumViewModel2 : ManagedUI.Interop.PointDefinitionMethodViewModel
     {
         /// <summary>
         /// Has the object been disposed.

@@ -4,7 +4,7 @@ namespace ManagedUI.Interop
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Windows.Input;
-    using static ZENVEVEL.ViewModels.SurfaceFilletToPlaneManagerViewModel;
+    using static ZENVEVEL.Interop.SurfaceFilletToPlaneManagerViewModel;
 
     /// <summary>
     /// Editable enum value of the original surface method that can be assigned by a command

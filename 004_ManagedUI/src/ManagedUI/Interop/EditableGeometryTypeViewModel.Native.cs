@@ -1,3 +1,15 @@
+using ManagedUI.Interop;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using System;
+using ZENVEVEL.ViewModels;
+
 partial class NativeModelHandle3
 {
     /// <summary>
@@ -115,6 +127,26 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
                 m_PropertyDestroyer?.Invoke();
             }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class EditableEnumValueViewModel
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(ObservableCollection<SurfaceExtrudeManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock117* spValue)
+        {
+            collection.Add((SurfaceExtrudeManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(ObservableCollection<SurfaceExtrudeManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock117* spValue)
+        {
+            collection.Remove((SurfaceExtrudeManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

@@ -327,7 +327,7 @@ namespace ManagedUI.Interop
 		#endregion
 	}
 
-	public class EditableEnumValueViewModel : EditableValueViewModel3
+	public partial class EditableEnumValueViewModel : EditableValueViewModel3
 	{
 		private bool m_IsDisposed;
 

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Concrete geometry-type view model that adds a command assigning the value by enum name.
     /// </summary>
-    public class EditableGeometryTypeViewModel2 : EditableGeometryTypeViewModelBase
+    public partial class EditableGeometryTypeViewModel2 : EditableGeometryTypeViewModelBase
     {
         private bool m_IsDisposed;
         private ICommand m_AssignValueCommand;

@@ -264,7 +264,7 @@ namespace ManagedUI.Interop
 		}
 	}
 
-	public class GeometryTypeValueEditor : EditableValueBase7
+	public partial class GeometryTypeValueEditor : EditableValueBase7
 	{
 		private bool m_IsDisposed;
 

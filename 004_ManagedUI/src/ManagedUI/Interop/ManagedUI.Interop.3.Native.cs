@@ -1,3 +1,18 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel.Design;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+using System.Windows.Input;
+using System.Xml.Serialization;
+using System;
+
 namespace ManagedUI.Interop
 {
     partial class NativeModelHandle
@@ -179,6 +194,26 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
                 m_PropertyDestroyer?.Invoke();
             }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class EditableEnumValue
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType> collection, NativeInterop.OpaqueBlock113* spValue)
+        {
+            collection.Add((ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType> collection, NativeInterop.OpaqueBlock113* spValue)
+        {
+            collection.Remove((ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

@@ -267,7 +267,7 @@ public abstract class EditableValueBase : EditableGeometryViewModelBase, IDispos
 
 }
 
-public class EditableEnumValue : EditableValueBase
+public partial class EditableEnumValue : EditableValueBase
 {
     
     #region Internal Dispose mechanism

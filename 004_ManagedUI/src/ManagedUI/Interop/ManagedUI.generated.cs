@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
     /// Editable view model for an OriginalSurfaceMethod value, with a command that assigns the
     /// value from its string name.
     /// </summary>
-    public class EditableEnumViewModel3 : OriginalSurfaceMethodViewModel
+    public partial class EditableEnumViewModel3 : OriginalSurfaceMethodViewModel
     {
         private bool m_IsDisposed = false;
         private ICommand m_AssignValueCommand = null;

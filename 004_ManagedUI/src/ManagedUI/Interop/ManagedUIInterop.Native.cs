@@ -1,7 +1,43 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics.PerformanceData;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Security;
+using System;
+
 internal partial class Module1
 {
     internal static unsafe void ResetObserverPointer(global::NativeInterop.NativeRecord072* cell)
     {
         ResetObserverCell(cell);
+    }
+}
+
+namespace ZENVEVEL.ViewModels
+{
+    partial class SurfaceNetManagerViewModel
+    {
+        partial class EditableGeometryTypeViewModel
+        {
+            /// <summary>
+            /// The collection holds the enumeration values of the native standard- or recent-values
+            /// collection; spValue is the native item being added or removed.
+            /// </summary>
+            protected override unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockAmber* spValue)
+            {
+                collection.Add((global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+            }
+
+            protected override unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockAmber* spValue)
+            {
+                collection.Remove((global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+            }
+        }
     }
 }

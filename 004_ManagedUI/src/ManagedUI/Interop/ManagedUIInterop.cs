@@ -13,7 +13,7 @@ using System.Security;
 namespace ManagedUI.Interop
 {
 	[global::System.ComponentModel.TypeConverter(typeof(global::System.ComponentModel.ExpandableObjectConverter))]
-	public partial class NativeModelViewModel12 : global::IViewModelBase, global::System.IDisposable
+	public partial class NativeModelViewModel12 : global::ManagedUI.Interop.IViewModelBase, global::System.IDisposable
 	{
 		public static global::System.String IsInvalidPropertyName;
 		

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Concrete original-entity editor that adds a command taking the enum member name as text.
     /// </summary>
-    public class OriginalEntityValue : OriginalEntityValueBase
+    public partial class OriginalEntityValue : OriginalEntityValueBase
     {
 
         // Variables

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace ManagedUI.Interop
 {
-	public class SelectionMethodEditor : SelectionMethodEditorBase
+	public partial class SelectionMethodEditor : SelectionMethodEditorBase
 	{
 		private bool m_IsDisposed;
 
@@ -38,7 +38,7 @@ namespace ManagedUI.Interop
 			GC.KeepAlive(this);
 		}
 
-		public override ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod Value
+		public override ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod Value
 		{
 			get;
 			set;
@@ -48,7 +48,7 @@ namespace ManagedUI.Interop
 		{
 			// The enum type is taken from a known member, so the string must name a
 			// SelectionMethod member or Parse throws.
-			Value = (ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod)Enum.Parse(ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod.Entity.GetType(), value);
+			Value = (ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod)Enum.Parse(ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod.Entity.GetType(), value);
 			GC.KeepAlive(this);
 		}
 

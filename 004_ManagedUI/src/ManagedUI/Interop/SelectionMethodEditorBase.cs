@@ -21,7 +21,7 @@ namespace ManagedUI.Interop
 
 		System.Windows.Input.ICommand m_DeleteCommand;
 
-		ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod m_Value;
+		ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod m_Value;
 
 		readonly SelectionEditorHandle m_spStandardValuesObserver;
 
@@ -48,7 +48,7 @@ namespace ManagedUI.Interop
 		}
 
 		[Category( "EditableValue" )]
-		public virtual ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod Value
+		public virtual ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod Value
 		{
 			get
 			{
@@ -79,7 +79,7 @@ namespace ManagedUI.Interop
 		public bool HasValue { get; set; }
 
 		[Category( "EditableValue" )]
-		public ObservableCollection<ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod> StandardValues { get; set; }
+		public ObservableCollection<ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod> StandardValues { get; set; }
 
 		[Category( "EditableValue" )]
 		public bool UseRecentValues { get; set; }
@@ -88,7 +88,7 @@ namespace ManagedUI.Interop
 		public bool CanRemoveRecentValues { get; set; }
 
 		[Category( "EditableValue" )]
-		public ObservableCollection<ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod> RecentValues { get; set; }
+		public ObservableCollection<ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod> RecentValues { get; set; }
 
 
 		#region Methods
@@ -97,8 +97,8 @@ namespace ManagedUI.Interop
 		/// Subclasses map each native value into the collection given; the pointer is only borrowed
 		/// for the call.
 		/// </summary>
-		protected abstract unsafe void AddCollectionValue( ObservableCollection<ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod> collection, NativeBlockWillow* spValue );
-		protected abstract unsafe void RemoveCollectionValue( ObservableCollection<ZENVEVEL.ViewModels.WireframePointSegmentManagerViewModel.SelectionMethod> collection, NativeBlockWillow* spValue );
+		protected abstract unsafe void AddCollectionValue( ObservableCollection<ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod> collection, NativeBlockWillow* spValue );
+		protected abstract unsafe void RemoveCollectionValue( ObservableCollection<ZENVEVEL.Interop.WireframePointSegmentManagerViewModel.SelectionMethod> collection, NativeBlockWillow* spValue );
 
 		#endregion
 

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Concrete selection-type editor that adds a command taking the enum member name as text.
     /// </summary>
-    public class SelectionTypeValue : SelectionTypeValueBase
+    public partial class SelectionTypeValue : SelectionTypeValueBase
     {
 
         // Variables

@@ -401,7 +401,7 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Enum editor with a command that assigns a GeometryType by its name.
     /// </summary>
-    public class EnumEditableValue
+    public partial class EnumEditableValue
         : global::ManagedUI.Interop.EditableValueBase4
     {
         private bool m_IsDisposed;

@@ -1,3 +1,15 @@
+using DirectionMethod = ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.DirectionMethod;
+using OriginalSurfaceMethod = ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using System;
+
 partial class DirectionValuesObserver
 {
     /// <summary>
@@ -140,6 +152,26 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
                 m_PropertyDestroyer?.Invoke();
             }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class AssignableDirectionMethodViewModel
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(ObservableCollection<DirectionMethod> collection, NativeInterop.OpaqueBlock120* spValue)
+        {
+            collection.Add((DirectionMethod)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(ObservableCollection<DirectionMethod> collection, NativeInterop.OpaqueBlock120* spValue)
+        {
+            collection.Remove((DirectionMethod)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

@@ -87,7 +87,7 @@ public sealed partial class SurfaceOffsetObserver : global::System.IDisposable
 namespace ManagedUI.Interop
 {
 	[global::System.ComponentModel.TypeConverter(typeof(global::System.ComponentModel.ExpandableObjectConverter))]
-	public partial class SurfaceOffsetViewModel : global::IViewModelBase, global::System.IDisposable
+	public partial class SurfaceOffsetViewModel : global::ManagedUI.Interop.IViewModelBase, global::System.IDisposable
 	{
 		public static global::System.String IsInvalidPropertyName;
 		

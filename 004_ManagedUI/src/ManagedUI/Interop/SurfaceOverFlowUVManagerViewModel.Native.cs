@@ -41,3 +41,23 @@ namespace ManagedUI.Interop
         }
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class AssignableGeometryTypeValue
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockCedar* spValue)
+        {
+            collection.Add((ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockCedar* spValue)
+        {
+            collection.Remove((ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+        }
+    }
+}

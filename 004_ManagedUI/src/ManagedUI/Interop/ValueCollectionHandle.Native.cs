@@ -1,3 +1,13 @@
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Windows.Input;
+using System;
+using ZENVEVEL.ViewModels;
+
 partial class NativeModelHandle11
 {
     /// <summary>
@@ -134,6 +144,26 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
                 m_PropertyDestroyer?.Invoke();
             }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class AssignableValueViewModel2
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockQuartz* spValue)
+        {
+            collection.Add((ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockQuartz* spValue)
+        {
+            collection.Remove((ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

@@ -767,7 +767,7 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
 /// <summary>
 /// Editable geometry type whose value can be set from text through AssignValueCommand.
 /// </summary>
-public class AssignableValueViewModel2 : EditableValueViewModel6
+public partial class AssignableValueViewModel2 : EditableValueViewModel6
 {
     private bool m_IsDisposed;
 

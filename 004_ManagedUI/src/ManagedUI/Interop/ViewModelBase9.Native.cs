@@ -1,15 +1,18 @@
-partial class ViewModelBase9
+namespace ManagedUI.Interop
 {
-    /// <summary>
-    /// The destructor of this class: once, it runs the property destroyers its properties
-    /// registered, which clear each property, announce it and dispose the old value.
-    /// </summary>
-    private void ReleaseViewState()
+    partial class ViewModelBase9
     {
-        if (!m_IsDisposed)
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void ReleaseViewState()
         {
-            m_IsDisposed = true;
-            m_PropertyDestroyer?.Invoke();
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
         }
     }
 }

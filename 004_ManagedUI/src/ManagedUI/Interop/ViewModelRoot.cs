@@ -22,6 +22,11 @@ public abstract class ViewModelRoot : ManagedUI.Interop.IViewModelBase, IDisposa
 
     private bool m_IsDisposed;
 
+    /// <summary>
+    /// The geometry type the derived editor shows and edits.
+    /// </summary>
+    public abstract ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.GeometryType Value { get; set; }
+
     public virtual event PropertyChangedEventHandler PropertyChanged
     {
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -1,3 +1,19 @@
+using CNCSoftware.MVVM;
+using ManagedUI.Interop;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime;
+using System.Windows.Input;
+using System.Windows;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System;
+
 partial class NativeAngularDirectionHandle
 {
     /// <summary>
@@ -126,5 +142,64 @@ internal partial class Module1
     internal static unsafe void bbzx(void* observer)
     {
         DetachNativeObserver(observer);
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class NativeViewModelBase11
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void bsgu()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class ArrowDirectionValue
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> collection, global::NativeInterop.OpaqueBlock96* spValue)
+        {
+            collection.Add((global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection> collection, global::NativeInterop.OpaqueBlock96* spValue)
+        {
+            collection.Remove((global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArrowDirection)global::Module1.ReadCollectionValue(spValue));
+        }
+    }
+}
+
+namespace ManagedUI.Interop
+{
+    partial class LeaderStyleValue
+    {
+        /// <summary>
+        /// The collection holds the enumeration values of the native standard- or recent-values
+        /// collection; spValue is the native item being added or removed.
+        /// </summary>
+        protected override unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> collection, global::NativeInterop.OpaqueBlock98* spValue)
+        {
+            collection.Add((global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle)global::Module1.ReadCollectionValue(spValue));
+        }
+
+        protected override unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle> collection, global::NativeInterop.OpaqueBlock98* spValue)
+        {
+            collection.Remove((global::ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LeaderStyle)global::Module1.ReadCollectionValue(spValue));
+        }
     }
 }

@@ -267,7 +267,7 @@ namespace ManagedUI.Interop
 	/// <summary>
 	/// Class providing editing facilities for an enum value.
 	/// </summary>
-	public class LeaderStyleValue : global::ManagedUI.Interop.LeaderStyleEditableValue
+	public partial class LeaderStyleValue : global::ManagedUI.Interop.LeaderStyleEditableValue
 	{
 		#region properties
 		private bool m_IsDisposed;
@@ -880,7 +880,7 @@ namespace ManagedUI.Interop
 	/// <summary>
 	/// Class providing editing facilities for an enum value.
 	/// </summary>
-	public class ArrowDirectionValue : global::ManagedUI.Interop.ArrowDirectionEditableValue
+	public partial class ArrowDirectionValue : global::ManagedUI.Interop.ArrowDirectionEditableValue
 	{
 		#region properties
 		private bool m_IsDisposed;

@@ -3,9 +3,7 @@ using ManagedUI;
 using ManagedUI.Interop;
 using System;
 using System.Windows;
-using ManagedUI.Helpers;
 using System.Windows.Threading;
-using ZENVEVEL.Grip;
 
 namespace ZENVEVEL.ViewModels
 {

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Owns the native block that holds one of ManagedUI's own observers (see Module1.Native004): the
+/// block owns the observer, so reset and disposal delete it.
+/// </summary>
+public sealed partial class LeaderStyleValuesObserver : IDisposable
+{
+    private unsafe NativeInterop.NativeCell* pPtr;
+
+    public unsafe NativeInterop.ObserverBlock* op_MemberSelection()
+    {
+        NativeInterop.ObserverBlock* result = *(NativeInterop.ObserverBlock**)pPtr;
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    public unsafe void reset()
+    {
+        Module1.ResetObserverCell(pPtr);
+        GC.KeepAlive(this);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        // Both paths release the same native block; it holds nothing managed.
+        Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+        GC.KeepAlive(this);
+    }
+
+    ~LeaderStyleValuesObserver()
+    {
+        Dispose(false);
+    }
+}
