@@ -12,7 +12,7 @@ public sealed partial class ChainHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        ModuleNativeMethods.ResetChainObserver(pPtr);
+        Module1.ResetChainObserver(pPtr);
         GC.KeepAlive(this);
     }
 

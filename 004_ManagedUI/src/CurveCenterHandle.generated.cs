@@ -29,7 +29,7 @@ public sealed partial class CurveCenterHandle : IDisposable
 
     public unsafe void reset()
     {
-        ModuleNativeMethods.ResetCurveCenterManager(pPtr);
+        Module1.ResetCurveCenterManager(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -136,4 +136,167 @@ internal partial class Module1
     {
         return **(int**)spValue;
     }
+
+    // The view models' destructors hand each values observer to one of these before resetting its
+    // handle: the Detach, Deregister and Remove forms detach it from the collection it observes,
+    // the Release and Destroy forms also free its GCHandle; the handle's reset then deletes it.
+    internal static unsafe void DeregisterObserverProxy(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DestroyCollectionObserver(void* observer)
+    {
+        DestroyNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachHorizontalValueObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachOriginalEntityValuesObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachSelectionTypeValuesObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachTangentCollectionObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachValueListObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachValueObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachValuesObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void DetachVerticalValueObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void ReleaseDirectionValuesObserver(void* observer)
+    {
+        DestroyNativeObserver(observer);
+    }
+
+    internal static unsafe void ReleaseObserver(void* observer)
+    {
+        DestroyNativeObserver(observer);
+    }
+
+    internal static unsafe void ReleaseOriginalSurfaceValuesObserver(void* observer)
+    {
+        DestroyNativeObserver(observer);
+    }
+
+    internal static unsafe void RemoveObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void RemovePropertyObserver(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void appt(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void apxb(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void aqia(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void asde(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void asdl(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void avmx(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void axam(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void axjz(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bbzq(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bbzx(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void berr(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bhcc(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void biwh(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bkdo(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bkko(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bkkv(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
+
+    internal static unsafe void bkzt(void* observer)
+    {
+        DetachNativeObserver(observer);
+    }
 }

@@ -216,7 +216,6 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0142 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0152 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0162 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0172 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0192 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0262 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock0292 { }
@@ -326,9 +325,7 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeCellBirch { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellCedar { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellEmber { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellFjord { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellGarnet { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellIris { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellJuniper { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellKestrel { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellMaple { }
@@ -395,7 +392,6 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord052 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord053 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord054 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord055 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord056 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord057 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeRecord060 { }

@@ -477,5 +477,113 @@ namespace ZENVEVEL.Interop
                 }
             }
         }
+
+        private EndpointSelectionMode m_EntityMode;
+
+        public EndpointSelectionMode EntityMode
+        {
+            get
+            {
+                return m_EntityMode;
+            }
+            set
+            {
+                if (m_EntityMode != value)
+                {
+                    m_EntityMode = value;
+                    RaisePropertyChanged("EntityMode");
+                }
+            }
+        }
+
+        private LineEntityType m_EntityType;
+
+        public LineEntityType EntityType
+        {
+            get
+            {
+                return m_EntityType;
+            }
+            set
+            {
+                if (m_EntityType != value)
+                {
+                    m_EntityType = value;
+                    RaisePropertyChanged("EntityType");
+                }
+            }
+        }
+
+        private PointToEdit m_CurrentlyEditing;
+
+        public PointToEdit CurrentlyEditing
+        {
+            get
+            {
+                return m_CurrentlyEditing;
+            }
+            set
+            {
+                if (m_CurrentlyEditing != value)
+                {
+                    m_CurrentlyEditing = value;
+                    RaisePropertyChanged("CurrentlyEditing");
+                }
+            }
+        }
+
+        private int m_NumberSelected;
+
+        public int NumberSelected
+        {
+            get
+            {
+                return m_NumberSelected;
+            }
+            set
+            {
+                if (m_NumberSelected != value)
+                {
+                    m_NumberSelected = value;
+                    RaisePropertyChanged("NumberSelected");
+                }
+            }
+        }
+
+        private bool m_EnableEndpoint1;
+
+        public bool EnableEndpoint1
+        {
+            get
+            {
+                return m_EnableEndpoint1;
+            }
+            set
+            {
+                if (m_EnableEndpoint1 != value)
+                {
+                    m_EnableEndpoint1 = value;
+                    RaisePropertyChanged("EnableEndpoint1");
+                }
+            }
+        }
+
+        private bool m_EnableEndpoint2;
+
+        public bool EnableEndpoint2
+        {
+            get
+            {
+                return m_EnableEndpoint2;
+            }
+            set
+            {
+                if (m_EnableEndpoint2 != value)
+                {
+                    m_EnableEndpoint2 = value;
+                    RaisePropertyChanged("EnableEndpoint2");
+                }
+            }
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace ZENVEVEL.Interop
     /// <summary>
     /// This is the view model for the surface fillet to surfaces command.
     /// </summary>
-    public partial class SurfaceFilletToSurfacesManagerViewModel : ViewModelBase
+    public partial class SurfaceFilletToSurfacesManagerViewModel : FilletToSurfacesViewModelBase
     {
         #region Nested Classes
 

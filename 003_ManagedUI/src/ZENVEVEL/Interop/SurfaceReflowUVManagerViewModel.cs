@@ -734,12 +734,12 @@ namespace ZENVEVEL.Interop
 				}
 				finally
 				{
-					base.Dispose(disposing: true);
+					base.Dispose(true);
 				}
 			}
 			else
 			{
-				base.Dispose(disposing: false);
+				base.Dispose(false);
 			}
 		}
 
@@ -869,5 +869,41 @@ namespace ZENVEVEL.Interop
 			this.BoundaryCurvesListLostFocusCommand = command;
 		}
 		#endregion
+
+		private ResultMethod m_CreateResultBy;
+
+		public ResultMethod CreateResultBy
+		{
+			get
+			{
+				return m_CreateResultBy;
+			}
+			set
+			{
+				if (m_CreateResultBy != value)
+				{
+					m_CreateResultBy = value;
+					RaisePropertyChanged("CreateResultBy");
+				}
+			}
+		}
+
+		private ReflowMethod m_ReflowBy;
+
+		public ReflowMethod ReflowBy
+		{
+			get
+			{
+				return m_ReflowBy;
+			}
+			set
+			{
+				if (m_ReflowBy != value)
+				{
+					m_ReflowBy = value;
+					RaisePropertyChanged("ReflowBy");
+				}
+			}
+		}
 	}
 }

@@ -217,6 +217,24 @@ namespace ZENVEVEL.Interop
             }
         }
         #endregion
+
+        private PointToEdit m_CurrentlyEditing;
+
+        public PointToEdit CurrentlyEditing
+        {
+            get
+            {
+                return m_CurrentlyEditing;
+            }
+            set
+            {
+                if (m_CurrentlyEditing != value)
+                {
+                    m_CurrentlyEditing = value;
+                    RaisePropertyChanged("CurrentlyEditing");
+                }
+            }
+        }
     }
 
 }

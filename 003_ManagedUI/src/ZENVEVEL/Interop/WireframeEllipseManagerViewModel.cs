@@ -530,5 +530,23 @@ namespace ZENVEVEL.Interop
 				}
 			}
 		}
+
+		private CurveType m_CreateEllipseWith;
+
+		public CurveType CreateEllipseWith
+		{
+			get
+			{
+				return m_CreateEllipseWith;
+			}
+			set
+			{
+				if (m_CreateEllipseWith != value)
+				{
+					m_CreateEllipseWith = value;
+					RaisePropertyChanged("CreateEllipseWith");
+				}
+			}
+		}
 	}
 }

@@ -101,14 +101,6 @@ partial class NativeValuesObserverHandle3
     }
 }
 
-internal partial class Module1
-{
-    internal static unsafe void bkzt(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
-
 namespace ManagedUI.Interop
 {
     partial class NativeValidatedViewModel
@@ -145,5 +137,33 @@ namespace ManagedUI.Interop
         {
             collection.Remove((ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType)global::Module1.ReadCollectionValue(spValue));
         }
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void blax(global::NativeInterop.NativeTokenCedar* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void blaj(global::NativeInterop.NativeBlock0632* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void blav(global::NativeInterop.NativeTokenBirch* cell)
+    {
+        ClearCell(cell);
+    }
+
+    internal static unsafe void blal(global::NativeInterop.NativeBlock0623* cell)
+    {
+        ResetObserverCell(cell);
+    }
+
+    internal static unsafe void blaq(global::NativeInterop.NativeRecord080* cell)
+    {
+        ResetObserverCell(cell);
     }
 }

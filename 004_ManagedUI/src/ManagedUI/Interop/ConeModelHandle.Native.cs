@@ -78,10 +78,6 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 
-    internal static unsafe void DetachValueObserver(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
 }
 
 namespace ManagedUI.Interop

@@ -129,7 +129,7 @@ namespace ManagedUI.Interop
 		/// Gets the native model as pointer.
 		/// </summary>
 		[Browsable(false)]
-		public unsafe IDraftingSmartDimensionsManager.IEditableTextOrientation* RawNativeModel { get { return this.m_spNativeModel.GetPointer(); } }
+		public unsafe IDraftingSmartDimensionsManager.IEditableTextOrientation* RawNativeModel { get { return this.m_spNativeModel.GetTextNativeModel(); } }
 		#endregion
 		#endregion
 		#region Methods
@@ -146,7 +146,7 @@ namespace ManagedUI.Interop
 		}
 		#endregion
 		#region Dispose method
-		protected readonly NativeModelHandle10 m_spNativeModel;
+		protected readonly TextOrientationHandle m_spNativeModel;
 		protected unsafe IObservableModelProxy* m_pModelProxy;
 		/// <summary>
 		/// Disposes all data allocated by this instance.

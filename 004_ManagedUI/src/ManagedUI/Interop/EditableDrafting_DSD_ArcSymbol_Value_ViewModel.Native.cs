@@ -8,14 +8,6 @@ using System.Windows.Input;
 using System;
 using ZENVEVEL.ViewModels;
 
-internal partial class Module1
-{
-    internal static unsafe void RemovePropertyObserver(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
-
 namespace ManagedUI.Interop
 {
     partial class ArcSymbolMethodEditor

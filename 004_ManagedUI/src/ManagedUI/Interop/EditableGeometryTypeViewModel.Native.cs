@@ -106,10 +106,6 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 
-    internal static unsafe void avmx(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
 }
 
 namespace ManagedUI.Interop

@@ -10,14 +10,6 @@ using System.Windows;
 using System;
 using ZENVEVEL.ViewModels;
 
-internal partial class Module1
-{
-    internal static unsafe void bkko(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
-
 namespace ManagedUI.Interop
 {
     partial class GeometryTypeValueEditor

@@ -78,7 +78,7 @@ namespace ManagedUI.Interop
         [Browsable(false)]
         public unsafe global::IWireframeRectangleManager.IEditableGeometryType* RawNativeModel
         {
-            get { return m_spNativeModel.GetNativePointer(); }
+            get { return m_spNativeModel.GetNativeGeometryType(); }
         }
 
         /// <summary>

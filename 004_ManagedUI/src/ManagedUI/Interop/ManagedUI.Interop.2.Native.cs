@@ -5,14 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using System;
 
-internal partial class Module1
-{
-    internal static unsafe void appt(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
-
 namespace ManagedUI.Interop
 {
     partial class AssignableValueEditor

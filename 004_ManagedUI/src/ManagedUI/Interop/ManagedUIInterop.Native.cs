@@ -41,3 +41,41 @@ namespace ZENVEVEL.ViewModels
         }
     }
 }
+
+namespace ManagedUI.Interop
+{
+    partial class NativeModelViewModel12
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void DestroyModel()
+        {
+            m_PropertyDestroyer?.Invoke();
+        }
+    }
+}
+
+partial class NativeObserver2
+{
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void DestroyPointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
+    /// </summary>
+    private unsafe void FinalizePointer()
+    {
+        global::Module1.FreeObserverCell(pPtr);
+        pPtr = null;
+    }
+}

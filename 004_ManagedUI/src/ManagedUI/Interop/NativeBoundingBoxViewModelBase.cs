@@ -48,7 +48,7 @@ namespace ManagedUI.Interop {
         [System.ComponentModel.Browsable(false)]
         public unsafe global::IBoundingBoxManager* RawNativeModel {
             get {
-                global::IBoundingBoxManager* _temp_RawNativeModel = this.m_spNativeModel.GetHandle();
+                global::IBoundingBoxManager* _temp_RawNativeModel = this.m_spNativeModel.GetManager();
                 System.GC.KeepAlive(this);
                 return _temp_RawNativeModel;
             }

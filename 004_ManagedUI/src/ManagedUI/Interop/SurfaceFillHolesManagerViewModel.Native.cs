@@ -16,14 +16,6 @@ using System.Security;
 using System.Windows.Input;
 using System;
 
-internal partial class Module1
-{
-    internal static unsafe void biwh(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
-
 namespace ManagedUI.Interop
 {
     partial class EnumEditableValue

@@ -107,15 +107,6 @@ internal partial class Module1
         ResetObserverCell(cell);
     }
 
-    internal static unsafe void ReleaseDirectionValuesObserver(void* observer)
-    {
-        DestroyNativeObserver(observer);
-    }
-
-    internal static unsafe void ReleaseOriginalSurfaceValuesObserver(void* observer)
-    {
-        DestroyNativeObserver(observer);
-    }
 }
 
 namespace ManagedUI.Interop

@@ -1,11 +1,3 @@
-internal partial class Module1
-{
-    internal static unsafe void axam(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
-
 namespace ZENVEVEL.ViewModels
 {
     partial class CommandDialogViewModel2

@@ -31,7 +31,7 @@ namespace ManagedUI.Interop
                 IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* method;
                 try
                 {
-                    method = this.m_spNativeModel.GetNativeSpacingMethod();
+                    method = this.m_spNativeModel.GetSpacingMethod();
                 }
                 finally
                 {

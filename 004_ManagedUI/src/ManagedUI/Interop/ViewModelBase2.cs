@@ -120,7 +120,7 @@ public partial class ViewModelBase2 : IViewModelBase, IDisposable
     {
         get
         {
-            IPrimitiveCylinderManager* result = m_spNativeModel.GetNativeCylinder();
+            IPrimitiveCylinderManager* result = m_spNativeModel.GetModel();
             GC.KeepAlive(this);
             return result;
         }

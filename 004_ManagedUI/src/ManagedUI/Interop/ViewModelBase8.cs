@@ -14,7 +14,7 @@ namespace ManagedUI.Interop
         public static string WarningSeverity;
         public static string InformationSeverity;
 
-        protected readonly NativeModelHandle13 m_spNativeModel;
+        protected readonly NativeSplineModifyManagerHandle m_spNativeModel;
         protected unsafe IObservableModelProxy* m_pModelProxy;
         /// <summary>
         /// Set by the destroyers in derived classes while they null fields and raise change events.
@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                IWireframeSplineModifyManager* model = m_spNativeModel.GetNativeModel();
+                IWireframeSplineModifyManager* model = m_spNativeModel.GetModifyManager();
                 GC.KeepAlive(this);
                 return model;
             }

@@ -134,15 +134,6 @@ internal partial class Module1
         ClearCell(cell);
     }
 
-    internal static unsafe void bbzq(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-
-    internal static unsafe void bbzx(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
 }
 
 namespace ManagedUI.Interop

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+
+namespace ManagedUI.Interop
+{
+    /// <summary>
+    /// Base of the fillet-to-surfaces dialog view model: PropertyChanged, and the destroyers its
+    /// property setters register. Disposal calls the command destroyers, then the property
+    /// destroyers, each with null, so every owned command and value is released.
+    /// </summary>
+    public class FilletToSurfacesViewModelBase : INotifyPropertyChanged, IDisposable
+    {
+        private Action<ICommand> m_CommandDestroyer;
+
+        private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
+
+        private bool m_IsDisposed;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public virtual void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler handler = PropertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected void RegisterCommandDestroyer(Action<ICommand> setter)
+        {
+            m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
+        }
+
+        protected void RegisterBoolDestroyer(Action<EditableBoolViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+
+        protected void RegisterDoubleDestroyer(Action<EditableDoubleViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+
+        protected void RegisterStringDestroyer(Action<EditableStringViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+
+        protected void RegisterEntityCollectionDestroyer(Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+
+        protected void RegisterOriginalSurfaceMethodDestroyer(Action<ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.EditableOriginalSurfaceMethodViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+
+        protected void RegisterTrimSurfacesMethodDestroyer(Action<ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.EditableTrimSurfacesMethodViewModel> setter)
+        {
+            m_PropertyDestroyers.Add(setter);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing && !m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                Action<ICommand> commandDestroyer = m_CommandDestroyer;
+                m_CommandDestroyer = null;
+                if (commandDestroyer != null)
+                {
+                    commandDestroyer(null);
+                }
+                foreach (Delegate destroyer in m_PropertyDestroyers)
+                {
+                    destroyer.DynamicInvoke(new object[] { null });
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

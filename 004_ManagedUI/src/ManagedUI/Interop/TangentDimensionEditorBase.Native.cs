@@ -1,7 +1,0 @@
-internal partial class Module1
-{
-    internal static unsafe void DetachTangentCollectionObserver(void* observer)
-    {
-        DetachNativeObserver(observer);
-    }
-}
