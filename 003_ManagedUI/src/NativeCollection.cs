@@ -13,3 +13,16 @@ public struct NativeCollection { }
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 public struct je { }
+
+/// <summary>
+/// A host entity collection as the power surface view model hands it on
+/// (InitializeEntityCollection); no caller reads its members.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+public struct EntityCollectionNative { }
+
+/// <summary>
+/// The same collection as ModelProxyCollection takes it; no caller reads its members.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+public struct EntityCollectionNativeBase { }

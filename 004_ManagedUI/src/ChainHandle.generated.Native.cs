@@ -1,17 +1,26 @@
 partial class ChainHandle
 {
     /// <summary>
-    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.FreeObserverCell(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.FreeObserverCell(pPtr);
         pPtr = null;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe void ResetChainObserver(global::NativeInterop.NativeBlock085* cell)
+    {
+        ResetObserverCell(cell);
     }
 }

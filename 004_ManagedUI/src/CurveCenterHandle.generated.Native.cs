@@ -15,3 +15,11 @@ partial class CurveCenterHandle
         pPtr = null;
     }
 }
+
+internal partial class Module1
+{
+    internal static unsafe void ResetCurveCenterManager(global::NativeInterop.NativeTokenYarrow* cell)
+    {
+        ClearCell(cell);
+    }
+}

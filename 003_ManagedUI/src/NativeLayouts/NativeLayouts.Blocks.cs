@@ -975,4 +975,13 @@ namespace NativeLayouts
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct NativeRecord9 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct Block16Part18 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct Block16Part48 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeRecord62 { }
 }

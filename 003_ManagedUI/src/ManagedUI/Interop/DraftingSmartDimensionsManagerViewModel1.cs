@@ -10,7 +10,7 @@ using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
 
-public sealed unsafe partial class NativeDirectionHandle : IDisposable
+public sealed unsafe partial class SmartDimensionsTextDirectionHandle : IDisposable
 {
     /// <summary>
     /// The first word of the native block holds the interface pointer that both accessors read.
@@ -107,7 +107,7 @@ namespace ManagedUI.Interop
     {
         private PropertyChangedEventHandler propertyChanged;
         private EventHandler<DataErrorsChangedEventArgs> errorsChanged;
-        protected readonly NativeDirectionHandle m_spNativeModel;
+        protected readonly SmartDimensionsTextDirectionHandle m_spNativeModel;
         private readonly DirectionModelObserver m_spModelObserverImpl;
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;
@@ -225,6 +225,12 @@ namespace ManagedUI.Interop
         {
             Dispose(true);
             GC.SuppressFinalize(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 

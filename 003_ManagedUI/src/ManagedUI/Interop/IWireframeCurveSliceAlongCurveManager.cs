@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using ManagedUI.Interop;
+using MCCoreBase.ViewModels.Entity;
 public sealed partial class NativeSliceAlongCurveManagerHandle : IDisposable
 {
     private unsafe NativeLayouts.NativeRecord6* pPtr;
@@ -17,7 +18,7 @@ public sealed partial class NativeSliceAlongCurveManagerHandle : IDisposable
       unsafe
       {
 // This clears the native model the handle holds. The handle itself stays valid until Dispose.
-NativeModule.ResetSliceAlongCurveManager(pPtr);
+Module1.ResetSliceAlongCurveManager(pPtr);
 }return; }
 
      /// <summary>
@@ -31,20 +32,20 @@ NativeModule.ResetSliceAlongCurveManager(pPtr);
      /// </summary>
      public void Dispose() { Dispose(true); GC.SuppressFinalize(this); return; }
 }
-public sealed partial class NativeModelObserverHandle4 : IDisposable
+public sealed partial class SliceAlongCurveObserverHandle : IDisposable
 {
     private unsafe NativeLayouts.Block16Part48* pPtr;
     /// <summary>
     /// This replaces the observer held by the handle with the given native block.
     /// </summary>
-    public  unsafe void reset(ManagedUI.Interop.OpaqueBlock120 * ptr) { NativeModule.ResetModelObserver(this.pPtr, ptr); return; }
+    public  unsafe void reset(ManagedUI.Interop.OpaqueBlock120 * ptr) { Module1.ResetModelObserver(this.pPtr, ptr); return; }
      protected unsafe void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing) { if(disposing) { DestroyNative(); return; } else { FinalizeNative(); return; }  }
      public void Dispose() { Dispose(true); GC.SuppressFinalize(this); return; }
 }
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class ViewModelBase3: System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, IDisposable 
+    public partial class CurveSliceAlongCurveNativeViewModel: System.ComponentModel.INotifyPropertyChanged, System.ComponentModel.INotifyDataErrorInfo, IDisposable 
     {
         /// <summary>
         /// Hook to notify any listeners that our value has changed.
@@ -76,14 +77,28 @@ namespace ManagedUI.Interop
         /// Returns the native object as a pointer
         /// </summary>
         public unsafe IWireframeCurveSliceAlongCurveManager* RawNativeModel { get { return m_spNativeModel.GetSliceAlongCurveManager(); } }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 }
 namespace ManagedUI.Interop
 {
-    public partial class ViewModelBase3
+    public partial class CurveSliceAlongCurveNativeViewModel
     {
         protected readonly global::NativeSliceAlongCurveManagerHandle m_spNativeModel;
-        private readonly global::NativeModelObserverHandle4 m_spModelObserverImpl;
+        private readonly global::SliceAlongCurveObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
         private Action<System.Windows.Input.ICommand> m_CommandDestroyer;
         /// <summary>
@@ -126,7 +141,7 @@ namespace ManagedUI.Interop
 }
 namespace ManagedUI.Interop
 {
-    public partial class ViewModelBase3
+    public partial class CurveSliceAlongCurveNativeViewModel
     {
         /// <summary>
         /// Runs the registered destroyers and releases the native model.
@@ -200,7 +215,7 @@ namespace ManagedUI.Interop
 }
 namespace ZENVEVEL.Interop
 {
-public class DialogViewModelBase8 : ManagedUI.Interop.ViewModelBase3, IDisposable
+public class DialogViewModelBase8 : ManagedUI.Interop.CurveSliceAlongCurveNativeViewModel, IDisposable
 {
 	/// <summary>
 	/// These dialog commands are plain auto-properties with no destroyer registration, so
@@ -249,7 +264,7 @@ public sealed partial class NativeSpacingMethodHandle : IDisposable
       unsafe
       {
 // This resets the native spacing method held by the handle. The handle stays usable until Dispose.
-NativeModule.ResetSpacingMethod(pPtr);
+Module1.ResetSpacingMethod(pPtr);
 }return; }
 
      /// <summary>
@@ -264,7 +279,7 @@ public sealed partial class NativeSpacingObserverHandle : IDisposable
     /// <summary>
     /// This swaps the native spacing observer for the given block.
     /// </summary>
-    public  unsafe void reset(ManagedUI.Interop.OpaqueBlock119 * ptr) { NativeModule.ResetSpacingObserver(this.pPtr, ptr); return; }
+    public  unsafe void reset(ManagedUI.Interop.OpaqueBlock119 * ptr) { Module1.ResetSpacingObserver(this.pPtr, ptr); return; }
      protected unsafe void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing) { if(disposing) { DestroyNative(); return; } else { FinalizeNative(); return; }  }
      public void Dispose() { Dispose(true); GC.SuppressFinalize(this); return; }
 }

@@ -8,8 +8,9 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using MCCoreBase.Interop.Planes;
 using ZENVEVEL.Interop;
+using MCCoreBase.ViewModels.Entity;
 [TypeConverter(typeof(ExpandableObjectConverter))]
-public partial class NativeViewModelBase11 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
+public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
 	/// <summary>
 	/// Handlers are kept in a private delegate field so add and remove can be synchronized on this
 	/// instance.
@@ -177,6 +178,12 @@ public partial class NativeViewModelBase11 : INotifyPropertyChanged, INotifyData
 		GC.SuppressFinalize(this);
 		GC.KeepAlive(this);
 	}
+
+	public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+	{
+		// No errors are recorded on this view model: HasErrors is always false.
+		return System.Array.Empty<object>();
+	}
 }
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
@@ -282,6 +289,12 @@ public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, IN
 		GC.SuppressFinalize(this);
 		GC.KeepAlive(this);
 	}
+
+	public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+	{
+		// No errors are recorded on this view model: HasErrors is always false.
+		return System.Array.Empty<object>();
+	}
 }
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable {
@@ -386,6 +399,12 @@ public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INo
 		Dispose(true);
 		GC.SuppressFinalize(this);
 		GC.KeepAlive(this);
+	}
+
+	public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+	{
+		// No errors are recorded on this view model: HasErrors is always false.
+		return System.Array.Empty<object>();
 	}
 }
 }

@@ -29,6 +29,19 @@ namespace ManagedUI.Interop
     }
 
     /// <summary>
+    /// Starts the collection of the view models made for a native entity collection's proxies:
+    /// empty, with empty wrapping and observer handles (the teardown reads both), to be assigned
+    /// once it is joined to its host collection.
+    /// </summary>
+    public unsafe ModelProxyCollection(global::EntityCollectionNativeBase* collection)
+      : base(new ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel>())
+    {
+      this.m_spWrapping = new global::NativeHandle(null);
+      this.m_spCollectionObserver = new global::CollectionObserverHandle();
+      this.m_spCollectionObserver.op_Assign(null);
+    }
+
+    /// <summary>
     /// The order matters. The wrapping delegate and native handle are dropped first, then the
     /// native observer is deleted, and only then are the proxy view models disposed. This way no
     /// collection callback can wrap or touch an item while the items are being torn down.

@@ -297,4 +297,10 @@ namespace ManagedUI.Interop
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     public struct OpaqueBlock093 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    public struct OpaqueBlock090 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    public struct OpaqueBlock120 { }
 }

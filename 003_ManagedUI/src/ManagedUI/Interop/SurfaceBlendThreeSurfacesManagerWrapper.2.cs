@@ -10,7 +10,7 @@ using ManagedUI.Interop;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class EditableViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public partial class BlendThreeFilletsGeometryTypeViewModelBase : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         protected readonly NativeEditableGeometryHandle m_spNativeModel;
 
@@ -144,6 +144,12 @@ namespace ManagedUI.Interop
             Dispose(true);
             System.GC.SuppressFinalize(this);
             System.GC.KeepAlive(this);
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

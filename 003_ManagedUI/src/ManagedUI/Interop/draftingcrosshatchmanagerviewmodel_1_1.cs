@@ -16,7 +16,6 @@ using System.Windows.Input;
 
 using NativeLayouts;
 using ManagedUI.Interop;
-using ManagedUI.Shared.Enums;
 
 public sealed unsafe partial class DraftingCrossHatchManagerHandle : IDisposable
 {
@@ -203,7 +202,7 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public unsafe partial class NativeModelViewModel12 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
+    public unsafe partial class CrossHatchNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         protected readonly global::DraftingCrossHatchManagerHandle m_spNativeModel;
         private readonly global::ModelObserverHandle17 m_spModelObserverImpl;
@@ -323,6 +322,20 @@ namespace ManagedUI.Interop
         {
             setter(new HatchPatternReferenceCollection((global::je*)collection));
         }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
     }
 
     public unsafe partial class HatchPatternReferenceCollection : ReadOnlyObservableCollection<global::ZENVEVEL.Interop.HatchPatternReferenceViewModel>, IDisposable
@@ -386,7 +399,7 @@ namespace ManagedUI.Interop
 
 namespace ZENVEVEL.Interop
 {
-    public class DraftingCrossHatchManagerBase : NativeModelViewModel12, IDisposable
+    public class DraftingCrossHatchManagerBase : CrossHatchNativeViewModel, IDisposable
     {
         public global::System.Windows.Input.ICommand OKCommand { get; set; }
 

@@ -48,7 +48,7 @@ public sealed unsafe partial class DraftingLeaderManagerHandle : IDisposable
     }
 }
 
-public sealed unsafe partial class LeaderObserverHandle : IDisposable
+public sealed unsafe partial class DraftingLeaderObserverHandle : IDisposable
 {
     private NativeRecord62* pPtr;
 
@@ -87,7 +87,7 @@ namespace ManagedUI.Interop
     public unsafe partial class DraftingLeaderNativeViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         protected readonly global::DraftingLeaderManagerHandle m_spNativeModel;
-        private readonly global::LeaderObserverHandle m_spModelObserverImpl;
+        private readonly global::DraftingLeaderObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
         private Action<global::System.Windows.Input.ICommand> m_CommandDestroyer;
         private readonly List<Delegate> m_PropertyDestroyers;
@@ -215,6 +215,20 @@ namespace ManagedUI.Interop
         public void RaiseErrorsChanged(string propertyName)
         {
             raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
+        }
+
+        public virtual bool HasErrors
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
         }
     }
 }

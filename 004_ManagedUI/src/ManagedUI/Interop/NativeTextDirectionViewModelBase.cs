@@ -64,7 +64,7 @@ namespace ManagedUI.Interop
                 // GC.KeepAlive after the read keeps this wrapper from being finalized while the
                 // raw native pointer is still being fetched; the returned pointer is not kept
                 // alive by it.
-                var returnValue = m_spNativeModel.get();
+                var returnValue = m_spNativeModel.GetPointer();
                 GC.KeepAlive(this);
                 return returnValue;
             }

@@ -113,7 +113,7 @@ namespace ManagedUI.Interop
             {
                 // The pointer stays valid only while m_spNativeModel is not disposed; callers must
                 // not keep it past Dispose.
-                ISurfaceRuledLoftedManager* result = m_spNativeModel.get();
+                ISurfaceRuledLoftedManager* result = m_spNativeModel.GetHandle();
                 GC.KeepAlive(this);
                 return result;
             }

@@ -29,10 +29,34 @@ partial class SmartDimensionsTextDirectionHandle
 	}
 }
 
+partial class DirectionModelObserver
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void atsq()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void atsr()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
 internal partial class Module1
 {
 	internal static unsafe void ahuh(NativeLayouts.NativeBlob024* slot)
 	{
 		ClearSlot(slot);
+	}
+
+	internal static unsafe void aidi(NativeLayouts.NativeRecord80* slot, OpaqueBlock018* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
 	}
 }

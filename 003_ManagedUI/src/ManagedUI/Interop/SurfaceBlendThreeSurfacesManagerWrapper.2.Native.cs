@@ -8,6 +8,25 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 using NativeLayouts;
 
+partial class NativeEditableGeometryHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void ReleaseManaged()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void ReleaseUnmanaged()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
 partial class ModelObserverProxy
 {
 	/// <summary>
@@ -29,6 +48,19 @@ partial class ModelObserverProxy
 
 internal partial class Module1
 {
+	/// <summary>
+	/// Destroys the observer state held at the head of a 64-byte block in place.
+	/// </summary>
+	internal static unsafe void acms(NativeLayouts.alx* block)
+	{
+		DestroyObserver(block);
+	}
+
+	internal static unsafe void acna(NativeLayouts.NativeBlob060* slot)
+	{
+		ClearSlot(slot);
+	}
+
 	internal static unsafe void acom(NativeLayouts.NativeRecord101* slot, ManagedUI.Interop.OpaqueBlock039* ptr)
 	{
 		ResetObserverSlot(slot, ptr);

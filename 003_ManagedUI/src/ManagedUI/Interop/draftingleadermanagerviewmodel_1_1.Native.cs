@@ -1,15 +1,31 @@
 using System;
 using System.ComponentModel;
-using System.Runtime;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.Windows.Input;
 using NativeLayouts;
 using ManagedUI.Interop;
 
-partial class CollectionObserverHandle3
+partial class DraftingLeaderManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class DraftingLeaderObserverHandle
 {
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
@@ -30,18 +46,12 @@ partial class CollectionObserverHandle3
 
 internal partial class Module1
 {
-	/// <summary>
-	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
-	/// rest zeroed. Returns the record.
-	/// </summary>
-	internal static unsafe NativeRecord52* zrr(NativeRecord52* block, ManagedUI.Interop.jd* ptr)
+	internal static unsafe void zxn(NativeBlob006* slot)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		ClearSlot(slot);
 	}
 
-	internal static unsafe void zpt(NativeRecord52* slot, ManagedUI.Interop.jd* ptr)
+	internal static unsafe void zwq(NativeRecord62* slot, ManagedUI.Interop.ov* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

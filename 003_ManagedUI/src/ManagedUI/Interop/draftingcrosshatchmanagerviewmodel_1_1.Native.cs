@@ -1,0 +1,134 @@
+using System;
+using System.ComponentModel;
+using System.Runtime;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using NativeLayouts;
+using ManagedUI.Interop;
+
+partial class DraftingCrossHatchManagerHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: free the block (the host
+	/// object it refers to stays the host's).
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class ModelObserverHandle17
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class HatchPatternWrappingHandle
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+partial class CollectionObserverHandle3
+{
+	/// <summary>
+	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
+	/// owns, then free the block.
+	/// </summary>
+	private unsafe void DestroyHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+
+	private unsafe void FinalizeHandle()
+	{
+		Module1.DeleteObserverBlock(pPtr);
+		pPtr = null;
+	}
+}
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
+	/// rest zeroed. Returns the record.
+	/// </summary>
+	internal static unsafe NativeRecord52* zrr(NativeRecord52* block, ManagedUI.Interop.jd* ptr)
+	{
+		*(void**)block = ptr;
+		*((long*)block + 1) = 0L;
+		return block;
+	}
+
+	/// <summary>
+	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
+	/// rest zeroed. Returns the record.
+	/// </summary>
+	internal static unsafe Block16Part95* zsd(Block16Part95* block, ManagedUI.Interop.jb* ptr)
+	{
+		*(void**)block = ptr;
+		*((long*)block + 1) = 0L;
+		return block;
+	}
+
+	/// <summary>
+	/// Deletes the hatch pattern collection observer the handle points to.
+	/// </summary>
+	internal static unsafe void accc(ManagedUI.Interop.jd* observer)
+	{
+		DeleteObserver(observer);
+	}
+
+	internal static unsafe void ztx(NativeBlob004* slot)
+	{
+		ClearSlot(slot);
+	}
+
+	internal static unsafe void zpc(NativeRecord60* slot, ManagedUI.Interop.mz* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+
+	internal static unsafe void zpt(NativeRecord52* slot, ManagedUI.Interop.jd* ptr)
+	{
+		ResetObserverSlot(slot, ptr);
+	}
+}
