@@ -162,5 +162,11 @@ namespace ManagedUI.Interop
       GC.SuppressFinalize((object) this);
       GC.KeepAlive((object) this);
     }
+
+        public virtual System.Collections.IEnumerable GetErrors(string propertyName)
+        {
+            // No errors are recorded on this view model: HasErrors is always false.
+            return System.Array.Empty<object>();
+        }
   }
 }

@@ -98,4 +98,7 @@ namespace ManagedUI.Interop
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     public struct mz { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    public struct ov { }
 }
