@@ -98,7 +98,7 @@ namespace ManagedUI.Interop
 			m_PropertyDestroyers.Add(setter);
 		}
 
-		protected void RegisterGeometryTypePropertyDestroyer(Action<ZENVEVEL.Interop.SurfaceExtrudeManagerViewModel.EditableGeometryTypeViewModel> setter)
+		protected void RegisterGeometryTypePropertyDestroyer(Action<ZENVEVEL.ViewModels.SurfaceExtrudeManagerViewModel.EditableGeometryTypeViewModel> setter)
 		{
 			m_PropertyDestroyers.Add(setter);
 		}

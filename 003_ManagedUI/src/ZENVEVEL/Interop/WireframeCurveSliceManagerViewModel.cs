@@ -75,19 +75,19 @@ namespace ZENVEVEL.Interop
 				}
 				// The old value is captured before the field is overwritten so it can still be
 				// disposed after listeners have been told of the change.
-				ManagedUI.Interop.EditableDoubleViewModel @field=m_Spacing;
-				if (@field!=value)
+				ManagedUI.Interop.EditableDoubleViewModel field=m_Spacing;
+				if (field!=value)
 				{
-					@field=m_Spacing;
+					field=m_Spacing;
 					m_Spacing=value;
 					// Listeners are notified before the old value is disposed, so a bound control
 					// can let go of it before it is torn down.
 					RaisePropertyChanged("Spacing");
-					if (@field!= null)
+					if (field!= null)
 					{
 						// Only values that implement IDisposable are released; for any other value
 						// the conditional call does nothing.
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -114,15 +114,15 @@ namespace ZENVEVEL.Interop
 						Offset=setter;
 					});
 				}
-				ManagedUI.Interop.EditableDoubleViewModel @field=m_Offset;
-				if (@field!=value)
+				ManagedUI.Interop.EditableDoubleViewModel field=m_Offset;
+				if (field!=value)
 				{
-					@field=m_Offset;
+					field=m_Offset;
 					m_Offset=value;
 					RaisePropertyChanged("Offset");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -146,15 +146,15 @@ namespace ZENVEVEL.Interop
 						PlaneName=setter;
 					});
 				}
-				ManagedUI.Interop.EditableStringViewModel @field=m_PlaneName;
-				if (@field!=value)
+				ManagedUI.Interop.EditableStringViewModel field=m_PlaneName;
+				if (field!=value)
 				{
-					@field=m_PlaneName;
+					field=m_PlaneName;
 					m_PlaneName=value;
 					RaisePropertyChanged("PlaneName");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -179,15 +179,15 @@ namespace ZENVEVEL.Interop
 						EntityReferences=setter;
 					});
 				}
-				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection @field=m_EntityReferences;
-				if (@field!=value)
+				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection field=m_EntityReferences;
+				if (field!=value)
 				{
-					@field=m_EntityReferences;
+					field=m_EntityReferences;
 					m_EntityReferences=value;
 					RaisePropertyChanged("EntityReferences");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -212,15 +212,15 @@ namespace ZENVEVEL.Interop
 						JoinCurvesIntoEntity=setter;
 					});
 				}
-				ManagedUI.Interop.EditableBoolViewModel @field=m_JoinCurvesIntoEntity;
-				if (@field!=value)
+				ManagedUI.Interop.EditableBoolViewModel field=m_JoinCurvesIntoEntity;
+				if (field!=value)
 				{
-					@field=m_JoinCurvesIntoEntity;
+					field=m_JoinCurvesIntoEntity;
 					m_JoinCurvesIntoEntity=value;
 					RaisePropertyChanged("JoinCurvesIntoEntity");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -243,15 +243,15 @@ namespace ZENVEVEL.Interop
 						CreatePlaneAtSlice=setter;
 					});
 				}
-				ManagedUI.Interop.EditableBoolViewModel @field=m_CreatePlaneAtSlice;
-				if (@field!=value)
+				ManagedUI.Interop.EditableBoolViewModel field=m_CreatePlaneAtSlice;
+				if (field!=value)
 				{
-					@field=m_CreatePlaneAtSlice;
+					field=m_CreatePlaneAtSlice;
 					m_CreatePlaneAtSlice=value;
 					RaisePropertyChanged("CreatePlaneAtSlice");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -274,15 +274,15 @@ namespace ZENVEVEL.Interop
 						FindMultipleSolutions=setter;
 					});
 				}
-				ManagedUI.Interop.EditableBoolViewModel @field=m_FindMultipleSolutions;
-				if (@field!=value)
+				ManagedUI.Interop.EditableBoolViewModel field=m_FindMultipleSolutions;
+				if (field!=value)
 				{
-					@field=m_FindMultipleSolutions;
+					field=m_FindMultipleSolutions;
 					m_FindMultipleSolutions=value;
 					RaisePropertyChanged("FindMultipleSolutions");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -307,15 +307,15 @@ namespace ZENVEVEL.Interop
 						PlaneSelector=setter;
 					});
 				}
-				PlaneSelectionViewModel @field=m_PlaneSelector;
-				if (@field!=value)
+				PlaneSelectionViewModel field=m_PlaneSelector;
+				if (field!=value)
 				{
-					@field=m_PlaneSelector;
+					field=m_PlaneSelector;
 					m_PlaneSelector=value;
 					RaisePropertyChanged("PlaneSelector");
-					if (@field!= null)
+					if (field!= null)
 					{
-						System.IDisposable vp = @field as System.IDisposable;
+						System.IDisposable vp = field as System.IDisposable;
 						vp?.Dispose();
 					}
 				}
@@ -345,16 +345,16 @@ namespace ZENVEVEL.Interop
 						PlaneNameGotFocusCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_PlaneNameGotFocusCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_PlaneNameGotFocusCommand;
+				if (field!=value)
 				{
-					@field=m_PlaneNameGotFocusCommand;
+					field=m_PlaneNameGotFocusCommand;
 					m_PlaneNameGotFocusCommand=value;
 					RaisePropertyChanged("PlaneNameGotFocusCommand");
 					// Unlike the properties, this step has no separate null check, because the
 					// conditional call already skips a null old command or one that does not
 					// implement IDisposable.
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -377,13 +377,13 @@ namespace ZENVEVEL.Interop
 						PlaneNameLostFocusCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_PlaneNameLostFocusCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_PlaneNameLostFocusCommand;
+				if (field!=value)
 				{
-					@field=m_PlaneNameLostFocusCommand;
+					field=m_PlaneNameLostFocusCommand;
 					m_PlaneNameLostFocusCommand=value;
 					RaisePropertyChanged("PlaneNameLostFocusCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -406,13 +406,13 @@ namespace ZENVEVEL.Interop
 						SelectGeometryCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_SelectGeometryCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_SelectGeometryCommand;
+				if (field!=value)
 				{
-					@field=m_SelectGeometryCommand;
+					field=m_SelectGeometryCommand;
 					m_SelectGeometryCommand=value;
 					RaisePropertyChanged("SelectGeometryCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -435,13 +435,13 @@ namespace ZENVEVEL.Interop
 						ReselectGeometryCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_ReselectGeometryCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_ReselectGeometryCommand;
+				if (field!=value)
 				{
-					@field=m_ReselectGeometryCommand;
+					field=m_ReselectGeometryCommand;
 					m_ReselectGeometryCommand=value;
 					RaisePropertyChanged("ReselectGeometryCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -464,13 +464,13 @@ namespace ZENVEVEL.Interop
 						RemoveGeometryCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_RemoveGeometryCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_RemoveGeometryCommand;
+				if (field!=value)
 				{
-					@field=m_RemoveGeometryCommand;
+					field=m_RemoveGeometryCommand;
 					m_RemoveGeometryCommand=value;
 					RaisePropertyChanged("RemoveGeometryCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -493,13 +493,13 @@ namespace ZENVEVEL.Interop
 						ListGotFocusCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_ListGotFocusCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_ListGotFocusCommand;
+				if (field!=value)
 				{
-					@field=m_ListGotFocusCommand;
+					field=m_ListGotFocusCommand;
 					m_ListGotFocusCommand=value;
 					RaisePropertyChanged("ListGotFocusCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -522,13 +522,13 @@ namespace ZENVEVEL.Interop
 						ListLostFocusCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_ListLostFocusCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_ListLostFocusCommand;
+				if (field!=value)
 				{
-					@field=m_ListLostFocusCommand;
+					field=m_ListLostFocusCommand;
 					m_ListLostFocusCommand=value;
 					RaisePropertyChanged("ListLostFocusCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -551,13 +551,13 @@ namespace ZENVEVEL.Interop
 						AlongAxisCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_AlongAxisCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_AlongAxisCommand;
+				if (field!=value)
 				{
-					@field=m_AlongAxisCommand;
+					field=m_AlongAxisCommand;
 					m_AlongAxisCommand=value;
 					RaisePropertyChanged("AlongAxisCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -580,13 +580,13 @@ namespace ZENVEVEL.Interop
 						DynamicCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_DynamicCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_DynamicCommand;
+				if (field!=value)
 				{
-					@field=m_DynamicCommand;
+					field=m_DynamicCommand;
 					m_DynamicCommand=value;
 					RaisePropertyChanged("DynamicCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -609,13 +609,13 @@ namespace ZENVEVEL.Interop
 						LineCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_LineCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_LineCommand;
+				if (field!=value)
 				{
-					@field=m_LineCommand;
+					field=m_LineCommand;
 					m_LineCommand=value;
 					RaisePropertyChanged("LineCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -638,13 +638,13 @@ namespace ZENVEVEL.Interop
 						ThreePointsCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_ThreePointsCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_ThreePointsCommand;
+				if (field!=value)
 				{
-					@field=m_ThreePointsCommand;
+					field=m_ThreePointsCommand;
 					m_ThreePointsCommand=value;
 					RaisePropertyChanged("ThreePointsCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -667,13 +667,13 @@ namespace ZENVEVEL.Interop
 						EntitiesCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_EntitiesCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_EntitiesCommand;
+				if (field!=value)
 				{
-					@field=m_EntitiesCommand;
+					field=m_EntitiesCommand;
 					m_EntitiesCommand=value;
 					RaisePropertyChanged("EntitiesCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -696,13 +696,13 @@ namespace ZENVEVEL.Interop
 						NormalCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_NormalCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_NormalCommand;
+				if (field!=value)
 				{
-					@field=m_NormalCommand;
+					field=m_NormalCommand;
 					m_NormalCommand=value;
 					RaisePropertyChanged("NormalCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
@@ -725,13 +725,13 @@ namespace ZENVEVEL.Interop
 						ListCommand=setter;
 					});
 				}
-				System.Windows.Input.ICommand @field=m_ListCommand;
-				if (@field!=value)
+				System.Windows.Input.ICommand field=m_ListCommand;
+				if (field!=value)
 				{
-					@field=m_ListCommand;
+					field=m_ListCommand;
 					m_ListCommand=value;
 					RaisePropertyChanged("ListCommand");
-					System.IDisposable vp = @field as System.IDisposable;
+					System.IDisposable vp = field as System.IDisposable;
 					vp?.Dispose();
 				}
 
