@@ -470,17 +470,17 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle90Controller()
 	{
-		return OpenController(() => CreatePrimitiveTorusManagerView(null), null);
+		return OpenController(() => CreatePrimitiveTorusManagerView(null), manager => new ZENVEVEL.Interop.PrimitiveTorusManagerViewModel((IPrimitiveTorusManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle91Controller()
 	{
-		return OpenController(() => CreatePrimitiveSphereManagerView(null), null);
+		return OpenController(() => CreatePrimitiveSphereManagerView(null), manager => new ZENVEVEL.Interop.PrimitiveSphereManagerViewModel((IPrimitiveSphereManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle92Controller()
 	{
-		return OpenController(() => CreatePrimitiveCylinderManagerView(null), null);
+		return OpenController(() => CreatePrimitiveCylinderManagerView(null), manager => new ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel((IPrimitiveCylinderManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle93Controller()

@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class CylinderManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe CylinderManagerHandle(IPrimitiveCylinderManager* manager)
+	{
+		pPtr = (NativeBlob050*)Module1.@new((ulong)sizeof(NativeBlob050));
+		*(IPrimitiveCylinderManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

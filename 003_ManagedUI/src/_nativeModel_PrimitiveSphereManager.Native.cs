@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeSphereManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeSphereManagerHandle(IPrimitiveSphereManager* manager)
+	{
+		pPtr = (NativeBlob052*)Module1.@new((ulong)sizeof(NativeBlob052));
+		*(IPrimitiveSphereManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativeSphereManagerHandle
 
 partial class NativeObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeObserverHandle(ManagedUI.Interop.OpaqueBlock034* ptr)
+	{
+		pPtr = (NativeRecord96*)Module1.@new((ulong)sizeof(NativeRecord96));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -6,13 +6,13 @@ partial class ChainHandle
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -21,6 +21,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetChainObserver(global::NativeInterop.NativeBlock085* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

@@ -5,13 +5,13 @@ partial class EditableAttributesHandle
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetEditableAttributes(global::NativeInterop.NativeSpanJuniper* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -6,13 +6,13 @@ partial class EditableAttributesProxyObserver
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -21,6 +21,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetEditableAttributesProxyObserver(global::NativeInterop.NativeRecord071* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

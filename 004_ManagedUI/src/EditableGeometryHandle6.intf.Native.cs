@@ -5,13 +5,13 @@ partial class EditableGeometryHandle6
     /// </summary>
     private unsafe void bvxf()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bvxe()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void bkmu(global::NativeInterop.NativeSpanXenon* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

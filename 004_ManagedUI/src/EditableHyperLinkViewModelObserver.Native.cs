@@ -6,13 +6,13 @@ partial class NoteTypeValuesObserverHandle
     /// </summary>
     private unsafe void DisposeManagedResources()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeUnmanagedResources()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -25,13 +25,13 @@ partial class DraftingNoteManagerObserverHandle
     /// </summary>
     private unsafe void DisposeManagedResources()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeUnmanagedResources()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -44,13 +44,13 @@ partial class EditableNoteTypeObserverHandle
     /// </summary>
     private unsafe void DisposeManagedResources()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeUnmanagedResources()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -59,16 +59,16 @@ internal partial class Module1
 {
     internal static unsafe void ResetNoteTypeValuesObserverPointer(global::NativeInterop.NativeRecord035* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetDraftingNoteManagerObserverPointer(global::NativeInterop.NativeRecord117* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetEditableNoteTypeObserverPointer(global::NativeInterop.NativeRecord114* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

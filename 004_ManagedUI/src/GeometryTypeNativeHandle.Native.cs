@@ -5,13 +5,13 @@ partial class GeometryTypeNativeHandle
     /// </summary>
     private unsafe void ReleaseManaged()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void axne(global::NativeInterop.NativeSpanRaven* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class GridManagerObserver
     /// </summary>
     private unsafe void DestroyObserver()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeObserver()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetGridManager(global::NativeInterop.NativeChunkWillow* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class HorizontalOriginHandle
     /// </summary>
     private unsafe void ReleaseOriginManaged()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOriginNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void aqfk(global::NativeInterop.OpaqueBlock36* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

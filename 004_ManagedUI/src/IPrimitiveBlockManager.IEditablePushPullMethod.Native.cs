@@ -5,13 +5,13 @@ partial class PushPullMethodHandle
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetPushPullMethod(global::NativeInterop.OpaqueBlock73* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeCurvesManagerHandle
     /// </summary>
     private unsafe void __Dispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void __Finalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void __IWireframeSplineCurvesManager_delete_ptr_reset(global::NativeInterop.NativeRecord017* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

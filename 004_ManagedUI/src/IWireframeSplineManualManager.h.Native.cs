@@ -5,13 +5,13 @@ partial class NativeManualManagerHandle
     /// </summary>
     private unsafe void __Dispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void __Finalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void __IWireframeSplineManualManager_delete_ptr_reset(global::NativeInterop.NativeRecord020* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

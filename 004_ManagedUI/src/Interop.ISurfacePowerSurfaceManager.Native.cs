@@ -5,13 +5,13 @@ partial class NativeModelHandle7
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -23,13 +23,13 @@ partial class EditableTangencyHandle
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -38,11 +38,11 @@ internal partial class Module1
 {
     internal static unsafe void axni(global::NativeInterop.NativeSpanTundra* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void axng(global::NativeInterop.NativeSpanSable* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeSurfaceEditManagerHandle
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetSurfaceEditManagerPointer(global::NativeInterop.NativeCellPebble* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

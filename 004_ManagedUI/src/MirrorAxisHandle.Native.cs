@@ -5,13 +5,13 @@ partial class MirrorAxisHandle
     /// </summary>
     private unsafe void ReleaseAxisManaged()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseAxisNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void apyc(global::NativeInterop.OpaqueBlock38* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -6,13 +6,13 @@ partial class ModelObserverHandle11
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -21,6 +21,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetModelObserverPointer(global::NativeInterop.Blob16D* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe void axna(global::NativeInterop.NativeRecord027* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -14,7 +14,7 @@ partial class NativeCollectionObserverHandle
     /// </summary>
     private unsafe void bpyw()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -24,7 +24,7 @@ partial class NativeCollectionObserverHandle
     /// </summary>
     private unsafe void bpyx()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }

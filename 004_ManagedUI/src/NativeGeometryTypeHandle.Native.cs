@@ -5,13 +5,13 @@ partial class NativeGeometryTypeHandle
     /// </summary>
     private unsafe void OnDestroy()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetGeometryType(global::NativeInterop.NativeTokenViolet* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

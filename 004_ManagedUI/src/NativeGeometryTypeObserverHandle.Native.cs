@@ -6,13 +6,13 @@ partial class NativeGeometryTypeObserverHandle
     /// </summary>
     private unsafe void OnDestroy()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -21,6 +21,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetGeometryTypeObserver(global::NativeInterop.NativeBlock082* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeModelHandle9
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -23,13 +23,13 @@ partial class NativeArcPolarEndpointsHandle
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -42,13 +42,13 @@ partial class NativeModelObserverHandle4
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -60,13 +60,13 @@ partial class NativeArcPolarManagerHandle
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -78,13 +78,13 @@ partial class NativeArcDataHandle
     /// </summary>
     private unsafe void OnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -93,26 +93,26 @@ internal partial class Module1
 {
     internal static unsafe void ResetModelHandle(global::NativeInterop.NativeBlock0722* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetArcPolarEndpoints(global::NativeInterop.NativeTokenMaple* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetModelObserver(global::NativeInterop.NativeBlock0732* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetArcPolarManager(global::NativeInterop.NativeTokenNimbus* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetArcData(global::NativeInterop.NativeBlock0742* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

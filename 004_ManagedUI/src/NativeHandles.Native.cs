@@ -5,13 +5,13 @@ partial class DraftingCrossHatchHandle
     /// </summary>
     private unsafe void DisposeCore()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeCore()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class NativeObserverHandle11
     /// </summary>
     private unsafe void DisposeCore()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeCore()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -61,13 +61,13 @@ partial class CollectionObserverHandle5
     /// </summary>
     private unsafe void DisposeCore()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeCore()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -79,13 +79,13 @@ partial class DraftingLeaderHandle
     /// </summary>
     private unsafe void DisposeCore()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeCore()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -98,13 +98,13 @@ partial class LeaderObserverHandle
     /// </summary>
     private unsafe void DisposeCore()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeCore()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -113,12 +113,12 @@ internal partial class Module1
 {
     internal static unsafe void ResetCrossHatchManagerPointer(global::NativeInterop.OpaqueBlock31* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetModelObserverPointer(global::NativeInterop.NativeRecord106* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetWrappingPointer(global::NativeInterop.Blob16K* cell)
@@ -128,17 +128,17 @@ internal partial class Module1
 
     internal static unsafe void ResetCollectionObserverPointer(global::NativeInterop.NativeRecord026* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetLeaderManagerPointer(global::NativeInterop.OpaqueBlock33* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetLeaderObserverPointer(global::NativeInterop.NativeRecord108* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 

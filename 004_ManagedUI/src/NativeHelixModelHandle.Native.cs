@@ -5,13 +5,13 @@ partial class NativeHelixModelHandle
     /// </summary>
     private unsafe void btcd()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void btcc()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void beef(global::NativeInterop.NativeChunkPebble* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace NativeInterop
 {
     // The blocks whose handles reset them through a member (pPtr->reset()): the first eight bytes
-    // hold the pointer the handle hands out (see Module1.Native004).
+    // hold the pointer the handle hands out (see ManagedUI/ManagedObserver.cs).
 
     /// <summary>
     /// Points to a host editable geometry type; reset lets go of it (the host owns it).
@@ -14,7 +14,7 @@ namespace NativeInterop
     {
         public unsafe void reset()
         {
-            Module1.ClearCell(Unsafe.AsPointer(ref this));
+            Module1.ClearSlot(Unsafe.AsPointer(ref this));
         }
     }
 
@@ -26,7 +26,7 @@ namespace NativeInterop
     {
         public unsafe void reset()
         {
-            Module1.ClearCell(Unsafe.AsPointer(ref this));
+            Module1.ClearSlot(Unsafe.AsPointer(ref this));
         }
     }
 
@@ -38,7 +38,7 @@ namespace NativeInterop
     {
         public unsafe void reset()
         {
-            Module1.ResetObserverCell(Unsafe.AsPointer(ref this));
+            Module1.ResetObserverSlot(Unsafe.AsPointer(ref this), null);
         }
     }
 
@@ -50,7 +50,7 @@ namespace NativeInterop
     {
         public unsafe void reset()
         {
-            Module1.ResetObserverCell(Unsafe.AsPointer(ref this));
+            Module1.ResetObserverSlot(Unsafe.AsPointer(ref this), null);
         }
     }
 }

@@ -5,13 +5,13 @@ partial class NativeLineChainModelHandle
     /// </summary>
     private unsafe void btde()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void btdd()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void beiy(global::NativeInterop.NativeChunkUmber* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeModelHandle12
     /// </summary>
     private unsafe void DisposeNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetEditableSpacingMethod(global::NativeInterop.NativeChunkTundra* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeResetHandle3
     /// </summary>
     private unsafe void ReleaseHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetNativeRecord130(global::NativeInterop.NativeRecord130* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeRevolvedModelHandle
     /// </summary>
     private unsafe void Destructor()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void Finalizer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetRevolvedModel(global::NativeInterop.NativeSpanWillow* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class ShortestPathManagerHandle
     /// </summary>
     private unsafe void ReleaseNativePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNativePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -23,13 +23,13 @@ partial class NativeSessionHandle
     /// </summary>
     private unsafe void ReleaseNativePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNativePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -38,11 +38,11 @@ internal partial class Module1
 {
     internal static unsafe void ResetShortestPathManager(global::NativeInterop.NativeChunkHarbor* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetNativeSession(global::NativeInterop.NativeBlock0943* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeSliceManagerHandle
     /// </summary>
     private unsafe void DestroyObject()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void destructor()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetSliceManagerPointer(global::NativeInterop.NativeChunkKestrel* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeStateHandle
     /// </summary>
     private unsafe void ReleaseDisposing()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseFinalizing()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetStateHolder(global::NativeInterop.NativeBlock0162* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

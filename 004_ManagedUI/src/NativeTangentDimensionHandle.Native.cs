@@ -5,13 +5,13 @@ partial class NativeTangentDimensionHandle
     /// </summary>
     private unsafe void ReleaseManagedResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseNativeResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetTangentDimension(global::NativeInterop.OpaqueBlock50* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

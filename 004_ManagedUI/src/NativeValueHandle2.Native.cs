@@ -5,13 +5,13 @@ partial class NativeValueHandle2
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetValueHandle(global::NativeInterop.NativeBlock0292* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

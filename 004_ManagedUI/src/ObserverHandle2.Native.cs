@@ -6,13 +6,13 @@ partial class ObserverHandle2
     /// </summary>
     private unsafe void DisposeManaged()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNative()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -21,6 +21,6 @@ internal partial class Module1
 {
     internal static unsafe void bhcs(global::NativeInterop.NativeBlock1193* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

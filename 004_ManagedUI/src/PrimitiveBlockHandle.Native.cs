@@ -5,13 +5,13 @@ partial class PrimitiveBlockHandle
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetPrimitiveBlock(global::NativeInterop.OpaqueBlock74* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class PushPullMethodHandle2
     /// </summary>
     private unsafe void ReleaseManagedPushPull()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseUnmanagedPushPull()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void asez(global::NativeInterop.OpaqueBlock77* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class RelayHandle
     /// </summary>
     private unsafe void bvxy()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bvxx()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void bkmg(global::NativeInterop.NativeBlock0593* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

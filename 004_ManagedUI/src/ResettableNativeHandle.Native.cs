@@ -5,13 +5,13 @@ partial class ResettableNativeHandle
     /// </summary>
     private unsafe void DisposeResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ReleaseNativeRecord(global::NativeInterop.NativeRecord132* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -6,13 +6,13 @@ partial class NativeObserverHandle3
     /// </summary>
     private unsafe void ReleaseObserver()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeObserver()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class NativeModelPointer
     /// </summary>
     private unsafe void ReleaseModelPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeModelPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -39,11 +39,11 @@ internal partial class Module1
 {
     internal static unsafe void ResetObserver(global::NativeInterop.NativeBlock038* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetModelPointer(global::NativeInterop.NativeSpanDelta* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeModelHandle5
     /// </summary>
     private unsafe void DestroyNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class NativeModelObserver2
     /// </summary>
     private unsafe void DestroyNative()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNative()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -43,13 +43,13 @@ partial class NativeValuesObserver
     /// </summary>
     private unsafe void DestroyNative()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeNative()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -58,16 +58,16 @@ internal partial class Module1
 {
     internal static unsafe void axbo(global::NativeInterop.NativeSpanPebble* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void axbe(global::NativeInterop.NativeBlock050* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void axbj(global::NativeInterop.NativeRecord074* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

@@ -5,13 +5,13 @@ partial class SyncMethodHandle
     /// </summary>
     private unsafe void bvxw()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bvxv()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void bkms(global::NativeInterop.NativeSpanYarrow* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class ThreePointsManagerHandle
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetThreePointsManager(global::NativeInterop.NativeTokenPebble* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class TwoSurfacesModelHandle
     /// </summary>
     private unsafe void DisposeManagedState()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseNativeState()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetTwoSurfacesModel(global::NativeInterop.NativeCellKestrel* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

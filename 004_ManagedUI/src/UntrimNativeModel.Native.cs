@@ -5,13 +5,13 @@ partial class UntrimNativeModel
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class UntrimModelObserver
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -39,11 +39,11 @@ internal partial class Module1
 {
     internal static unsafe void ResetUntrimNativeModel(global::NativeInterop.NativeTokenKestrel* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetUntrimModelObserver(global::NativeInterop.NativeBlock0712* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

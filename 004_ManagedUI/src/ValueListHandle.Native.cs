@@ -5,13 +5,13 @@ partial class ValueListHandle
     /// </summary>
     private unsafe void ReleaseValueListManaged()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseValueListNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void aqfc(global::NativeInterop.NativeRecord111* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class VerticalOriginNativePointer
     /// </summary>
     private unsafe void DisposeManaged()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void DisposeNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ReleaseVerticalOriginModel(global::NativeInterop.OpaqueBlock41* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

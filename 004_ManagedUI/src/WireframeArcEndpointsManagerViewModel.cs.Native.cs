@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe void ResetToken(global::NativeInterop.NativeTokenLumen* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }
 
@@ -13,7 +13,7 @@ partial class WireframeArcEndpointsObserver
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
@@ -22,7 +22,7 @@ partial class WireframeArcEndpointsObserver
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }

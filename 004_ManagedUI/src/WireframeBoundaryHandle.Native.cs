@@ -5,13 +5,13 @@ partial class WireframeBoundaryHandle
     /// </summary>
     private unsafe void bttl()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bttk()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void bfqi(global::NativeInterop.NativeRecord012* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

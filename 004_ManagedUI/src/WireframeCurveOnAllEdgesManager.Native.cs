@@ -5,13 +5,13 @@ partial class WireframeCurveOnAllEdgesNativeHandle
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class WireframeCurveOnAllEdgesObserverHandle
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -39,11 +39,11 @@ internal partial class Module1
 {
     internal static unsafe void ResetAllEdgesManagerPointer(global::NativeInterop.NativeChunkDelta* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetAllEdgesObserverPointer(global::NativeInterop.NativeBlock0902* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

@@ -5,13 +5,13 @@ partial class WireframeHandle
     /// </summary>
     private unsafe void bttn()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bttm()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void bfqg(global::NativeInterop.NativeBlock1282* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

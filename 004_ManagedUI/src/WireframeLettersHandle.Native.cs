@@ -5,13 +5,13 @@ partial class WireframeLettersHandle
     /// </summary>
     private unsafe void DisposeManaged()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void DestroyNative()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetWireframeLettersManager(global::NativeInterop.NativeTokenXenon* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class WireframeSplineBlendedManagerHandle
     /// </summary>
     private unsafe void OnDisposing()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void OnFinalizing()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetBlendedManager(global::NativeInterop.NativeRecord015* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

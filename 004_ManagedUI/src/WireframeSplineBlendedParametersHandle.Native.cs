@@ -5,13 +5,13 @@ partial class WireframeSplineBlendedParametersHandle
     /// </summary>
     private unsafe void Dispose0()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void Dispose1()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +20,6 @@ internal partial class Module1
 {
     internal static unsafe void atcc(global::NativeInterop.NativeRecord016* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
     {
         private unsafe IEditableInt* m_pValue;
 
-        private unsafe EditableValueObserver* m_pObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pObserver;
 
         /// <summary>
         /// The value and enabled state last raised, to tell which of them a host change touched.
@@ -26,7 +26,7 @@ namespace ManagedUI.Interop
             m_pValue = value;
             m_LastValue = value->GetValue();
             m_LastIsEnabled = value->GetIsEnabled();
-            m_pObserver = EditableValueObserver.Attach(&value->Model, this, &OnModelChanged);
+            m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -59,7 +59,7 @@ namespace ManagedUI.Interop
 
         private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
         {
-            ((EditableIntViewModel)EditableValueObserver.ReadTarget(observer)).OnValueChanged();
+            ((EditableIntViewModel)Module1.ReadObserverOwner(observer)).OnValueChanged();
         }
 
         private unsafe void OnValueChanged()
@@ -90,7 +90,7 @@ namespace ManagedUI.Interop
         {
             if (m_pObserver != null)
             {
-                EditableValueObserver.Detach(&m_pValue->Model, m_pObserver);
+                Module1.DeleteObserver(m_pObserver);
                 m_pObserver = null;
                 m_pValue = null;
             }

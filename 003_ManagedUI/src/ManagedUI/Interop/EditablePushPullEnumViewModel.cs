@@ -5,13 +5,50 @@ namespace ManagedUI.Interop
 {
     /// <summary>
     /// Base of the cylinder dialog's editor of its push/pull method (PushPullBy): Value and IsEnabled as
-    /// the view binds them, each change raised as PropertyChanged.
+    /// the view binds them, read and set on the host's enum value; a change the host makes is
+    /// raised as PropertyChanged through an observer of the value until Dispose.
     /// </summary>
     public abstract class EditablePushPullEnumViewModel : INotifyPropertyChanged, IDisposable
     {
+        private unsafe IEditableEnum* m_pValue;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pObserver;
+
+        /// <summary>
+        /// The value and enabled state last raised, to tell which of them a host change touched.
+        /// </summary>
         private ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod m_Value;
 
         private bool m_IsEnabled;
+
+        protected unsafe EditablePushPullEnumViewModel(IEditableEnum* value)
+        {
+            m_pValue = value;
+            m_Value = (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)value->GetValue();
+            m_IsEnabled = value->GetIsEnabled();
+            m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditablePushPullEnumViewModel)Module1.ReadObserverOwner(observer)).OnValueChanged();
+        }
+
+        private unsafe void OnValueChanged()
+        {
+            ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod value = (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)m_pValue->GetValue();
+            if (m_Value != value)
+            {
+                m_Value = value;
+                RaisePropertyChanged("Value");
+            }
+            bool isEnabled = m_pValue->GetIsEnabled();
+            if (m_IsEnabled != isEnabled)
+            {
+                m_IsEnabled = isEnabled;
+                RaisePropertyChanged("IsEnabled");
+            }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -24,40 +61,40 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod Value
+        public virtual unsafe ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod Value
         {
             get
             {
-                return m_Value;
+                return (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)m_pValue->GetValue();
             }
             set
             {
-                if (m_Value != value)
-                {
-                    m_Value = value;
-                    RaisePropertyChanged("Value");
-                }
+                m_pValue->SetValue((int)value);
             }
         }
 
-        public bool IsEnabled
+        public unsafe bool IsEnabled
         {
             get
             {
-                return m_IsEnabled;
+                return m_pValue->GetIsEnabled();
             }
             set
             {
-                if (m_IsEnabled != value)
-                {
-                    m_IsEnabled = value;
-                    RaisePropertyChanged("IsEnabled");
-                }
+                m_pValue->SetIsEnabled(value);
             }
         }
 
-        protected virtual void Dispose(bool disposing)
+        /// <summary>
+        /// Detaches and frees the observer; the host's value itself belongs to its manager.
+        /// </summary>
+        protected virtual unsafe void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Module1.DeleteObserver(m_pObserver);
+                m_pObserver = null;
+            }
         }
 
         public void Dispose()

@@ -38,6 +38,25 @@ namespace ManagedUI.Interop
     readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers; // Dispose operation for each property view model
     //----------------------- Members End -----------------------
 
+    /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the manager's
+    /// model that reports its changes here.
+    /// </summary>
+    protected unsafe NativeBackedViewModelBase(global::IPrimitiveSphereManager* manager)
+    {
+      m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+      m_spNativeModel = new global::NativeSphereManagerHandle(manager);
+      m_spModelObserverImpl = new global::NativeObserverHandle((OpaqueBlock034*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// A change of the manager itself (a selection) may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((NativeBackedViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
     public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
     {
       // Synchronized locks on this instance, so concurrent add and remove calls cannot lose a

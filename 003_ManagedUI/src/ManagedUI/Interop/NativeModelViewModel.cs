@@ -21,6 +21,25 @@ namespace ManagedUI.Interop
 		private readonly List<Delegate> m_PropertyDestroyers;
 
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe CylinderNativeViewModel(global::IPrimitiveCylinderManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::CylinderManagerHandle(manager);
+			m_spModelObserverImpl = new global::CylinderObserverHandle((OpaqueBlock033*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((CylinderNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Order matters: commands and properties are cleared through their setters before the
 		/// native model is reset, so their disposal still finds the model alive.
 		/// </summary>

@@ -16,6 +16,25 @@ namespace ManagedUI.Interop
     public partial class NativeModelViewModel2 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelViewModel2(global::IPrimitiveTorusManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::PrimitiveTorusManagerHandle(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle((OpaqueBlock035*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeModelViewModel2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Order matters: managed commands and properties are released first, then the observer,
         /// then the native model, so nothing notifies through a released manager. Nested finally
         /// blocks run each step even if an earlier one throws.

@@ -20,6 +20,11 @@ namespace ZENVEVEL.Interop
     private ICommand m_ApplyCommand;
     private ICommand m_CancelCommand;
     private ICommand m_HelpCommand;
+
+    protected unsafe CommandDialogViewModel(global::IPrimitiveSphereManager* manager)
+      : base(manager)
+    {
+    }
     //----------------------- Members End -----------------------
 
     /// <summary>

@@ -10,6 +10,11 @@ namespace ZENVEVEL.Interop
 	/// </summary>
 	public class DialogViewModel : ManagedUI.Interop.CylinderNativeViewModel, IDisposable
 	{
+		protected unsafe DialogViewModel(global::IPrimitiveCylinderManager* manager)
+			: base(manager)
+		{
+		}
+
 		/// <summary/>
 		public ICommand OKCommand { get; set; }
 		/// <summary/>

@@ -20,6 +20,11 @@ namespace ZENVEVEL.Interop
 
         private ICommand m_HelpCommand;
 
+        protected unsafe DialogViewModel2(global::IPrimitiveTorusManager* manager)
+            : base(manager)
+        {
+        }
+
         private void ReleaseCommandsAndProperties()
         {
         }

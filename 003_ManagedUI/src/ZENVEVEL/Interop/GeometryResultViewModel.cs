@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 
 using ManagedUI.Interop;
 
@@ -41,7 +42,38 @@ namespace ZENVEVEL.Interop
     private ICommand m_ReselectBasePointCommand;
     private ICommand m_SetResultAxisDirectionCommand;
     private ICommand m_DefineVectorCommand;
+    private unsafe NativeLayouts.ManagedObserver* m_pResultGeometryTypeObserver;
+    private unsafe NativeLayouts.ManagedObserver* m_pResultAxisDirectionObserver;
     //----------------------- Members End -----------------------
+
+    /// <summary>
+    /// The result values are the manager's: observers of them raise their changes here.
+    /// </summary>
+    protected unsafe GeometryResultViewModel(global::IPrimitiveSphereManager* manager)
+      : base(manager)
+    {
+      m_pResultGeometryTypeObserver = Module1.NewObserver(&manager->GetResultGeometryType()->Model, this, &OnResultGeometryTypeChanged);
+      m_pResultAxisDirectionObserver = Module1.NewObserver(&manager->GetResultAxisDirection()->Model, this, &OnResultAxisDirectionChanged);
+      AttachedCommandToProperties();
+    }
+
+    private static unsafe void OnResultGeometryTypeChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((GeometryResultViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultGeometryType");
+    }
+
+    private static unsafe void OnResultAxisDirectionChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((GeometryResultViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultAxisDirection");
+    }
+
+    private unsafe void AttachedCommandToProperties()
+    {
+      SetResultGeometryTypeCommand = new DelegateCommand<string>(OnSetResultGeometryTypeCommand);
+      ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+      SetResultAxisDirectionCommand = new DelegateCommand<string>(OnSetResultAxisDirectionCommand);
+      DefineVectorCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefineVector());
+    }
 
     public override void RaisePropertyChanged(string propertyName)
     {
@@ -131,13 +163,17 @@ namespace ZENVEVEL.Interop
     /// Release all unmanaged and managed memory allocations.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool disposing)
+    protected override unsafe void Dispose(bool disposing)
     {
-      // There is nothing to release at this level, so both branches only forward to the base
+      // The observers of the result values are released here; the rest is left to the base
       // Dispose.
       if (disposing)
         try
         {
+          Module1.DeleteObserver(m_pResultGeometryTypeObserver);
+          m_pResultGeometryTypeObserver = null;
+          Module1.DeleteObserver(m_pResultAxisDirectionObserver);
+          m_pResultAxisDirectionObserver = null;
         }
         finally
         {
@@ -157,39 +193,30 @@ namespace ZENVEVEL.Interop
 
     #endregion
 
-      private GeometryType m_ResultGeometryType;
-
-      public GeometryType ResultGeometryType
+      /// <summary>
+      /// Read and set on the manager; its change comes back through the observer.
+      /// </summary>
+      public unsafe GeometryType ResultGeometryType
       {
           get
           {
-              return m_ResultGeometryType;
+              return (GeometryType)RawNativeModel->GetResultGeometryType()->GetValue();
           }
           set
           {
-              if (m_ResultGeometryType != value)
-              {
-                  m_ResultGeometryType = value;
-                  RaisePropertyChanged("ResultGeometryType");
-              }
+              RawNativeModel->GetResultGeometryType()->SetValue((int)value);
           }
       }
 
-      private AxisDirection m_ResultAxisDirection;
-
-      public AxisDirection ResultAxisDirection
+      public unsafe AxisDirection ResultAxisDirection
       {
           get
           {
-              return m_ResultAxisDirection;
+              return (AxisDirection)RawNativeModel->GetResultAxisDirection()->GetValue();
           }
           set
           {
-              if (m_ResultAxisDirection != value)
-              {
-                  m_ResultAxisDirection = value;
-                  RaisePropertyChanged("ResultAxisDirection");
-              }
+              RawNativeModel->GetResultAxisDirection()->SetValue((int)value);
           }
       }
   }

@@ -428,5 +428,41 @@ namespace ZENVEVEL.Interop
 				base.Dispose(disposing);
 			}
 		}
+
+		private ConeTopDefinition m_DefineConeTopBy;
+
+		public ConeTopDefinition DefineConeTopBy
+		{
+			get
+			{
+				return m_DefineConeTopBy;
+			}
+			set
+			{
+				if (m_DefineConeTopBy != value)
+				{
+					m_DefineConeTopBy = value;
+					RaisePropertyChanged("DefineConeTopBy");
+				}
+			}
+		}
+
+		private ConeDirection m_Direction;
+
+		public ConeDirection Direction
+		{
+			get
+			{
+				return m_Direction;
+			}
+			set
+			{
+				if (m_Direction != value)
+				{
+					m_Direction = value;
+					RaisePropertyChanged("Direction");
+				}
+			}
+		}
 	} // \class PrimitiveConeManagerViewModel
 } // \namespace ZENVEVEL.Interop

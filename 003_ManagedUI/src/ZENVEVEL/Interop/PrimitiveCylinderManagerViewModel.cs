@@ -3,6 +3,7 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 
 using ManagedUI.Interop;
 
@@ -50,6 +51,11 @@ namespace ZENVEVEL.Interop
             //---------------------- Members Start ----------------------
             bool m_IsDisposed;
             //----------------------- Members End -----------------------
+
+            public unsafe EditablePushPullMethodViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
 
             #region IDisposable Support
 
@@ -103,6 +109,11 @@ namespace ZENVEVEL.Interop
             //---------------------- Members Start ----------------------
             bool m_IsDisposed;
             //----------------------- Members End -----------------------
+
+            public unsafe EditablePointDefinitionMethodViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
 
             #region IDisposable Support
 
@@ -172,7 +183,42 @@ namespace ZENVEVEL.Interop
         private EditablePushPullMethodViewModel m_PushPullBy;
         private EditablePointDefinitionMethodViewModel m_PointDefinitionBy;
         private EditableStringViewModel m_ArcText;
+        private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
         //----------------------- Members End -----------------------
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe PrimitiveCylinderManagerViewModel(IPrimitiveCylinderManager* manager)
+            : base(manager)
+        {
+            Radius = new EditableDoubleViewModel(manager->GetRadius());
+            Height = new EditableDoubleViewModel(manager->GetHeight());
+            SweepAngleStart = new EditableDoubleViewModel(manager->GetSweepAngleStart());
+            SweepAngleEnd = new EditableDoubleViewModel(manager->GetSweepAngleEnd());
+            DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
+            PushPullBy = new EditablePushPullMethodViewModel((IEditableEnum*)manager->GetPushPullBy());
+            PointDefinitionBy = new EditablePointDefinitionMethodViewModel((IEditableEnum*)manager->GetPointDefinitionBy());
+            ArcText = new EditableStringViewModel(manager->GetArcText());
+            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            AttachedCommandToProperties();
+        }
+
+        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((PrimitiveCylinderManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+        }
+
+        private unsafe void AttachedCommandToProperties()
+        {
+            DefinitionCenterPointCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefinitionCenterPoint());
+            DefinitionTwoEdgesCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefinitionTwoEdges());
+            DefinitionThreeEdgesCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefinitionThreeEdges());
+            DefinitionEndpointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefinitionEndpoints());
+            DefinitionGeometryCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefinitionGeometry());
+            SelectRadiusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadius());
+            SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+            EnumDirectionCommand = new DelegateCommand<string>(OnEnumDirectionCommand);
+        }
         /// <summary>
         /// Getter for the DefinitionCenterPoint command
         /// </summary>
@@ -619,13 +665,15 @@ namespace ZENVEVEL.Interop
         /// Release all unmanaged and managed memory allocations.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool disposing)
+        protected override unsafe void Dispose(bool disposing)
         {
             // The command and property view models are not released here. The base Dispose
             // releases them through the registered destroyers.
             if (disposing)
                 try
                 {
+                    Module1.DeleteObserver(m_pDirectionObserver);
+                    m_pDirectionObserver = null;
                     // The flag is only recorded here; base.Dispose below still runs on every call.
                     if (m_IsDisposed == false)
                     {
@@ -653,21 +701,18 @@ namespace ZENVEVEL.Interop
 
         #endregion
 
-        private CylinderDirection m_Direction;
-
-        public CylinderDirection Direction
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe CylinderDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (CylinderDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using System.Xml.Serialization;
 namespace ZENVEVEL.Interop
 {
@@ -14,6 +15,19 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class PrimitiveSphereManagerViewModel : GeometryResultViewModel
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe PrimitiveSphereManagerViewModel(IPrimitiveSphereManager* manager)
+            : base(manager)
+        {
+            Radius = new EditableDoubleViewModel(manager->GetRadius());
+            SweepAngleStart = new EditableDoubleViewModel(manager->GetSweepAngleStart());
+            SweepAngleEnd = new EditableDoubleViewModel(manager->GetSweepAngleEnd());
+            DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
+            AttachedCommandToProperties();
+        }
+
         /// <summary>
         /// The flag only marks this level as disposed; base.Dispose runs in the finally so native
         /// handles are released even if this level throws.
@@ -104,8 +118,9 @@ namespace ZENVEVEL.Interop
             }
         }
 
-        private void AttachedCommandToProperties()
+        private unsafe void AttachedCommandToProperties()
         {
+            SelectRadiusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadius());
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -14,6 +15,20 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class PrimitiveTorusManagerViewModel : ResultGeometryViewModel
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe PrimitiveTorusManagerViewModel(IPrimitiveTorusManager* manager)
+            : base(manager)
+        {
+            RadiusInside = new EditableDoubleViewModel(manager->GetRadiusInside());
+            RadiusOutside = new EditableDoubleViewModel(manager->GetRadiusOutside());
+            SweepAngleStart = new EditableDoubleViewModel(manager->GetSweepAngleStart());
+            SweepAngleEnd = new EditableDoubleViewModel(manager->GetSweepAngleEnd());
+            DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
+            AttachedCommandToProperties();
+        }
+
         /// <summary>
         /// Base disposal is in the finally so the result-geometry and native layers always run.
         /// </summary>
@@ -129,8 +144,10 @@ namespace ZENVEVEL.Interop
             }
         }
 
-        private void AttachedCommandToProperties()
+        private unsafe void AttachedCommandToProperties()
         {
+            SelectRadiusInsideCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusInside());
+            SelectRadiusOutsideCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusOutside());
         }
 
         private EditableDoubleViewModel m_RadiusInside;

@@ -98,5 +98,41 @@ namespace ZENVEVEL.Interop
 			// Holds no resources of its own; all release happens in the base classes.
 			base.Dispose(disposing);
 		}
+
+		private GeometryType m_ResultGeometryType;
+
+		public GeometryType ResultGeometryType
+		{
+			get
+			{
+				return m_ResultGeometryType;
+			}
+			set
+			{
+				if (m_ResultGeometryType != value)
+				{
+					m_ResultGeometryType = value;
+					RaisePropertyChanged("ResultGeometryType");
+				}
+			}
+		}
+
+		private AxisDirection m_ResultAxisDirection;
+
+		public AxisDirection ResultAxisDirection
+		{
+			get
+			{
+				return m_ResultAxisDirection;
+			}
+			set
+			{
+				if (m_ResultAxisDirection != value)
+				{
+					m_ResultAxisDirection = value;
+					RaisePropertyChanged("ResultAxisDirection");
+				}
+			}
+		}
 	}
 }

@@ -438,6 +438,34 @@ namespace ZENVEVEL.Interop {
                 }
             }
         }
+
+        private BlockOriginType m_BlockOrigin;
+
+        public BlockOriginType BlockOrigin {
+            get {
+                return m_BlockOrigin;
+            }
+            set {
+                if (m_BlockOrigin != value) {
+                    m_BlockOrigin = value;
+                    RaisePropertyChanged("BlockOrigin");
+                }
+            }
+        }
+
+        private BlockDirection m_Direction;
+
+        public BlockDirection Direction {
+            get {
+                return m_Direction;
+            }
+            set {
+                if (m_Direction != value) {
+                    m_Direction = value;
+                    RaisePropertyChanged("Direction");
+                }
+            }
+        }
     }
 
     /// <summary>

@@ -8,13 +8,13 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleasePointer()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
 
         private unsafe void FinalizePointer()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }
@@ -24,6 +24,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetCollectionObserver(global::NativeInterop.NativeRecord025* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

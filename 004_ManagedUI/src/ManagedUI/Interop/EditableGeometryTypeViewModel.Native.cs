@@ -17,13 +17,13 @@ partial class NativeModelHandle3
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -36,13 +36,13 @@ partial class NativeModelObserver
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -54,13 +54,13 @@ partial class NativeDirectionHandle
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -73,13 +73,13 @@ partial class NativeDirectionObserver
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -88,22 +88,22 @@ internal partial class Module1
 {
     internal static unsafe void avvw(global::NativeInterop.NativeSpanAmber* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void avuw(global::NativeInterop.NativeBlock035* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void avvu(global::NativeInterop.NativeCellYarrow* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void avuy(global::NativeInterop.NativeBlock033* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
 }

@@ -3,23 +3,23 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Owns the native block that holds one of ManagedUI's own observers (see Module1.Native004): the
+/// Owns the native block that holds one of ManagedUI's own observers (see ManagedUI/ManagedObserver.cs): the
 /// block owns the observer, so reset and disposal delete it.
 /// </summary>
 public sealed partial class LeaderStyleValuesObserver : IDisposable
 {
     private unsafe NativeInterop.NativeCell* pPtr;
 
-    public unsafe NativeInterop.ObserverBlock* op_MemberSelection()
+    public unsafe NativeLayouts.ManagedObserver* op_MemberSelection()
     {
-        NativeInterop.ObserverBlock* result = *(NativeInterop.ObserverBlock**)pPtr;
+        NativeLayouts.ManagedObserver* result = *(NativeLayouts.ManagedObserver**)pPtr;
         GC.KeepAlive(this);
         return result;
     }
 
     public unsafe void reset()
     {
-        Module1.ResetObserverCell(pPtr);
+        Module1.ResetObserverSlot(pPtr, null);
         GC.KeepAlive(this);
     }
 
@@ -27,7 +27,7 @@ public sealed partial class LeaderStyleValuesObserver : IDisposable
     private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Both paths release the same native block; it holds nothing managed.
-        Module1.FreeObserverCell(pPtr);
+        Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 

@@ -22,7 +22,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }
@@ -38,7 +38,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }
@@ -53,7 +53,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }
@@ -69,7 +69,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }
@@ -79,22 +79,22 @@ internal partial class Module1
 {
     internal static unsafe void ResetNativeModel(global::NativeInterop.NativeCellOnyx* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetModelObserver(global::NativeInterop.NativeBlock023* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetEditableDraftMethod(global::NativeInterop.NativeCellMaple* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetEditableDraftMethodObserver(global::NativeInterop.NativeBlock021* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -107,7 +107,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseManaged()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }
@@ -123,7 +123,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseManaged()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }
@@ -139,7 +139,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseManaged()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }
@@ -154,7 +154,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseManaged()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }

@@ -15,7 +15,7 @@ internal partial class Module1
 {
     internal static unsafe void ResetObserverPointer(global::NativeInterop.NativeRecord072* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -65,7 +65,7 @@ partial class NativeObserver2
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -75,7 +75,7 @@ partial class NativeObserver2
     /// </summary>
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }

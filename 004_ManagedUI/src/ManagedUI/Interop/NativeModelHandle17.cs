@@ -21,7 +21,7 @@ public sealed partial class NativeModelHandle17 : IDisposable
     private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Both paths release the same native block; it holds nothing managed.
-        Module1.FreeCell(pPtr);
+        Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 

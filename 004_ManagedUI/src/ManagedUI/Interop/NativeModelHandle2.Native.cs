@@ -5,13 +5,13 @@ partial class NativeModelHandle2
     /// </summary>
     private unsafe void DisposeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,7 +20,7 @@ internal partial class Module1
 {
     internal static unsafe void ResetModelHandle(global::NativeInterop.OpaqueBlock80* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }
 

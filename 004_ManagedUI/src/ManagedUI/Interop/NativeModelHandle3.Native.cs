@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe void axnd(global::NativeInterop.NativeCellCedar* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }
 
@@ -15,7 +15,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void bpye()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
 
@@ -24,7 +24,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void bpyf()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }

@@ -3,7 +3,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Owns the native block that holds one of ManagedUI's own observers (see Module1.Native004): the
+/// Owns the native block that holds one of ManagedUI's own observers (see ManagedUI/ManagedObserver.cs): the
 /// block owns the observer, so reset and disposal delete it.
 /// </summary>
 public sealed partial class NativeObserverHandle12 : IDisposable
@@ -14,7 +14,7 @@ public sealed partial class NativeObserverHandle12 : IDisposable
     private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Both paths release the same native block; it holds nothing managed.
-        Module1.FreeObserverCell(pPtr);
+        Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 

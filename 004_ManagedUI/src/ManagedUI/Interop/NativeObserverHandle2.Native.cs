@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe void axmu(global::NativeInterop.NativeBlock012* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -16,7 +16,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void bpyg()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
 
@@ -26,7 +26,7 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void bpyh()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }

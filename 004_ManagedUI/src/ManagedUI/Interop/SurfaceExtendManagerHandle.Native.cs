@@ -7,13 +7,13 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseManagedResources()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
 
         private unsafe void ReleaseNativeResources()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }
@@ -23,6 +23,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetSurfaceExtendManager(global::NativeInterop.NativeCellRaven* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeModelHandle15
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class ModelObserver3
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -44,13 +44,13 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyHandle()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
 
         private unsafe void FinalizeHandle()
         {
-            global::Module1.FreeCell(pPtr);
+            global::Module1.DeleteBlock(pPtr);
             pPtr = null;
         }
     }
@@ -66,13 +66,13 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyHandle()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
 
         private unsafe void FinalizeHandle()
         {
-            global::Module1.FreeObserverCell(pPtr);
+            global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
         }
     }
@@ -82,21 +82,21 @@ internal partial class Module1
 {
     internal static unsafe void EditableGeometryTypeVMReset(global::NativeInterop.NativeSpanLumen* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void StringConstPtrReset(global::NativeInterop.NativeBlock0463* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void SurfaceNetManagerReset(global::NativeInterop.NativeSpanMaple* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void SurfaceNetManager_ConstIteratorReset(global::NativeInterop.NativeBlock0473* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }

@@ -2,22 +2,22 @@ internal partial class Module1
 {
     internal static unsafe void ResetOffsetManagerPointer(global::NativeInterop.NativeSpanOnyx* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetOffsetObserverPointer(global::NativeInterop.NativeBlock0493* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetGeometryPointer(global::NativeInterop.NativeSpanNimbus* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetGeometryObserverPointer(global::NativeInterop.NativeBlock0483* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -28,7 +28,7 @@ partial class SurfaceOffsetHandle
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
@@ -37,7 +37,7 @@ partial class SurfaceOffsetHandle
     /// </summary>
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -50,7 +50,7 @@ partial class SurfaceOffsetObserver
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -60,7 +60,7 @@ partial class SurfaceOffsetObserver
     /// </summary>
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -87,7 +87,7 @@ partial class EditableGeometryHandle4
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
@@ -96,7 +96,7 @@ partial class EditableGeometryHandle4
     /// </summary>
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -109,7 +109,7 @@ partial class EditableGeometryObserver2
     /// </summary>
     private unsafe void DestroyPointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -119,7 +119,7 @@ partial class EditableGeometryObserver2
     /// </summary>
     private unsafe void FinalizePointer()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }

@@ -2,12 +2,12 @@ internal partial class Module1
 {
     internal static unsafe void ResetWireframePointPositionHandle(global::NativeInterop.NativeRecord001* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetPointPositionObserverHandle(global::NativeInterop.NativeBlock1173* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -18,7 +18,7 @@ partial class WireframePointPositionHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
@@ -27,7 +27,7 @@ partial class WireframePointPositionHandle
     /// </summary>
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -40,7 +40,7 @@ partial class PointPositionObserverHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -50,7 +50,7 @@ partial class PointPositionObserverHandle
     /// </summary>
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }

@@ -2,12 +2,12 @@ internal partial class Module1
 {
     internal static unsafe void ResetWireframeLineTangentHandle(global::NativeInterop.NativeRecordCedar* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetModelObserverHandle13(global::NativeInterop.NativeBlock1154* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -18,7 +18,7 @@ partial class WireframeLineTangentHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
@@ -27,7 +27,7 @@ partial class WireframeLineTangentHandle
     /// </summary>
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -40,7 +40,7 @@ partial class ModelObserverHandle13
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -50,7 +50,7 @@ partial class ModelObserverHandle13
     /// </summary>
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }

@@ -21,13 +21,13 @@ partial class NativeAngularDirectionHandle
     /// </summary>
     private unsafe void bshg()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bshf()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -40,13 +40,13 @@ partial class ModelObserverHandle10
     /// </summary>
     private unsafe void bsgr()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bsgq()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -59,13 +59,13 @@ partial class ArrowDirectionValuesObserver
     /// </summary>
     private unsafe void bsgx()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bsgw()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -78,13 +78,13 @@ partial class AngularDirectionObserver
     /// </summary>
     private unsafe void bshi()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bshh()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -96,13 +96,13 @@ partial class NativeArrowDirectionHandle
     /// </summary>
     private unsafe void bsgp()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bsgo()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -111,27 +111,27 @@ internal partial class Module1
 {
     internal static unsafe void bciq(global::NativeInterop.OpaqueBlock43* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void bcgm(global::NativeInterop.NativeRecord120* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void bcgr(global::NativeInterop.NativeRecord040* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void bcgw(global::NativeInterop.NativeRecord118* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void bcis(global::NativeInterop.OpaqueBlock45* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
 }

@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static unsafe void ResetRecord(global::NativeInterop.NativeRecord083* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 
@@ -14,7 +14,7 @@ partial class NativeObserver
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
@@ -24,7 +24,7 @@ partial class NativeObserver
     /// </summary>
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }

@@ -7,7 +7,7 @@ namespace ManagedUI.Interop {
     
     
     [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
-    public partial class NativeViewModelBase2 : IViewModelBase, System.IDisposable {
+    public partial class PushPullMethodViewModelBase : IViewModelBase, System.IDisposable {
         
         public static string IsInvalidPropertyName;
         
@@ -204,7 +204,7 @@ namespace ManagedUI.Interop {
     
     
     [System.Diagnostics.DebuggerDisplayAttribute("{DebuggerDisplay,nq}")]
-    public abstract class EditableEnumViewModelBase : ManagedUI.Interop.NativeViewModelBase2, System.IDisposable {
+    public abstract class EditableEnumViewModelBase : ManagedUI.Interop.PushPullMethodViewModelBase, System.IDisposable {
         
         private bool m_IsDisposed;
         
@@ -410,7 +410,7 @@ namespace ManagedUI.Interop {
         protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue);
     }
     
-    public class EditableEnumViewModel : ManagedUI.Interop.EditableEnumViewModelBase {
+    public partial class EditableEnumViewModel : ManagedUI.Interop.EditableEnumViewModelBase {
         
         private bool m_IsDisposed;
         private ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod m_Value;

@@ -5,13 +5,13 @@ partial class FacetSelectionHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -24,13 +24,13 @@ partial class ModelObserverHandle16
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -42,13 +42,13 @@ partial class BrushTypeHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -61,13 +61,13 @@ partial class BrushTypeObserverHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -80,13 +80,13 @@ partial class SelectionElementHandle
     /// </summary>
     private unsafe void DestroyHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeHandle()
     {
-        global::Module1.FreeObserverCell(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -95,27 +95,27 @@ internal partial class Module1
 {
     internal static unsafe void ResetFacetSelectionPointer(global::NativeInterop.OpaqueBlock26* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetModelObserverPointer(global::NativeInterop.NativeRecord103* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetBrushTypePointer(global::NativeInterop.OpaqueBlock25* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetBrushTypeObserverPointer(global::NativeInterop.NativeRecord102* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 
     internal static unsafe void ResetSelectionElementPointer(global::NativeInterop.NativeRecord029* cell)
     {
-        ResetObserverCell(cell);
+        ResetObserverSlot(cell, null);
     }
 }
 

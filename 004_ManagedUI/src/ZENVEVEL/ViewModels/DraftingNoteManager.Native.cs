@@ -5,13 +5,13 @@ partial class DraftingNoteManagerHandle
     /// </summary>
     private unsafe void DisposeManagedResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeUnmanagedResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -23,13 +23,13 @@ partial class EditableNoteTypeHandle
     /// </summary>
     private unsafe void DisposeManagedResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeUnmanagedResources()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -38,11 +38,11 @@ internal partial class Module1
 {
     internal static unsafe void ResetDraftingNoteManagerPointer(global::NativeInterop.OpaqueBlock42* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 
     internal static unsafe void ResetEditableNoteTypePointer(global::NativeInterop.OpaqueBlock39* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }

@@ -5,13 +5,13 @@ partial class NativeSurfaceSplitHandle
     /// </summary>
     private unsafe void DisposeImpl()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void FinalizeImpl()
     {
-        global::Module1.FreeCell(pPtr);
+        global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,7 +20,7 @@ internal partial class Module1
 {
     internal static unsafe void ResetSurfaceSplitManagerPointer(global::NativeInterop.NativeTokenAmber* cell)
     {
-        ClearCell(cell);
+        ClearSlot(cell);
     }
 }
 
