@@ -15,6 +15,10 @@ internal static unsafe class Program
 	{
 		switch (args.Length == 0 ? null : args[0])
 		{
+			case "PrimitiveBlock":
+				return Block(args);
+			case "PrimitiveCone":
+				return Cone(args);
 			case "PrimitiveCylinder":
 				return Cylinder(args);
 			case "PrimitiveSphere":
@@ -28,6 +32,47 @@ internal static unsafe class Program
 				Console.Error.WriteLine("Unknown dialog: " + args[0] + " (known: " + Dialogs + ")");
 				return 2;
 		}
+	}
+
+	private static int Block(string[] args)
+	{
+		IPrimitiveBlockManager* m = IPrimitiveBlockManager.Create();
+		int result = Run(Module1.InvokeViewHandle93(null), m, args, new (string, Func<object>)[]
+		{
+			("Length", () => m->GetLength()->GetValue()),
+			("Width", () => m->GetWidth()->GetValue()),
+			("Height", () => m->GetHeight()->GetValue()),
+			("RotationAngle", () => m->GetRotationAngle()->GetValue()),
+			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
+			("PushPullBy", () => (PrimitiveBlockManagerViewModel.PushPullMethod)m->GetPushPullBy()->GetValue()),
+			("BlockOrigin", () => (PrimitiveBlockManagerViewModel.BlockOriginType)m->GetBlockOrigin()->GetValue()),
+			("Direction", () => (PrimitiveBlockManagerViewModel.BlockDirection)m->GetDirection()->GetValue()),
+			("ResultGeometryType", () => (GeometryResultViewModel2.GeometryType)m->GetResultGeometryType()->GetValue()),
+			("ResultAxisDirection", () => (GeometryResultViewModel2.AxisDirection)m->GetResultAxisDirection()->GetValue()),
+		});
+		IPrimitiveBlockManager.Destroy(m);
+		return result;
+	}
+
+	private static int Cone(string[] args)
+	{
+		IPrimitiveConeManager* m = IPrimitiveConeManager.Create();
+		int result = Run(Module1.InvokeNativeHandleKh(null), m, args, new (string, Func<object>)[]
+		{
+			("RadiusBase", () => m->GetRadiusBase()->GetValue()),
+			("Height", () => m->GetHeight()->GetValue()),
+			("RadiusTop", () => m->GetRadiusTop()->GetValue()),
+			("Angle", () => m->GetAngle()->GetValue()),
+			("SweepAngleStart", () => m->GetSweepAngleStart()->GetValue()),
+			("SweepAngleEnd", () => m->GetSweepAngleEnd()->GetValue()),
+			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
+			("DefineConeTopBy", () => (PrimitiveConeManagerViewModel.ConeTopDefinition)m->GetDefineConeTopBy()->GetValue()),
+			("Direction", () => (PrimitiveConeManagerViewModel.ConeDirection)m->GetDirection()->GetValue()),
+			("ResultGeometryType", () => (ResultGeometryViewModelBase.GeometryType)m->GetResultGeometryType()->GetValue()),
+			("ResultAxisDirection", () => (ResultGeometryViewModelBase.AxisDirection)m->GetResultAxisDirection()->GetValue()),
+		});
+		IPrimitiveConeManager.Destroy(m);
+		return result;
 	}
 
 	private static int Cylinder(string[] args)

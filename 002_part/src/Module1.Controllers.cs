@@ -485,11 +485,11 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle93Controller()
 	{
-		return OpenController(() => CreatePrimitiveBlockManagerView(null), null);
+		return OpenController(() => CreatePrimitiveBlockManagerView(null), manager => new ZENVEVEL.Interop.PrimitiveBlockManagerViewModel((IPrimitiveBlockManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKhController()
 	{
-		return OpenController(() => CreatePrimitiveConeManagerView(null), null);
+		return OpenController(() => CreatePrimitiveConeManagerView(null), manager => new ZENVEVEL.Interop.PrimitiveConeManagerViewModel((IPrimitiveConeManager*)manager));
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class ModelObserverHandle10 : IDisposable
+public sealed partial class ChamferEntitiesObserverHandle : IDisposable
 {
     private unsafe NativeLayouts.Block16Part32* pPtr;
 
@@ -10,7 +10,7 @@ public sealed partial class ModelObserverHandle10 : IDisposable
     {
         // Hands the new observer pointer to the native side; the handle stays alive until the
         // native call returns.
-        NativeMethods.ResetModelObserver(this.pPtr, ptr);
+        Module1.ResetModelObserver(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 

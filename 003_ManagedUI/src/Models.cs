@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
-public sealed partial class NativeModelHandle2 : IDisposable
+public sealed partial class DraftGeometryTypeHandle : IDisposable
 {
     private unsafe NativeLayouts.NativeBlob068* pPtr;
 
@@ -56,7 +56,7 @@ public sealed partial class NativeModelHandle2 : IDisposable
     }
 }
 
-public sealed partial class ModelObserverHandle4 : IDisposable
+public sealed partial class DraftGeometryTypeObserverHandle : IDisposable
 {
     private unsafe NativeLayouts.NativeRecord109* pPtr;
 

@@ -5,6 +5,15 @@ using ManagedUI.Interop;
 partial class NativePushPullHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe NativePushPullHandle(IPrimitiveBlockManager.IEditablePushPullMethod* value)
+	{
+		pPtr = (NativeBlob045*)Module1.@new((ulong)sizeof(NativeBlob045));
+		*(IPrimitiveBlockManager.IEditablePushPullMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -5,6 +5,16 @@ using ManagedUI.Interop;
 partial class NativePushPullObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativePushPullObserverHandle(ManagedUI.Interop.OpaqueBlock028* ptr)
+	{
+		pPtr = (NativeRecord90*)Module1.@new((ulong)sizeof(NativeRecord90));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

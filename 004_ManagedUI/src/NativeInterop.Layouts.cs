@@ -335,6 +335,7 @@ namespace NativeInterop
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellSable { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellTundra { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellUmber { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeCellWillow { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellXenon { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellYarrow { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeCellZephyr { }

@@ -54,6 +54,40 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Block()
+		{
+			IPrimitiveBlockManager* manager = IPrimitiveBlockManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle93(null);
+			controller->SetManager(manager);
+			PrimitiveBlockManagerViewModel viewModel = (PrimitiveBlockManagerViewModel)controller->GetViewModel();
+			viewModel.Length.Value = 20;
+			viewModel.PushPullBy.Value = PrimitiveBlockManagerViewModel.PushPullMethod.Absolute;
+			viewModel.BlockOrigin = PrimitiveBlockManagerViewModel.BlockOriginType.CenterCenter;
+			Assert.Equal(20, manager->GetLength()->GetValue());
+			Assert.Equal(1, manager->GetPushPullBy()->GetValue());
+			Assert.Equal(4, manager->GetBlockOrigin()->GetValue());
+			Assert.PropertyChanged(viewModel.Width, "Value", () => manager->GetWidth()->SetValue(8));
+			controller->Close();
+			IPrimitiveBlockManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void Cone()
+		{
+			IPrimitiveConeManager* manager = IPrimitiveConeManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleKh(null);
+			controller->SetManager(manager);
+			PrimitiveConeManagerViewModel viewModel = (PrimitiveConeManagerViewModel)controller->GetViewModel();
+			viewModel.RadiusTop.Value = 2.5;
+			viewModel.DefineConeTopBy = PrimitiveConeManagerViewModel.ConeTopDefinition.Angle;
+			Assert.Equal(2.5, manager->GetRadiusTop()->GetValue());
+			Assert.Equal(1, manager->GetDefineConeTopBy()->GetValue());
+			Assert.PropertyChanged(viewModel.Angle, "Value", () => manager->GetAngle()->SetValue(30));
+			controller->Close();
+			IPrimitiveConeManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CommandsCallTheManagerAndEnumCommandsParseAsEnumParse()
 		{
 			IPrimitiveCylinderManager* manager = IPrimitiveCylinderManager.Create();
@@ -84,6 +118,12 @@ namespace ManagedUI.Tests
 			IPrimitiveCylinderManager* cylinder = IPrimitiveCylinderManager.Create();
 			CloseReleasesAll(Module1.InvokeViewHandle92(null), cylinder, () => Observers(cylinder));
 			IPrimitiveCylinderManager.Destroy(cylinder);
+			IPrimitiveBlockManager* block = IPrimitiveBlockManager.Create();
+			CloseReleasesAll(Module1.InvokeViewHandle93(null), block, () => Observers(block));
+			IPrimitiveBlockManager.Destroy(block);
+			IPrimitiveConeManager* cone = IPrimitiveConeManager.Create();
+			CloseReleasesAll(Module1.InvokeNativeHandleKh(null), cone, () => Observers(cone));
+			IPrimitiveConeManager.Destroy(cone);
 		}
 
 		private static void CloseReleasesAll(IManagedViewController* controller, void* manager, Func<int> observers)
@@ -93,20 +133,25 @@ namespace ManagedUI.Tests
 			Assert.NotEqual(0, observers());
 			controller->Close();
 			Assert.Equal(0, observers());
-			Assert.True(HandleReleased(viewModel, "m_spNativeModel"));
-			Assert.True(HandleReleased(viewModel, "m_spModelObserverImpl"));
+			Assert.Equal(2, ReleasedHandles(viewModel));
 		}
 
-		// A released handle has freed its native block.
-		private static bool HandleReleased(object viewModel, string name)
+		// The handles (m_sp*: the manager's and the observer's) that have freed their native block.
+		private static int ReleasedHandles(object viewModel)
 		{
-			Type type = viewModel.GetType();
-			while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+			int released = 0;
+			for (Type type = viewModel.GetType(); type != null; type = type.BaseType)
 			{
-				type = type.BaseType;
+				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+				{
+					if (field.Name.StartsWith("m_sp"))
+					{
+						object handle = field.GetValue(viewModel);
+						released += Pointer.Unbox(handle.GetType().GetField("pPtr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(handle)) == null ? 1 : 0;
+					}
+				}
 			}
-			object handle = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewModel);
-			return Pointer.Unbox(handle.GetType().GetField("pPtr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(handle)) == null;
+			return released;
 		}
 
 		private static int Observers(IPrimitiveTorusManager* m)
@@ -130,6 +175,25 @@ namespace ManagedUI.Tests
 				+ m->GetSweepAngleStart()->Model.ObserverCount + m->GetSweepAngleEnd()->Model.ObserverCount
 				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetPushPullBy()->Model.ObserverCount
 				+ m->GetPointDefinitionBy()->Model.ObserverCount + m->GetArcText()->Model.ObserverCount
+				+ m->GetDirection()->Model.ObserverCount + m->GetResultGeometryType()->Model.ObserverCount
+				+ m->GetResultAxisDirection()->Model.ObserverCount;
+		}
+
+		private static int Observers(IPrimitiveBlockManager* m)
+		{
+			return m->Model.ObserverCount + m->GetLength()->Model.ObserverCount + m->GetWidth()->Model.ObserverCount
+				+ m->GetHeight()->Model.ObserverCount + m->GetRotationAngle()->Model.ObserverCount
+				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetPushPullBy()->Model.ObserverCount
+				+ m->GetBlockOrigin()->Model.ObserverCount + m->GetDirection()->Model.ObserverCount
+				+ m->GetResultGeometryType()->Model.ObserverCount + m->GetResultAxisDirection()->Model.ObserverCount;
+		}
+
+		private static int Observers(IPrimitiveConeManager* m)
+		{
+			return m->Model.ObserverCount + m->GetRadiusBase()->Model.ObserverCount + m->GetHeight()->Model.ObserverCount
+				+ m->GetRadiusTop()->Model.ObserverCount + m->GetAngle()->Model.ObserverCount
+				+ m->GetSweepAngleStart()->Model.ObserverCount + m->GetSweepAngleEnd()->Model.ObserverCount
+				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetDefineConeTopBy()->Model.ObserverCount
 				+ m->GetDirection()->Model.ObserverCount + m->GetResultGeometryType()->Model.ObserverCount
 				+ m->GetResultAxisDirection()->Model.ObserverCount;
 		}

@@ -74,6 +74,9 @@ namespace NativeLayouts
     public struct Block16Part29 { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct Block16Part32 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct Block16Part33 { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
@@ -582,6 +585,9 @@ namespace NativeLayouts
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct NativeRecord108 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    public struct NativeRecord109 { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct NativeRecord11 { }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -9,6 +10,11 @@ namespace ManagedUI.Interop
         : CommandViewModelBase
     {
         ICommand m_AssignValueCommand;
+
+        public unsafe AssignValueViewModel5(global::IPrimitiveBlockManager.IEditablePushPullMethod* value)
+            : base(value) {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
 
         [DisplayName("AssignValue")]
         public ICommand AssignValueCommand {
@@ -32,10 +38,17 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// The override is an auto-property with its own storage, so m_Value in the base class is
-        /// not used through this type.
+        /// Read and set on the host's value, so m_Value in the base class is not used through this
+        /// type; its change comes back through the observer.
         /// </summary>
-        public override ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod Value { get; set; }
+        public override unsafe ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod Value {
+            get {
+                return (ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)RawNativeModel->GetValue();
+            }
+            set {
+                RawNativeModel->SetValue((int)value);
+            }
+        }
 
         /// <summary>
         /// Parses the command parameter by name. It throws on unknown names and accepts numeric

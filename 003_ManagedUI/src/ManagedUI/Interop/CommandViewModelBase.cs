@@ -11,6 +11,10 @@ namespace ManagedUI.Interop
         ICommand m_EnterKeyCommand;
         ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod m_Value;
 
+        protected unsafe CommandViewModelBase(global::IPrimitiveBlockManager.IEditablePushPullMethod* value)
+            : base(value) {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand {
             get {

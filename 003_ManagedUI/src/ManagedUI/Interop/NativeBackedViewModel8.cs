@@ -18,6 +18,25 @@ namespace ManagedUI.Interop
 		private readonly List<System.Delegate> m_PropertyDestroyers;
 
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeBackedViewModel8(global::IPrimitiveBlockManager* manager)
+		{
+			this.m_PropertyDestroyers = new List<System.Delegate>();
+			this.m_spNativeModel = new global::NativeBlockManagerHandle(manager);
+			this.m_spModelObserverImpl = new global::NativeModelObserverHandle14((OpaqueBlock029*)global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeBackedViewModel8)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Teardown order matters. The view clears its commands, then property sub-models, and only
 		/// then resets the native model, so disposed objects never touch a released native model.
 		/// </summary>

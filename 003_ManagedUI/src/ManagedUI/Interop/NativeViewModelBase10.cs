@@ -19,6 +19,23 @@ namespace ManagedUI.Interop
         readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of the value's
+        /// model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeViewModelBase10(global::IPrimitiveBlockManager.IEditablePushPullMethod* value) {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativePushPullHandle(value);
+            m_spModelObserverImpl = new global::NativePushPullObserverHandle((OpaqueBlock028*)global::Module1.NewObserver(&value->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value may touch any property the view shows.
+        /// </summary>
+        static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+            ((NativeViewModelBase10)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Order matters. Commands are nulled first, then editor properties, while the native model
         /// is still set. Only after that is the native pointer reset.
         /// </summary>

@@ -58,7 +58,7 @@ namespace ManagedUI.Interop
 
         #region Private data members
         protected readonly global::ChamferEntitiesManagerHandle m_spNativeModel;
-        private readonly global::ModelObserverHandle10 m_spModelObserverImpl;
+        private readonly global::ChamferEntitiesObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
         #endregion
 

@@ -116,6 +116,9 @@ namespace ManagedUI.Interop
     public struct OpaqueBlock046 { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
+    public struct OpaqueBlock047 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     public struct OpaqueBlock048 { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
@@ -231,6 +234,9 @@ namespace ManagedUI.Interop
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     public struct OpaqueBlock101 { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    public struct OpaqueBlock104 { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     public struct OpaqueBlock105 { }

@@ -15,7 +15,7 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChangedHandler;
 
     protected readonly DraftGeometryTypeHandle m_spNativeModel;
-    private readonly ModelObserverHandle4 m_spModelObserverImpl;
+    private readonly DraftGeometryTypeObserverHandle m_spModelObserverImpl;
     private bool m_IsDisposed;
     private Action<ICommand> m_CommandDestroyer;
     private readonly List<Delegate> m_PropertyDestroyers;

@@ -14,6 +14,11 @@ namespace ZENVEVEL.Interop {
         private System.Windows.Input.ICommand m_CancelCommand;
         private System.Windows.Input.ICommand m_HelpCommand;
 
+		protected unsafe DialogViewModel21(global::IPrimitiveBlockManager* manager)
+			: base(manager)
+		{
+		}
+
 		private void UninitializeComponent()
 		{
 		}

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Windows.Input;
 using System.Linq;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL.Interop {
 	public partial class GeometryResultViewModel2 : global::ZENVEVEL.Interop.DialogViewModel21
 	{
@@ -11,13 +12,44 @@ namespace ZENVEVEL.Interop {
         private System.Windows.Input.ICommand m_ReselectBasePointCommand;
         private System.Windows.Input.ICommand m_SetResultAxisDirectionCommand;
         private System.Windows.Input.ICommand m_DefineVectorCommand;
+        private unsafe NativeLayouts.ManagedObserver* m_pResultGeometryTypeObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pResultAxisDirectionObserver;
 
-		private void UninitializeComponent()
+		/// <summary>
+		/// The result values are the manager's: observers of them raise their changes here.
+		/// </summary>
+		protected unsafe GeometryResultViewModel2(global::IPrimitiveBlockManager* manager)
+			: base(manager)
 		{
+			this.m_pResultGeometryTypeObserver = global::Module1.NewObserver(&manager->GetResultGeometryType()->Model, this, &OnResultGeometryTypeChanged);
+			this.m_pResultAxisDirectionObserver = global::Module1.NewObserver(&manager->GetResultAxisDirection()->Model, this, &OnResultAxisDirectionChanged);
+			this.InitializeComponent();
 		}
 
-		private void InitializeComponent()
+		private static unsafe void OnResultGeometryTypeChanged(IModelObserver* observer, IObservableModel* model)
 		{
+			((GeometryResultViewModel2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultGeometryType");
+		}
+
+		private static unsafe void OnResultAxisDirectionChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((GeometryResultViewModel2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultAxisDirection");
+		}
+
+		private unsafe void UninitializeComponent()
+		{
+			global::Module1.DeleteObserver(this.m_pResultGeometryTypeObserver);
+			this.m_pResultGeometryTypeObserver = null;
+			global::Module1.DeleteObserver(this.m_pResultAxisDirectionObserver);
+			this.m_pResultAxisDirectionObserver = null;
+		}
+
+		private unsafe void InitializeComponent()
+		{
+			this.SetResultGeometryTypeCommand = new DelegateCommand<string>(this.OnSetResultGeometryTypeCommand);
+			this.ReselectBasePointCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectBasePoint());
+			this.SetResultAxisDirectionCommand = new DelegateCommand<string>(this.OnSetResultAxisDirectionCommand);
+			this.DefineVectorCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->DefineVector());
 		}
 
         /// <summary>
@@ -88,13 +120,14 @@ namespace ZENVEVEL.Interop {
         }
         
         /// <summary>
-        /// This class has nothing of its own to release. Both branches only pass the flag through
-        /// to the base.
+        /// This class releases the observers of its result values; both branches then pass the
+        /// flag through to the base.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
             if (disposing) {
                 try {
+                    this.UninitializeComponent();
                 }
                 finally {
                     base.Dispose(true);
@@ -132,31 +165,24 @@ namespace ZENVEVEL.Interop {
             Vector = 3,
         }
 
-        private GeometryType m_ResultGeometryType;
-
-        public GeometryType ResultGeometryType {
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe GeometryType ResultGeometryType {
             get {
-                return m_ResultGeometryType;
+                return (GeometryType)RawNativeModel->GetResultGeometryType()->GetValue();
             }
             set {
-                if (m_ResultGeometryType != value) {
-                    m_ResultGeometryType = value;
-                    RaisePropertyChanged("ResultGeometryType");
-                }
+                RawNativeModel->GetResultGeometryType()->SetValue((int)value);
             }
         }
 
-        private AxisDirection m_ResultAxisDirection;
-
-        public AxisDirection ResultAxisDirection {
+        public unsafe AxisDirection ResultAxisDirection {
             get {
-                return m_ResultAxisDirection;
+                return (AxisDirection)RawNativeModel->GetResultAxisDirection()->GetValue();
             }
             set {
-                if (m_ResultAxisDirection != value) {
-                    m_ResultAxisDirection = value;
-                    RaisePropertyChanged("ResultAxisDirection");
-                }
+                RawNativeModel->GetResultAxisDirection()->SetValue((int)value);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.Security;
 using System.Security.Permissions;
 using MCCoreBase.Interop;
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using System.Windows;
 using System.Windows.Input;
@@ -45,6 +46,46 @@ namespace ZENVEVEL.Interop
 		}
 
 		bool m_IsDisposed;
+		unsafe NativeLayouts.ManagedObserver* m_pDefineConeTopByObserver;
+		unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe PrimitiveConeManagerViewModel(IPrimitiveConeManager* manager)
+			: base(manager)
+		{
+			RadiusBase = new EditableDoubleViewModel(manager->GetRadiusBase());
+			Height = new EditableDoubleViewModel(manager->GetHeight());
+			RadiusTop = new EditableDoubleViewModel(manager->GetRadiusTop());
+			Angle = new EditableDoubleViewModel(manager->GetAngle());
+			SweepAngleStart = new EditableDoubleViewModel(manager->GetSweepAngleStart());
+			SweepAngleEnd = new EditableDoubleViewModel(manager->GetSweepAngleEnd());
+			DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
+			m_pDefineConeTopByObserver = Module1.NewObserver(&manager->GetDefineConeTopBy()->Model, this, &OnDefineConeTopByChanged);
+			m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+			AttachedCommandToProperties();
+		}
+
+		static unsafe void OnDefineConeTopByChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((PrimitiveConeManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineConeTopBy");
+		}
+
+		static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((PrimitiveConeManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+		}
+
+		unsafe void AttachedCommandToProperties()
+		{
+			SelectRadiusBaseCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusBase());
+			SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+			EnumDefineConeTopByCommand = new DelegateCommand<string>(OnEnumDefineConeTopByCommand);
+			SelectRadiusTopCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusTop());
+			EnumDirectionCommand = new DelegateCommand<string>(OnEnumDirectionCommand);
+		}
+
 		ICommand m_SelectRadiusBaseCommand;
 
 		/// <summary/>
@@ -401,13 +442,17 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)
 			{
 				
 				try
 				{
+					Module1.DeleteObserver(m_pDefineConeTopByObserver);
+					m_pDefineConeTopByObserver = null;
+					Module1.DeleteObserver(m_pDirectionObserver);
+					m_pDirectionObserver = null;
 					// The flag is set once; a second dispose call still reaches the base.
 					if (!m_IsDisposed)
 					{
@@ -429,39 +474,30 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		private ConeTopDefinition m_DefineConeTopBy;
-
-		public ConeTopDefinition DefineConeTopBy
+		/// <summary>
+		/// Read and set on the manager; its change comes back through the observer.
+		/// </summary>
+		public unsafe ConeTopDefinition DefineConeTopBy
 		{
 			get
 			{
-				return m_DefineConeTopBy;
+				return (ConeTopDefinition)RawNativeModel->GetDefineConeTopBy()->GetValue();
 			}
 			set
 			{
-				if (m_DefineConeTopBy != value)
-				{
-					m_DefineConeTopBy = value;
-					RaisePropertyChanged("DefineConeTopBy");
-				}
+				RawNativeModel->GetDefineConeTopBy()->SetValue((int)value);
 			}
 		}
 
-		private ConeDirection m_Direction;
-
-		public ConeDirection Direction
+		public unsafe ConeDirection Direction
 		{
 			get
 			{
-				return m_Direction;
+				return (ConeDirection)RawNativeModel->GetDirection()->GetValue();
 			}
 			set
 			{
-				if (m_Direction != value)
-				{
-					m_Direction = value;
-					RaisePropertyChanged("Direction");
-				}
+				RawNativeModel->GetDirection()->SetValue((int)value);
 			}
 		}
 	} // \class PrimitiveConeManagerViewModel

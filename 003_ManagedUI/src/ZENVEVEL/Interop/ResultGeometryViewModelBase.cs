@@ -4,6 +4,7 @@ using System.Security;
 using System.Security.Permissions;
 using MCCoreBase.Interop;
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using System.Windows;
 using System.Windows.Input;
@@ -20,6 +21,38 @@ namespace ZENVEVEL.Interop
 	/// </summary>
 	public partial class ResultGeometryViewModelBase : ZENVEVEL.Interop.PrimitiveDialogViewModel
 	{
+		private unsafe NativeLayouts.ManagedObserver* m_pResultGeometryTypeObserver;
+		private unsafe NativeLayouts.ManagedObserver* m_pResultAxisDirectionObserver;
+
+		/// <summary>
+		/// The result values are the manager's: observers of them raise their changes here.
+		/// </summary>
+		protected unsafe ResultGeometryViewModelBase(global::IPrimitiveConeManager* manager)
+			: base(manager)
+		{
+			m_pResultGeometryTypeObserver = Module1.NewObserver(&manager->GetResultGeometryType()->Model, this, &OnResultGeometryTypeChanged);
+			m_pResultAxisDirectionObserver = Module1.NewObserver(&manager->GetResultAxisDirection()->Model, this, &OnResultAxisDirectionChanged);
+			AttachedCommandToProperties();
+		}
+
+		private static unsafe void OnResultGeometryTypeChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((ResultGeometryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultGeometryType");
+		}
+
+		private static unsafe void OnResultAxisDirectionChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((ResultGeometryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultAxisDirection");
+		}
+
+		private unsafe void AttachedCommandToProperties()
+		{
+			SetResultGeometryTypeCommand = new DelegateCommand<string>(OnSetResultGeometryTypeCommand);
+			ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+			SetResultAxisDirectionCommand = new DelegateCommand<string>(OnSetResultAxisDirectionCommand);
+			DefineVectorCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefineVector());
+		}
+
 		/// <summary>
 		/// Defines the means to result geometry type
 		///</summary>
@@ -93,45 +126,44 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// Holds no resources of its own; all release happens in the base classes.
+			// The observers of the result values are released here; the rest is left to the base
+			// classes.
+			if (disposing)
+			{
+				Module1.DeleteObserver(m_pResultGeometryTypeObserver);
+				m_pResultGeometryTypeObserver = null;
+				Module1.DeleteObserver(m_pResultAxisDirectionObserver);
+				m_pResultAxisDirectionObserver = null;
+			}
 			base.Dispose(disposing);
 		}
 
-		private GeometryType m_ResultGeometryType;
-
-		public GeometryType ResultGeometryType
+		/// <summary>
+		/// Read and set on the manager; its change comes back through the observer.
+		/// </summary>
+		public unsafe GeometryType ResultGeometryType
 		{
 			get
 			{
-				return m_ResultGeometryType;
+				return (GeometryType)RawNativeModel->GetResultGeometryType()->GetValue();
 			}
 			set
 			{
-				if (m_ResultGeometryType != value)
-				{
-					m_ResultGeometryType = value;
-					RaisePropertyChanged("ResultGeometryType");
-				}
+				RawNativeModel->GetResultGeometryType()->SetValue((int)value);
 			}
 		}
 
-		private AxisDirection m_ResultAxisDirection;
-
-		public AxisDirection ResultAxisDirection
+		public unsafe AxisDirection ResultAxisDirection
 		{
 			get
 			{
-				return m_ResultAxisDirection;
+				return (AxisDirection)RawNativeModel->GetResultAxisDirection()->GetValue();
 			}
 			set
 			{
-				if (m_ResultAxisDirection != value)
-				{
-					m_ResultAxisDirection = value;
-					RaisePropertyChanged("ResultAxisDirection");
-				}
+				RawNativeModel->GetResultAxisDirection()->SetValue((int)value);
 			}
 		}
 	}

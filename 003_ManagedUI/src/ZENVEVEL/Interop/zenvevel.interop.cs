@@ -3,6 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL.Interop {
     public partial class PrimitiveBlockManagerViewModel
         : global::ZENVEVEL.Interop.GeometryResultViewModel2
@@ -19,6 +20,41 @@ namespace ZENVEVEL.Interop {
         EditableDoubleViewModel m_RotationAngle;
         EditableBoolViewModel m_DoNotCreateModelHistory;
         EditablePushPullMethodViewModel m_PushPullBy;
+        unsafe NativeLayouts.ManagedObserver* m_pBlockOriginObserver;
+        unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe PrimitiveBlockManagerViewModel(IPrimitiveBlockManager* manager)
+            : base(manager) {
+            Length = new EditableDoubleViewModel(manager->GetLength());
+            Width = new EditableDoubleViewModel(manager->GetWidth());
+            Height = new EditableDoubleViewModel(manager->GetHeight());
+            RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
+            DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
+            PushPullBy = new EditablePushPullMethodViewModel(manager->GetPushPullBy());
+            m_pBlockOriginObserver = Module1.NewObserver(&manager->GetBlockOrigin()->Model, this, &OnBlockOriginChanged);
+            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            InitializeComponent();
+        }
+
+        static unsafe void OnBlockOriginChanged(IModelObserver* observer, IObservableModel* model) {
+            ((PrimitiveBlockManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("BlockOrigin");
+        }
+
+        static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model) {
+            ((PrimitiveBlockManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+        }
+
+        unsafe void InitializeComponent() {
+            EnumBlockOriginCommand = new DelegateCommand<string>(OnEnumBlockOriginCommand);
+            SelectLengthCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectLength());
+            SelectWidthCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectWidth());
+            SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+            EnumDirectionCommand = new DelegateCommand<string>(OnEnumDirectionCommand);
+        }
+
         /// <summary>
         /// Sets the flag only the first time, so calling this again has no further effect.
         /// </summary>
@@ -393,9 +429,13 @@ namespace ZENVEVEL.Interop {
         /// The finally block makes sure base disposal runs even if the local step throws. On the
         /// finalizer path only the base runs.
         /// </summary>
-        protected override void Dispose(bool disposing) {
+        protected override unsafe void Dispose(bool disposing) {
             if (disposing) {
                 try {
+                    Module1.DeleteObserver(m_pBlockOriginObserver);
+                    m_pBlockOriginObserver = null;
+                    Module1.DeleteObserver(m_pDirectionObserver);
+                    m_pDirectionObserver = null;
                     if (!m_IsDisposed) {
                         m_IsDisposed = true;
                     }
@@ -416,6 +456,10 @@ namespace ZENVEVEL.Interop {
             : ManagedUI.Interop.AssignValueViewModel5
         {
             bool m_IsDisposed;
+
+            public unsafe EditablePushPullMethodViewModel(IPrimitiveBlockManager.IEditablePushPullMethod* value)
+                : base(value) {
+            }
 
             /// <summary>
             /// Follows the outer class's pattern: set the flag once, then always call base
@@ -439,31 +483,24 @@ namespace ZENVEVEL.Interop {
             }
         }
 
-        private BlockOriginType m_BlockOrigin;
-
-        public BlockOriginType BlockOrigin {
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe BlockOriginType BlockOrigin {
             get {
-                return m_BlockOrigin;
+                return (BlockOriginType)RawNativeModel->GetBlockOrigin()->GetValue();
             }
             set {
-                if (m_BlockOrigin != value) {
-                    m_BlockOrigin = value;
-                    RaisePropertyChanged("BlockOrigin");
-                }
+                RawNativeModel->GetBlockOrigin()->SetValue((int)value);
             }
         }
 
-        private BlockDirection m_Direction;
-
-        public BlockDirection Direction {
+        public unsafe BlockDirection Direction {
             get {
-                return m_Direction;
+                return (BlockDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set {
-                if (m_Direction != value) {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
         }
     }
@@ -479,6 +516,10 @@ namespace ZENVEVEL.Interop {
         ICommand m_ApplyCommand;
         ICommand m_CancelCommand;
         ICommand m_HelpCommand;
+
+        protected unsafe PrimitiveDialogViewModel(IPrimitiveConeManager* manager)
+            : base(manager) {
+        }
 
         public ICommand OKCommand {
             get {

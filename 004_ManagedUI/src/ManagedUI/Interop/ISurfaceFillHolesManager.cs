@@ -7,7 +7,6 @@ using System.Runtime.ExceptionServices;
 using System.Collections.Generic;
 using System.ComponentModel;
 using CNCSoftware.MVVM;
-using CNCSoftware.MVVM.Base;
 using ManagedUI.Interop;
 using ZENVEVEL;
 using ZENVEVEL.ViewModels;
@@ -261,7 +260,7 @@ namespace ManagedUI.Interop
 	}
 }
 
-public sealed partial class NativeEditableGeometryHandle : IDisposable
+public sealed partial class FillHolesEditableGeometryHandle : IDisposable
 {
 	private unsafe NativeInterop.NativeCellWillow* pPtr;
 
@@ -483,7 +482,7 @@ namespace ManagedUI.Interop
 
 		private global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> m_ErrorsChanged;
 
-		protected readonly global::NativeEditableGeometryHandle m_spNativeModel;
+		protected readonly global::FillHolesEditableGeometryHandle m_spNativeModel;
 
 		protected unsafe global::IObservableModelProxy* m_pModelProxy;
 

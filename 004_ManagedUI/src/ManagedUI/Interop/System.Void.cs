@@ -93,7 +93,7 @@ public sealed partial class NativeModelObserver4 : System.IDisposable
 namespace ManagedUI.Interop
 {
 [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
-public partial class NativeBackedViewModel2 : IViewModelBase, System.IDisposable
+public partial class SurfaceSweptViewModelBase : IViewModelBase, System.IDisposable
 {
  /// <summary>
  /// Static keys shared by every instance. Nothing in this class assigns them.
@@ -489,16 +489,14 @@ namespace ZENVEVEL.ViewModels
  using System.Windows;
  using System.Windows.Input;
  using CNCSoftware.MVVM;
- using ManagedUI.Helpers;
 
  using ManagedUI;
- using ZENVEVEL.Grip;
 
  /// <summary>
  /// Holds the OK, Apply, Cancel and Help commands. The native handles belong to the base class,
  /// which releases them.
  /// </summary>
- public class DialogButtonsViewModel2 : ManagedUI.Interop.NativeBackedViewModel2, System.IDisposable
+ public class DialogButtonsViewModel2 : ManagedUI.Interop.SurfaceSweptViewModelBase, System.IDisposable
  {
 
   bool m_IsDisposed;
@@ -674,15 +672,15 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Derived types decide how a native value maps into an entry of the collection.
         /// </summary>
-        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
+        protected abstract unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
 
-        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
+        protected abstract unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockIris* spValue);
 
-        ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType m_Value;
+        ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType m_Value;
 
-        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> m_StandardValues;
+        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> m_StandardValues;
 
-        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> m_RecentValues;
+        System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> m_RecentValues;
 
         readonly global::NativeValuesObserverHandle3 m_spStandardValuesObserver;
         readonly global::NativeValuesObserverHandle3 m_spRecentValuesObserver;
@@ -733,7 +731,7 @@ namespace ManagedUI.Interop
         /// The setter raises no change notification.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public virtual ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType Value
+        public virtual ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType Value
         {
             get { return m_Value; }
             set
@@ -801,7 +799,7 @@ namespace ManagedUI.Interop
         /// instance.
         /// </summary>
         [System.ComponentModel.Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> StandardValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> StandardValues
         {
             get { return m_StandardValues; }
             set
@@ -829,7 +827,7 @@ namespace ManagedUI.Interop
         }
 
         [System.ComponentModel.Category("EditableValue")]
-        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType> RecentValues
+        public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType> RecentValues
         {
             get { return m_RecentValues; }
             set
@@ -845,7 +843,7 @@ namespace ManagedUI.Interop
         {
             get
             {
-                ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType strVal_ = Value;
+                ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType strVal_ = Value;
                 string Result = "{" + strVal_ + "}";
                 GC.KeepAlive(this);
                 return Result;
@@ -905,15 +903,13 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using CNCSoftware.MVVM;
-using ManagedUI.Helpers;
 
 using ManagedUI;
-using ZENVEVEL.Grip;
 
 /// <summary>
 /// Adds a command that assigns the value from its name.
 /// </summary>
-public class AssignableValueViewModel6 : EditableValueViewModel10
+public partial class AssignableValueViewModel6 : EditableValueViewModel10
 {
 
     bool m_IsDisposed;
@@ -941,7 +937,7 @@ public class AssignableValueViewModel6 : EditableValueViewModel10
     /// Auto-property override. It bypasses m_Value in the base, so the base getter and
     /// DebuggerDisplay follow this property.
     /// </summary>
-    public override ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType Value
+    public override ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType Value
     { get; set; }
 
     /// <summary>
@@ -951,7 +947,7 @@ public class AssignableValueViewModel6 : EditableValueViewModel10
     void OnAssignValueCommand(string value)
     {
         // The type of the Surface member is used only to get the GeometryType enum type.
-        Value = (ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType)Enum.Parse(global::ZENVEVEL.ViewModels.SurfaceSweptManagerViewModel.GeometryType.Surface.GetType(), value);
+        Value = (ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType)Enum.Parse(global::ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType.Surface.GetType(), value);
         GC.KeepAlive(this);
     }
 

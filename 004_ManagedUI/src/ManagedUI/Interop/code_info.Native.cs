@@ -27,6 +27,15 @@ partial class ValueCollectionObserver
 partial class ConeModelHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe ConeModelHandle(IPrimitiveConeManager* manager)
+    {
+        pPtr = (NativeInterop.OpaqueBlock75*)global::Module1.@new((ulong)sizeof(NativeInterop.OpaqueBlock75));
+        *(IPrimitiveConeManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DestroyPointer()
@@ -44,6 +53,15 @@ partial class ConeModelHandle
 
 partial class ConeModelObserver
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe ConeModelObserver(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock005*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock005));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -84,6 +102,24 @@ namespace ManagedUI.Interop
 {
     partial class NativeConeViewModelBase
     {
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeConeViewModelBase(IPrimitiveConeManager* manager)
+        {
+            m_spNativeModel = new ConeModelHandle(manager);
+            m_spModelObserver = new ConeModelObserver(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeConeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.

@@ -1,3 +1,21 @@
+partial class FillHolesEditableGeometryHandle
+{
+    /// <summary>
+    /// Frees the block. The host value it points to belongs to the host and stays.
+    /// </summary>
+    private unsafe void bvfi()
+    {
+        global::Module1.DeleteBlock(pPtr);
+        pPtr = null;
+    }
+
+    private unsafe void bvfh()
+    {
+        global::Module1.DeleteBlock(pPtr);
+        pPtr = null;
+    }
+}
+
 partial class NativeSurfaceFillHolesHandle
 {
     /// <summary>
@@ -75,6 +93,11 @@ partial class NativeEditableHandle
 
 internal partial class Module1
 {
+    internal static unsafe void bixj(global::NativeInterop.NativeCellWillow* cell)
+    {
+        ClearSlot(cell);
+    }
+
     internal static unsafe void bixl(global::NativeInterop.NativeCellXenon* cell)
     {
         ClearSlot(cell);

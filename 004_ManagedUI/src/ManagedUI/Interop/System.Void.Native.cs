@@ -103,6 +103,22 @@ partial class NativeValuesObserverHandle3
 
 namespace ManagedUI.Interop
 {
+    partial class SurfaceSweptViewModelBase
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void bwda()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+
     partial class NativeValidatedViewModel
     {
         /// <summary>
