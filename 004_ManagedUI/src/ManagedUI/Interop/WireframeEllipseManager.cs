@@ -7,6 +7,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ZENVEVEL.ViewModels;
+using WireframeEllipseManagerViewModel = ZENVEVEL.Interop.WireframeEllipseManagerViewModel;
 
 public sealed unsafe partial class NativeModelHandle11 : IDisposable
 {
@@ -112,7 +113,7 @@ namespace ManagedUI.Interop
 {
 
 [TypeConverter(typeof(ExpandableObjectConverter))]
-public unsafe partial class NativeModelViewModel7 : IViewModelBase, IDisposable
+public unsafe partial class EllipseNativeViewModelBase : IViewModelBase, IDisposable
 {
     /// <summary>
     /// Shared property name and severity labels, the same for every instance of this type.
@@ -282,7 +283,7 @@ namespace ZENVEVEL.ViewModels
 /// <summary>
 /// Dialog view model exposing OK, Apply, Cancel and Help commands over the native ellipse manager.
 /// </summary>
-public class DialogViewModel13 : ManagedUI.Interop.NativeModelViewModel7, IDisposable
+public class DialogViewModel13 : ManagedUI.Interop.EllipseNativeViewModelBase, IDisposable
 {
     private bool m_IsDisposed;
 
@@ -933,7 +934,7 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
 /// <summary>
 /// Editable geometry type whose value can be set from text through AssignValueCommand.
 /// </summary>
-public class AssignableValueViewModel2 : EditableValueViewModel6
+public partial class AssignableValueViewModel2 : EditableValueViewModel6
 {
     private bool m_IsDisposed;
 

@@ -131,6 +131,22 @@ internal partial class Module1
 
 namespace ManagedUI.Interop
 {
+    partial class EllipseNativeViewModelBase
+    {
+        /// <summary>
+        /// The destructor of this class: once, it runs the property destroyers its properties
+        /// registered, which clear each property, announce it and dispose the old value.
+        /// </summary>
+        private void CleanupProperties()
+        {
+            if (!m_IsDisposed)
+            {
+                m_IsDisposed = true;
+                m_PropertyDestroyer?.Invoke();
+            }
+        }
+    }
+
     partial class EditableGeometryViewModel2
     {
         /// <summary>
