@@ -180,6 +180,16 @@ namespace ManagedUI.Interop
             System.GC.KeepAlive((object)this);
         }
 
+        /// <summary>
+        /// The form the line-normal-chain dialog registers its editors in: the same as the typed
+        /// registrations above, for any of their editor types.
+        /// </summary>
+        protected void RegisterViewModelDestroyer<T>(System.Action<T> setter)
+        {
+            this.m_PropertyDestroyers.Add(setter);
+            System.GC.KeepAlive((object)this);
+        }
+
         protected void RegisterCommandDestroyer(System.Action<System.Windows.Input.ICommand> setter)
         {
             // Setters are combined into one multicast delegate, so registering the same setter

@@ -6,8 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
 using CNCSoftware.MVVM.Commands;
-using CNC.Controls;
-using CNC.Controls.Common;
 using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 

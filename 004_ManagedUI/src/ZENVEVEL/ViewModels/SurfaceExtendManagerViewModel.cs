@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
-using MCCoreBase.ViewModels.Planes;
+using MCCoreBase.Interop.Planes;
 
 namespace ZENVEVEL.ViewModels
 {

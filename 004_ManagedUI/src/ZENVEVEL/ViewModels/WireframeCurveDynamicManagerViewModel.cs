@@ -1,5 +1,4 @@
 using CNCSoftware.MVVM;
-using CNCSoftware.MVVM.Extensions;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.ExceptionServices;
