@@ -1,7 +1,7 @@
 // Stand-in for the host CAD program: its primitive (solid) function managers.
 using System.Runtime.InteropServices;
 
-// A manager's nested IEditable* values are enum values, laid out and used as IEditableEnum.
+// A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 // IPrimitiveBlockManager: Length, Width, Height, RotationAngle, DoNotCreateModelHistory, PushPullBy, BlockOrigin, Direction, ResultGeometryType, ResultAxisDirection; the selection last asked for.
 // IPrimitiveConeManager: RadiusBase, Height, RadiusTop, Angle, SweepAngleStart, SweepAngleEnd, DoNotCreateModelHistory, DefineConeTopBy, Direction, ResultGeometryType, ResultAxisDirection; the selection last asked for.
 // IPrimitiveCylinderManager: Radius, Height, SweepAngleStart, SweepAngleEnd, DoNotCreateModelHistory, PushPullBy, PointDefinitionBy, ArcText, Direction, ResultGeometryType, ResultAxisDirection; the selection last asked for.
@@ -31,7 +31,7 @@ public unsafe struct IPrimitiveBlockManager
         self->height.SetIsEnabled(true);
         self->rotationAngle.SetIsEnabled(true);
         self->doNotCreateModelHistory.SetIsEnabled(true);
-        self->pushPullBy.SetIsEnabled(true);
+        self->pushPullBy.Value.SetIsEnabled(true);
         self->blockOrigin.SetIsEnabled(true);
         self->direction.SetIsEnabled(true);
         self->resultGeometryType.SetIsEnabled(true);
@@ -46,7 +46,7 @@ public unsafe struct IPrimitiveBlockManager
         self->height.Model.ReleaseObservers();
         self->rotationAngle.Model.ReleaseObservers();
         self->doNotCreateModelHistory.Model.ReleaseObservers();
-        self->pushPullBy.Model.ReleaseObservers();
+        self->pushPullBy.Value.Model.ReleaseObservers();
         self->blockOrigin.Model.ReleaseObservers();
         self->direction.Model.ReleaseObservers();
         self->resultGeometryType.Model.ReleaseObservers();
@@ -177,14 +177,7 @@ public unsafe struct IPrimitiveBlockManager
 
     public unsafe struct IEditablePushPullMethod
     {
-        public IObservableModel Model;
-        private int value;
-        private bool isEnabled;
-
-        public int GetValue() { return value; }
-        public void SetValue(int value) { if (this.value != value) { this.value = value; Model.NotifyChanged(); } }
-        public bool GetIsEnabled() { return isEnabled; }
-        public void SetIsEnabled(bool value) { if (isEnabled != value) { isEnabled = value; Model.NotifyChanged(); } }
+        public IEditableEnum Value;
     }
 }
 
@@ -391,8 +384,8 @@ public unsafe struct IPrimitiveCylinderManager
         self->sweepAngleStart.SetIsEnabled(true);
         self->sweepAngleEnd.SetIsEnabled(true);
         self->doNotCreateModelHistory.SetIsEnabled(true);
-        self->pushPullBy.SetIsEnabled(true);
-        self->pointDefinitionBy.SetIsEnabled(true);
+        self->pushPullBy.Value.SetIsEnabled(true);
+        self->pointDefinitionBy.Value.SetIsEnabled(true);
         self->arcText.SetIsEnabled(true);
         self->direction.SetIsEnabled(true);
         self->resultGeometryType.SetIsEnabled(true);
@@ -407,8 +400,8 @@ public unsafe struct IPrimitiveCylinderManager
         self->sweepAngleStart.Model.ReleaseObservers();
         self->sweepAngleEnd.Model.ReleaseObservers();
         self->doNotCreateModelHistory.Model.ReleaseObservers();
-        self->pushPullBy.Model.ReleaseObservers();
-        self->pointDefinitionBy.Model.ReleaseObservers();
+        self->pushPullBy.Value.Model.ReleaseObservers();
+        self->pointDefinitionBy.Value.Model.ReleaseObservers();
         self->arcText.Model.ReleaseObservers();
         self->arcText.Release();
         self->direction.Model.ReleaseObservers();
@@ -576,26 +569,12 @@ public unsafe struct IPrimitiveCylinderManager
 
     public unsafe struct IEditablePointDefinitionMethod
     {
-        public IObservableModel Model;
-        private int value;
-        private bool isEnabled;
-
-        public int GetValue() { return value; }
-        public void SetValue(int value) { if (this.value != value) { this.value = value; Model.NotifyChanged(); } }
-        public bool GetIsEnabled() { return isEnabled; }
-        public void SetIsEnabled(bool value) { if (isEnabled != value) { isEnabled = value; Model.NotifyChanged(); } }
+        public IEditableEnum Value;
     }
 
     public unsafe struct IEditablePushPullMethod
     {
-        public IObservableModel Model;
-        private int value;
-        private bool isEnabled;
-
-        public int GetValue() { return value; }
-        public void SetValue(int value) { if (this.value != value) { this.value = value; Model.NotifyChanged(); } }
-        public bool GetIsEnabled() { return isEnabled; }
-        public void SetIsEnabled(bool value) { if (isEnabled != value) { isEnabled = value; Model.NotifyChanged(); } }
+        public IEditableEnum Value;
     }
 }
 

@@ -46,7 +46,7 @@ namespace ManagedUI.Tests
 			viewModel.Height.Value = 30;
 			viewModel.PushPullBy.Value = PrimitiveCylinderManagerViewModel.PushPullMethod.Absolute;
 			Assert.Equal(30, manager->GetHeight()->GetValue());
-			Assert.Equal(1, manager->GetPushPullBy()->GetValue());
+			Assert.Equal(1, manager->GetPushPullBy()->Value.GetValue());
 			Assert.PropertyChanged(viewModel.ArcText, "Value", () => manager->GetArcText()->SetValue("R5"));
 			Assert.PropertyChanged(viewModel, "Direction", () => manager->GetDirection()->SetValue(2));
 			controller->Close();
@@ -64,7 +64,7 @@ namespace ManagedUI.Tests
 			viewModel.PushPullBy.Value = PrimitiveBlockManagerViewModel.PushPullMethod.Absolute;
 			viewModel.BlockOrigin = PrimitiveBlockManagerViewModel.BlockOriginType.CenterCenter;
 			Assert.Equal(20, manager->GetLength()->GetValue());
-			Assert.Equal(1, manager->GetPushPullBy()->GetValue());
+			Assert.Equal(1, manager->GetPushPullBy()->Value.GetValue());
 			Assert.Equal(4, manager->GetBlockOrigin()->GetValue());
 			Assert.PropertyChanged(viewModel.Width, "Value", () => manager->GetWidth()->SetValue(8));
 			controller->Close();
@@ -173,8 +173,8 @@ namespace ManagedUI.Tests
 		{
 			return m->Model.ObserverCount + m->GetRadius()->Model.ObserverCount + m->GetHeight()->Model.ObserverCount
 				+ m->GetSweepAngleStart()->Model.ObserverCount + m->GetSweepAngleEnd()->Model.ObserverCount
-				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetPushPullBy()->Model.ObserverCount
-				+ m->GetPointDefinitionBy()->Model.ObserverCount + m->GetArcText()->Model.ObserverCount
+				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetPushPullBy()->Value.Model.ObserverCount
+				+ m->GetPointDefinitionBy()->Value.Model.ObserverCount + m->GetArcText()->Model.ObserverCount
 				+ m->GetDirection()->Model.ObserverCount + m->GetResultGeometryType()->Model.ObserverCount
 				+ m->GetResultAxisDirection()->Model.ObserverCount;
 		}
@@ -183,7 +183,7 @@ namespace ManagedUI.Tests
 		{
 			return m->Model.ObserverCount + m->GetLength()->Model.ObserverCount + m->GetWidth()->Model.ObserverCount
 				+ m->GetHeight()->Model.ObserverCount + m->GetRotationAngle()->Model.ObserverCount
-				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetPushPullBy()->Model.ObserverCount
+				+ m->GetDoNotCreateModelHistory()->Model.ObserverCount + m->GetPushPullBy()->Value.Model.ObserverCount
 				+ m->GetBlockOrigin()->Model.ObserverCount + m->GetDirection()->Model.ObserverCount
 				+ m->GetResultGeometryType()->Model.ObserverCount + m->GetResultAxisDirection()->Model.ObserverCount;
 		}

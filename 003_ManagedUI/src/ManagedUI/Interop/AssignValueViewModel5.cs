@@ -43,10 +43,10 @@ namespace ManagedUI.Interop
         /// </summary>
         public override unsafe ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod Value {
             get {
-                return (ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)RawNativeModel->GetValue();
+                return (ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)RawNativeModel->Value.GetValue();
             }
             set {
-                RawNativeModel->SetValue((int)value);
+                RawNativeModel->Value.SetValue((int)value);
             }
         }
 

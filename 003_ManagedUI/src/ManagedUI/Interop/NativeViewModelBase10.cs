@@ -25,7 +25,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeViewModelBase10(global::IPrimitiveBlockManager.IEditablePushPullMethod* value) {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativePushPullHandle(value);
-            m_spModelObserverImpl = new global::NativePushPullObserverHandle((OpaqueBlock028*)global::Module1.NewObserver(&value->Model, this, &OnModelChanged));
+            m_spModelObserverImpl = new global::NativePushPullObserverHandle((OpaqueBlock028*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ManagedUI.Interop
 	/// <summary>
 	/// Adds a command that assigns the tangency value from its name as text.
 	/// </summary>
-	public class NormalTangencyViewModel : global::ManagedUI.Interop.NormalTangencyEditorBase
+	public partial class NormalTangencyViewModel : global::ManagedUI.Interop.NormalTangencyEditorBase
 	{
 		[global::System.ComponentModel.DisplayName("AssignValue")]
 		public global::System.Windows.Input.ICommand AssignValueCommand
