@@ -915,26 +915,26 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe NativeModelViewModel7 GetDwzFromHandle(ModelViewModelRoot* root)
+	internal static unsafe EllipseNativeViewModelBase GetDwzFromHandle(ModelViewModelRoot* root)
 	{
 		// This requires a live handle made by AllocateDycHandle. The cast throws if the target is
 		// some other type.
 		GCHandle handle = (GCHandle)new IntPtr(*(long*)root);
-		return (NativeModelViewModel7)handle.Target;
+		return (EllipseNativeViewModelBase)handle.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe NativeModelViewModel7 GetDwzFromHandleChecked(ModelViewModelRoot* root)
+	internal static unsafe EllipseNativeViewModelBase GetDwzFromHandleChecked(ModelViewModelRoot* root)
 	{
 		// This reads the handle the same way as GetDwzFromHandle and adds no check of its own. It
 		// still requires a live handle.
 		GCHandle handle = (GCHandle)new IntPtr(*(long*)root);
-		return (NativeModelViewModel7)handle.Target;
+		return (EllipseNativeViewModelBase)handle.Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ModelViewModelRoot* SetDwzHandleTarget(ModelViewModelRoot* root, NativeModelViewModel7 t)
+	internal static unsafe ModelViewModelRoot* SetDwzHandleTarget(ModelViewModelRoot* root, EllipseNativeViewModelBase t)
 	{
 		// The target is swapped inside the existing handle. The slot value stays the same, so
 		// native holders of the handle see the new view model without being updated. The handle
@@ -952,7 +952,7 @@ internal partial class Module1
 		*(long*)root = 0L;
 	}
 
-	internal static unsafe ModelViewModelRoot* AllocateDycHandle(ModelViewModelRoot* root, NativeModelViewModel7 t)
+	internal static unsafe ModelViewModelRoot* AllocateDycHandle(ModelViewModelRoot* root, EllipseNativeViewModelBase t)
 	{
 		*(long*)root = (long)((IntPtr)GCHandle.Alloc(t)).ToPointer();
 		return root;

@@ -16,6 +16,11 @@ namespace ManagedUI.Interop
 		protected readonly NativeEditableGeometryHandle2 m_spNativeModel;
 		private readonly EditableGeometryObserverHandle m_spModelObserverImpl;
 		private bool m_IsDisposed;
+
+		/// <summary>
+		/// Set by a property destroyer while it clears its property during disposal.
+		/// </summary>
+		protected bool m_InPropertyDestroyer;
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 

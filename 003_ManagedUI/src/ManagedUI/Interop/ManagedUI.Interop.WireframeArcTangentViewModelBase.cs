@@ -27,6 +27,11 @@ public partial class WireframeArcTangentViewModelBase : INotifyPropertyChanged, 
 
     private bool m_IsDisposed;
 
+    /// <summary>
+    /// Set by a property destroyer while it clears its property during disposal.
+    /// </summary>
+    protected bool m_InPropertyDestroyer;
+
     private Action<ICommand>? m_CommandDestroyer;
 
     private readonly List<Delegate> m_PropertyDestroyers;

@@ -56,7 +56,7 @@ namespace ManagedUI.Interop
             m_PropertyDestroyers.Add(setter);
         }
 
-        protected void RegisterGeometryDestroyer(Action<ZENVEVEL.Interop.SurfaceBlendTwoSurfacesManagerViewModel.EditableGeometryTypeViewModel> setter)
+        protected void RegisterGeometryDestroyer(Action<ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.EditableGeometryTypeViewModel> setter)
         {
             m_PropertyDestroyers.Add(setter);
         }

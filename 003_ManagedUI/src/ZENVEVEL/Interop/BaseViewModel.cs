@@ -16,6 +16,11 @@ public class BaseViewModel : INotifyPropertyChanged, IDisposable
 
     private bool m_IsDisposed;
 
+    /// <summary>
+    /// Set by a property destroyer while it clears its property during disposal.
+    /// </summary>
+    protected bool m_InPropertyDestroyer;
+
     public event PropertyChangedEventHandler PropertyChanged;
 
     public virtual void RaisePropertyChanged(string propertyName)

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public unsafe partial class EditableGeometryViewModelBase : IViewModelBase, IDisposable
+    public unsafe partial class BlendTwoSurfacesGeometryTypeViewModelBase : IViewModelBase, IDisposable
     {
         #region Fields
         /// <summary>

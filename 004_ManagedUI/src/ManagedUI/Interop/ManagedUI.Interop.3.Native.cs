@@ -15,7 +15,7 @@ using System;
 
 namespace ManagedUI.Interop
 {
-    partial class NativeModelHandle
+    partial class DraftManagerModelHandle
     {
         /// <summary>
         /// Frees the block. The host object it points to belongs to the host and stays.
@@ -30,7 +30,7 @@ namespace ManagedUI.Interop
 
 namespace ManagedUI.Interop
 {
-    partial class ModelObserver
+    partial class DraftManagerModelObserver
     {
         /// <summary>
         /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
@@ -131,7 +131,7 @@ namespace ManagedUI.Interop
 
 namespace ManagedUI.Interop
 {
-    partial class ModelObserver
+    partial class DraftManagerModelObserver
     {
         /// <summary>
         /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
@@ -147,7 +147,7 @@ namespace ManagedUI.Interop
 
 namespace ManagedUI.Interop
 {
-    partial class NativeModelHandle
+    partial class DraftManagerModelHandle
     {
         /// <summary>
         /// Frees the block. The host object it points to belongs to the host and stays.

@@ -16,7 +16,7 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
 [DebuggerDisplay("{DebuggerDisplay,nq}")]
-public abstract class EditableValueBase : EditableGeometryViewModelBase, IDisposable
+public abstract class EditableValueBase : BlendTwoSurfacesGeometryTypeViewModelBase, IDisposable
 {
     
     #region Internal Dispose mechanism
@@ -547,7 +547,7 @@ namespace ZENVEVEL.ViewModels
 namespace ManagedUI.Interop
 {
 
-public sealed partial class NativeModelHandle : IDisposable
+public sealed partial class DraftManagerModelHandle : IDisposable
 {
     /// <summary>
     /// Native cell whose first slot holds the model interface pointer; get() and
@@ -601,7 +601,7 @@ public sealed partial class NativeModelHandle : IDisposable
     }
 }
 
-public sealed partial class ModelObserver : IDisposable
+public sealed partial class DraftManagerModelObserver : IDisposable
 {
     private unsafe NativeInterop.NativeBlock023* pPtr;
 
@@ -709,7 +709,7 @@ public sealed partial class ModelObserver : IDisposable
 		#endregion
 
         #region Standard Properties
-        protected readonly NativeModelHandle m_spNativeModel;
+        protected readonly DraftManagerModelHandle m_spNativeModel;
         protected unsafe IObservableModelProxy* m_pModelProxy;
         protected bool m_InPropertyDestroyer;
         /// <summary>
@@ -721,7 +721,7 @@ public sealed partial class ModelObserver : IDisposable
         #endregion
 
         #region Internal Dispose mechanism
-        private readonly ModelObserver m_spModelObserver;
+        private readonly DraftManagerModelObserver m_spModelObserver;
 		private bool m_IsDisposed;
 		protected void RegisterPropertyDestroyer(Action destroyer)
 		{
@@ -940,7 +940,7 @@ public sealed partial class EditableDraftMethodHandle : IDisposable
     private unsafe NativeInterop.NativeCellMaple* pPtr;
 
     /// <summary>
-    /// Same dereference rule as NativeModelHandle: pPtr must point to a live cell holding the
+    /// Same dereference rule as DraftManagerModelHandle: pPtr must point to a live cell holding the
     /// method interface pointer.
     /// </summary>
     public unsafe ISurfaceDraftManager.IEditableDraftMethod* get()

@@ -6,7 +6,7 @@ using System.Runtime.ExceptionServices;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class ManagedViewModelBase2 : IViewModelBase, System.IDisposable
+    public partial class TrimToPlaneNativeViewModelBase : IViewModelBase, System.IDisposable
     {
         #region Constants
 

@@ -11,7 +11,7 @@ namespace ManagedUI.Interop
 	/// Base view-model wrapping a native primitive torus manager.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public partial class NativeModelViewModelBase : IViewModelBase, IDisposable
+	public partial class TorusNativeViewModelBase : IViewModelBase, IDisposable
 	{
 		/// <summary>
 		/// Shared by every instance of this view-model, so setting any of these affects them all.

@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
 	/// The expandable converter lets property grids show this model's members as child rows.
 	/// </summary>
 	[TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
-	public class NativeModelViewModelBase2 : IViewModelBase, System.IDisposable
+	public class OverflowUVNativeViewModelBase : IViewModelBase, System.IDisposable
 	{
 		public static string IsInvalidPropertyName;
 		public static string ErrorSeverity;

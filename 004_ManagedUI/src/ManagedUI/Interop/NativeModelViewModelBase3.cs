@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeModelViewModelBase3 : IViewModelBase, IDisposable
+    public partial class CurveOnOneEdgeNativeViewModelBase : IViewModelBase, IDisposable
     {
         #region Data Members and Properties
         /// <summary>

@@ -9,7 +9,7 @@ namespace ManagedUI.Interop
     using global::System.Runtime.InteropServices.ComTypes;
     
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeModelViewModelBase5 : IViewModelBase, IDisposable
+    public partial class SurfaceFenceNativeViewModelBase : IViewModelBase, IDisposable
     {
         /// <summary>Identifies the <see cref="IsInvalid"/> property.</summary>
         public static string IsInvalidPropertyName;

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NotifyingViewModelBase : IViewModelBase, IDisposable
+    public partial class SurfaceExtrudeNativeViewModelBase : IViewModelBase, IDisposable
     {
         //-----------------------------------------------------------------------
         // Static fields:

@@ -11,7 +11,7 @@ namespace ZENVEVEL.ViewModels
     /// Dialog command set built directly on the notifying base, with no surface-specific members in
     /// between.
     /// </summary>
-    public class CommandDialogViewModel : ManagedUI.Interop.NotifyingViewModelBase
+    public class CommandDialogViewModel : ManagedUI.Interop.SurfaceExtrudeNativeViewModelBase
     {
         //-----------------------------------------------------------------------
         // Properties:

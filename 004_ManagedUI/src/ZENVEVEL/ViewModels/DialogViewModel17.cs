@@ -7,7 +7,7 @@ namespace ZENVEVEL.ViewModels
     /// Dialog view model that exposes OK, Apply, Cancel and Help commands over the surface-fence
     /// native model.
     /// </summary>
-    public class DialogViewModel17 : ManagedUI.Interop.NativeModelViewModelBase5, System.IDisposable
+    public class DialogViewModel17 : ManagedUI.Interop.SurfaceFenceNativeViewModelBase, System.IDisposable
     {
         private bool m_IsDisposed;
         
