@@ -178,56 +178,14 @@ namespace ManagedUI.Interop
         /// The collection holds the enumeration values of the native standard- or recent-values
         /// collection; spValue is the native item being added or removed.
         /// </summary>
-        protected override unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue)
+        protected override unsafe void AddCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue)
         {
-            collection.Add((ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod)global::Module1.ReadCollectionValue(spValue));
+            collection.Add((ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)global::Module1.ReadCollectionValue(spValue));
         }
 
-        protected override unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue)
+        protected override unsafe void RemoveCollectionValue(System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod> collection, NativeInterop.OpaqueBlock108* spValue)
         {
-            collection.Remove((ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod)global::Module1.ReadCollectionValue(spValue));
-        }
-    }
-}
-
-namespace ZENVEVEL.ViewModels
-{
-    partial class PrimitiveBlockManagerViewModel
-    {
-        private BlockOriginType m_BlockOrigin;
-
-        public BlockOriginType BlockOrigin
-        {
-            get
-            {
-                return m_BlockOrigin;
-            }
-            set
-            {
-                if (m_BlockOrigin != value)
-                {
-                    m_BlockOrigin = value;
-                    RaisePropertyChanged("BlockOrigin");
-                }
-            }
-        }
-
-        private BlockDirection m_Direction;
-
-        public BlockDirection Direction
-        {
-            get
-            {
-                return m_Direction;
-            }
-            set
-            {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
-            }
+            collection.Remove((ZENVEVEL.Interop.PrimitiveBlockManagerViewModel.PushPullMethod)global::Module1.ReadCollectionValue(spValue));
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ZENVEVEL.ViewModels
     /// <summary>
     /// Adds the dialog commands OK, Apply, Cancel and Help to the native model view-model.
     /// </summary>
-    public class DialogCommandViewModel : TorusNativeViewModelBase, IDisposable
+    public class DialogCommandViewModel : NativeModelViewModel2, IDisposable
     {
         private bool m_IsDisposed;
         private ICommand m_OKCommand;

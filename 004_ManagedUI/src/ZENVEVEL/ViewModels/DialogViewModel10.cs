@@ -10,7 +10,7 @@ namespace ZENVEVEL.ViewModels
     /// Dialog base that exposes the OK, Apply, Cancel and Help commands over the trim-to-plane
     /// manager model.
     /// </summary>
-    public class DialogViewModel10 : TrimToPlaneNativeViewModelBase, IDisposable
+    public class DialogViewModel10 : NotifyingViewModelBase2, IDisposable
     {
         #region Constants
 

@@ -7,7 +7,7 @@ namespace ZENVEVEL.ViewModels
     /// Dialog view model that exposes OK, Apply, Cancel and Help commands over the surface-fence
     /// native model.
     /// </summary>
-    public class DialogViewModel17 : ManagedUI.Interop.SurfaceFenceNativeViewModelBase, System.IDisposable
+    public class DialogViewModel17 : ManagedUI.Interop.SurfaceFenceManagerBase, System.IDisposable
     {
         private bool m_IsDisposed;
         

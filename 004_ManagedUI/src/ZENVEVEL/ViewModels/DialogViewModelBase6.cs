@@ -11,7 +11,7 @@ namespace ZENVEVEL.ViewModels
     /// Dialog base for the one-edge tool. It adds the OK, Apply, Cancel and Help commands on top of
     /// the native model base.
     /// </summary>
-    public class DialogViewModelBase6 : CurveOnOneEdgeNativeViewModelBase, IDisposable
+    public class DialogViewModelBase6 : NativeBackedViewModel3, IDisposable
     {
         #region Commands
         private bool m_IsDisposed;
