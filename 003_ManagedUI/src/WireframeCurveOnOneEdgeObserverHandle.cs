@@ -14,7 +14,7 @@ public sealed unsafe partial class WireframeCurveOnOneEdgeObserverHandle : IDisp
 	/// </summary>
 	public void reset(ManagedUI.Interop.OpaqueBlock116* ptr)
 	{
-		NativeModule.ResetOneEdgeObserver(pPtr, ptr);
+		Module1.ResetOneEdgeObserver(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

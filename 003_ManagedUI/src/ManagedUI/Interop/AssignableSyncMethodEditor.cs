@@ -43,8 +43,8 @@ namespace ManagedUI.Interop {
 
         private void OnAssignValueCommand(string value) {
             // Enum.Parse is case-sensitive and throws on any name that is not a SyncMethod member,
-            // so the command parameter must be an exact name; for example "AutoSpineCurve" parses.
-            Value = (SyncMethod) Enum.Parse(SyncMethod.AutoSpineCurve.GetType(), value);
+            // so the command parameter must be an exact name; for example "EqualArcLength" parses.
+            Value = (SyncMethod) Enum.Parse(SyncMethod.EqualArcLength.GetType(), value);
             GC.KeepAlive(this);
         }
 

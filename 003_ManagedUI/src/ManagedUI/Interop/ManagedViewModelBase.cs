@@ -19,6 +19,7 @@ namespace ManagedUI.Interop
 
         readonly NativeModelObserverHandle2 m_spModelObserverImpl;
         bool m_IsDisposed;
+        protected bool m_InPropertyDestroyer;
         #region Constructors, Destructors, and Initalization functions
 
         System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
@@ -124,6 +125,12 @@ namespace ManagedUI.Interop
         }
 
         protected void RegisterIntPropertyDestroyer( System.Action<EditableIntViewModel> setter )
+        {
+            m_PropertyDestroyers.Add( setter );
+            GC.KeepAlive( this );
+        }
+
+        protected void RegisterPropertyDestroyer( System.Delegate setter )
         {
             m_PropertyDestroyers.Add( setter );
             GC.KeepAlive( this );

@@ -160,6 +160,7 @@ namespace ManagedUI.Interop
 		protected readonly global::WireframeCurveOnOneEdgeNativeHandle m_spNativeModel;
 		private readonly global::WireframeCurveOnOneEdgeObserverHandle m_spModelObserverImpl;
 		private Boolean m_IsDisposed;
+		protected bool m_InPropertyDestroyer;
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 		#endregion

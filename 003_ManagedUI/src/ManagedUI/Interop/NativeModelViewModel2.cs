@@ -171,6 +171,7 @@ namespace ManagedUI.Interop
         private readonly global::ModelObserverHandle m_spModelObserverImpl;
 
         private bool m_IsDisposed;
+        protected bool m_InPropertyDestroyer;
 
         private Action<ICommand> m_CommandDestroyer;
 

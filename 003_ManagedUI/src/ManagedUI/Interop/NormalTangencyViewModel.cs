@@ -20,7 +20,7 @@ namespace ManagedUI.Interop
 			{
 				if (value != null)
 				{
-					this.RegisterCommandDestroyer(command => this.AssignValueCommand = command);
+					this.RegisterPropertyDestroyer(() => this.AssignValueCommand = null);
 				}
 				global::System.Windows.Input.ICommand previous = this.m_AssignValueCommand;
 				if (previous != value)

@@ -23,6 +23,7 @@ namespace ManagedUI.Interop
     private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged;
     protected readonly global::SurfaceEditModelHandle m_spNativeModel;
     private readonly global::ModelObserverHandle5 m_spModelObserverImpl;
+    protected bool m_InPropertyDestroyer;
     private bool m_IsDisposed;
     private Action<ICommand> m_CommandDestroyer;
     private readonly List<Delegate> m_PropertyDestroyers;

@@ -18,6 +18,7 @@ namespace ManagedUI.Interop
 		protected readonly NativeSurfaceTrimPlaneHolder m_spNativeModel;
 		private readonly NativePropertyObserverHolder m_spModelObserverImpl;
 		private bool m_IsDisposed;
+		protected bool m_InPropertyDestroyer;
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 

@@ -21,6 +21,7 @@ namespace ManagedUI.Interop
         private Action<ICommand> m_CommandDestroyer;
 
         private readonly List<Delegate> m_PropertyDestroyers;
+        protected bool m_InPropertyDestroyer;
 
         /// <summary>
         /// The order matches InteropViewModelBase.DoDispose: command setters, then property

@@ -19,6 +19,7 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     private bool m_IsDisposed;
     private Action<ICommand> m_CommandDestroyer;
     private readonly List<Delegate> m_PropertyDestroyers;
+    protected bool m_InPropertyDestroyer;
 
     private void CleanUp()
     {

@@ -94,6 +94,7 @@ namespace ManagedUI.Interop
 
         private readonly SurfaceFenceObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
+        protected bool m_InPropertyDestroyer;
 
         /// <summary>
         /// Every registered command setter is combined into one delegate and called once with null

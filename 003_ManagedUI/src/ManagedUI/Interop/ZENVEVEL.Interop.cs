@@ -464,6 +464,8 @@ namespace ManagedUI.Interop {
         
         private readonly global::NativeModelObserverHandle13 m_spModelObserverImpl;
         
+        protected bool m_InPropertyDestroyer;
+        
         private bool m_IsDisposed;
         
         private global::System.Action<global::System.Windows.Input.ICommand> m_CommandDestroyer;

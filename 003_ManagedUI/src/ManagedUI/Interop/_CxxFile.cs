@@ -64,6 +64,16 @@ public sealed unsafe partial class NativeObserverHandle : System.IDisposable
     private global::NativeLayouts.Block16Part80* pPtr;
 
     /// <summary>
+    /// The observer the slot holds; the caller does not take ownership.
+    /// </summary>
+    public ManagedUI.Interop.NativeObserverPointer* op_MemberSelection()
+    {
+        ManagedUI.Interop.NativeObserverPointer* observer = *(ManagedUI.Interop.NativeObserverPointer**)pPtr;
+        System.GC.KeepAlive(this);
+        return observer;
+    }
+
+    /// <summary>
     /// Replaces the observed target. The handle stays valid, so it can be reset again or disposed.
     /// </summary>
     public void reset(ManagedUI.Interop.NativeObserverPointer* ptr)

@@ -10,7 +10,7 @@ namespace ZENVEVEL.Interop
 	/// Base for modal dialogs. The command properties are plain auto-properties, so they are not
 	/// cleared through the destroyer mechanism.
 	/// </summary>
-	public class ModalDialogViewModel : ExtrudeNativeViewModel, IDisposable
+	public class ModalDialogViewModel : SurfaceExtrudeNativeViewModelBase, IDisposable
 	{
 		public ICommand OKCommand { get; set; }
 
@@ -23,7 +23,7 @@ namespace ZENVEVEL.Interop
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// Adds nothing to disposal. Cleanup lives in ExtrudeNativeViewModel.
+			// Adds nothing to disposal. Cleanup lives in SurfaceExtrudeNativeViewModelBase.
 			base.Dispose(disposing);
 		}
 	}

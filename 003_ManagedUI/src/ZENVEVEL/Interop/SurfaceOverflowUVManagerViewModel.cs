@@ -9,7 +9,7 @@ namespace ZENVEVEL.Interop
     using System.Windows.Input;
     using MCCoreBase.ViewModels.Entity;
 
-    public partial class SurfaceOverflowUVManagerViewModel : DialogViewModel7
+    public partial class SurfaceOverflowUVManagerViewModel : ZENVEVEL.ViewModels.CommandDialogViewModel2
     {
         /// <summary>
         /// Set once by __dtor; no shown code reads it.
@@ -683,6 +683,24 @@ namespace ZENVEVEL.Interop
                     }
                 }
                 GC.KeepAlive(this);
+            }
+        }
+
+        private ProjectionMode m_ProjectionBy;
+
+        public ProjectionMode ProjectionBy
+        {
+            get
+            {
+                return this.m_ProjectionBy;
+            }
+            set
+            {
+                if (this.m_ProjectionBy != value)
+                {
+                    this.m_ProjectionBy = value;
+                    this.RaisePropertyChanged("ProjectionBy");
+                }
             }
         }
 

@@ -230,5 +230,23 @@ namespace ZENVEVEL.Interop
             Width,
         }
         #endregion
+
+        private ChamferStyle m_Style;
+
+        public ChamferStyle Style
+        {
+            get
+            {
+                return m_Style;
+            }
+            set
+            {
+                if (m_Style != value)
+                {
+                    m_Style = value;
+                    RaisePropertyChanged("Style");
+                }
+            }
+        }
     }
 }

@@ -20,5 +20,12 @@ namespace ZENVEVEL.Interop
 		public class EditableDirectionMethodViewModel
 		{
 		}
+
+		/// <summary>
+		/// The value type of the direction method editor; the code names no member of it.
+		/// </summary>
+		public enum DirectionMethod
+		{
+		}
 	}
 }

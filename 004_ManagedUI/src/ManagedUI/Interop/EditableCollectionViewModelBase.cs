@@ -76,14 +76,14 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyMembers()
         {
-            // Each observer is handed to the native side for deletion before its handle is reset,
-            // so the handle still refers to the native object when DeleteObserver reads it.
-            global::Module1.DeleteObserver(m_spStandardValuesObserver.op_MemberSelection());
-            m_spStandardValuesObserver.reset();
+            // Each observer is destroyed in place before its handle is reset, so the handle still
+            // refers to the native object when DestroyObserver reads it; the reset then deletes it.
+            global::Module1.DestroyObserver(m_spStandardValuesObserver.op_MemberSelection());
+            m_spStandardValuesObserver.reset(null);
             // The recent-values observer is released the same way and in the same order as the
             // standard-values observer.
-            global::Module1.DeleteObserver(m_spRecentValuesObserver.op_MemberSelection());
-            m_spRecentValuesObserver.reset();
+            global::Module1.DestroyObserver(m_spRecentValuesObserver.op_MemberSelection());
+            m_spRecentValuesObserver.reset(null);
             
             // The disposed flag is set only after both observers are released, so a throw from the
             // native delete leaves the instance not marked as disposed.

@@ -31,9 +31,9 @@ namespace ManagedUI.Interop
                     // Observers are detached from the native collections before their handles are
                     // reset, so no callback fires into a half-disposed object.
                     Module1.bkdo(m_spStandardValuesObserver.op_MemberSelection());
-                    m_spStandardValuesObserver.reset();
+                    m_spStandardValuesObserver.reset(null);
                     Module1.bkdo(m_spRecentValuesObserver.op_MemberSelection());
-                    m_spRecentValuesObserver.reset();
+                    m_spRecentValuesObserver.reset(null);
                     // Only the first call changes the flag; the detach calls above run again on a
                     // repeated Dispose.
                     if (!m_IsDisposed)

@@ -4,7 +4,7 @@ namespace ManagedUI.Interop
     using System.ComponentModel;
     using System.Windows.Input;
 
-    public partial class EnumEditableValueViewModel : global::ManagedUI.Interop.EditableValueViewModel
+    public partial class EnumEditableValueViewModel : global::ManagedUI.Interop.EditableValueViewModelBase
     {
 
         #region Private Members

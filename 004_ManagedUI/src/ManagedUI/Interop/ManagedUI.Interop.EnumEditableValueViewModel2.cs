@@ -6,7 +6,7 @@ using ZENVEVEL.ViewModels;
 
 namespace ManagedUI.Interop;
 
-public class EnumEditableValueViewModel2 : EditableValueViewModelBase
+public class EnumEditableValueViewModel2 : GeometryTypeEditorBase
 {
 	private bool m_IsDisposed;
 

@@ -43,10 +43,10 @@ namespace ManagedUI.Interop
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall19 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall20 { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall21 { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall22 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public partial struct NativeBlockSmall22 { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall23 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlockSmall24 { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall25 { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] public partial struct NativeBlockSmall25 { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall26 { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] public struct NativeBlockSmall27 { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] public struct NativeBlockSmall28 { }

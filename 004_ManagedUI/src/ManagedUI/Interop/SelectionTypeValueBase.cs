@@ -11,7 +11,7 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
     [DebuggerDisplay("{DebuggerDisplay,nq}")]
-    public abstract class SelectionTypeValueBase : ViewModelBase, IDisposable
+    public abstract class SelectionTypeValueBase : SelectionViewModelBase, IDisposable
     {
 
         // Variables

@@ -601,7 +601,7 @@ namespace ManagedUI.Interop
 
 namespace ZENVEVEL.ViewModels
 {
-    public partial class CommandDialogViewModel2 : global::ManagedUI.Interop.OverflowUVNativeViewModelBase, global::System.IDisposable
+    public partial class CommandDialogViewModel2 : global::ManagedUI.Interop.NativeModelBase, global::System.IDisposable
     {
         #region Native Access
         /// <summary>

@@ -23,6 +23,11 @@ public class CommandBarViewModel : NativeConeViewModelBase, IDisposable
 
 	private ICommand m_HelpCommand;
 
+	protected unsafe CommandBarViewModel(IPrimitiveConeManager* manager)
+		: base(manager)
+	{
+	}
+
 	[DisplayName("OKCommand")]
 	public ICommand OKCommand => m_OKCommand;
 

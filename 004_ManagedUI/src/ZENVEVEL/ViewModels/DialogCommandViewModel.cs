@@ -17,6 +17,11 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
 
+        protected unsafe DialogCommandViewModel(global::IPrimitiveTorusManager* manager)
+            : base(manager)
+        {
+        }
+
         [DisplayName("OKCommand")]
         public ICommand OKCommand { get { return m_OKCommand; } }
 

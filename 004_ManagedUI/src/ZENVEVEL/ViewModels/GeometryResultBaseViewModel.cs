@@ -34,6 +34,11 @@ public partial class GeometryResultBaseViewModel : CommandBarViewModel
 
 	private ICommand m_DefineVectorCommand;
 
+	protected unsafe GeometryResultBaseViewModel(IPrimitiveConeManager* manager)
+		: base(manager)
+	{
+	}
+
 	/// <summary>
 	/// Raising "DefaultGeomType" also raises the three radio button row properties, so rows
 	/// depending on the default type refresh together.

@@ -8,6 +8,7 @@ using RENRANIX.Translation;
 using ZENVEVEL.ViewModels;
 using static ManagedUI.Interop.Extensions;
 using static RENRANIX.Translation.NativeConverterHelpers;
+using FontReferenceViewModelCollection = ZENVEVEL.Interop.FontReferenceViewModelCollection;
 
 namespace ZENVEVEL.ViewModels
 {
