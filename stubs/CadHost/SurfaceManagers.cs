@@ -76,6 +76,24 @@ public unsafe struct ISurfaceExtendManager
 public unsafe struct ISurfaceExtrudeManager
 {
     public IObservableModel Model;
+    private IEditableEnum extrudeAxisDirection;
+    private IEditableEnum direction;
+
+    public IEditableEnum* GetExtrudeAxisDirection()
+    {
+        fixed (IEditableEnum* value = &extrudeAxisDirection)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDirection()
+    {
+        fixed (IEditableEnum* value = &direction)
+        {
+            return value;
+        }
+    }
 
     public unsafe struct IEditableGeometryType
     {

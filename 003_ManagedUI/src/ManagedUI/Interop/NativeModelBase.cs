@@ -24,6 +24,8 @@ namespace ManagedUI.Interop
 
         private bool m_IsDisposed;
 
+        protected bool m_InPropertyDestroyer;
+
         private Action<ICommand> m_CommandDestroyer;
 
         private readonly List<Delegate> m_PropertyDestroyers;

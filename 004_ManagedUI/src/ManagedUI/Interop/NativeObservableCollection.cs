@@ -16,7 +16,7 @@ namespace ManagedUI.Interop {
     using System.Windows.Controls;
 
     [System.Reflection.DefaultMemberAttribute("Item")]
-    public partial class NativeObservableCollection : System.Collections.ObjectModel.ReadOnlyObservableCollection<ZENVEVEL.ViewModels.FontReferenceViewModel>, System.IDisposable {
+    public partial class NativeObservableCollection : System.Collections.ObjectModel.ReadOnlyObservableCollection<ZENVEVEL.Interop.FontReferenceViewModel>, System.IDisposable {
         private bool m_IsDisposed;
         private NativeObservableCollection.ProxyWrapping m_ProxyWrapping;
         private readonly global::WrappingHandle m_spWrapping;
@@ -58,10 +58,10 @@ namespace ManagedUI.Interop {
             this.m_spCollectionObserver.reset();
             // Each item view model owns native resources, so it is disposed here; null entries are
             // skipped.
-            System.Collections.Generic.IEnumerator<ZENVEVEL.ViewModels.FontReferenceViewModel> enum_temp = this.ObservableItems.GetEnumerator();
+            System.Collections.Generic.IEnumerator<ZENVEVEL.Interop.FontReferenceViewModel> enum_temp = this.ObservableItems.GetEnumerator();
             try {
                 while (enum_temp.MoveNext()) {
-                    ZENVEVEL.ViewModels.FontReferenceViewModel i = enum_temp.Current;
+                    ZENVEVEL.Interop.FontReferenceViewModel i = enum_temp.Current;
                     if ((i != null)) {
                         ((System.IDisposable)(i)).Dispose();
                     }
@@ -88,13 +88,13 @@ namespace ManagedUI.Interop {
                 base.OnCollectionChanged(args);
             }
         }
-        protected System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.FontReferenceViewModel> ObservableItems {
+        protected System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.FontReferenceViewModel> ObservableItems {
             get {
                 // The cast relies on the base collection having been built over an
                 // ObservableCollection.
-                return (System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.FontReferenceViewModel>)(this.Items);
+                return (System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.Interop.FontReferenceViewModel>)(this.Items);
             }
         }
-        public unsafe delegate ZENVEVEL.ViewModels.FontReferenceViewModel ProxyWrapping(global::IObservableModelProxy* proxy);
+        public unsafe delegate ZENVEVEL.Interop.FontReferenceViewModel ProxyWrapping(global::IObservableModelProxy* proxy);
     }
 }
