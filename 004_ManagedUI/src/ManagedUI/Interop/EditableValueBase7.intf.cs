@@ -44,9 +44,9 @@ namespace ManagedUI.Interop
 			// The pointer must be read before reset, because reset releases what
 			// op_MemberSelection returns.
 			global::Module1.bkko(m_spStandardValuesObserver.op_MemberSelection());
-			m_spStandardValuesObserver.reset();
+			m_spStandardValuesObserver.reset(null);
 			global::Module1.bkko(m_spRecentValuesObserver.op_MemberSelection());
-			m_spRecentValuesObserver.reset();
+			m_spRecentValuesObserver.reset(null);
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;
