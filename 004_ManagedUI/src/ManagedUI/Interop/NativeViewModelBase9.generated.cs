@@ -5,11 +5,12 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows;
 using ZENVEVEL.ViewModels;
+using FontReferenceViewModelCollection = ZENVEVEL.Interop.FontReferenceViewModelCollection;
 
 namespace ManagedUI.Interop
 {
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class NativeViewModelBase9 : IViewModelBase, IDisposable
+    public partial class LettersNativeViewModelBase : IViewModelBase, IDisposable
     {
         /// <summary>
         /// Static fields with no initializer here; they stay null until assigned by code outside

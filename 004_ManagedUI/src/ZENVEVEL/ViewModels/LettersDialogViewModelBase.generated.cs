@@ -15,7 +15,7 @@ namespace ZENVEVEL.ViewModels
     /// Base for dialogs that offer OK, Apply, Cancel and Help. Each command field is cleared by its
     /// own Destroy method.
     /// </summary>
-    public class LettersDialogViewModelBase : NativeViewModelBase9, IDisposable
+    public class LettersDialogViewModelBase : LettersNativeViewModelBase, IDisposable
     {
         /// <summary>
         /// This flag is private to this class and separate from the identically named flags in the
