@@ -199,7 +199,6 @@ namespace ManagedUI.Interop
         protected readonly FontReferenceHandle m_spNativeModel;
         private readonly FontReferenceObserver m_spModelObserverImpl;
         private bool m_IsDisposed;
-        protected bool m_InPropertyDestroyer;
         private Action<System.Windows.Input.ICommand> m_CommandDestroyer;
         private readonly List<Delegate> m_PropertyDestroyers;
 
