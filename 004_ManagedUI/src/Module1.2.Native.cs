@@ -2,7 +2,8 @@ using System;
 
 /// <summary>
 /// The pieces Module1.2.cs's container functions call: allocation, hashing and equality of the
-/// pointer keys, the clear guard, and the moves and releases of one-pointer blocks.
+/// pointer keys, the clear guard, and the releases of one-pointer blocks (their moves are in
+/// Module1.Blocks.cs).
 /// </summary>
 internal partial class Module1
 {
@@ -87,42 +88,5 @@ internal partial class Module1
             DeallocateBytes(block, 112);
             *(void**)self = null;
         }
-    }
-
-    /// <summary>
-    /// Moves the pointer a one-pointer block holds: the target takes it, the source is cleared.
-    /// </summary>
-    private static unsafe void MovePointer(void* self, void* _Other)
-    {
-        if (self != _Other)
-        {
-            *(void**)self = *(void**)_Other;
-            *(void**)_Other = null;
-        }
-    }
-
-    internal static unsafe void MoveAssignBlock036(NativeInterop.SizedBlock036* self, NativeInterop.SizedBlock036* _Other)
-    {
-        MovePointer(self, _Other);
-    }
-
-    internal static unsafe void MoveAssignBlock037(NativeInterop.SizedBlock037* self, NativeInterop.SizedBlock037* _Other)
-    {
-        MovePointer(self, _Other);
-    }
-
-    internal static unsafe void MoveAssignBlock053(NativeInterop.NativeBlock053* self, NativeInterop.NativeBlock053* _Other)
-    {
-        MovePointer(self, _Other);
-    }
-
-    internal static unsafe void MoveAssignBlock054(NativeInterop.NativeBlock054* self, NativeInterop.NativeBlock054* _Other)
-    {
-        MovePointer(self, _Other);
-    }
-
-    internal static unsafe void MoveAssignBlock77(NativeInterop.NativeBlock77* self, NativeInterop.NativeBlock77* _Other)
-    {
-        MovePointer(self, _Other);
     }
 }

@@ -123,4 +123,29 @@ internal partial class Module1
     {
         CopyBlockBytes(self, _Other, (nuint)sizeof(NativeInterop.SizedBlock121));
     }
+
+    internal static unsafe void MoveAssignBlock036(NativeInterop.SizedBlock036* self, NativeInterop.SizedBlock036* _Other)
+    {
+        MoveBlockBytes(self, _Other, (nuint)sizeof(NativeInterop.SizedBlock036));
+    }
+
+    internal static unsafe void MoveAssignBlock037(NativeInterop.SizedBlock037* self, NativeInterop.SizedBlock037* _Other)
+    {
+        MoveBlockBytes(self, _Other, (nuint)sizeof(NativeInterop.SizedBlock037));
+    }
+
+    internal static unsafe void MoveAssignBlock053(NativeInterop.NativeBlock053* self, NativeInterop.NativeBlock053* _Other)
+    {
+        MoveBlockBytes(self, _Other, (nuint)sizeof(NativeInterop.NativeBlock053));
+    }
+
+    internal static unsafe void MoveAssignBlock054(NativeInterop.NativeBlock054* self, NativeInterop.NativeBlock054* _Other)
+    {
+        MoveBlockBytes(self, _Other, (nuint)sizeof(NativeInterop.NativeBlock054));
+    }
+
+    internal static unsafe void MoveAssignBlock77(NativeInterop.NativeBlock77* self, NativeInterop.NativeBlock77* _Other)
+    {
+        MoveBlockBytes(self, _Other, (nuint)sizeof(NativeInterop.NativeBlock77));
+    }
 }
