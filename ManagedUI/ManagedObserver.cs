@@ -113,4 +113,15 @@ internal partial class Module1
         ResetObserverSlot(block, null);
         NativeMemory.Free(block);
     }
+
+    /// <summary>
+    /// Builds the shared pointer a 16-byte wrapping block holds: the owned target in the first
+    /// eight bytes, the second eight (its count) cleared. Returns the block.
+    /// </summary>
+    internal static unsafe void* ConstructOwnedCell(void* memory, void* target)
+    {
+        ((void**)memory)[0] = target;
+        ((void**)memory)[1] = null;
+        return memory;
+    }
 }

@@ -30,8 +30,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NativeLayouts.Block16Part96* InitializeBlock(NativeLayouts.Block16Part96* block, NativeLayouts.NativeBlock* ptr)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		return (NativeLayouts.Block16Part96*)ConstructOwnedCell(block, ptr);
 	}
 }

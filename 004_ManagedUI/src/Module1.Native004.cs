@@ -32,17 +32,6 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds the shared pointer a 16-byte wrapping block holds: the owned target in the first
-    /// eight bytes, the second eight (its count) cleared. Returns the block.
-    /// </summary>
-    internal static unsafe void* ConstructOwnedCell(void* memory, void* target)
-    {
-        ((void**)memory)[0] = target;
-        ((void**)memory)[1] = null;
-        return memory;
-    }
-
-    /// <summary>
     /// Reads the value that a standard- or recent-values collection hands to AddCollectionValue
     /// and RemoveCollectionValue: spValue is the item's smart pointer, whose first eight bytes
     /// point at the item, an enumeration value stored as a 32-bit integer.

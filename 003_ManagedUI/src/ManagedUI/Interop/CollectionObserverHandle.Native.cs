@@ -38,9 +38,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NativeRecord53* ConstructCollectionObserverRecord(NativeRecord53* block, ManagedUI.Interop.CollectionObserverImpl* ptr)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		return (NativeRecord53*)ConstructOwnedCell(block, ptr);
 	}
 
 	internal static unsafe void ResetCollectionObserverRecord(NativeRecord53* slot, ManagedUI.Interop.CollectionObserverImpl* ptr)

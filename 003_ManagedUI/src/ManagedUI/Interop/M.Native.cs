@@ -132,9 +132,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Block16Part94* ConstructModelHandle(Block16Part94* block, ManagedUI.Interop.NativeModelRecord* ptr)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		return (Block16Part94*)ConstructOwnedCell(block, ptr);
 	}
 
 	/// <summary>
@@ -143,9 +141,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NativeRecord51* ConstructCollectionObserver(NativeRecord51* block, ManagedUI.Interop.CollectionObserverImpl* ptr)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		return (NativeRecord51*)ConstructOwnedCell(block, ptr);
 	}
 
 	/// <summary>

@@ -93,9 +93,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NativeRecord52* zrr(NativeRecord52* block, ManagedUI.Interop.jd* ptr)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		return (NativeRecord52*)ConstructOwnedCell(block, ptr);
 	}
 
 	/// <summary>
@@ -104,9 +102,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Block16Part95* zsd(Block16Part95* block, ManagedUI.Interop.jb* ptr)
 	{
-		*(void**)block = ptr;
-		*((long*)block + 1) = 0L;
-		return block;
+		return (Block16Part95*)ConstructOwnedCell(block, ptr);
 	}
 
 	/// <summary>
