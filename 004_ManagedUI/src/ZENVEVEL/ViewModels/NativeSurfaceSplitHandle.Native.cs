@@ -27,46 +27,16 @@ internal partial class Module1
 internal partial class Module1
 {
     /// <summary>
-    /// Copy-assigns a native buffer: the destination frees its own bytes, then takes a copy of the
-    /// source's (a buffer owns Data, Length bytes of native memory).
+    /// This part's NativeBuffer has the layout of NativeLayouts.NativeBuffer: the same copy.
     /// </summary>
     internal static unsafe void CopyNativeBuffer(global::NativeInterop.NativeBuffer* destination, global::NativeInterop.NativeBuffer* source)
     {
-        NativeBufferBytes* d = (NativeBufferBytes*)destination;
-        NativeBufferBytes* s = (NativeBufferBytes*)source;
-        if (d == s)
-        {
-            return;
-        }
-        global::System.Runtime.InteropServices.NativeMemory.Free(d->Data);
-        d->Data = null;
-        d->Length = 0UL;
-        if (s->Data != null)
-        {
-            d->Data = global::System.Runtime.InteropServices.NativeMemory.Alloc((nuint)s->Length);
-            global::System.Runtime.InteropServices.NativeMemory.Copy(s->Data, d->Data, (nuint)s->Length);
-            d->Length = s->Length;
-        }
+        axua((global::NativeLayouts.NativeBuffer*)destination, (global::NativeLayouts.NativeBuffer*)source);
     }
 
-    /// <summary>
-    /// Destroys a native buffer: frees the bytes it owns and clears it.
-    /// </summary>
     internal static unsafe void DestroyNativeBuffer(global::NativeInterop.NativeBuffer* buffer)
     {
-        NativeBufferBytes* b = (NativeBufferBytes*)buffer;
-        global::System.Runtime.InteropServices.NativeMemory.Free(b->Data);
-        b->Data = null;
-        b->Length = 0UL;
-    }
-
-    /// <summary>
-    /// The named fields of NativeInterop.NativeBuffer's 24 bytes.
-    /// </summary>
-    private unsafe struct NativeBufferBytes
-    {
-        public void* Data;
-        public ulong Length;
+        ancx((global::NativeLayouts.NativeBuffer*)buffer);
     }
 }
 
