@@ -1,142 +1,157 @@
 using System;
 using System.Globalization;
 using System.Reflection;
-using ZENVEVEL.Interop;
+using System.Windows.Input;
 
-// Does the host's part for a primitive dialog: makes the host's manager, opens the dialog through
-// its Module1.Invoke* and hands it the manager, applies Name=value edits to the dialog's ViewModel
-// as the view's bindings would, prints the manager's values, closes the dialog. WPF doesn't run
-// here, so no view is built.
+// Does the host's part for any dialog: makes the host's manager of the named dialog, opens the
+// dialog through its Module1.Invoke* and hands it the manager, applies Name=value edits and runs
+// commands on the dialog's ViewModel as the view's bindings and buttons would, prints the values
+// the ViewModel reads from the manager, closes the dialog. WPF doesn't run here, so no view is built.
 internal static unsafe class Program
 {
-	private const string Dialogs = "PrimitiveBlock, PrimitiveCone, PrimitiveCylinder, PrimitiveSphere, PrimitiveTorus";
+	private delegate IManagedViewController* Entry();
+
+	// Each dialog by its name, with the Module1 entry the host opens it through.
+	private static readonly (string Name, Entry Open)[] Dialogs =
+	{
+		("BoundingBox", () => Module1.InvokeMarshalSlot01(null)),
+		("SafetyZone", () => Module1.InvokeMarshalSlot02(null)),
+		("WireframeLineEndpoints", () => Module1.InvokeMarshalSlot03(null)),
+		("WireframeLineParallel", () => Module1.InvokeMarshalSlot04(null)),
+		("WireframeLinePerpendicular", () => Module1.InvokeMarshalSlot05(null)),
+		("WireframeLineBisect", () => Module1.InvokeMarshalSlot06(null)),
+		("WireframeLineTangentThroughPoint", () => Module1.InvokeMarshalSlot07(null)),
+		("WireframeLineNormalGrid", () => Module1.InvokeMarshalSlot08(null)),
+		("WireframeLineNormalChain", () => Module1.InvokeMarshalSlot09(null)),
+		("WireframeLineNormalPoint", () => Module1.InvokeMarshalSlot10(null)),
+		("WireframeRectangle", () => Module1.InvokeMarshalSlot11(null)),
+		("WireframeRectangularShapes", () => Module1.InvokeMarshalSlot12(null)),
+		("WireframePointPosition", () => Module1.InvokeMarshalSlot13(null)),
+		("WireframePointSegment", () => Module1.InvokeMarshalSlot14(null)),
+		("WireframePointSmallArcs", () => Module1.InvokeMarshalSlot15(null)),
+		("WireframePointDynamic", () => Module1.InvokeMarshalSlot16(null)),
+		("WireframeArcEndpoints", () => Module1.InvokeMarshalSlot17(null)),
+		("WireframeArcPolarEndpoints", () => Module1.InvokeMarshalSlot18(null)),
+		("WireframeArcPolar", () => Module1.InvokeMarshalSlot19(null)),
+		("WireframeArcTangent", () => Module1.InvokeMarshalSlot20(null)),
+		("WireframeArcThreePoints", () => Module1.InvokeMarshalSlot21(null)),
+		("WireframeCircleCenterpoint", () => Module1.InvokeMarshalSlot22(null)),
+		("WireframeCircleEdgePoint", () => Module1.InvokeMarshalSlot23(null)),
+		("WireframeChamferChains", () => Module1.InvokeMarshalSlot24(null)),
+		("WireframeChamferEntities", () => Module1.InvokeMarshalSlot25(null)),
+		("WireframeFilletChains", () => Module1.InvokeMarshalSlot26(null)),
+		("WireframeFilletEntities", () => Module1.InvokeMarshalSlot27(null)),
+		("WireframeSplineManual", () => Module1.InvokeMarshalSlot28(null)),
+		("WireframeSplineAutomatic", () => Module1.InvokeMarshalSlot29(null)),
+		("WireframeSplineCurves", () => Module1.InvokeMarshalSlot30(null)),
+		("WireframeSplineBlended", () => Module1.InvokeMarshalSlot31(null)),
+		("WireframeSplineModify", () => Module1.InvokeMarshalSlot32(null)),
+		("WireframeSplineSimplify", () => Module1.InvokeMarshalSlot33(null)),
+		("WireframeSplineEdit", () => Module1.InvokeMarshalSlot34(null)),
+		("DraftingAlignNote", () => Module1.InvokeMarshalSlot35(null)),
+		("DraftingSmartDimensions", () => Module1.InvokeMarshalSlot36(null)),
+		("DraftingNote", () => Module1.InvokeMarshalSlot37(null)),
+		("DraftingCrossHatch", () => Module1.InvokeNativeHandleJy(null)),
+		("DraftingCheckAssociativity", () => Module1.InvokeNativeHandleJz(null)),
+		("DraftingLeader", () => Module1.InvokeNativeHandleKa(null)),
+		("DraftingHoleTable", () => Module1.InvokeNativeHandleKb(null)),
+		("WireframeCurveCenter", () => Module1.InvokeNativeHandleKc(null)),
+		("WireframeCurveOnOneEdge", () => Module1.InvokeNativeHandleKd(null)),
+		("WireframeCurveOnAllEdges", () => Module1.InvokeNativeHandleKe(null)),
+		("WireframeCurveConstantParameter", () => Module1.InvokeNativeHandleKf(null)),
+		("WireframeCurveFlowline", () => Module1.InvokeNativeHandleKg(null)),
+		("WireframeCurveDynamic", () => Module1.InvokeViewHandle47(null)),
+		("WireframeCurveSlice", () => Module1.InvokeViewHandle48(null)),
+		("WireframeCurvePartingLine", () => Module1.InvokeViewHandle49(null)),
+		("WireframeCurveIntersection", () => Module1.InvokeViewHandle50(null)),
+		("WireframeCurveSliceAlongCurve", () => Module1.InvokeViewHandle51(null)),
+		("SurfaceRuledLofted", () => Module1.InvokeViewHandle52(null)),
+		("SurfaceRevolved", () => Module1.InvokeViewHandle53(null)),
+		("SurfaceOffset", () => Module1.InvokeViewHandle54(null)),
+		("SurfaceSwept", () => Module1.InvokeViewHandle55(null)),
+		("SurfaceNet", () => Module1.InvokeViewHandle56(null)),
+		("SurfaceFence", () => Module1.InvokeViewHandle57(null)),
+		("SurfaceTrimToSurfaces", () => Module1.InvokeViewHandle58(null)),
+		("SurfaceTrimToCurves", () => Module1.InvokeViewHandle59(null)),
+		("SurfaceTrimToPlane", () => Module1.InvokeViewHandle60(null)),
+		("SurfaceTrimmedEdgeExtend", () => Module1.InvokeViewHandle61(null)),
+		("SurfaceExtend", () => Module1.InvokeViewHandle62(null)),
+		("SurfaceFromSolids", () => Module1.InvokeViewHandle63(null)),
+		("SurfaceFlatBoundary", () => Module1.InvokeViewHandle64(null)),
+		("SurfaceFillHoles", () => Module1.InvokeViewHandle65(null)),
+		("SurfaceSplit", () => Module1.InvokeViewHandle66(null)),
+		("SurfaceUntrim", () => Module1.InvokeViewHandle67(null)),
+		("SurfaceDraft", () => Module1.InvokeViewHandle68(null)),
+		("SurfaceExtrude", () => Module1.InvokeViewHandle69(null)),
+		("SurfaceFilletToCurves", () => Module1.InvokeViewHandle70(null)),
+		("SurfaceFilletToPlane", () => Module1.InvokeViewHandle71(null)),
+		("SurfaceFilletToSurfaces", () => Module1.InvokeViewHandle72(null)),
+		("SurfaceBlendThreeFillets", () => Module1.InvokeViewHandle73(null)),
+		("SurfaceBlendTwoSurfaces", () => Module1.InvokeViewHandle74(null)),
+		("SurfaceBlendThreeSurfaces", () => Module1.InvokeViewHandle75(null)),
+		("SurfaceEdit", () => Module1.InvokeViewHandle76(null)),
+		("SurfaceOverflowUV", () => Module1.InvokeViewHandle77(null)),
+		("SurfaceReflowUV", () => Module1.InvokeViewHandle78(null)),
+		("SurfaceEditUV", () => Module1.InvokeViewHandle79(null)),
+		("SurfacePowerSurface", () => Module1.InvokeViewHandle80(null)),
+		("WireframeEllipse", () => Module1.InvokeViewHandle81(null)),
+		("WireframePolygon", () => Module1.InvokeViewHandle82(null)),
+		("WireframeSpiral", () => Module1.InvokeViewHandle83(null)),
+		("WireframeHelix", () => Module1.InvokeViewHandle84(null)),
+		("WireframeBoltCircle", () => Module1.InvokeViewHandle85(null)),
+		("WireframeTurnProfile", () => Module1.InvokeViewHandle86(null)),
+		("WireframeSilhouetteBoundary", () => Module1.InvokeViewHandle87(null)),
+		("WireframeCreateLetters", () => Module1.InvokeViewHandle88(null)),
+		("MeshFromEntities", () => Module1.InvokeViewHandle89(null)),
+		("PrimitiveTorus", () => Module1.InvokeViewHandle90(null)),
+		("PrimitiveSphere", () => Module1.InvokeViewHandle91(null)),
+		("PrimitiveCylinder", () => Module1.InvokeViewHandle92(null)),
+		("PrimitiveBlock", () => Module1.InvokeViewHandle93(null)),
+		("PrimitiveCone", () => Module1.InvokeNativeHandleKh(null))
+	};
 
 	private static int Main(string[] args)
 	{
-		switch (args.Length == 0 ? null : args[0])
+		if (args.Length == 0)
 		{
-			case "PrimitiveBlock":
-				return Block(args);
-			case "PrimitiveCone":
-				return Cone(args);
-			case "PrimitiveCylinder":
-				return Cylinder(args);
-			case "PrimitiveSphere":
-				return Sphere(args);
-			case "PrimitiveTorus":
-				return Torus(args);
-			case null:
-				Console.Error.WriteLine("Usage: example <Dialog> [Name=value ...]; dialogs: " + Dialogs);
-				return 2;
-			default:
-				Console.Error.WriteLine("Unknown dialog: " + args[0] + " (known: " + Dialogs + ")");
-				return 2;
+			Console.Error.WriteLine("Usage: example <Dialog> [Name=value | Command[=argument] ...]");
+			return 2;
 		}
-	}
-
-	private static int Block(string[] args)
-	{
-		IPrimitiveBlockManager* m = IPrimitiveBlockManager.Create();
-		int result = Run(Module1.InvokeViewHandle93(null), m, args, new (string, Func<object>)[]
+		Entry open = Array.Find(Dialogs, dialog => dialog.Name == args[0]).Open;
+		if (open == null)
 		{
-			("Length", () => m->GetLength()->GetValue()),
-			("Width", () => m->GetWidth()->GetValue()),
-			("Height", () => m->GetHeight()->GetValue()),
-			("RotationAngle", () => m->GetRotationAngle()->GetValue()),
-			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
-			("PushPullBy", () => (PrimitiveBlockManagerViewModel.PushPullMethod)m->GetPushPullBy()->Value.GetValue()),
-			("BlockOrigin", () => (PrimitiveBlockManagerViewModel.BlockOriginType)m->GetBlockOrigin()->GetValue()),
-			("Direction", () => (PrimitiveBlockManagerViewModel.BlockDirection)m->GetDirection()->GetValue()),
-			("ResultGeometryType", () => (GeometryResultViewModel2.GeometryType)m->GetResultGeometryType()->GetValue()),
-			("ResultAxisDirection", () => (GeometryResultViewModel2.AxisDirection)m->GetResultAxisDirection()->GetValue()),
-		});
-		IPrimitiveBlockManager.Destroy(m);
-		return result;
-	}
-
-	private static int Cone(string[] args)
-	{
-		IPrimitiveConeManager* m = IPrimitiveConeManager.Create();
-		int result = Run(Module1.InvokeNativeHandleKh(null), m, args, new (string, Func<object>)[]
+			Console.Error.WriteLine("Unknown dialog: " + args[0]);
+			return 2;
+		}
+		// The host's manager of the dialog, I<Dialog>Manager, made and released as the host does.
+		Type managerType = typeof(IObservableModel).Assembly.GetType("I" + args[0] + "Manager");
+		MethodInfo create = managerType?.GetMethod("Create");
+		if (create == null)
 		{
-			("RadiusBase", () => m->GetRadiusBase()->GetValue()),
-			("Height", () => m->GetHeight()->GetValue()),
-			("RadiusTop", () => m->GetRadiusTop()->GetValue()),
-			("Angle", () => m->GetAngle()->GetValue()),
-			("SweepAngleStart", () => m->GetSweepAngleStart()->GetValue()),
-			("SweepAngleEnd", () => m->GetSweepAngleEnd()->GetValue()),
-			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
-			("DefineConeTopBy", () => (PrimitiveConeManagerViewModel.ConeTopDefinition)m->GetDefineConeTopBy()->GetValue()),
-			("Direction", () => (PrimitiveConeManagerViewModel.ConeDirection)m->GetDirection()->GetValue()),
-			("ResultGeometryType", () => (ResultGeometryViewModelBase.GeometryType)m->GetResultGeometryType()->GetValue()),
-			("ResultAxisDirection", () => (ResultGeometryViewModelBase.AxisDirection)m->GetResultAxisDirection()->GetValue()),
-		});
-		IPrimitiveConeManager.Destroy(m);
-		return result;
-	}
-
-	private static int Cylinder(string[] args)
-	{
-		IPrimitiveCylinderManager* m = IPrimitiveCylinderManager.Create();
-		int result = Run(Module1.InvokeViewHandle92(null), m, args, new (string, Func<object>)[]
-		{
-			("Radius", () => m->GetRadius()->GetValue()),
-			("Height", () => m->GetHeight()->GetValue()),
-			("SweepAngleStart", () => m->GetSweepAngleStart()->GetValue()),
-			("SweepAngleEnd", () => m->GetSweepAngleEnd()->GetValue()),
-			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
-			("PushPullBy", () => (PrimitiveCylinderManagerViewModel.PushPullMethod)m->GetPushPullBy()->Value.GetValue()),
-			("PointDefinitionBy", () => (PrimitiveCylinderManagerViewModel.PointDefinitionMethod)m->GetPointDefinitionBy()->Value.GetValue()),
-			("ArcText", () => m->GetArcText()->GetValue()),
-			("Direction", () => (PrimitiveCylinderManagerViewModel.CylinderDirection)m->GetDirection()->GetValue()),
-			("ResultGeometryType", () => (PrimitiveCylinderResultViewModel.GeometryType)m->GetResultGeometryType()->GetValue()),
-			("ResultAxisDirection", () => (PrimitiveCylinderResultViewModel.AxisDirection)m->GetResultAxisDirection()->GetValue()),
-		});
-		IPrimitiveCylinderManager.Destroy(m);
-		return result;
-	}
-
-	private static int Sphere(string[] args)
-	{
-		IPrimitiveSphereManager* m = IPrimitiveSphereManager.Create();
-		int result = Run(Module1.InvokeViewHandle91(null), m, args, new (string, Func<object>)[]
-		{
-			("Radius", () => m->GetRadius()->GetValue()),
-			("SweepAngleStart", () => m->GetSweepAngleStart()->GetValue()),
-			("SweepAngleEnd", () => m->GetSweepAngleEnd()->GetValue()),
-			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
-			("ResultGeometryType", () => (GeometryResultViewModel.GeometryType)m->GetResultGeometryType()->GetValue()),
-			("ResultAxisDirection", () => (GeometryResultViewModel.AxisDirection)m->GetResultAxisDirection()->GetValue()),
-		});
-		IPrimitiveSphereManager.Destroy(m);
-		return result;
-	}
-
-	private static int Torus(string[] args)
-	{
-		IPrimitiveTorusManager* m = IPrimitiveTorusManager.Create();
-		int result = Run(Module1.InvokeViewHandle90(null), m, args, new (string, Func<object>)[]
-		{
-			("RadiusInside", () => m->GetRadiusInside()->GetValue()),
-			("RadiusOutside", () => m->GetRadiusOutside()->GetValue()),
-			("SweepAngleStart", () => m->GetSweepAngleStart()->GetValue()),
-			("SweepAngleEnd", () => m->GetSweepAngleEnd()->GetValue()),
-			("DoNotCreateModelHistory", () => m->GetDoNotCreateModelHistory()->GetValue()),
-			("ResultGeometryType", () => (ResultGeometryViewModel.GeometryType)m->GetResultGeometryType()->GetValue()),
-			("ResultAxisDirection", () => (ResultGeometryViewModel.AxisDirection)m->GetResultAxisDirection()->GetValue()),
-		});
-		IPrimitiveTorusManager.Destroy(m);
+			Console.Error.WriteLine(args[0] + " is not joined to its manager yet");
+			return 3;
+		}
+		void* manager = Pointer.Unbox(create.Invoke(null, null));
+		int result = Run(open(), manager, managerType, args);
+		managerType.GetMethod("Destroy").Invoke(null, new object[] { Pointer.Box(manager, managerType.MakePointerType()) });
 		return result;
 	}
 
 	/// <summary>
-	/// Opens the dialog on the manager, applies the edits (args after the dialog name) and, when
-	/// all of them apply, prints the manager's values; 0 then, 1 at the first edit that doesn't.
+	/// Opens the dialog on the manager, applies the edits and commands (args after the dialog
+	/// name) and, when all of them apply, prints the values; 0 then, 1 at the first that doesn't,
+	/// 3 when the dialog has no ViewModel.
 	/// </summary>
-	private static int Run(IManagedViewController* controller, void* manager, string[] args, (string Name, Func<object> Read)[] values)
+	private static int Run(IManagedViewController* controller, void* manager, Type managerType, string[] args)
 	{
 		controller->SetManager(manager);
 		object viewModel = controller->GetViewModel();
+		if (viewModel == null)
+		{
+			controller->Close();
+			Console.Error.WriteLine(args[0] + " is not joined to its manager yet");
+			return 3;
+		}
 		bool applied = true;
 		for (int i = 1; i < args.Length && applied; i++)
 		{
@@ -144,71 +159,135 @@ internal static unsafe class Program
 		}
 		if (applied)
 		{
-			foreach ((string Name, Func<object> Read) value in values)
-			{
-				Console.WriteLine(value.Name + " = " + Convert.ToString(value.Read(), CultureInfo.InvariantCulture));
-			}
+			Print(viewModel, manager, managerType);
 		}
 		controller->Close();
 		return applied ? 0 : 1;
 	}
 
 	/// <summary>
-	/// Sets one value as its control's binding would: an editable value's Value, or an enum
-	/// property by member name.
+	/// Each editable value and enum property of the ViewModel, then the selection or action the
+	/// manager recorded last, where it keeps one.
+	/// </summary>
+	private static void Print(object viewModel, void* manager, Type managerType)
+	{
+		foreach (PropertyInfo property in viewModel.GetType().GetProperties())
+		{
+			if (property.GetIndexParameters().Length > 0)
+			{
+				continue;
+			}
+			if (property.PropertyType.IsEnum)
+			{
+				Console.WriteLine(property.Name + " = " + property.GetValue(viewModel));
+				continue;
+			}
+			PropertyInfo value = property.PropertyType.GetProperty("Value");
+			object editable = value == null || property.PropertyType == typeof(string) ? null : property.GetValue(viewModel);
+			if (editable != null)
+			{
+				Console.WriteLine(property.Name + " = " + Convert.ToString(value.GetValue(editable), CultureInfo.InvariantCulture));
+			}
+		}
+		FieldInfo selection = managerType.GetField("LastSelection");
+		if (selection != null)
+		{
+			int recorded = *(int*)((byte*)manager + (int)System.Runtime.InteropServices.Marshal.OffsetOf(managerType, "LastSelection"));
+			Console.WriteLine("LastSelection = " + Enum.ToObject(selection.FieldType, recorded));
+		}
+	}
+
+	/// <summary>
+	/// Runs a command (Command, or Command=argument) as its button would, or sets one value as
+	/// its control's binding would: an editable value's Value, or an enum, bool, number or text
+	/// property itself.
 	/// </summary>
 	private static bool Apply(object viewModel, string edit)
 	{
 		int equals = edit.IndexOf('=');
+		string name = equals < 0 ? edit : edit.Substring(0, equals);
+		string text = equals < 0 ? null : edit.Substring(equals + 1);
+		PropertyInfo property = viewModel.GetType().GetProperty(name);
+		if (property != null && typeof(ICommand).IsAssignableFrom(property.PropertyType))
+		{
+			ICommand command = (ICommand)property.GetValue(viewModel);
+			if (command == null)
+			{
+				Console.Error.WriteLine("Command not available: " + name);
+				return false;
+			}
+			try
+			{
+				command.Execute(text);
+			}
+			catch (ArgumentException e)
+			{
+				Console.Error.WriteLine(name + ": " + e.Message);
+				return false;
+			}
+			return true;
+		}
 		if (equals < 0)
 		{
-			Console.Error.WriteLine("Not a Name=value edit: " + edit);
+			Console.Error.WriteLine(property == null ? "Unknown command: " + name : "Not a Name=value edit: " + edit);
 			return false;
 		}
-		string name = edit.Substring(0, equals);
-		string text = edit.Substring(equals + 1);
 		object target = viewModel;
-		PropertyInfo property = viewModel.GetType().GetProperty(name);
-		if (property != null && !property.PropertyType.IsEnum)
+		if (property != null && !IsPlain(property.PropertyType))
 		{
 			target = property.GetValue(viewModel);
-			property = property.PropertyType.GetProperty("Value");
+			property = target == null ? null : property.PropertyType.GetProperty("Value");
 		}
 		if (property == null || !property.CanWrite)
 		{
 			Console.Error.WriteLine("Unknown value name: " + name);
 			return false;
 		}
-		Type type = property.PropertyType;
-		object value = text;
-		if (type == typeof(double))
+		object value = Parse(property.PropertyType, text);
+		if (value == null)
 		{
-			if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double number))
-			{
-				Console.Error.WriteLine(name + ": not a number: " + text);
-				return false;
-			}
-			value = number;
-		}
-		else if (type == typeof(bool))
-		{
-			if (!bool.TryParse(text, out bool flag))
-			{
-				Console.Error.WriteLine(name + ": not true or false: " + text);
-				return false;
-			}
-			value = flag;
-		}
-		else if (type.IsEnum)
-		{
-			if (!Enum.IsDefined(type, text))
-			{
-				Console.Error.WriteLine(name + ": not one of " + string.Join(", ", Enum.GetNames(type)) + ": " + text);
-				return false;
-			}
-			value = Enum.Parse(type, text);
+			Console.Error.WriteLine(name + ": not " + Expected(property.PropertyType) + ": " + text);
+			return false;
 		}
 		property.SetValue(target, value);
 		return true;
+	}
+
+	private static bool IsPlain(Type type)
+	{
+		return type.IsEnum || type.IsPrimitive || type == typeof(string);
+	}
+
+	/// <summary>
+	/// The text as the type's value, or null when it doesn't parse.
+	/// </summary>
+	private static object Parse(Type type, string text)
+	{
+		if (type == typeof(string))
+		{
+			return text;
+		}
+		if (type.IsEnum)
+		{
+			return Enum.IsDefined(type, text) ? Enum.Parse(type, text) : null;
+		}
+		if (type == typeof(bool))
+		{
+			return bool.TryParse(text, out bool flag) ? flag : null;
+		}
+		if (type == typeof(int))
+		{
+			return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int whole) ? whole : null;
+		}
+		return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double number) ? Convert.ChangeType(number, type, CultureInfo.InvariantCulture) : null;
+	}
+
+	private static string Expected(Type type)
+	{
+		if (type.IsEnum)
+		{
+			return "one of " + string.Join(", ", Enum.GetNames(type));
+		}
+		return type == typeof(bool) ? "true or false" : type == typeof(int) ? "a whole number" : "a number";
 	}
 }

@@ -22,6 +22,25 @@ namespace ManagedUI.Interop
         protected bool m_InPropertyDestroyer;
         #region Constructors, Destructors, and Initalization functions
 
+        /// <summary>
+        /// Holds the surface edit manager (null for a dialog on another manager, which reaches its
+        /// own manager itself), with an observer of model, the dialog's manager's model, that
+        /// reports its changes here.
+        /// </summary>
+        protected unsafe ManagedViewModelBase(ISurfaceEditManager* manager, IObservableModel* model)
+        {
+            m_spNativeModel = new NativeSurfaceEditModelHandle(manager);
+            m_spModelObserverImpl = new NativeModelObserverHandle2((OpaqueBlock049*)Module1.NewObserver(model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((ManagedViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
         {

@@ -806,6 +806,12 @@ namespace ZENVEVEL.Interop
 {
     public class WireframePointSmallArcsManagerViewModel : ManagedViewModelBase
     {
+        // Its manager is not the surface edit manager the base holds: the base observes its model.
+        public unsafe WireframePointSmallArcsManagerViewModel(IWireframePointSmallArcsManager* manager)
+            : base(null, &manager->Model)
+        {
+        }
+
         private bool m_IsDisposed;
         private ICommand m_SelectManualCommand;
         private EditableDoubleViewModel m_MaximumRadius;

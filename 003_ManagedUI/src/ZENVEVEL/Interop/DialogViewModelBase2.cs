@@ -12,6 +12,11 @@ namespace ZENVEVEL.Interop
     {
         #region Constructors, Destructors, and Initalization functions
 
+        protected unsafe DialogViewModelBase2(ISurfaceEditManager* manager)
+            : base(manager, &manager->Model)
+        {
+        }
+
         /// <summary>
         /// Adds nothing; the dialog commands are not disposed by this class.
         /// </summary>

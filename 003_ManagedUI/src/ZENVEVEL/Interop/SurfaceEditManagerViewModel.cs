@@ -11,6 +11,11 @@ namespace ZENVEVEL.Interop
 {
   public partial class SurfaceEditManagerViewModel : DialogViewModelBase2
   {
+    public unsafe SurfaceEditManagerViewModel(ISurfaceEditManager* manager)
+      : base(manager)
+    {
+    }
+
     #region Enums
 
     public enum ResultMethod

@@ -12,6 +12,12 @@ namespace ZENVEVEL.ViewModels
     public partial class WireframeCircleCenterpointManagerViewModel
       : ManagedViewModelBase
     {
+        // Its manager is not the surface edit manager the base holds: the base observes its model.
+        public unsafe WireframeCircleCenterpointManagerViewModel(IWireframeCircleCenterpointManager* manager)
+            : base(null, &manager->Model)
+        {
+        }
+
         #region Generated Implementation
         
         private System.Boolean m_IsDisposed = false;
