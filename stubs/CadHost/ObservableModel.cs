@@ -18,6 +18,11 @@ public unsafe struct IObservableModel
         get { return count; }
     }
 
+    // The observers attached on this thread and not yet detached, over all models: what a test
+    // reads to see that a dialog's Close detached all that opening it attached.
+    [System.ThreadStatic]
+    public static int AttachedOnThread;
+
     public void AttachObserver(IModelObserver* observer)
     {
         if (count == capacity)
@@ -26,6 +31,7 @@ public unsafe struct IObservableModel
             observers = (IModelObserver**)NativeMemory.Realloc(observers, (nuint)(capacity * sizeof(IModelObserver*)));
         }
         observers[count++] = observer;
+        AttachedOnThread++;
     }
 
     public void DetachObserver(IModelObserver* observer)
@@ -39,6 +45,7 @@ public unsafe struct IObservableModel
                     observers[j - 1] = observers[j];
                 }
                 count--;
+                AttachedOnThread--;
                 return;
             }
         }
@@ -67,6 +74,7 @@ public unsafe struct IObservableModel
 
     public void ReleaseObservers()
     {
+        AttachedOnThread -= count;
         NativeMemory.Free(observers);
         observers = null;
         count = 0;
