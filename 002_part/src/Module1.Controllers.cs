@@ -230,52 +230,52 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKcController()
 	{
-		return OpenController(() => CreateCurveCenterManagerView(null), null);
+		return OpenController(() => CreateCurveCenterManagerView(null), manager => new ZENVEVEL.ViewModels.CurveCenterDialogViewModel((IWireframeCurveCenterManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKdController()
 	{
-		return OpenController(() => CreateCurveOnOneEdgeManagerView(null), null);
+		return OpenController(() => CreateCurveOnOneEdgeManagerView(null), manager => new ZENVEVEL.Interop.WireframeCurveOnOneEdgeManagerViewModel((IWireframeCurveOnOneEdgeManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKeController()
 	{
-		return OpenController(() => CreateCurveOnAllEdgesManagerView(null), null);
+		return OpenController(() => CreateCurveOnAllEdgesManagerView(null), manager => new ZENVEVEL.Interop.WireframeCurveOnAllEdgesManagerViewModel((IWireframeCurveOnAllEdgesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKfController()
 	{
-		return OpenController(() => CreateCurveConstantParameterManagerView(null), null);
+		return OpenController(() => CreateCurveConstantParameterManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCurveConstantParameterManagerViewModel((IWireframeCurveConstantParameterManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKgController()
 	{
-		return OpenController(() => CreateCurveFlowlineManagerView(null), null);
+		return OpenController(() => CreateCurveFlowlineManagerView(null), manager => new ZENVEVEL.Interop.WireframeCurveFlowlineManagerViewModel((IWireframeCurveFlowlineManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle47Controller()
 	{
-		return OpenController(() => CreateCurveDynamicManagerView(null), null);
+		return OpenController(() => CreateCurveDynamicManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCurveDynamicManagerViewModel((IWireframeCurveDynamicManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle48Controller()
 	{
-		return OpenController(() => CreateCurveSliceManagerView(null), null);
+		return OpenController(() => CreateCurveSliceManagerView(null), manager => new ZENVEVEL.Interop.WireframeCurveSliceManagerViewModel((IWireframeCurveSliceManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle49Controller()
 	{
-		return OpenController(() => CreateCurvePartingLineManagerView(null), null);
+		return OpenController(() => CreateCurvePartingLineManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCurvePartingLineManagerViewModel((IWireframeCurvePartingLineManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle50Controller()
 	{
-		return OpenController(() => CreateCurveIntersectionManagerView(null), null);
+		return OpenController(() => CreateCurveIntersectionManagerView(null), manager => new ZENVEVEL.Interop.WireframeCurveIntersectionManagerViewModel((IWireframeCurveIntersectionManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle51Controller()
 	{
-		return OpenController(() => CreateCurveSliceAlongCurveManagerView(null), null);
+		return OpenController(() => CreateCurveSliceAlongCurveManagerView(null), manager => new ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel((IWireframeCurveSliceAlongCurveManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle52Controller()

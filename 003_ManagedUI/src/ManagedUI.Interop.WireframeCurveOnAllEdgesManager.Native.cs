@@ -5,6 +5,15 @@ using ManagedUI.Interop;
 partial class NativeCurveModelHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeCurveModelHandle(global::IWireframeCurveOnAllEdgesManager* manager)
+	{
+		pPtr = (NativeRecord1*)Module1.@new((ulong)sizeof(NativeRecord1));
+		*(global::IWireframeCurveOnAllEdgesManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -4,6 +4,16 @@ using System.Runtime.InteropServices;
 partial class WireframeCurveOnOneEdgeObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe WireframeCurveOnOneEdgeObserverHandle(ManagedUI.Interop.OpaqueBlock116* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part44*)Module1.@new((ulong)sizeof(NativeLayouts.Block16Part44));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -1,6 +1,15 @@
 partial class NativePartingLineManagerHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe NativePartingLineManagerHandle(IWireframeCurvePartingLineManager* manager)
+    {
+        pPtr = (global::NativeInterop.NativeChunkFjord*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeChunkFjord));
+        *(IWireframeCurvePartingLineManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void ReleaseNativePointer()
@@ -18,6 +27,15 @@ partial class NativePartingLineManagerHandle
 
 partial class NativeModelObserverHandle6
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeModelObserverHandle6(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock0922*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock0922));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.

@@ -52,6 +52,20 @@ namespace ManagedUI.Interop
 
         #region Implementation
 
+        /// <summary>
+        /// Holds the host's enum value for the life of the view model, with an observer of the
+        /// value's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelBase2(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* value)
+        {
+            m_spNativeModel = new global::NativeSpacingMethodHandle(value);
+            m_spModelObserverImpl = new global::NativeSpacingObserverHandle((OpaqueBlock119*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
 
         public unsafe IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* RawNativeModel => m_spNativeModel.GetSpacingMethod();
 
@@ -163,6 +177,11 @@ namespace ManagedUI.Interop
 
         #endregion
 
+        protected unsafe SliceSpacingViewModelBase(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* value)
+            : base(value)
+        {
+        }
+
         public virtual global::ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod Value { get; set; }
 
         public bool IsEnabled { get; set; }
@@ -215,7 +234,20 @@ namespace ManagedUI.Interop
 
         #endregion
 
-        public override global::ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod Value { get; set; }
+        public unsafe SpacingMethodViewModel(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* value)
+            : base(value)
+        {
+            AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+        }
+
+        /// <summary>
+        /// Read and set on the host's value; its change comes back through the observer.
+        /// </summary>
+        public override unsafe global::ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod Value
+        {
+            get { return (global::ZENVEVEL.Interop.WireframeCurveSliceAlongCurveManagerViewModel.SpacingMethod)RawNativeModel->Value.GetValue(); }
+            set { RawNativeModel->Value.SetValue((int)value); }
+        }
 
         private void OnAssignValueCommand(string value)
         {

@@ -9,6 +9,15 @@ using NativeLayouts;
 partial class WireframeCurveIntersectionHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe WireframeCurveIntersectionHandle(IWireframeCurveIntersectionManager* manager)
+	{
+		pPtr = (NativeBlob135*)Module1.@new((ulong)sizeof(NativeBlob135));
+		*(IWireframeCurveIntersectionManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -27,6 +36,16 @@ partial class WireframeCurveIntersectionHandle
 
 partial class IntersectionObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe IntersectionObserverHandle(ManagedUI.Interop.OpaqueBlock114* ptr)
+	{
+		pPtr = (Block16Part42*)Module1.@new((ulong)sizeof(Block16Part42));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -152,6 +152,25 @@ namespace ManagedUI.Interop
 
         #region Ctor/Dtor
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeIntersectionViewModelBase(global::IWireframeCurveIntersectionManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::WireframeCurveIntersectionHandle(manager);
+            m_spModelObserverImpl = new global::IntersectionObserverHandle((OpaqueBlock114*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeIntersectionViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Commands are cleared first, then bound values, then the native manager; a setter that
         /// throws skips the reset, but the handles are still disposed by Dispose.
         /// </summary>
@@ -244,6 +263,11 @@ namespace ZENVEVEL.Interop
         #endregion
 
         #region Ctor/Dtor
+        protected unsafe IntersectionDialogViewModel(global::IWireframeCurveIntersectionManager* manager)
+            : base(manager)
+        {
+        }
+
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);

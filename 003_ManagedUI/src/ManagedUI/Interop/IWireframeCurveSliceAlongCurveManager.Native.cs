@@ -10,6 +10,15 @@ using NativeLayouts;
 partial class NativeSliceAlongCurveManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeSliceAlongCurveManagerHandle(IWireframeCurveSliceAlongCurveManager* manager)
+	{
+		pPtr = (NativeRecord6*)Module1.@new((ulong)sizeof(NativeRecord6));
+		*(IWireframeCurveSliceAlongCurveManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -28,6 +37,16 @@ partial class NativeSliceAlongCurveManagerHandle
 
 partial class SliceAlongCurveObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe SliceAlongCurveObserverHandle(ManagedUI.Interop.OpaqueBlock120* ptr)
+	{
+		pPtr = (Block16Part48*)Module1.@new((ulong)sizeof(Block16Part48));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
@@ -48,6 +67,15 @@ partial class SliceAlongCurveObserverHandle
 partial class NativeSpacingMethodHandle
 {
 	/// <summary>
+	/// Holds the host's enum value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe NativeSpacingMethodHandle(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* value)
+	{
+		pPtr = (NativeRecord5*)Module1.@new((ulong)sizeof(NativeRecord5));
+		*(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -66,6 +94,16 @@ partial class NativeSpacingMethodHandle
 
 partial class NativeSpacingObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeSpacingObserverHandle(ManagedUI.Interop.OpaqueBlock119* ptr)
+	{
+		pPtr = (Block16Part47*)Module1.@new((ulong)sizeof(Block16Part47));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -78,6 +78,25 @@ namespace ManagedUI.Interop
         /// </summary>
         public unsafe IWireframeCurveSliceAlongCurveManager* RawNativeModel { get { return m_spNativeModel.GetSliceAlongCurveManager(); } }
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe CurveSliceAlongCurveNativeViewModel(IWireframeCurveSliceAlongCurveManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeSliceAlongCurveManagerHandle(manager);
+            m_spModelObserverImpl = new global::SliceAlongCurveObserverHandle((OpaqueBlock120*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((CurveSliceAlongCurveNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         public virtual bool HasErrors
         {
             get
@@ -225,6 +244,11 @@ public class DialogViewModelBase8 : ManagedUI.Interop.CurveSliceAlongCurveNative
 	public System.Windows.Input.ICommand ApplyCommand { get; set; }
 	public System.Windows.Input.ICommand CancelCommand { get; set; }
 	public System.Windows.Input.ICommand HelpCommand { get; set; }
+
+	protected unsafe DialogViewModelBase8(IWireframeCurveSliceAlongCurveManager* manager)
+		: base(manager)
+	{
+	}
 
     protected override void Dispose ( [MarshalAs(UnmanagedType.I1)]bool disposing ) 
         {

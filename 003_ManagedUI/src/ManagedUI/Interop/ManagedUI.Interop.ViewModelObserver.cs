@@ -29,6 +29,25 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe WireframeCurveViewModelBase(global::IWireframeCurveOnAllEdgesManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::NativeCurveModelHandle(manager);
+			m_spModelObserverImpl = new global::NativeModelObserverHandle3((OpaqueBlock115*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((WireframeCurveViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		[HandleProcessCorruptedStateExceptions()]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{

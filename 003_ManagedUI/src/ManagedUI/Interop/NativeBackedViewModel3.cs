@@ -15,6 +15,25 @@ namespace ManagedUI.Interop
 	public unsafe partial class NativeBackedViewModel3 : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
 	{
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected NativeBackedViewModel3(global::IWireframeCurveOnOneEdgeManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::WireframeCurveOnOneEdgeNativeHandle(manager);
+			m_spModelObserverImpl = new global::WireframeCurveOnOneEdgeObserverHandle((OpaqueBlock116*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself may touch any value the view shows.
+		/// </summary>
+		private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeBackedViewModel3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Add and remove lock on this instance, so concurrent subscriptions do not lose handlers.
 		/// </summary>
 		public virtual event PropertyChangedEventHandler PropertyChanged

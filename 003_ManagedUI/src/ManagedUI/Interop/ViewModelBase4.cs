@@ -117,6 +117,29 @@ namespace ManagedUI.Interop
         #endregion
 
 
+        #region Constructor(s)
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe CurveSliceNativeViewModel(IWireframeCurveSliceManager* manager)
+        {
+            m_spNativeModel = new global::CurveSliceManagerHandle(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle11((OpaqueBlock121*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }//CurveSliceNativeViewModel
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((CurveSliceNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(String.Empty);
+        }//OnModelChanged
+
+        #endregion
+
+
         #region Private Method(s)
 
         #region Destructor(s)

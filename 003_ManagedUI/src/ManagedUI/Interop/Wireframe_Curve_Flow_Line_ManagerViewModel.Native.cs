@@ -8,6 +8,15 @@ using NativeLayouts;
 partial class WireframeFlowlineHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe WireframeFlowlineHandle(IWireframeCurveFlowlineManager* manager)
+	{
+		pPtr = (NativeBlob134*)Module1.@new((ulong)sizeof(NativeBlob134));
+		*(IWireframeCurveFlowlineManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class WireframeFlowlineHandle
 
 partial class FlowlineObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe FlowlineObserverHandle(ManagedUI.Interop.OpaqueBlock113* ptr)
+	{
+		pPtr = (Block16Part41*)Module1.@new((ulong)sizeof(Block16Part41));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using ManagedUI.Interop;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 public sealed partial class WireframeFlowlineHandle : IDisposable
 {
@@ -181,6 +182,25 @@ namespace ManagedUI.Interop
 
         #region Ctor/Dtor
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelViewModelBase(global::IWireframeCurveFlowlineManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::WireframeFlowlineHandle(manager);
+            m_spModelObserverImpl = new global::FlowlineObserverHandle((OpaqueBlock113*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeModelViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Order matters here: commands and bound values are set to null first, so their setters
         /// raise PropertyChanged and dispose the old values while the native manager is still
         /// alive, and only then is the manager reset.
@@ -277,6 +297,11 @@ namespace ZENVEVEL.Interop
         #endregion
 
         #region Ctor/Dtor
+        protected unsafe DialogViewModelBase7(global::IWireframeCurveFlowlineManager* manager)
+            : base(manager)
+        {
+        }
+
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
@@ -323,19 +348,53 @@ namespace ZENVEVEL.Interop
         private EditableDoubleViewModel m_Distance;
         private EditableIntViewModel m_Number;
         private EditableStringViewModel m_SelectionName;
+        private unsafe NativeLayouts.ManagedObserver* m_pMethodObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pCreateCurvesInObserver;
         #endregion
 
         #region Ctor/Dtor
         /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeCurveFlowlineManagerViewModel(IWireframeCurveFlowlineManager* manager)
+            : base(manager)
+        {
+            ChordHeightTolerance = new EditableDoubleViewModel(manager->GetChordHeightTolerance());
+            ChordHeight = new EditableDoubleViewModel(manager->GetChordHeight());
+            Distance = new EditableDoubleViewModel(manager->GetDistance());
+            Number = new EditableIntViewModel(manager->GetNumber());
+            SelectionName = new EditableStringViewModel(manager->GetSelectionName());
+            m_pMethodObserver = Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
+            m_pCreateCurvesInObserver = Module1.NewObserver(&manager->GetCreateCurvesIn()->Model, this, &OnCreateCurvesInChanged);
+            EnumMethodCommand = new DelegateCommand<string>(OnEnumMethodCommand);
+            EnumCreateCurvesInCommand = new DelegateCommand<string>(OnEnumCreateCurvesInCommand);
+            ReselectCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reselect());
+        }
+
+        private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeCurveFlowlineManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
+        }
+
+        private static unsafe void OnCreateCurvesInChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeCurveFlowlineManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateCurvesIn");
+        }
+
+        /// <summary>
         /// The base Dispose runs in finally, so the native teardown still happens even if the code
         /// in this class throws.
         /// </summary>
-        protected override void Dispose(bool disposing)
+        protected override unsafe void Dispose(bool disposing)
         {
             try
             {
                 if (disposing)
                 {
+                    Module1.DeleteObserver(m_pMethodObserver);
+                    m_pMethodObserver = null;
+                    Module1.DeleteObserver(m_pCreateCurvesInObserver);
+                    m_pCreateCurvesInObserver = null;
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
@@ -575,39 +634,30 @@ namespace ZENVEVEL.Interop
         private void OnEnumCreateCurvesInCommand(string value) => CreateCurvesIn = (ParametricDirection)Enum.Parse(typeof(ParametricDirection), value);
         #endregion
 
-        private SubDivisionMethod m_Method;
-
-        public SubDivisionMethod Method
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe SubDivisionMethod Method
         {
             get
             {
-                return m_Method;
+                return (SubDivisionMethod)RawNativeModel->GetMethod()->GetValue();
             }
             set
             {
-                if (m_Method != value)
-                {
-                    m_Method = value;
-                    RaisePropertyChanged("Method");
-                }
+                RawNativeModel->GetMethod()->SetValue((int)value);
             }
         }
 
-        private ParametricDirection m_CreateCurvesIn;
-
-        public ParametricDirection CreateCurvesIn
+        public unsafe ParametricDirection CreateCurvesIn
         {
             get
             {
-                return m_CreateCurvesIn;
+                return (ParametricDirection)RawNativeModel->GetCreateCurvesIn()->GetValue();
             }
             set
             {
-                if (m_CreateCurvesIn != value)
-                {
-                    m_CreateCurvesIn = value;
-                    RaisePropertyChanged("CreateCurvesIn");
-                }
+                RawNativeModel->GetCreateCurvesIn()->SetValue((int)value);
             }
         }
     }

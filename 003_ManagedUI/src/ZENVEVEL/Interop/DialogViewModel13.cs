@@ -73,6 +73,16 @@ namespace ZENVEVEL.Interop
         #endregion
 
 
+        #region Constructor(s)
+
+        protected unsafe DialogViewModel13(IWireframeCurveSliceManager* manager)
+            : base(manager)
+        {
+        }//DialogViewModel13
+
+        #endregion
+
+
         #region Destructor(s)
 
         /// <summary>

@@ -5,11 +5,34 @@ using System.Windows.Input;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
    public partial class WireframeCurveOnAllEdgesManagerViewModel : WireframeCurveCommandViewModel
    {
+      /// <summary>
+      /// The dialog's values are the manager's own: each editable view model reads and sets one.
+      /// </summary>
+      public unsafe WireframeCurveOnAllEdgesManagerViewModel (IWireframeCurveOnAllEdgesManager* manager)
+         : base (manager)
+      {
+         OnlyOpenEdges = new EditableBoolViewModel(manager->GetOnlyOpenEdges());
+         OpenEdgesTolerance = new EditableDoubleViewModel(manager->GetOpenEdgesTolerance());
+         IgnoreSharedEdges = new EditableBoolViewModel(manager->GetIgnoreSharedEdges());
+         BreakAngle = new EditableDoubleViewModel(manager->GetBreakAngle());
+         EdgeAngleTolerance = new EditableDoubleViewModel(manager->GetEdgeAngleTolerance());
+         FitArcsAndLines = new EditableBoolViewModel(manager->GetFitArcsAndLines());
+         m_pKeepLoopsOnObserver = Module1.NewObserver(&manager->GetKeepLoopsOn()->Model, this, &OnKeepLoopsOnChanged);
+         ReselectAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAll());
+         EnumKeepLoopsOnCommand = new DelegateCommand<string>(OnEnumKeepLoopsOnCommand);
+      }
+
+      private static unsafe void OnKeepLoopsOnChanged (IModelObserver* observer, IObservableModel* model)
+      {
+         ((WireframeCurveOnAllEdgesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(nameof(KeepLoopsOn));
+      }
+
       /// <summary>
       /// Each non-null assignment registers a destroyer that later assigns null here. That null
       /// assignment disposes whatever command is held at release time.
@@ -248,11 +271,13 @@ namespace ZENVEVEL.Interop
       /// base cleanup runs even if the managed part throws.
       /// </summary>
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose ([MarshalAs (UnmanagedType.U1)]    bool disposing)
+      protected override unsafe void Dispose ([MarshalAs (UnmanagedType.U1)]    bool disposing)
       {
          try {
             if(disposing)
             {
+               Module1.DeleteObserver(m_pKeepLoopsOnObserver);
+               m_pKeepLoopsOnObserver = null;
                // get rid of managed resources
                if (!m_IsDisposed) {
                   {
@@ -282,21 +307,20 @@ namespace ZENVEVEL.Interop
       private EditableDoubleViewModel m_EdgeAngleTolerance;
       private EditableBoolViewModel m_FitArcsAndLines;
 
-       private LoopLocation m_KeepLoopsOn;
+       private unsafe NativeLayouts.ManagedObserver* m_pKeepLoopsOnObserver;
 
-       public LoopLocation KeepLoopsOn
+       /// <summary>
+       /// Read and set on the manager; its change comes back through the observer.
+       /// </summary>
+       public unsafe LoopLocation KeepLoopsOn
        {
            get
            {
-               return m_KeepLoopsOn;
+               return (LoopLocation)RawNativeModel->GetKeepLoopsOn()->GetValue();
            }
            set
            {
-               if (m_KeepLoopsOn != value)
-               {
-                   m_KeepLoopsOn = value;
-                   RaisePropertyChanged("KeepLoopsOn");
-               }
+               RawNativeModel->GetKeepLoopsOn()->SetValue((int)value);
            }
        }
    }

@@ -18,6 +18,11 @@ namespace ZENVEVEL.Interop
       private ICommand m_CancelCommand;
       private ICommand m_HelpCommand;
 
+      protected unsafe WireframeCurveOnOneEdgeManagerBase (IWireframeCurveOnOneEdgeManager* manager)
+         : base (manager)
+      {
+      }
+
       /// <summary>
       /// These setters raise no PropertyChanged and never dispose a replaced command, so a binding
       /// keeps the command it first read.

@@ -12,6 +12,16 @@ namespace ZENVEVEL.Interop
    /// </summary>
    public class WireframeCurveOnOneEdgeManagerViewModel : WireframeCurveOnOneEdgeManagerBase
    {
+      /// <summary>
+      /// The dialog's values are the manager's own: each editable view model reads and sets one.
+      /// </summary>
+      public unsafe WireframeCurveOnOneEdgeManagerViewModel (IWireframeCurveOnOneEdgeManager* manager)
+         : base (manager)
+      {
+         BreakAngle = new EditableDoubleViewModel(manager->GetBreakAngle());
+         EdgeAngleTolerance = new EditableDoubleViewModel(manager->GetEdgeAngleTolerance());
+         FitArcsAndLines = new EditableBoolViewModel(manager->GetFitArcsAndLines());
+      }
 
       public EditableDoubleViewModel BreakAngle {
          get {

@@ -13,6 +13,14 @@ namespace ZENVEVEL.Interop
 		#region Construct/Destruct
 
 		/// <summary>
+		/// Its base holds the manager its RawNativeModel names, the on-all-edges curve manager.
+		/// </summary>
+		public unsafe WireframeCurveShortestPathManagerViewModel(IWireframeCurveOnAllEdgesManager* manager)
+			: base(manager)
+		{
+		}
+
+		/// <summary>
 		/// Dispose method. This needed to reclaim the memory being taken by the member variables in this ViewModel object that were specified above.
 		/// </summary>
 		protected override void Dispose(bool disposing)

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 using MCCoreBase.Interop.Planes;
 using MCCoreBase.ViewModels.Entity;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -164,6 +165,39 @@ namespace ZENVEVEL.Interop
             ChordHeight = 2,
             Points = 3
         }//SpacingMethod;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// The entity list starts empty.
+        /// </summary>
+        public unsafe WireframeCurveSliceAlongCurveManagerViewModel(IWireframeCurveSliceAlongCurveManager* manager)
+            : base(manager)
+        {
+            SpacingDistance = new EditableDoubleViewModel(manager->GetSpacingDistance());
+            SpacingNumber = new EditableIntViewModel(manager->GetSpacingNumber());
+            ChordHeight = new EditableDoubleViewModel(manager->GetChordHeight());
+            Margin1 = new EditableDoubleViewModel(manager->GetMargin1());
+            Margin2 = new EditableDoubleViewModel(manager->GetMargin2());
+            ChainName = new EditableStringViewModel(manager->GetChainName());
+            EntityReferences = new EntityReferenceViewModelCollection();
+            JoinCurvesIntoEntity = new EditableBoolViewModel(manager->GetJoinCurvesIntoEntity());
+            CreatePoints = new EditableBoolViewModel(manager->GetCreatePoints());
+            CreatePlaneAtSlice = new EditableBoolViewModel(manager->GetCreatePlaneAtSlice());
+            FindMultipleSolutions = new EditableBoolViewModel(manager->GetFindMultipleSolutions());
+            AreMarginsLocked = new EditableBoolViewModel(manager->GetAreMarginsLocked());
+            SpacingBy = new EditableSpacingMethodViewModel(manager->GetSpacingBy());
+            ChainNameGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainNameGotFocus());
+            ChainNameLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainNameLostFocus());
+            SelectGeometryCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectGeometry());
+            ReselectGeometryCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectGeometry());
+            RemoveGeometryCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveGeometry());
+            ListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListGotFocus());
+            ListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListLostFocus());
+            AlongChainCommand = new DelegateCommand<object>(parameter => RawNativeModel->AlongChain());
+            AddPlaneCommand = new DelegateCommand<object>(parameter => RawNativeModel->AddPlane());
+            RemoveCommand = new DelegateCommand<object>(parameter => RawNativeModel->Remove());
+            ResetCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reset());
+        }//WireframeCurveSliceAlongCurveManagerViewModel
 
         #endregion
 
@@ -827,6 +861,11 @@ namespace ZENVEVEL.Interop
             /// This flag is used to indicate whether or not the EditableSpacingMethodViewModel is disposed.
             /// </summary>
             private Boolean m_IsDisposed = false;
+
+            public unsafe EditableSpacingMethodViewModel(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* value)
+                : base(value)
+            {
+            }//EditableSpacingMethodViewModel
 
             /// <summary>
             /// Releases the resources used by the EditableSpacingMethodViewModel instance.

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using ManagedUI.Interop;
 using MCCoreBase.Interop.Planes;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -49,8 +50,43 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		private void CreateManagedMembers()
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe WireframeCurveSliceManagerViewModel(IWireframeCurveSliceManager* manager)
+			: base(manager)
 		{
+			CreateManagedMembers();
+		}
+
+		/// <summary>
+		/// The entity list and the plane selector start empty.
+		/// </summary>
+		private unsafe void CreateManagedMembers()
+		{
+			IWireframeCurveSliceManager* manager = RawNativeModel;
+			Spacing=new ManagedUI.Interop.EditableDoubleViewModel(manager->GetSpacing());
+			Offset=new ManagedUI.Interop.EditableDoubleViewModel(manager->GetOffset());
+			PlaneName=new ManagedUI.Interop.EditableStringViewModel(manager->GetPlaneName());
+			EntityReferences=new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+			JoinCurvesIntoEntity=new ManagedUI.Interop.EditableBoolViewModel(manager->GetJoinCurvesIntoEntity());
+			CreatePlaneAtSlice=new ManagedUI.Interop.EditableBoolViewModel(manager->GetCreatePlaneAtSlice());
+			FindMultipleSolutions=new ManagedUI.Interop.EditableBoolViewModel(manager->GetFindMultipleSolutions());
+			PlaneSelector=new PlaneSelectionViewModel();
+			PlaneNameGotFocusCommand=new DelegateCommand<object>(parameter => RawNativeModel->PlaneNameGotFocus());
+			PlaneNameLostFocusCommand=new DelegateCommand<object>(parameter => RawNativeModel->PlaneNameLostFocus());
+			SelectGeometryCommand=new DelegateCommand<object>(parameter => RawNativeModel->SelectGeometry());
+			ReselectGeometryCommand=new DelegateCommand<object>(parameter => RawNativeModel->ReselectGeometry());
+			RemoveGeometryCommand=new DelegateCommand<object>(parameter => RawNativeModel->RemoveGeometry());
+			ListGotFocusCommand=new DelegateCommand<object>(parameter => RawNativeModel->ListGotFocus());
+			ListLostFocusCommand=new DelegateCommand<object>(parameter => RawNativeModel->ListLostFocus());
+			AlongAxisCommand=new DelegateCommand<object>(parameter => RawNativeModel->AlongAxis());
+			DynamicCommand=new DelegateCommand<object>(parameter => RawNativeModel->Dynamic());
+			LineCommand=new DelegateCommand<object>(parameter => RawNativeModel->Line());
+			ThreePointsCommand=new DelegateCommand<object>(parameter => RawNativeModel->ThreePoints());
+			EntitiesCommand=new DelegateCommand<object>(parameter => RawNativeModel->Entities());
+			NormalCommand=new DelegateCommand<object>(parameter => RawNativeModel->Normal());
+			ListCommand=new DelegateCommand<object>(parameter => RawNativeModel->List());
 		}
 
 		public ManagedUI.Interop.EditableDoubleViewModel Spacing

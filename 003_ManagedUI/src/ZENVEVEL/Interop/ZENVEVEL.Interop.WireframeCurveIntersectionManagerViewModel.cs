@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using MCCoreBase.ViewModels.Entity;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -32,6 +33,32 @@ namespace ZENVEVEL.Interop
 		private ICommand m_SelectionSet1ListLostFocusCommand;
 		private ICommand m_SelectionSet2ListGotFocusCommand;
 		private ICommand m_SelectionSet2ListLostFocusCommand;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// The selection sets start empty.
+		/// </summary>
+		public unsafe WireframeCurveIntersectionManagerViewModel(IWireframeCurveIntersectionManager* manager)
+			: base(manager)
+		{
+			SelectionSet1EntityReferences = new EntityReferenceViewModelCollection();
+			SelectionSet2EntityReferences = new EntityReferenceViewModelCollection();
+			ChordHeightTolerance = new EditableDoubleViewModel(manager->GetChordHeightTolerance());
+			Set1 = new EditableDoubleViewModel(manager->GetSet1());
+			Set2 = new EditableDoubleViewModel(manager->GetSet2());
+			JoinCurvesIntoEntity = new EditableBoolViewModel(manager->GetJoinCurvesIntoEntity());
+			FindMultipleSolutions = new EditableBoolViewModel(manager->GetFindMultipleSolutions());
+			SelectionSet1RemoveEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet1RemoveEntity());
+			SelectionSet1SelectEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet1SelectEntity());
+			SelectionSet1ReselectEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet1ReselectEntity());
+			SelectionSet2RemoveEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet2RemoveEntity());
+			SelectionSet2SelectEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet2SelectEntity());
+			SelectionSet2ReselectEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet2ReselectEntity());
+			SelectionSet1ListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet1ListGotFocus());
+			SelectionSet1ListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet1ListLostFocus());
+			SelectionSet2ListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet2ListGotFocus());
+			SelectionSet2ListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectionSet2ListLostFocus());
+		}
 
 		[HandleProcessCorruptedStateExceptions()]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

@@ -78,6 +78,24 @@ namespace ManagedUI.Interop
         private System.Action m_PropertyDestroyer;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe CurveCenterViewModelBase(IWireframeCurveCenterManager* manager)
+        {
+            m_spNativeModel = new CurveCenterHandle(manager);
+            m_spModelObserver = new ChainHandle(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a button pressed) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((CurveCenterViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Duplicates are rejected by delegate equality, so registering the same method on the same
         /// target twice has no effect.
         /// </summary>

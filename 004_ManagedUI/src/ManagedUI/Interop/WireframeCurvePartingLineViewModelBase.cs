@@ -46,6 +46,26 @@ namespace ManagedUI.Interop
         unsafe protected global::IObservableModelProxy* m_pModelProxy;
         #endregion // Data Members and Properties
 
+        #region Construction
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframeCurvePartingLineViewModelBase(global::IWireframeCurvePartingLineManager* manager)
+        {
+            m_spNativeModel = new global::NativePartingLineManagerHandle(manager);
+            m_spModelObserver = new global::NativeModelObserverHandle6(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeCurvePartingLineViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+        #endregion // Construction
+
         #region Member Methods
         /// <summary>
         /// Adds the destroyer only if it is not already in the invocation list, so registering

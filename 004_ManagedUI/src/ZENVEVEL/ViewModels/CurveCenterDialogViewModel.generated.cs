@@ -6,6 +6,7 @@ using System.Windows.Input;
 using ManagedUI.Interop;
 using RENRANIX.Translation;
 using ZENVEVEL.ViewModels;
+using CNCSoftware.MVVM.Commands;
 using static ManagedUI.Interop.Extensions;
 using static RENRANIX.Translation.NativeConverterHelpers;
 
@@ -18,6 +19,23 @@ namespace ZENVEVEL.ViewModels
         /// change the base flag.
         /// </summary>
         private bool m_IsDisposed;
+
+        /// <summary>
+        /// The dialog's buttons are the manager's actions; each property's destroyer releases its
+        /// command at Dispose.
+        /// </summary>
+        public unsafe CurveCenterDialogViewModel(IWireframeCurveCenterManager* manager)
+            : base(manager)
+        {
+            m_OKCommand = new DelegateCommand<object>(parameter => RawNativeModel->OK());
+            m_ApplyCommand = new DelegateCommand<object>(parameter => RawNativeModel->Apply());
+            m_CancelCommand = new DelegateCommand<object>(parameter => RawNativeModel->Cancel());
+            m_HelpCommand = new DelegateCommand<object>(parameter => RawNativeModel->Help());
+            RegisterPropertyDestroyer(DestroyOKCommandProperty);
+            RegisterPropertyDestroyer(DestroyApplyCommandProperty);
+            RegisterPropertyDestroyer(DestroyCancelCommandProperty);
+            RegisterPropertyDestroyer(DestroyHelpCommandProperty);
+        }
 
         #region OKCommand
 

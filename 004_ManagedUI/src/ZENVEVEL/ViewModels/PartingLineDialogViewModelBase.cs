@@ -20,6 +20,11 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
 
+        protected unsafe PartingLineDialogViewModelBase(global::IWireframeCurvePartingLineManager* manager)
+            : base(manager)
+        {
+        }
+
         [DisplayName("OKCommand")]
         public ICommand OKCommand
         {

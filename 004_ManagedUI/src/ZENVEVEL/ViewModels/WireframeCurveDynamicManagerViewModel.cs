@@ -24,6 +24,19 @@ namespace ZENVEVEL.ViewModels
         private ManagedUI.Interop.EditableDoubleViewModel m_ChordHeightTolerance;
 
         /// <summary>
+        /// The tolerance is the manager's own value: the editable view model reads and sets it.
+        /// </summary>
+        public unsafe WireframeCurveDynamicManagerViewModel(IWireframeCurveDynamicManager* manager)
+        {
+            m_ChordHeightTolerance = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetChordHeightTolerance());
+        }
+
+        public ManagedUI.Interop.EditableDoubleViewModel ChordHeightTolerance
+        {
+            get { return m_ChordHeightTolerance; }
+        }
+
+        /// <summary>
         /// Destroyes the Property itself.
         /// </summary>
         private void DestroyChordHeightToleranceProperty()
@@ -65,6 +78,7 @@ namespace ZENVEVEL.ViewModels
                     // Native model reference will be released by Dispose() method.
                     // Model observer will be automatically released.
                     //
+                    DestroyChordHeightToleranceProperty();
                     m_IsDisposed = true;
                 }
             }

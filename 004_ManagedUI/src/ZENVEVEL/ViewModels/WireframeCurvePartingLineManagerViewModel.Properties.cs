@@ -8,24 +8,25 @@ namespace ZENVEVEL.ViewModels
 {
     partial class WireframeCurvePartingLineManagerViewModel
     {
-        private SubDivisionMethod m_Method;
+        private unsafe NativeLayouts.ManagedObserver* m_pMethodObserver;
+
+        private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeCurvePartingLineManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
+        }
 
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public SubDivisionMethod Method
+        public unsafe SubDivisionMethod Method
         {
             get
             {
-                return m_Method;
+                return (SubDivisionMethod)RawNativeModel->GetMethod()->GetValue();
             }
             set
             {
-                if (m_Method != value)
-                {
-                    m_Method = value;
-                    RaisePropertyChanged("Method");
-                }
+                RawNativeModel->GetMethod()->SetValue((int)value);
             }
         }
     }

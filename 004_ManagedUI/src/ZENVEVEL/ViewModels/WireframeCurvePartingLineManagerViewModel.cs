@@ -4,11 +4,42 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.ViewModels
 {
     public partial class WireframeCurvePartingLineManagerViewModel : PartingLineDialogViewModelBase
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// The entity list starts empty. Each property's destroyer releases it at Dispose.
+        /// </summary>
+        public unsafe WireframeCurvePartingLineManagerViewModel(IWireframeCurvePartingLineManager* manager)
+            : base(manager)
+        {
+            m_EnumMethodCommand = new DelegateCommand<string>(OnEnumMethodCommand);
+            m_AddSelectionCommand = new DelegateCommand<object>(parameter => RawNativeModel->AddSelection());
+            m_RemoveSelectionCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSelection());
+            m_ReselectAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAll());
+            m_ListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListGotFocus());
+            m_ListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListLostFocus());
+            m_ChordHeight = new EditableDoubleViewModel(manager->GetChordHeight());
+            m_Distance = new EditableDoubleViewModel(manager->GetDistance());
+            m_Angle = new EditableDoubleViewModel(manager->GetAngle());
+            m_EntityReferences = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            m_pMethodObserver = Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
+            RegisterPropertyDestroyer(DestroyEnumMethodCommandProperty);
+            RegisterPropertyDestroyer(DestroyAddSelectionCommandProperty);
+            RegisterPropertyDestroyer(DestroyRemoveSelectionCommandProperty);
+            RegisterPropertyDestroyer(DestroyReselectAllCommandProperty);
+            RegisterPropertyDestroyer(DestroyListGotFocusCommandProperty);
+            RegisterPropertyDestroyer(DestroyListLostFocusCommandProperty);
+            RegisterPropertyDestroyer(DestroyChordHeightProperty);
+            RegisterPropertyDestroyer(DestroyDistanceProperty);
+            RegisterPropertyDestroyer(DestroyAngleProperty);
+            RegisterPropertyDestroyer(DestroyEntityReferencesProperty);
+        }
+
         #region Commands
         private bool m_IsDisposed;
         /// <summary>
@@ -136,6 +167,21 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         private MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection m_EntityReferences;
 
+        public EditableDoubleViewModel ChordHeight
+        {
+            get { return m_ChordHeight; }
+        }
+
+        public EditableDoubleViewModel Distance
+        {
+            get { return m_Distance; }
+        }
+
+        public EditableDoubleViewModel Angle
+        {
+            get { return m_Angle; }
+        }
+
         private void DestroyChordHeightProperty()
         {
             m_InPropertyDestroyer = true;
@@ -193,12 +239,14 @@ namespace ZENVEVEL.ViewModels
         /// base then releases the commands, the observer and the native model.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool disposing)
+        protected override unsafe void Dispose(bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pMethodObserver);
+                    m_pMethodObserver = null;
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
