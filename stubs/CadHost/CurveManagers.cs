@@ -2,7 +2,7 @@
 using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
-// IWireframeCurveCenterManager: the dialog button last pressed.
+// IWireframeCurveCenterManager: ChordHeightTolerance; the dialog button last pressed.
 // IWireframeCurveConstantParameterManager: ChordHeightTolerance.
 // IWireframeCurveDynamicManager: ChordHeightTolerance.
 // IWireframeCurveFlowlineManager: ChordHeightTolerance, ChordHeight, Distance, Number, SelectionName, Method, CreateCurvesIn; the selection last asked for.
@@ -17,18 +17,24 @@ using System.Runtime.InteropServices;
 public unsafe struct IWireframeCurveCenterManager
 {
     public IObservableModel Model;
+    private IEditableDouble chordHeightTolerance;
     public Selection LastSelection;
 
     public static IWireframeCurveCenterManager* Create()
     {
-        return (IWireframeCurveCenterManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeCurveCenterManager));
+        IWireframeCurveCenterManager* self = (IWireframeCurveCenterManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeCurveCenterManager));
+        self->chordHeightTolerance.SetIsEnabled(true);
+        return self;
     }
 
     public static void Destroy(IWireframeCurveCenterManager* self)
     {
+        self->chordHeightTolerance.Model.ReleaseObservers();
         self->Model.ReleaseObservers();
         NativeMemory.Free(self);
     }
+
+    public IEditableDouble* GetChordHeightTolerance() { fixed (IEditableDouble* value = &chordHeightTolerance) { return value; } }
 
     public void OK() { LastSelection = Selection.OK; Model.NotifyChanged(); }
     public void Apply() { LastSelection = Selection.Apply; Model.NotifyChanged(); }

@@ -15,6 +15,9 @@ namespace ManagedUI.Tests
 			IManagedViewController* controller = Module1.InvokeNativeHandleKc(null);
 			controller->SetManager(manager);
 			CurveCenterDialogViewModel viewModel = (CurveCenterDialogViewModel)controller->GetViewModel();
+			viewModel.ChordHeightTolerance.Value = 0.01;
+			Assert.Equal(0.01, manager->GetChordHeightTolerance()->GetValue());
+			Assert.PropertyChanged(viewModel.ChordHeightTolerance, "Value", () => manager->GetChordHeightTolerance()->SetValue(0.02));
 			Assert.PropertyChanged(viewModel, string.Empty, () => viewModel.ApplyCommand.Execute(null));
 			Assert.Equal(IWireframeCurveCenterManager.Selection.Apply, manager->LastSelection);
 			controller->Close();

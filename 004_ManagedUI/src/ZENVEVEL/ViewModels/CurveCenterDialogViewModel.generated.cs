@@ -35,7 +35,38 @@ namespace ZENVEVEL.ViewModels
             RegisterPropertyDestroyer(DestroyApplyCommandProperty);
             RegisterPropertyDestroyer(DestroyCancelCommandProperty);
             RegisterPropertyDestroyer(DestroyHelpCommandProperty);
+            m_ChordHeightTolerance = new EditableDoubleViewModel(manager->GetChordHeightTolerance());
+            RegisterPropertyDestroyer(DestroyChordHeightToleranceProperty);
         }
+
+        #region ChordHeightTolerance
+
+        // The one value its view shows (ChordHeightToleranceEvaluatorBox), read and set on the manager.
+        private EditableDoubleViewModel m_ChordHeightTolerance;
+
+        public EditableDoubleViewModel ChordHeightTolerance
+        {
+            get
+            {
+                return m_ChordHeightTolerance;
+            }
+        }
+
+        private void DestroyChordHeightToleranceProperty()
+        {
+            m_InPropertyDestroyer = true;
+            EditableDoubleViewModel oldValue = m_ChordHeightTolerance;
+            m_ChordHeightTolerance = null;
+            RaisePropertyChanged("ChordHeightTolerance");
+            if (oldValue != null)
+            {
+                oldValue.Dispose();
+            }
+
+            GC.KeepAlive(this);
+        }
+
+        #endregion
 
         #region OKCommand
 
