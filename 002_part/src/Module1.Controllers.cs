@@ -160,22 +160,22 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot28Controller()
 	{
-		return OpenController(() => CreateWireframeSplineManualManagerView(null), null);
+		return OpenController(() => CreateWireframeSplineManualManagerView(null), manager => new ZENVEVEL.Interop.WireframeSplineManualManagerViewModel((IWireframeSplineManualManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot29Controller()
 	{
-		return OpenController(() => CreateWireframeSplineAutomaticManagerView(null), null);
+		return OpenController(() => CreateWireframeSplineAutomaticManagerView(null), manager => new ZENVEVEL.Interop.WireframeSplineAutomaticManagerViewModel((IWireframeSplineAutomaticManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot30Controller()
 	{
-		return OpenController(() => CreateWireframeSplineCurvesManagerView(null), null);
+		return OpenController(() => CreateWireframeSplineCurvesManagerView(null), manager => new ZENVEVEL.Interop.WireframeSplineCurvesManagerViewModel((IWireframeSplineCurvesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot31Controller()
 	{
-		return OpenController(() => CreateWireframeSplineBlendedManagerView(null), null);
+		return OpenController(() => CreateWireframeSplineBlendedManagerView(null), manager => new ZENVEVEL.Interop.WireframeSplineBlendedManagerViewModel((IWireframeSplineBlendedManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot32Controller()

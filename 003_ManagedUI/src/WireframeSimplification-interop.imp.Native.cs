@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class NativeSplineCurvesHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeSplineCurvesHandle(IWireframeSplineCurvesManager* manager)
+	{
+		pPtr = (NativeRecord43*)Module1.@new((ulong)sizeof(NativeRecord43));
+		*(IWireframeSplineCurvesManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -25,6 +34,16 @@ partial class NativeSplineCurvesHandle
 
 partial class NativeCurvesObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeCurvesObserver(NativeCurvesObserverCallbacks* ptr)
+	{
+		pPtr = (Block16Part85*)Module1.@new((ulong)sizeof(Block16Part85));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

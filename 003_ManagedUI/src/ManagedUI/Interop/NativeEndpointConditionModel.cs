@@ -9,6 +9,15 @@ public sealed partial class NativeEndpointConditionModel : IDisposable
 {
     private unsafe NativeLayouts.HandleBlock* pPtr;
 
+    /// <summary>
+    /// Holds the host's endpoint condition: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe NativeEndpointConditionModel(IWireframeSplineEndpointCondition* condition)
+    {
+        pPtr = (NativeLayouts.HandleBlock*)Module1.@new((ulong)sizeof(NativeLayouts.HandleBlock));
+        *(IWireframeSplineEndpointCondition**)pPtr = condition;
+    }
+
     public unsafe IWireframeSplineEndpointCondition* get()
     {
         IWireframeSplineEndpointCondition* result = *(IWireframeSplineEndpointCondition**)pPtr;

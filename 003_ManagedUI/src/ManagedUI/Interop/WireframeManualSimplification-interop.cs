@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 namespace ManagedUI.Interop {
 
     [System.ComponentModel.TypeConverterAttribute(typeof(ExpandableObjectConverter))]
@@ -16,6 +17,23 @@ namespace ManagedUI.Interop {
         private bool m_IsDisposed;
         private System.Action<ICommand> m_CommandDestroyer;
         private readonly List<System.Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ManualViewModelBase(global::IWireframeSplineManualManager *manager) {
+            m_PropertyDestroyers = new List<System.Delegate>();
+            m_spNativeModel = new global::NativeManualHandle(manager);
+            m_spModelObserverImpl = new global::NativeManualObserver((NativeManualObserverCallbacks *)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver *observer, IObservableModel *model) {
+            ((ManualViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
 
         /// <summary>
         /// Property destroyers run before the native reset so wrapped values are released while
@@ -171,6 +189,10 @@ namespace ZENVEVEL.Interop {
 
         private ICommand _HelpCommand;
 
+        protected unsafe ManualDialogViewModelBase(global::IWireframeSplineManualManager *manager)
+            : base(manager) {
+        }
+
         public ICommand OKCommand {
             get {
                 return _OKCommand;
@@ -227,6 +249,17 @@ namespace ZENVEVEL.Interop {
         private ManagedUI.Interop.EditableBoolViewModel _EditEndConditions;
         private ZENVEVEL.Interop.WireframeSplineEndpointConditionViewModel _StartEndpointCondition;
         private ZENVEVEL.Interop.WireframeSplineEndpointConditionViewModel _EndEndpointCondition;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeSplineManualManagerViewModel(global::IWireframeSplineManualManager *manager)
+            : base(manager) {
+            EditEndConditions = new ManagedUI.Interop.EditableBoolViewModel(manager->EndConditions.GetEditEndConditions());
+            StartEndpointCondition = new WireframeSplineEndpointConditionViewModel(manager->EndConditions.GetStartEndpointCondition());
+            EndEndpointCondition = new WireframeSplineEndpointConditionViewModel(manager->EndConditions.GetEndEndpointCondition());
+            BackUpOnePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->BackUpOnePoint());
+        }
 
         [DisplayName("BackUpOnePoint")]
         public ICommand BackUpOnePointCommand

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 namespace ManagedUI.Interop {
 
     [System.ComponentModel.TypeConverterAttribute(typeof(ExpandableObjectConverter))]
@@ -16,6 +17,29 @@ namespace ManagedUI.Interop {
         private bool m_IsDisposed;
         private System.Action<ICommand> m_CommandDestroyer;
         private readonly List<System.Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// The one DialogViewModelBase14's parameterless constructor calls: no manager.
+        /// </summary>
+        protected NativeCurvesViewModelBase() {
+        }
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeCurvesViewModelBase(global::IWireframeSplineCurvesManager *manager) {
+            m_PropertyDestroyers = new List<System.Delegate>();
+            m_spNativeModel = new global::NativeSplineCurvesHandle(manager);
+            m_spModelObserverImpl = new global::NativeCurvesObserver((NativeCurvesObserverCallbacks *)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver *observer, IObservableModel *model) {
+            ((NativeCurvesViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
 
         /// <summary>
         /// Clears command and property slots first, then resets the native model, so no managed
@@ -169,6 +193,10 @@ namespace ZENVEVEL.Interop {
         public DialogViewModelBase14() {
         }
 
+        protected unsafe DialogViewModelBase14(global::IWireframeSplineCurvesManager *manager)
+            : base(manager) {
+        }
+
         public ICommand OKCommand {
             get {
                 return _OKCommand;
@@ -233,16 +261,40 @@ namespace ZENVEVEL.Interop {
         private ManagedUI.Interop.EditableDoubleViewModel _BlendDistance;
 
         private bool m_IsDisposed;
+        private unsafe NativeLayouts.ManagedObserver *m_pConversionActionObserver;
 
         /// <summary>
-        /// Disposes only the editable values this class holds; the commands are left to the base.
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
         /// </summary>
-        private void ReleaseEditableValues() {
+        public unsafe WireframeSplineCurvesManagerViewModel(global::IWireframeSplineCurvesManager *manager)
+            : base(manager) {
+            Tolerance = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetTolerance());
+            Level = new ManagedUI.Interop.EditableIntViewModel(manager->GetLevel());
+            UseSharpCornerSmoothing = new ManagedUI.Interop.EditableBoolViewModel(manager->GetUseSharpCornerSmoothing());
+            SharpCornerDetectionAngle = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetSharpCornerDetectionAngle());
+            BlendDistance = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetBlendDistance());
+            m_pConversionActionObserver = Module1.NewObserver(&manager->GetConversionAction()->Model, this, &OnConversionActionChanged);
+            ReselectAllChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAllChains());
+            SetConversionActionCommand = new DelegateCommand<string>(OnSetConversionActionCommand);
+            SelectLevelCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectLevel());
+        }
+
+        private static unsafe void OnConversionActionChanged(IModelObserver *observer, IObservableModel *model) {
+            ((WireframeSplineCurvesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ConversionAction");
+        }
+
+        /// <summary>
+        /// Disposes only the editable values this class holds, and the observer of the conversion
+        /// action; the commands are left to the base.
+        /// </summary>
+        private unsafe void ReleaseEditableValues() {
             (_Tolerance as System.IDisposable)?.Dispose();
             (_Level as System.IDisposable)?.Dispose();
             (_UseSharpCornerSmoothing as System.IDisposable)?.Dispose();
             (_SharpCornerDetectionAngle as System.IDisposable)?.Dispose();
             (_BlendDistance as System.IDisposable)?.Dispose();
+            Module1.DeleteObserver(m_pConversionActionObserver);
+            m_pConversionActionObserver = null;
             if (!m_IsDisposed) {
                 m_IsDisposed = true;
             }
@@ -356,21 +408,18 @@ namespace ZENVEVEL.Interop {
             Move = 3,
         }
 
-        private PostConversionAction m_ConversionAction;
-
-        public PostConversionAction ConversionAction
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe PostConversionAction ConversionAction
         {
             get
             {
-                return m_ConversionAction;
+                return (PostConversionAction)RawNativeModel->GetConversionAction()->GetValue();
             }
             set
             {
-                if (m_ConversionAction != value)
-                {
-                    m_ConversionAction = value;
-                    RaisePropertyChanged("ConversionAction");
-                }
+                RawNativeModel->GetConversionAction()->SetValue((int)value);
             }
         }
     }

@@ -108,6 +108,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's blend parameters for the life of the view model, with an observer of
+        /// their model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframeBlendedParametersModelBase(global::IWireframeSplineBlendedParameters* parameters)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::WireframeBlendedParametersHandle(parameters);
+            m_spModelObserverImpl = new global::WireframeBlendedObserverHandle((NativeBlendedInput*)Module1.NewObserver(&parameters->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the parameters themselves (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeBlendedParametersModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// This base has no register methods, so the destroyer fields stay empty unless something
         /// else fills them.
         /// </summary>

@@ -9,6 +9,16 @@ using ManagedUI.Interop;
 partial class NativeObserverHandle7
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeObserverHandle7(NativeEndpointConditionInput* ptr)
+	{
+		pPtr = (Block16Part87*)Module1.@new((ulong)sizeof(Block16Part87));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -76,6 +76,26 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's endpoint condition for the life of the view model, with an observer of
+        /// its model that reports its changes here.
+        /// </summary>
+        protected unsafe EndpointConditionModelBase(global::IWireframeSplineEndpointCondition* condition)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeEndpointConditionModel(condition);
+            m_spModelObserverImpl = new global::NativeObserverHandle7((NativeEndpointConditionInput*)Module1.NewObserver(&condition->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the condition itself (a flip or a selection) may touch any value the view
+        /// shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EndpointConditionModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Order matters: commands and property view models are cleared first, while the native
         /// model they may rely on still exists, and only then is the native model reset.
         /// </summary>

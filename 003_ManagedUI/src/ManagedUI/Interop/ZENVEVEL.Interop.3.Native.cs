@@ -14,6 +14,15 @@ using NativeLayouts;
 partial class NativeAutomaticManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeAutomaticManagerHandle(IWireframeSplineAutomaticManager* manager)
+	{
+		pPtr = (NativeRecord40*)Module1.@new((ulong)sizeof(NativeRecord40));
+		*(IWireframeSplineAutomaticManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -32,6 +41,16 @@ partial class NativeAutomaticManagerHandle
 
 partial class NativeAutomaticManagerObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeAutomaticManagerObserverHandle(NativeObserverCallbacks2* ptr)
+	{
+		pPtr = (Block16Part82*)Module1.@new((ulong)sizeof(Block16Part82));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
@@ -52,6 +71,15 @@ partial class NativeAutomaticManagerObserverHandle
 partial class NativeBlendedManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeBlendedManagerHandle(IWireframeSplineBlendedManager* manager)
+	{
+		pPtr = (NativeRecord41*)Module1.@new((ulong)sizeof(NativeRecord41));
+		*(IWireframeSplineBlendedManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -70,6 +98,16 @@ partial class NativeBlendedManagerHandle
 
 partial class NativeBlendedManagerObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeBlendedManagerObserverHandle(NativeBlendedObserverCallbacks* ptr)
+	{
+		pPtr = (Block16Part83*)Module1.@new((ulong)sizeof(Block16Part83));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Input;
 using MCCoreBase.ViewModels.Entity;
+using CNCSoftware.MVVM.Commands;
 
 public unsafe sealed partial class NativeAutomaticManagerHandle : IDisposable
 {
@@ -126,6 +127,25 @@ namespace ManagedUI.Interop
 		private bool m_IsDisposed;
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
+
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeModelViewModel8(global::IWireframeSplineAutomaticManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::NativeAutomaticManagerHandle(manager);
+			m_spModelObserverImpl = new global::NativeAutomaticManagerObserverHandle((NativeObserverCallbacks2*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeModelViewModel8)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
 
 		private void DestroyManagedState()
 		{
@@ -331,6 +351,11 @@ namespace ZENVEVEL.Interop
 		private ICommand m_CancelCommand;
 		private ICommand m_HelpCommand;
 
+		protected unsafe AutomaticManagerDialogViewModel(global::IWireframeSplineAutomaticManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get
@@ -424,6 +449,27 @@ namespace ZENVEVEL.Interop
 		private ICommand m_UserPointsLostFocusCommand;
 		private ICommand m_AutoPointsGotFocusCommand;
 		private ICommand m_AutoPointsLostFocusCommand;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// The point lists start empty.
+		/// </summary>
+		public unsafe WireframeSplineAutomaticManagerViewModel(global::IWireframeSplineAutomaticManager* manager)
+			: base(manager)
+		{
+			UserPoints = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+			AutoPoints = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+			EditEndConditions = new ManagedUI.Interop.EditableBoolViewModel(manager->EndConditions.GetEditEndConditions());
+			StartEndpointCondition = new WireframeSplineEndpointConditionViewModel(manager->EndConditions.GetStartEndpointCondition());
+			EndEndpointCondition = new WireframeSplineEndpointConditionViewModel(manager->EndConditions.GetEndEndpointCondition());
+			ReselectUserPointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectUserPoints());
+			RemoveAutoPointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveAutoPoints());
+			SelectAutoPointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectAutoPoints());
+			UserPointsGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->UserPointsGotFocus());
+			UserPointsLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->UserPointsLostFocus());
+			AutoPointsGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->AutoPointsGotFocus());
+			AutoPointsLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->AutoPointsLostFocus());
+		}
 
 		public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection UserPoints
 		{
@@ -905,6 +951,32 @@ namespace ManagedUI.Interop
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// The one BlendedManagerDialogViewModel's parameterless constructor calls: no manager.
+		/// </summary>
+		protected BlendedNativeModelViewModel()
+		{
+		}
+
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe BlendedNativeModelViewModel(global::IWireframeSplineBlendedManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::NativeBlendedManagerHandle(manager);
+			m_spModelObserverImpl = new global::NativeBlendedManagerObserverHandle((NativeBlendedObserverCallbacks*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BlendedNativeModelViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		private void DestroyManagedState()
 		{
 			Action<ICommand> action = m_CommandDestroyer;
@@ -1062,6 +1134,11 @@ namespace ZENVEVEL.Interop
 		{
 		}
 
+		protected unsafe BlendedManagerDialogViewModel(global::IWireframeSplineBlendedManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get
@@ -1144,13 +1221,33 @@ namespace ZENVEVEL.Interop
 		private EditableBoolViewModel m_UseTrimOption;
 		private EditableBoolViewModel m_Trim;
 		private bool m_IsDisposed;
+		private unsafe NativeLayouts.ManagedObserver* m_pTrimOptionObserver;
 
 		/// <summary>
-		/// Entity1Parameters, Entity2Parameters and UseTrimOption are disposed here, but Trim is
-		/// not disposed and neither is SetTrimOptionCommand. These setters do not dispose the
-		/// previous values, so any value that is replaced is never disposed by this class.
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
 		/// </summary>
-		private void DisposeChildViewModels()
+		public unsafe WireframeSplineBlendedManagerViewModel(global::IWireframeSplineBlendedManager* manager)
+			: base(manager)
+		{
+			Entity1Parameters = new WireframeSplineBlendedParametersViewModel(manager->GetEntity1Parameters());
+			Entity2Parameters = new WireframeSplineBlendedParametersViewModel(manager->GetEntity2Parameters());
+			UseTrimOption = new EditableBoolViewModel(manager->GetUseTrimOption());
+			Trim = new EditableBoolViewModel(manager->GetTrim());
+			m_pTrimOptionObserver = Module1.NewObserver(&manager->GetTrimOption()->Model, this, &OnTrimOptionChanged);
+			SetTrimOptionCommand = new DelegateCommand<string>(OnSetTrimOptionCommand);
+		}
+
+		private static unsafe void OnTrimOptionChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((WireframeSplineBlendedManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("TrimOption");
+		}
+
+		/// <summary>
+		/// Entity1Parameters, Entity2Parameters, UseTrimOption and Trim are disposed here, but
+		/// SetTrimOptionCommand is not. These setters do not dispose the previous values, so any
+		/// value that is replaced is never disposed by this class.
+		/// </summary>
+		private unsafe void DisposeChildViewModels()
 		{
 			WireframeSplineBlendedParametersViewModel val2 = m_Entity1Parameters;
 			EditableBoolViewModel val;
@@ -1168,6 +1265,13 @@ namespace ZENVEVEL.Interop
 			{
 				((IDisposable)val).Dispose();
 			}
+			val = m_Trim;
+			if ((object)val != null)
+			{
+				((IDisposable)val).Dispose();
+			}
+			Module1.DeleteObserver(m_pTrimOptionObserver);
+			m_pTrimOptionObserver = null;
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;
@@ -1285,21 +1389,18 @@ namespace ZENVEVEL.Interop
 			Entity2 = 2
 		}
 
-		private TrimMethod m_TrimOption;
-
-		public TrimMethod TrimOption
+		/// <summary>
+		/// Read and set on the manager; its change comes back through the observer.
+		/// </summary>
+		public unsafe TrimMethod TrimOption
 		{
 			get
 			{
-				return m_TrimOption;
+				return (TrimMethod)RawNativeModel->GetTrimOption()->GetValue();
 			}
 			set
 			{
-				if (m_TrimOption != value)
-				{
-					m_TrimOption = value;
-					RaisePropertyChanged("TrimOption");
-				}
+				RawNativeModel->GetTrimOption()->SetValue((int)value);
 			}
 		}
 	}

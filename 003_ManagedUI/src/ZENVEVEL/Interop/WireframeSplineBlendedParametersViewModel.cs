@@ -2,6 +2,7 @@ using System;
 using System.Windows.Input;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -11,6 +12,24 @@ namespace ZENVEVEL.Interop
         private ICommand m_SetDirectionCommand;
         private EditableDoubleViewModel m_Magnitude;
         private bool m_IsDisposed;
+        private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+        /// <summary>
+        /// The parameters' values are the host's own: the magnitude view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeSplineBlendedParametersViewModel(IWireframeSplineBlendedParameters* parameters)
+            : base(parameters)
+        {
+            Magnitude = new EditableDoubleViewModel(parameters->GetMagnitude());
+            m_pDirectionObserver = Module1.NewObserver(&parameters->GetDirection()->Model, this, &OnDirectionChanged);
+            ReselectEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectEntity());
+            SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
+        }
+
+        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeSplineBlendedParametersViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+        }
 
         /// <summary>
         /// Unlike the other view models, these setters raise no change notification and register
@@ -64,12 +83,14 @@ namespace ZENVEVEL.Interop
         /// Magnitude is disposed here explicitly, because it is never registered for release with
         /// the base.
         /// </summary>
-        protected override void Dispose(bool disposingManagedResources)
+        protected override unsafe void Dispose(bool disposingManagedResources)
         {
             if(disposingManagedResources)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pDirectionObserver);
+                    m_pDirectionObserver = null;
                     // Derived class cleanup
                     if(!this.m_IsDisposed)
                     {
@@ -110,21 +131,18 @@ namespace ZENVEVEL.Interop
             OppositeDirection,
         }
 
-        private BlendDirection m_Direction;
-
-        public BlendDirection Direction
+        /// <summary>
+        /// Read and set on the host; its change comes back through the observer.
+        /// </summary>
+        public unsafe BlendDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (BlendDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
         }
     }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -14,6 +15,42 @@ namespace ZENVEVEL.Interop
         private EditableDoubleViewModel m_Angle;
         private ICommand m_FlipCommand;
         private ICommand m_SelectCommand;
+        private unsafe NativeLayouts.ManagedObserver* m_pEndpointConditionObserver;
+
+        /// <summary>
+        /// The condition's values are the host's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeSplineEndpointConditionViewModel(IWireframeSplineEndpointCondition* condition)
+            : base(condition)
+        {
+            IsDirection1 = new EditableBoolViewModel(condition->GetIsDirection1());
+            EnableIsDirection1 = new EditableBoolViewModel(condition->GetEnableIsDirection1());
+            Angle = new EditableDoubleViewModel(condition->GetAngle());
+            m_pEndpointConditionObserver = Module1.NewObserver(&condition->GetEndpointCondition()->Model, this, &OnEndpointConditionChanged);
+            FlipCommand = new DelegateCommand<object>(parameter => RawNativeModel->Flip());
+            SelectCommand = new DelegateCommand<object>(parameter => RawNativeModel->Select());
+        }
+
+        private static unsafe void OnEndpointConditionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeSplineEndpointConditionViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("EndpointCondition");
+        }
+
+        /// <summary>
+        /// The condition the end takes, which the view's combo box shows: read and set on the host;
+        /// its change comes back through the observer.
+        /// </summary>
+        public unsafe SplineEndpointCondition EndpointCondition
+        {
+            get
+            {
+                return (SplineEndpointCondition)RawNativeModel->GetEndpointCondition()->GetValue();
+            }
+            set
+            {
+                RawNativeModel->GetEndpointCondition()->SetValue((int)value);
+            }
+        }
 
         /// <summary>
         /// The numeric values are fixed, with Natural at 0, so the constants can stay in step with
@@ -150,12 +187,14 @@ namespace ZENVEVEL.Interop
         /// This class frees nothing itself beyond setting its flag; the base always runs in
         /// finally, which releases the properties and the native model.
         /// </summary>
-        protected override void Dispose(bool disposingManagedResources)
+        protected override unsafe void Dispose(bool disposingManagedResources)
         {
             if(disposingManagedResources)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pEndpointConditionObserver);
+                    m_pEndpointConditionObserver = null;
                     // Derived class cleanup
                     if(!this.m_IsDisposed)
                     {
