@@ -180,17 +180,17 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot32Controller()
 	{
-		return OpenController(() => CreateWireframeSplineModifyManagerView(null), null);
+		return OpenController(() => CreateWireframeSplineModifyManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeSplineModifyManagerViewModel((IWireframeSplineModifyManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot33Controller()
 	{
-		return OpenController(() => CreateSplineSimplifyManagerView(null), null);
+		return OpenController(() => CreateSplineSimplifyManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeSplineSimplifyManagerViewModel((IWireframeSplineSimplifyManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot34Controller()
 	{
-		return OpenController(() => CreateSplineEditManagerView(null), null);
+		return OpenController(() => CreateSplineEditManagerView(null), manager => new ZENVEVEL.Interop.WireframeSplineEditManagerViewModel((IWireframeSplineEditManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot35Controller()

@@ -4,6 +4,16 @@ using System.Runtime.InteropServices;
 partial class ModelObserverHandle11
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ModelObserverHandle11(ManagedUI.Interop.OpaqueBlock121* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part49*)Module1.@new((ulong)sizeof(NativeLayouts.Block16Part49));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class SplineEditHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe SplineEditHandle(IWireframeSplineEditManager* manager)
+	{
+		pPtr = (NativeRecord44*)Module1.@new((ulong)sizeof(NativeRecord44));
+		*(IWireframeSplineEditManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class NativeSimplifyHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeSimplifyHandle(IWireframeSplineSimplifyManager* manager)
+	{
+		pPtr = (NativeRecord49*)Module1.@new((ulong)sizeof(NativeRecord49));
+		*(IWireframeSplineSimplifyManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -25,6 +34,16 @@ partial class NativeSimplifyHandle
 
 partial class NativeSimplifyObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeSimplifyObserver(NativeSimplifyObserverCallbacks* ptr)
+	{
+		pPtr = (Block16Part91*)Module1.@new((ulong)sizeof(Block16Part91));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -29,6 +29,25 @@ public class SplineEditViewModelBase : INotifyPropertyChanged, INotifyDataErrorI
 
 	private readonly List<Delegate> m_PropertyDestroyers;
 
+	/// <summary>
+	/// Holds the host's manager for the life of the view model, with an observer of the manager's
+	/// model that reports its changes here.
+	/// </summary>
+	protected unsafe SplineEditViewModelBase(global::IWireframeSplineEditManager* manager)
+	{
+		m_PropertyDestroyers = new List<Delegate>();
+		m_spNativeModel = new SplineEditHandle(manager);
+		m_spModelObserverImpl = new SplineEditObserverHandle((NativeSplineEditObserverCallback*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+	}
+
+	/// <summary>
+	/// A change of the manager itself (a selection) may touch any value the view shows.
+	/// </summary>
+	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((SplineEditViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+	}
+
 	private void OnDestroy()
 	{
 		// Copying to a local lets the combined destroyer run once and then be cleared, so a second

@@ -21,6 +21,11 @@ public class SplineEditDialogViewModel : SplineEditViewModelBase, IDisposable
 
 	private ICommand m_HelpCommand;
 
+	protected unsafe SplineEditDialogViewModel(global::IWireframeSplineEditManager* manager)
+		: base(manager)
+	{
+	}
+
 	private void OnDestroy()
 	{
 	}

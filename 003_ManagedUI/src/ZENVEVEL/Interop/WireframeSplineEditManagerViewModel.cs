@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using System.ComponentModel;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -46,6 +47,50 @@ namespace ZENVEVEL.Interop
         {
             Preserve,
             Relax
+        }
+
+        /// <summary>
+        /// One observer for each of the six options, each reporting the option's property by name.
+        /// </summary>
+        private unsafe NativeLayouts.ManagedObserver*[] m_pOptionObservers;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each option is read and set on the manager.
+        /// </summary>
+        public unsafe WireframeSplineEditManagerViewModel(IWireframeSplineEditManager* manager)
+            : base(manager)
+        {
+            TargetSplineName = new EditableStringViewModel(manager->GetTargetSplineName());
+            DegreeOfCurve = new EditableIntViewModel(manager->GetDegreeOfCurve());
+            DisplayCurvatureComb = new EditableBoolViewModel(manager->GetDisplayCurvatureComb());
+            CurvatureCombScale = new EditableDoubleViewModel(manager->GetCurvatureCombScale());
+            ChordHeightTol = new EditableDoubleViewModel(manager->GetChordHeightTol());
+            NumberOfTeeth = new EditableIntViewModel(manager->GetNumberOfTeeth());
+            AlignEndTangents = new EditableBoolViewModel(manager->GetAlignEndTangents());
+            m_pOptionObservers = new NativeLayouts.ManagedObserver*[]
+            {
+                Module1.NewObserver(&manager->GetOriginalSplinesAction()->Model, Tuple.Create(this, "OriginalSplinesAction"), &OnOptionChanged),
+                Module1.NewObserver(&manager->GetDisplayControlGeometryAs()->Model, Tuple.Create(this, "DisplayControlGeometryAs"), &OnOptionChanged),
+                Module1.NewObserver(&manager->GetModifyPointsBy()->Model, Tuple.Create(this, "ModifyPointsBy"), &OnOptionChanged),
+                Module1.NewObserver(&manager->GetAlignGnomonTo()->Model, Tuple.Create(this, "AlignGnomonTo"), &OnOptionChanged),
+                Module1.NewObserver(&manager->GetSpaceCurvatureCombTeethBy()->Model, Tuple.Create(this, "SpaceCurvatureCombTeethBy"), &OnOptionChanged),
+                Module1.NewObserver(&manager->GetTangenciesBy()->Model, Tuple.Create(this, "TangenciesBy"), &OnOptionChanged),
+            };
+            ReselectSplinesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSplines());
+            RelaxCommand = new DelegateCommand<object>(parameter => RawNativeModel->Relax());
+            EnumOriginalSplinesActionCommand = new DelegateCommand<string>(OnEnumOriginalSplinesActionCommand);
+            EnumDisplayControlGeometryAsCommand = new DelegateCommand<string>(OnEnumDisplayControlGeometryAsCommand);
+            EnumModifyPointsByCommand = new DelegateCommand<string>(OnEnumModifyPointsByCommand);
+            EnumAlignGnomonToCommand = new DelegateCommand<string>(OnEnumAlignGnomonToCommand);
+            EnumSpaceCurvatureCombTeethByCommand = new DelegateCommand<string>(OnEnumSpaceCurvatureCombTeethByCommand);
+            EnumTangenciesByCommand = new DelegateCommand<string>(OnEnumTangenciesByCommand);
+        }
+
+        private static unsafe void OnOptionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            Tuple<WireframeSplineEditManagerViewModel, string> option = (Tuple<WireframeSplineEditManagerViewModel, string>)Module1.ReadObserverOwner(observer);
+            option.Item1.RaisePropertyChanged(option.Item2);
         }
 
         #region METHOD
@@ -97,13 +142,18 @@ namespace ZENVEVEL.Interop
         /// native model, so base.Dispose must run even if the flag update throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
             // The finalizer path (false) touches no managed members and only forwards to the base.
             if (A_0)
             {
                 try
                 {
+                    for (int i = 0; m_pOptionObservers != null && i < m_pOptionObservers.Length; i++)
+                    {
+                        Module1.DeleteObserver(m_pOptionObservers[i]);
+                    }
+                    m_pOptionObservers = null;
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
@@ -127,111 +177,78 @@ namespace ZENVEVEL.Interop
         }
         #endregion
 
-        private OriginalSplinesOption m_OriginalSplinesAction;
-
-        public OriginalSplinesOption OriginalSplinesAction
+        /// <summary>
+        /// Read and set on the manager; its change comes back through its observer.
+        /// </summary>
+        public unsafe OriginalSplinesOption OriginalSplinesAction
         {
             get
             {
-                return m_OriginalSplinesAction;
+                return (OriginalSplinesOption)RawNativeModel->GetOriginalSplinesAction()->GetValue();
             }
             set
             {
-                if (m_OriginalSplinesAction != value)
-                {
-                    m_OriginalSplinesAction = value;
-                    RaisePropertyChanged("OriginalSplinesAction");
-                }
+                RawNativeModel->GetOriginalSplinesAction()->SetValue((int)value);
             }
         }
 
-        private DisplayMode m_DisplayControlGeometryAs;
-
-        public DisplayMode DisplayControlGeometryAs
+        public unsafe DisplayMode DisplayControlGeometryAs
         {
             get
             {
-                return m_DisplayControlGeometryAs;
+                return (DisplayMode)RawNativeModel->GetDisplayControlGeometryAs()->GetValue();
             }
             set
             {
-                if (m_DisplayControlGeometryAs != value)
-                {
-                    m_DisplayControlGeometryAs = value;
-                    RaisePropertyChanged("DisplayControlGeometryAs");
-                }
+                RawNativeModel->GetDisplayControlGeometryAs()->SetValue((int)value);
             }
         }
 
-        private ModifyMethod m_ModifyPointsBy;
-
-        public ModifyMethod ModifyPointsBy
+        public unsafe ModifyMethod ModifyPointsBy
         {
             get
             {
-                return m_ModifyPointsBy;
+                return (ModifyMethod)RawNativeModel->GetModifyPointsBy()->GetValue();
             }
             set
             {
-                if (m_ModifyPointsBy != value)
-                {
-                    m_ModifyPointsBy = value;
-                    RaisePropertyChanged("ModifyPointsBy");
-                }
+                RawNativeModel->GetModifyPointsBy()->SetValue((int)value);
             }
         }
 
-        private AlignmentOption m_AlignGnomonTo;
-
-        public AlignmentOption AlignGnomonTo
+        public unsafe AlignmentOption AlignGnomonTo
         {
             get
             {
-                return m_AlignGnomonTo;
+                return (AlignmentOption)RawNativeModel->GetAlignGnomonTo()->GetValue();
             }
             set
             {
-                if (m_AlignGnomonTo != value)
-                {
-                    m_AlignGnomonTo = value;
-                    RaisePropertyChanged("AlignGnomonTo");
-                }
+                RawNativeModel->GetAlignGnomonTo()->SetValue((int)value);
             }
         }
 
-        private CurvatureCombTeethSpacingOption m_SpaceCurvatureCombTeethBy;
-
-        public CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
+        public unsafe CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
         {
             get
             {
-                return m_SpaceCurvatureCombTeethBy;
+                return (CurvatureCombTeethSpacingOption)RawNativeModel->GetSpaceCurvatureCombTeethBy()->GetValue();
             }
             set
             {
-                if (m_SpaceCurvatureCombTeethBy != value)
-                {
-                    m_SpaceCurvatureCombTeethBy = value;
-                    RaisePropertyChanged("SpaceCurvatureCombTeethBy");
-                }
+                RawNativeModel->GetSpaceCurvatureCombTeethBy()->SetValue((int)value);
             }
         }
 
-        private TangenciesOption m_TangenciesBy;
-
-        public TangenciesOption TangenciesBy
+        public unsafe TangenciesOption TangenciesBy
         {
             get
             {
-                return m_TangenciesBy;
+                return (TangenciesOption)RawNativeModel->GetTangenciesBy()->GetValue();
             }
             set
             {
-                if (m_TangenciesBy != value)
-                {
-                    m_TangenciesBy = value;
-                    RaisePropertyChanged("TangenciesBy");
-                }
+                RawNativeModel->GetTangenciesBy()->SetValue((int)value);
             }
         }
     }

@@ -6,11 +6,23 @@ using System.Windows.Input;
 using System;
 using ZENVEVEL.ViewModels;
 using static System.Enum;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
     partial class EditableEnumValueBase
     {
+        /// <summary>
+        /// Reads and sets the host's enum value; AssignValueCommand parses its name into it and is
+        /// cleared by its destroyer at release.
+        /// </summary>
+        protected unsafe EditableEnumValueBase(IEditableEnum* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+            RegisterCommandDestroyer(command => DestroyAssignValueCommandProperty());
+        }
+
         /// <summary>
         /// The collection holds the enumeration values of the native standard- or recent-values
         /// collection; spValue is the native item being added or removed.

@@ -51,10 +51,14 @@ namespace ManagedUI.Interop
         #region Property Value
 
         /// <summary>
-        /// Get/Set the value of property Value.
+        /// Get/Set the value of property Value: read and set on the host's value, whose change
+        /// comes back through the base's observer.
         /// </summary>
-        public override WireframeSplineSimplifyManagerViewModel.OriginalSplineMethod Value
-        { get; set; }
+        public override unsafe WireframeSplineSimplifyManagerViewModel.OriginalSplineMethod Value
+        {
+            get { return (WireframeSplineSimplifyManagerViewModel.OriginalSplineMethod)m_pValue->GetValue(); }
+            set { m_pValue->SetValue((int)value); }
+        }
 
         #endregion
 

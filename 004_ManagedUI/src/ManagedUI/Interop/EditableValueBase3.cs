@@ -14,6 +14,30 @@ namespace ManagedUI.Interop
     [DebuggerDisplay(@"{DebuggerDisplay,nq}")]
     public abstract class EditableValueBase3 : BaseViewModel, IDisposable
     {
+        /// <summary>
+        /// The host's value, read and set by the derived class's Value.
+        /// </summary>
+        protected unsafe IEditableEnum* m_pValue;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pValueObserver;
+
+        /// <summary>
+        /// Holds the host's value and observes it until Dispose. The host keeps no standard or
+        /// recent values for it, so their observers hold none.
+        /// </summary>
+        protected unsafe EditableValueBase3(IEditableEnum* value)
+        {
+            m_pValue = value;
+            m_pValueObserver = global::Module1.NewObserver(&value->Model, this, &OnValueChanged);
+            m_spStandardValuesObserver = new global::ValueObserver(null);
+            m_spRecentValuesObserver = new global::ValueObserver(null);
+        }
+
+        private static unsafe void OnValueChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditableValueBase3)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         #region [DisplayName("EnterKeyCommand")]
 
         /// <summary>
@@ -266,6 +290,8 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DisposeNativeObserver()
         {
+            global::Module1.DeleteObserver(m_pValueObserver);
+            m_pValueObserver = null;
             // Each observer is released from the native module before its handle is reset, so the
             // module never holds a pointer to an observer that was already cleared.
             global::Module1.ReleaseObserver(m_spStandardValuesObserver.op_MemberSelection());

@@ -10,6 +10,16 @@ public sealed partial class ValueObserver : IDisposable
 {
     private unsafe NativeInterop.NativeCell* pPtr;
 
+    /// <summary>
+    /// Owns the given observer (null for none): a new block whose first field is the observer
+    /// pointer.
+    /// </summary>
+    public unsafe ValueObserver(NativeLayouts.ManagedObserver* ptr)
+    {
+        pPtr = (NativeInterop.NativeCell*)Module1.@new((ulong)sizeof(NativeInterop.NativeCell));
+        *(NativeLayouts.ManagedObserver**)pPtr = ptr;
+    }
+
     public unsafe NativeLayouts.ManagedObserver* op_MemberSelection()
     {
         NativeLayouts.ManagedObserver* result = *(NativeLayouts.ManagedObserver**)pPtr;

@@ -24,6 +24,24 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private Action m_PropertyDestroyer;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ViewModelBase8(IWireframeSplineModifyManager* manager)
+        {
+            m_spNativeModel = new NativeSplineModifyManagerHandle(manager);
+            m_spModelObserver = new ModelObserverHandle11((OpaqueBlock121*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((ViewModelBase8)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
         public virtual void RaisePropertyChanged(string propertyName)

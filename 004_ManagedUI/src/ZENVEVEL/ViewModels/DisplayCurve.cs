@@ -11,6 +11,11 @@ namespace ZENVEVEL.ViewModels
     /// </summary>
     public class DialogCommandViewModel2 : ViewModelBase8, IDisposable
     {
+        protected unsafe DialogCommandViewModel2(IWireframeSplineModifyManager* manager)
+            : base(manager)
+        {
+        }
+
         private ICommand m_OKCommand;
         [DisplayName("OKCommand")]
         public ICommand OKCommand { get { return m_OKCommand; } }
@@ -103,6 +108,19 @@ namespace ZENVEVEL.ViewModels
     public class WireframeSplineModifyManagerViewModel: DialogCommandViewModel2
     {
         /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and is cleared, announced and disposed by its destroyer at release.
+        /// </summary>
+        public unsafe WireframeSplineModifyManagerViewModel(IWireframeSplineModifyManager* manager)
+            : base(manager)
+        {
+            m_Endpoint1 = new EditableBoolViewModel(manager->GetEndpoint1());
+            RegisterPropertyDestroyer(DestroyEndpoint1Property);
+            m_Endpoint2 = new EditableBoolViewModel(manager->GetEndpoint2());
+            RegisterPropertyDestroyer(DestroyEndpoint2Property);
+        }
+
+        /// <summary>
         /// Each class in the chain has its own private dispose flag; this one guards nothing but
         /// itself before passing to the base.
         /// </summary>
@@ -139,6 +157,7 @@ namespace ZENVEVEL.ViewModels
         /// Endpoint settings are destroyed in the same order: clear, notify, then dispose.
         /// </summary>
         private EditableBoolViewModel m_Endpoint1;
+        public EditableBoolViewModel Endpoint1 { get { return m_Endpoint1; } }
         private void DestroyEndpoint1Property()
         {
             m_InPropertyDestroyer = true;
@@ -150,6 +169,7 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
         }
         private EditableBoolViewModel m_Endpoint2;
+        public EditableBoolViewModel Endpoint2 { get { return m_Endpoint2; } }
         private void DestroyEndpoint2Property()
         {
             m_InPropertyDestroyer = true;

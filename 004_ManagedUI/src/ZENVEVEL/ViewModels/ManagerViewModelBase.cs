@@ -5,8 +5,9 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Base of the ViewModels built on it: change notification for their properties and their
-/// validation errors, and the dispose pattern they override.
+/// Base of the ViewModels built on it: the host's spline simplify manager they read and set, change
+/// notification for their properties and their validation errors, and the dispose pattern they
+/// override, which runs the property destroyers they register.
 /// </summary>
 [TypeConverter(typeof(ExpandableObjectConverter))]
 public class ManagerViewModelBase : ManagedUI.Interop.IViewModelBase, IDisposable
@@ -21,6 +22,48 @@ public class ManagerViewModelBase : ManagedUI.Interop.IViewModelBase, IDisposabl
     protected bool m_InPropertyDestroyer;
 
     private bool m_IsDisposed;
+
+    protected readonly NativeSimplifyHandle m_spNativeModel;
+
+    private readonly NativeSimplifyObserver m_spModelObserverImpl;
+
+    private Action m_PropertyDestroyer;
+
+    /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the manager's
+    /// model that reports its changes here.
+    /// </summary>
+    protected unsafe ManagerViewModelBase(IWireframeSplineSimplifyManager* manager)
+    {
+        m_spNativeModel = new NativeSimplifyHandle(manager);
+        m_spModelObserverImpl = new NativeSimplifyObserver((ManagedUI.Interop.NativeSimplifyObserverCallbacks*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// A change of the manager itself may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+        ((ManagerViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
+    public unsafe IWireframeSplineSimplifyManager* RawNativeModel
+    {
+        get
+        {
+            IWireframeSplineSimplifyManager* result = m_spNativeModel.GetNativeSimplify();
+            GC.KeepAlive(this);
+            return result;
+        }
+    }
+
+    /// <summary>
+    /// A derived class's destroyer of one of its properties, run once at release.
+    /// </summary>
+    protected void RegisterPropertyDestroyer(Action destroyer)
+    {
+        m_PropertyDestroyer += destroyer;
+    }
 
     public virtual event PropertyChangedEventHandler PropertyChanged
     {
@@ -61,15 +104,30 @@ public class ManagerViewModelBase : ManagedUI.Interop.IViewModelBase, IDisposabl
     }
 
     /// <summary>
-    /// True disposes, false is the finalizer path; this base holds nothing native, so it only
-    /// records that it was disposed.
+    /// True disposes, false is the finalizer path. Disposing runs the property destroyers once,
+    /// then releases the observer before the manager's handle.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
-        if (A_0)
+        if (A_0 && !m_IsDisposed)
         {
             m_IsDisposed = true;
+            try
+            {
+                m_PropertyDestroyer?.Invoke();
+            }
+            finally
+            {
+                try
+                {
+                    m_spModelObserverImpl.Dispose();
+                }
+                finally
+                {
+                    m_spNativeModel.Dispose();
+                }
+            }
         }
     }
 

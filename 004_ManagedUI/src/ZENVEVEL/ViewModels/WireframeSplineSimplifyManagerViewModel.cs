@@ -18,6 +18,21 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         private bool m_IsDisposed;
 
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and is cleared, announced and disposed by its destroyer at release.
+        /// </summary>
+        public unsafe WireframeSplineSimplifyManagerViewModel(IWireframeSplineSimplifyManager* manager)
+            : base(manager)
+        {
+            m_Tolerance = new EditableDoubleViewModel(manager->GetTolerance());
+            RegisterPropertyDestroyer(DestroyToleranceProperty);
+            m_DetectionAngle = new EditableDoubleViewModel(manager->GetDetectionAngle());
+            RegisterPropertyDestroyer(DestroyDetectionAngleProperty);
+            m_OriginalSplineUsing = new EditableOriginalSplineMethodViewModel(manager->GetOriginalSplineUsing());
+            RegisterPropertyDestroyer(DestroyOriginalSplineUsingProperty);
+        }
+
         #region Method Dispose
 
         /// <summary>
@@ -73,6 +88,30 @@ namespace ZENVEVEL.ViewModels
         /// Holds the member variable for property OriginalSplineUsing.
         /// </summary>
         private EditableOriginalSplineMethodViewModel m_OriginalSplineUsing;
+
+        /// <summary>
+        /// Get the value of property Tolerance.
+        /// </summary>
+        public EditableDoubleViewModel Tolerance
+        {
+            get { return m_Tolerance; }
+        }
+
+        /// <summary>
+        /// Get the value of property DetectionAngle.
+        /// </summary>
+        public EditableDoubleViewModel DetectionAngle
+        {
+            get { return m_DetectionAngle; }
+        }
+
+        /// <summary>
+        /// Get the value of property OriginalSplineUsing.
+        /// </summary>
+        public EditableOriginalSplineMethodViewModel OriginalSplineUsing
+        {
+            get { return m_OriginalSplineUsing; }
+        }
 
         #endregion
 
@@ -146,6 +185,14 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         public class EditableOriginalSplineMethodViewModel : EditableEnumValueBase
         {
+            /// <summary>
+            /// Reads and sets the host's enum value.
+            /// </summary>
+            public unsafe EditableOriginalSplineMethodViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
+
             #region BaseViewModel
 
             #region Method Dispose
