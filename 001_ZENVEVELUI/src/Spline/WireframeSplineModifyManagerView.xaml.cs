@@ -9,7 +9,8 @@ namespace ZENVEVEL.UI.Spline
     public partial class WireframeSplineModifyManagerView : UserControl
     {
         /// <summary>
-        /// The XAML for this view holds only an empty Grid, so it has no named elements yet.
+        /// InitializeComponent creates Endpoint1CheckBox and Endpoint2CheckBox; they are null
+        /// before it runs.
         /// </summary>
         public WireframeSplineModifyManagerView()
         {
