@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Input;
@@ -171,24 +173,7 @@ internal static unsafe class Program
 	/// </summary>
 	private static void Print(object viewModel, void* manager, Type managerType)
 	{
-		foreach (PropertyInfo property in viewModel.GetType().GetProperties())
-		{
-			if (property.GetIndexParameters().Length > 0)
-			{
-				continue;
-			}
-			if (property.PropertyType.IsEnum)
-			{
-				Console.WriteLine(property.Name + " = " + property.GetValue(viewModel));
-				continue;
-			}
-			PropertyInfo value = property.PropertyType.GetProperty("Value");
-			object editable = value == null || property.PropertyType == typeof(string) ? null : property.GetValue(viewModel);
-			if (editable != null)
-			{
-				Console.WriteLine(property.Name + " = " + Convert.ToString(value.GetValue(editable), CultureInfo.InvariantCulture));
-			}
-		}
+		PrintValues(viewModel, string.Empty);
 		FieldInfo selection = managerType.GetField("LastSelection");
 		if (selection != null)
 		{
@@ -198,15 +183,60 @@ internal static unsafe class Program
 	}
 
 	/// <summary>
+	/// Each editable value and enum property of a ViewModel and, named Holder.Name, those of each
+	/// ViewModel it holds (one end's condition, one entity's parameters).
+	/// </summary>
+	private static void PrintValues(object viewModel, string prefix)
+	{
+		foreach (PropertyInfo property in viewModel.GetType().GetProperties())
+		{
+			if (property.GetIndexParameters().Length > 0)
+			{
+				continue;
+			}
+			if (property.PropertyType.IsEnum)
+			{
+				Console.WriteLine(prefix + property.Name + " = " + property.GetValue(viewModel));
+				continue;
+			}
+			PropertyInfo value = property.PropertyType.GetProperty("Value");
+			object editable = value == null || property.PropertyType == typeof(string) ? null : property.GetValue(viewModel);
+			if (editable != null)
+			{
+				Console.WriteLine(prefix + property.Name + " = " + Convert.ToString(value.GetValue(editable), CultureInfo.InvariantCulture));
+			}
+			else if (value == null && prefix.Length == 0 && typeof(INotifyPropertyChanged).IsAssignableFrom(property.PropertyType) && !typeof(IEnumerable).IsAssignableFrom(property.PropertyType))
+			{
+				object held = property.GetValue(viewModel);
+				if (held != null)
+				{
+					PrintValues(held, property.Name + ".");
+				}
+			}
+		}
+	}
+
+	/// <summary>
 	/// Runs a command (Command, or Command=argument) as its button would, or sets one value as
 	/// its control's binding would: an editable value's Value, or an enum, bool, number or text
-	/// property itself.
+	/// property itself. Holder.Name reaches the command or value of a ViewModel the dialog holds.
 	/// </summary>
 	private static bool Apply(object viewModel, string edit)
 	{
 		int equals = edit.IndexOf('=');
 		string name = equals < 0 ? edit : edit.Substring(0, equals);
 		string text = equals < 0 ? null : edit.Substring(equals + 1);
+		int dot = name.IndexOf('.');
+		if (dot > 0)
+		{
+			object held = viewModel.GetType().GetProperty(name.Substring(0, dot))?.GetValue(viewModel);
+			if (held == null)
+			{
+				Console.Error.WriteLine("Unknown value name: " + name);
+				return false;
+			}
+			return Apply(held, edit.Substring(dot + 1));
+		}
 		PropertyInfo property = viewModel.GetType().GetProperty(name);
 		if (property != null && typeof(ICommand).IsAssignableFrom(property.PropertyType))
 		{
