@@ -105,7 +105,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot17Controller()
 	{
-		return OpenController(() => CreateWireframeArcEndpointsManagerView(null), null);
+		return OpenController(() => CreateWireframeArcEndpointsManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcEndpointsManagerViewModel((IWireframeArcEndpointsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot18Controller()

@@ -9,6 +9,15 @@ using ManagedUI.Interop;
 partial class ArcEndpointsManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe ArcEndpointsManagerHandle(IWireframeArcEndpointsManager* manager)
+	{
+		pPtr = (NativeBlob118*)Module1.@new((ulong)sizeof(NativeBlob118));
+		*(IWireframeArcEndpointsManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -27,6 +36,21 @@ partial class ArcEndpointsManagerHandle
 
 internal partial class Module1
 {
+	/// <summary>
+	/// Makes one of ManagedUI's own observers (released by DeleteObserver) attached to model, that
+	/// runs changed at each change: the arc, circle, chamfer and fillet dialogs raise their
+	/// PropertyChanged through it.
+	/// </summary>
+	internal static unsafe ManagedObserver* ObserveModel(IObservableModel* model, Action changed)
+	{
+		return NewObserver(model, changed, &RunObserverAction);
+	}
+
+	private static unsafe void RunObserverAction(IModelObserver* observer, IObservableModel* model)
+	{
+		((Action)ReadObserverOwner(observer))();
+	}
+
 	internal static unsafe void afms(global::NativeLayouts.NativeBlob118* slot)
 	{
 		ClearSlot(slot);

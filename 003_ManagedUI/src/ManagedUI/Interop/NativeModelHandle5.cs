@@ -77,6 +77,16 @@ namespace ManagedUI.Interop {
         private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ArcEndpointsNativeViewModel(global::IWireframeArcEndpointsManager* manager)
+        {
+            m_spNativeModel = new global::ArcEndpointsManagerHandle(manager);
+            m_spModelObserverImpl = new global::ObserverHandle((OpaqueBlock097*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+        }
+
+        /// <summary>
         /// Order matters: commands and editable properties are set to null first, so bindings
         /// detach and the old values are disposed while the native model still exists; only then is
         /// the model reset.

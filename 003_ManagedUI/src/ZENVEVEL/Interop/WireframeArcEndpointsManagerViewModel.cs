@@ -4,12 +4,27 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.Interop
 {
     public partial class WireframeArcEndpointsManagerViewModel : DialogViewModelBase4
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeArcEndpointsManagerViewModel(IWireframeArcEndpointsManager* manager)
+            : base(manager)
+        {
+            Tangent = new EditableBoolViewModel(manager->GetTangent());
+            Radius = new EditableDoubleViewModel(manager->GetRadius());
+            Diameter = new EditableDoubleViewModel(manager->GetDiameter());
+            AutoZDepth = new EditableBoolViewModel(manager->GetAutoZDepth());
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+            SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
+        }
+
         /// <summary>
         /// Selects which endpoint the dialog is editing; None means neither, which the toggle
         /// command falls back to.
@@ -181,6 +196,7 @@ namespace ZENVEVEL.Interop
         private EditableDoubleViewModel m_Radius;
         private EditableDoubleViewModel m_Diameter;
         private EditableBoolViewModel m_AutoZDepth;
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
         #endregion
         #region IDisposable Support
         /// <summary>
@@ -188,12 +204,14 @@ namespace ZENVEVEL.Interop
         /// where destroyers run and native handles are released.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+                    m_pCurrentlyEditingObserver = null;
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
@@ -218,21 +236,18 @@ namespace ZENVEVEL.Interop
         }
         #endregion
 
-        private PointToEdit m_CurrentlyEditing;
-
-        public PointToEdit CurrentlyEditing
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
     }
