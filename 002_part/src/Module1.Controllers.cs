@@ -110,7 +110,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot18Controller()
 	{
-		return OpenController(() => CreateWireframeArcPolarEndpointsManagerView(null), null);
+		return OpenController(() => CreateWireframeArcPolarEndpointsManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcPolarEndpointsManagerViewModel((IWireframeArcPolarEndpointsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot19Controller()

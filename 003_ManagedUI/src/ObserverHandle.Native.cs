@@ -35,6 +35,16 @@ partial class ObserverHandle
 partial class PolarObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe PolarObserverHandle(OpaqueBlock098* ptr)
+	{
+		pPtr = (Block16Part26*)Module1.@new((ulong)sizeof(Block16Part26));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -75,6 +75,16 @@ namespace ManagedUI.Interop {
         private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe PolarNativeViewModelBase(global::IWireframeArcPolarEndpointsManager* manager)
+        {
+            m_spNativeModel = new global::PolarNativeModelHandle(manager);
+            m_spModelObserverImpl = new global::PolarObserverHandle((OpaqueBlock098*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+        }
+
+        /// <summary>
         /// Properties are nulled before the model is reset, so bound values are disposed while the
         /// native model still exists; the disposed flag is set last.
         /// </summary>

@@ -4,12 +4,29 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.Interop
 {
     public partial class WireframeArcPolarEndpointsManagerViewModel : PolarDialogViewModelBase
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeArcPolarEndpointsManagerViewModel(IWireframeArcPolarEndpointsManager* manager)
+            : base(manager)
+        {
+            IsPickingStart = new EditableBoolViewModel(manager->GetIsPickingStart());
+            NumberSelected = new EditableIntViewModel(manager->GetNumberSelected());
+            Radius = new EditableDoubleViewModel(manager->GetRadius());
+            Diameter = new EditableDoubleViewModel(manager->GetDiameter());
+            StartAngle = new EditableDoubleViewModel(manager->GetStartAngle());
+            EndAngle = new EditableDoubleViewModel(manager->GetEndAngle());
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+            SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
+        }
+
         /// <summary>
         /// StartEnd is the only editable target besides None, so the toggle command switches
         /// between these two.
@@ -225,6 +242,7 @@ namespace ZENVEVEL.Interop
         private EditableDoubleViewModel m_Diameter;
         private EditableDoubleViewModel m_StartAngle;
         private EditableDoubleViewModel m_EndAngle;
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
         #endregion
         #region IDisposable Support
         /// <summary>
@@ -232,12 +250,14 @@ namespace ZENVEVEL.Interop
         /// even if that step throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+                    m_pCurrentlyEditingObserver = null;
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
@@ -262,21 +282,18 @@ namespace ZENVEVEL.Interop
         }
         #endregion
 
-        private PointToEdit m_CurrentlyEditing;
-
-        public PointToEdit CurrentlyEditing
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
     }
