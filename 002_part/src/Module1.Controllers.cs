@@ -115,12 +115,12 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot19Controller()
 	{
-		return OpenController(() => CreateWireframeArcPolarManagerView(null), null);
+		return OpenController(() => CreateWireframeArcPolarManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcPolarManagerViewModel((IWireframeArcPolarManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot20Controller()
 	{
-		return OpenController(() => CreateWireframeArcTangentManagerView(null), null);
+		return OpenController(() => CreateWireframeArcTangentManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcTangentManagerViewModel((IWireframeArcTangentManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot21Controller()

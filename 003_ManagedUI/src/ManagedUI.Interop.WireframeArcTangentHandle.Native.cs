@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class WireframeArcTangentHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe WireframeArcTangentHandle(IWireframeArcTangentManager* manager)
+	{
+		pPtr = (NativeLayouts.NativeBlob121*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob121));
+		*(IWireframeArcTangentManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

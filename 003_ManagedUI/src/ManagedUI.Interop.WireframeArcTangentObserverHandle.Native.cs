@@ -8,6 +8,16 @@ using ManagedUI.Interop;
 partial class WireframeArcTangentObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe WireframeArcTangentObserverHandle(ManagedUI.Interop.OpaqueBlock100* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part28*)Module1.@new((ulong)sizeof(NativeLayouts.Block16Part28));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

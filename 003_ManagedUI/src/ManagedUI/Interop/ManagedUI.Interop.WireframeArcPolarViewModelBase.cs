@@ -37,6 +37,17 @@ public partial class WireframeArcPolarViewModelBase : INotifyPropertyChanged, IN
     private readonly List<Delegate> m_PropertyDestroyers;
 
     /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe WireframeArcPolarViewModelBase(global::IWireframeArcPolarManager* manager)
+    {
+        m_PropertyDestroyers = new List<Delegate>();
+        m_spNativeModel = new global::WireframeArcPolarHandle(manager);
+        m_spModelObserverImpl = new global::WireframeArcPolarObserverHandle((OpaqueBlock099*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+    }
+
+    /// <summary>
     /// Clears commands and child view models before the native model is reset, so no destroyer runs
     /// against a released manager.
     /// </summary>

@@ -37,6 +37,17 @@ public partial class WireframeArcTangentViewModelBase : INotifyPropertyChanged, 
     private readonly List<Delegate> m_PropertyDestroyers;
 
     /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe WireframeArcTangentViewModelBase(global::IWireframeArcTangentManager* manager)
+    {
+        m_PropertyDestroyers = new List<Delegate>();
+        m_spNativeModel = new global::WireframeArcTangentHandle(manager);
+        m_spModelObserverImpl = new global::WireframeArcTangentObserverHandle((OpaqueBlock100*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+    }
+
+    /// <summary>
     /// Children are released before the native model is reset, so their setters never touch a
     /// released manager.
     /// </summary>

@@ -22,6 +22,11 @@ public class WireframeArcPolarCommandsBase : WireframeArcPolarViewModelBase, IDi
 
     private ICommand? m_HelpCommand;
 
+    protected unsafe WireframeArcPolarCommandsBase(global::IWireframeArcPolarManager* manager)
+        : base(manager)
+    {
+    }
+
     /// <summary>
     /// Plain storage: setting these raises no change notification, and nothing here disposes them.
     /// </summary>

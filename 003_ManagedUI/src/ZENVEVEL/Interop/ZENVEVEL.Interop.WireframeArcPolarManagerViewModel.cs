@@ -4,6 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 
 using ManagedUI.Interop;
 
@@ -13,6 +14,24 @@ namespace ZENVEVEL.Interop
 
 public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarCommandsBase
 {
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one.
+    /// </summary>
+    public unsafe WireframeArcPolarManagerViewModel(IWireframeArcPolarManager* manager)
+        : base(manager)
+    {
+        EditableBoolViewModel tangent = new EditableBoolViewModel(manager->GetTangent());
+        tangent.PropertyChanged += new PropertyChangedEventHandler(OnChildPropertyChanged);
+        Tangent = tangent;
+        Radius = new EditableDoubleViewModel(manager->GetRadius());
+        StartAngle = new EditableDoubleViewModel(manager->GetStartAngle());
+        EndAngle = new EditableDoubleViewModel(manager->GetEndAngle());
+        IsDirection2 = new EditableBoolViewModel(manager->GetIsDirection2());
+        m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+        SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
+        FlipCommand = new DelegateCommand<object>(parameter => RawNativeModel->Flip());
+    }
+
     /// <summary>
     /// None means no point is being edited; the toggle in OnSetCurrentlyEditingCommand returns to
     /// it.
@@ -39,6 +58,8 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
     private EditableDoubleViewModel? m_EndAngle;
 
     private EditableBoolViewModel? m_IsDirection2;
+
+    private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
 
     private void DetachChildHandlers()
     {
@@ -283,7 +304,7 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
         if (A_0)
         {
@@ -292,6 +313,8 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
                 // Unhooked first so that disposing Tangent cannot raise EnableCenterPoint into a
                 // half-released object.
                 DetachChildHandlers();
+                Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+                m_pCurrentlyEditingObserver = null;
             }
             finally
             {
@@ -312,21 +335,18 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
         }
     }
 
-    private PointToEdit m_CurrentlyEditing;
-
-    public PointToEdit CurrentlyEditing
+    /// <summary>
+    /// Read and set on the manager; its change comes back through the observer.
+    /// </summary>
+    public unsafe PointToEdit CurrentlyEditing
     {
         get
         {
-            return m_CurrentlyEditing;
+            return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
         }
         set
         {
-            if (m_CurrentlyEditing != value)
-            {
-                m_CurrentlyEditing = value;
-                RaisePropertyChanged("CurrentlyEditing");
-            }
+            RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
         }
     }
 }

@@ -22,6 +22,11 @@ public class WireframeArcTangentCommandsBase : WireframeArcTangentViewModelBase,
 
     private ICommand? m_HelpCommand;
 
+    protected unsafe WireframeArcTangentCommandsBase(global::IWireframeArcTangentManager* manager)
+        : base(manager)
+    {
+    }
+
     /// <summary>
     /// Plain storage: setting these raises no change notification and does not dispose the previous
     /// command.

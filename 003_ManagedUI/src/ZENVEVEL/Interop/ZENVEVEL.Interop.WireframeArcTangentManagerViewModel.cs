@@ -12,6 +12,17 @@ namespace ZENVEVEL.Interop
 
 public class WireframeArcTangentManagerViewModel : WireframeArcTangentCommandsBase
 {
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one.
+    /// </summary>
+    public unsafe WireframeArcTangentManagerViewModel(IWireframeArcTangentManager* manager)
+        : base(manager)
+    {
+        Radius = new EditableDoubleViewModel(manager->GetRadius());
+        Diameter = new EditableDoubleViewModel(manager->GetDiameter());
+        TangencyModes = Array.Empty<TangencyMode>();
+    }
+
     public enum TangencyMode
     {
         ArcOneEntity,

@@ -23,6 +23,11 @@ namespace ZENVEVEL.ViewModels
 
 		private ICommand m_HelpCommand;
 
+		protected unsafe PolarDialogViewModelBase2(global::IWireframeArcPolarManager* manager)
+			: base(manager)
+		{
+		}
+
 		[DisplayName("OKCommand")]
 		public ICommand OKCommand
 		{

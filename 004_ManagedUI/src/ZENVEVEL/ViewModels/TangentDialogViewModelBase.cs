@@ -23,6 +23,11 @@ namespace ZENVEVEL.ViewModels
 
 		private ICommand m_HelpCommand;
 
+		protected unsafe TangentDialogViewModelBase(global::IWireframeArcTangentManager* manager)
+			: base(manager)
+		{
+		}
+
 		[DisplayName("OKCommand")]
 		public ICommand OKCommand
 		{
