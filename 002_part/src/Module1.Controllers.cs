@@ -130,7 +130,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot22Controller()
 	{
-		return OpenController(() => CreateWireframeCircleCenterpointManagerView(null), null);
+		return OpenController(() => CreateWireframeCircleCenterpointManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel((IWireframeCircleCenterpointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot23Controller()

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using ZENVEVEL.ViewModels;
 
@@ -16,6 +17,12 @@ namespace ManagedUI.Interop
     public class EnumValueViewModel2
       : ViewModelRoot
     {
+        public unsafe EnumValueViewModel2(IEditableEnum* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new DelegateCommand<System.String>(OnAssignValueCommand);
+        }
+
         #region Generated Implementation
         
         private System.Boolean m_IsDisposed = false;
@@ -62,10 +69,16 @@ namespace ManagedUI.Interop
         
         #region Value Property
         
-        public override ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.GeometryType Value
+        public override unsafe ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.GeometryType Value
         {
-            get;
-            set;
+            get
+            {
+                return (ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.GeometryType)m_pValue->GetValue();
+            }
+            set
+            {
+                m_pValue->SetValue((int)value);
+            }
         }
         #endregion
         

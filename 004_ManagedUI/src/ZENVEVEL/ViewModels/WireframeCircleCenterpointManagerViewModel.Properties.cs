@@ -11,24 +11,18 @@ namespace ZENVEVEL.ViewModels
 {
     partial class WireframeCircleCenterpointManagerViewModel
     {
-        private PointToEdit m_CurrentlyEditing;
-
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public PointToEdit CurrentlyEditing
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)m_pManager->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                m_pManager->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
     }

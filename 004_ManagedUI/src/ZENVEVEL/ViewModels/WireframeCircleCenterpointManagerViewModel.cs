@@ -4,6 +4,7 @@ using System.Windows.Input;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using ZENVEVEL.ViewModels;
 
@@ -13,10 +14,35 @@ namespace ZENVEVEL.ViewModels
       : ManagedViewModelBase
     {
         // Its manager is not the surface edit manager the base holds: the base observes its model.
+        // The dialog's values are the manager's own: each editable view model reads and sets one,
+        // and its destroyer, run by the base at release, disposes it.
         public unsafe WireframeCircleCenterpointManagerViewModel(IWireframeCircleCenterpointManager* manager)
             : base(null, &manager->Model)
         {
+            m_pManager = manager;
+            m_CreateAdditionalGeometry = new ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateAdditionalGeometry());
+            m_CurrentGeometryType = new EditableGeometryTypeViewModel((IEditableEnum*)manager->GetCurrentGeometryType());
+            m_Tangent = new ManagedUI.Interop.EditableBoolViewModel(manager->GetTangent());
+            m_EnableCenterPoint = new ManagedUI.Interop.EditableBoolViewModel(manager->GetEnableCenterPoint());
+            m_Radius = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetRadius());
+            m_Diameter = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetDiameter());
+            m_EnumCurrentlyEditingCommand = new DelegateCommand<System.String>(OnEnumCurrentlyEditingCommand);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyCreateAdditionalGeometryProperty()));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyCurrentGeometryTypeProperty()));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyEnumCurrentlyEditingCommandProperty()));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyTangentProperty()));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyEnableCenterPointProperty()));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyRadiusProperty()));
+            RegisterPropertyDestroyer(new Action<object>(unused => DestroyDiameterProperty()));
         }
+
+        /// <summary>
+        /// The host's manager: the base holds the surface edit manager, not this one.
+        /// </summary>
+        private unsafe IWireframeCircleCenterpointManager* m_pManager;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
 
         #region Generated Implementation
         
@@ -34,6 +60,14 @@ namespace ZENVEVEL.ViewModels
         #region CreateAdditionalGeometry Property
         
         private ManagedUI.Interop.EditableBoolViewModel m_CreateAdditionalGeometry;
+        public ManagedUI.Interop.EditableBoolViewModel CreateAdditionalGeometry
+        {
+            get
+            {
+                return m_CreateAdditionalGeometry;
+            }
+        }
+        
         private void DestroyCreateAdditionalGeometryProperty()
         {
             // Each destroyer flags teardown, nulls the field, notifies, then disposes the old
@@ -53,6 +87,14 @@ namespace ZENVEVEL.ViewModels
         #region CurrentGeometryType Property
         
         private ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.EditableGeometryTypeViewModel m_CurrentGeometryType;
+        public ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.EditableGeometryTypeViewModel CurrentGeometryType
+        {
+            get
+            {
+                return m_CurrentGeometryType;
+            }
+        }
+        
         private void DestroyCurrentGeometryTypeProperty()
         {
             m_InPropertyDestroyer = true;
@@ -94,6 +136,14 @@ namespace ZENVEVEL.ViewModels
         #region Tangent Property
         
         private ManagedUI.Interop.EditableBoolViewModel m_Tangent;
+        public ManagedUI.Interop.EditableBoolViewModel Tangent
+        {
+            get
+            {
+                return m_Tangent;
+            }
+        }
+        
         private void DestroyTangentProperty()
         {
             m_InPropertyDestroyer = true;
@@ -109,6 +159,14 @@ namespace ZENVEVEL.ViewModels
         #region EnableCenterPoint Property
         
         private ManagedUI.Interop.EditableBoolViewModel m_EnableCenterPoint;
+        public ManagedUI.Interop.EditableBoolViewModel EnableCenterPoint
+        {
+            get
+            {
+                return m_EnableCenterPoint;
+            }
+        }
+        
         private void DestroyEnableCenterPointProperty()
         {
             m_InPropertyDestroyer = true;
@@ -124,6 +182,14 @@ namespace ZENVEVEL.ViewModels
         #region Radius Property
         
         private ManagedUI.Interop.EditableDoubleViewModel m_Radius;
+        public ManagedUI.Interop.EditableDoubleViewModel Radius
+        {
+            get
+            {
+                return m_Radius;
+            }
+        }
+        
         private void DestroyRadiusProperty()
         {
             m_InPropertyDestroyer = true;
@@ -139,6 +205,14 @@ namespace ZENVEVEL.ViewModels
         #region Diameter Property
         
         private ManagedUI.Interop.EditableDoubleViewModel m_Diameter;
+        public ManagedUI.Interop.EditableDoubleViewModel Diameter
+        {
+            get
+            {
+                return m_Diameter;
+            }
+        }
+        
         private void DestroyDiameterProperty()
         {
             m_InPropertyDestroyer = true;
@@ -178,12 +252,14 @@ namespace ZENVEVEL.ViewModels
         
         // Destructor
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
         {
             if (A_0)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+                    m_pCurrentlyEditingObserver = null;
                     OnDestroy();
                 }
                 finally
@@ -230,6 +306,11 @@ namespace ZENVEVEL.ViewModels
         public partial class EditableGeometryTypeViewModel
           : ManagedUI.Interop.EnumValueViewModel2
         {
+            public unsafe EditableGeometryTypeViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
+
             private System.Boolean m_IsDisposed = false;
             private void OnDestroy()
             {
