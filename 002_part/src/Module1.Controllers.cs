@@ -135,7 +135,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot23Controller()
 	{
-		return OpenController(() => CreateWireframeCircleEdgePointManagerView(null), null);
+		return OpenController(() => CreateWireframeCircleEdgePointManagerView(null), manager => new ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel((IWireframeCircleEdgePointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot24Controller()

@@ -1,6 +1,15 @@
 partial class NativeEdgePointHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe NativeEdgePointHandle(IWireframeCircleEdgePointManager* manager)
+    {
+        pPtr = (global::NativeInterop.NativeTokenWillow*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeTokenWillow));
+        *(IWireframeCircleEdgePointManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void OnDestroy()

@@ -6,17 +6,43 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of the circle-edge-point dialog view model: PropertyChanged, and the destroyers its
-    /// property setters register. Disposal calls the command destroyers, then the property
-    /// destroyers, each with null, so every owned command and value is released.
+    /// Base of the circle-edge-point dialog view model: the host's manager, PropertyChanged, and
+    /// the destroyers its property setters register. Disposal calls the command destroyers, then
+    /// the property destroyers, each with null, so every owned command and value is released,
+    /// then releases the manager and the observer of its model.
     /// </summary>
     public class CircleEdgePointViewModelBase : INotifyPropertyChanged, IDisposable
     {
+        protected readonly global::NativeEdgePointHandle m_spNativeModel;
+
+        private readonly global::ModelObserverHandle m_spModelObserverImpl;
+
         private Action<ICommand> m_CommandDestroyer;
 
         private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
         private bool m_IsDisposed;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe CircleEdgePointViewModelBase(IWireframeCircleEdgePointManager* manager)
+        {
+            m_spNativeModel = new global::NativeEdgePointHandle(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle((OpaqueBlock035*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+        }
+
+        /// <summary>
+        /// Valid until Dispose releases the manager's handle.
+        /// </summary>
+        public unsafe IWireframeCircleEdgePointManager* RawNativeModel
+        {
+            get
+            {
+                return m_spNativeModel.GetEdgePointManager();
+            }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -64,6 +90,9 @@ namespace ManagedUI.Interop
                 {
                     destroyer.DynamicInvoke(new object[] { null });
                 }
+                m_spNativeModel.reset();
+                m_spModelObserverImpl.Dispose();
+                m_spNativeModel.Dispose();
             }
         }
 

@@ -5,13 +5,24 @@ namespace ManagedUI.Interop
 {
     /// <summary>
     /// Base of the circle-edge-point dialog's editor of its geometry type: Value and IsEnabled as
-    /// the view binds them, each change raised as PropertyChanged.
+    /// the view binds them, read and set on the host's enum value; a change the host makes is
+    /// raised as PropertyChanged of both through an observer of the value until Dispose.
     /// </summary>
     public abstract class DisposableViewModelBase2 : INotifyPropertyChanged, IDisposable
     {
-        private ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType m_Value;
+        private unsafe IEditableEnum* m_pValue;
 
-        private bool m_IsEnabled;
+        private unsafe NativeLayouts.ManagedObserver* m_pObserver;
+
+        protected unsafe DisposableViewModelBase2(IEditableEnum* value)
+        {
+            m_pValue = value;
+            m_pObserver = Module1.ObserveModel(&value->Model, () =>
+            {
+                RaisePropertyChanged("Value");
+                RaisePropertyChanged("IsEnabled");
+            });
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -24,40 +35,40 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
+        public virtual unsafe ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
         {
             get
             {
-                return m_Value;
+                return (ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType)m_pValue->GetValue();
             }
             set
             {
-                if (m_Value != value)
-                {
-                    m_Value = value;
-                    RaisePropertyChanged("Value");
-                }
+                m_pValue->SetValue((int)value);
             }
         }
 
-        public bool IsEnabled
+        public unsafe bool IsEnabled
         {
             get
             {
-                return m_IsEnabled;
+                return m_pValue->GetIsEnabled();
             }
             set
             {
-                if (m_IsEnabled != value)
-                {
-                    m_IsEnabled = value;
-                    RaisePropertyChanged("IsEnabled");
-                }
+                m_pValue->SetIsEnabled(value);
             }
         }
 
-        protected virtual void Dispose(bool disposing)
+        /// <summary>
+        /// Detaches and frees the observer; the host's value itself belongs to its manager.
+        /// </summary>
+        protected virtual unsafe void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Module1.DeleteObserver(m_pObserver);
+                m_pObserver = null;
+            }
         }
 
         public void Dispose()

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
 
@@ -10,6 +11,30 @@ namespace ZENVEVEL.Interop
 {
     public partial class WireframeCircleEdgePointManagerViewModel : CircleEdgePointViewModelBase
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeCircleEdgePointManagerViewModel(IWireframeCircleEdgePointManager* manager)
+            : base(manager)
+        {
+            CreateAdditionalGeometry = new EditableBoolViewModel(manager->GetCreateAdditionalGeometry());
+            CurrentGeometryType = new EditableGeometryTypeViewModel((IEditableEnum*)manager->GetCurrentGeometryType());
+            EnableTangent = new EditableBoolViewModel(manager->GetEnableTangent());
+            EnableEdgePoint1 = new EditableBoolViewModel(manager->GetEnableEdgePoint1());
+            IsSelectingEdgePoint1 = new EditableBoolViewModel(manager->GetIsSelectingEdgePoint1());
+            EnableEdgePoint2 = new EditableBoolViewModel(manager->GetEnableEdgePoint2());
+            IsSelectingEdgePoint2 = new EditableBoolViewModel(manager->GetIsSelectingEdgePoint2());
+            EnableEdgePoint3 = new EditableBoolViewModel(manager->GetEnableEdgePoint3());
+            IsSelectingEdgePoint3 = new EditableBoolViewModel(manager->GetIsSelectingEdgePoint3());
+            Radius = new EditableDoubleViewModel(manager->GetRadius());
+            Diameter = new EditableDoubleViewModel(manager->GetDiameter());
+            m_pModeObserver = Module1.ObserveModel(&manager->GetMode()->Model, () => RaisePropertyChanged("Mode"));
+            EnumModeCommand = new DelegateCommand<string>(OnEnumModeCommand);
+            ReselectEdgePoint1Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectEdgePoint1());
+            ReselectEdgePoint2Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectEdgePoint2());
+            ReselectEdgePoint3Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectEdgePoint3());
+        }
+
         public enum SelectionMode
         {
             TwoPoints,
@@ -28,6 +53,11 @@ namespace ZENVEVEL.Interop
         public class EditableGeometryTypeViewModel : DisposableViewModelBase2
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableGeometryTypeViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
 
             /// <summary>
             /// Has the same dispose shape as the outer view model. The flag guards nothing more
@@ -77,6 +107,7 @@ namespace ZENVEVEL.Interop
         private EditableBoolViewModel m_IsSelectingEdgePoint3;
         private EditableDoubleViewModel m_Radius;
         private EditableDoubleViewModel m_Diameter;
+        private unsafe NativeLayouts.ManagedObserver* m_pModeObserver;
 
         #endregion Private data
 
@@ -494,12 +525,14 @@ namespace ZENVEVEL.Interop
         /// block but still reaches the base.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if(disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pModeObserver);
+                    m_pModeObserver = null;
                     if(!m_IsDisposed)
                     {
                         this.m_IsDisposed = true;
@@ -518,21 +551,18 @@ namespace ZENVEVEL.Interop
         #endregion Command implementation
         #endregion Legacy API
 
-        private SelectionMode m_Mode;
-
-        public SelectionMode Mode
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe SelectionMode Mode
         {
             get
             {
-                return m_Mode;
+                return (SelectionMode)RawNativeModel->GetMode()->GetValue();
             }
             set
             {
-                if (m_Mode != value)
-                {
-                    m_Mode = value;
-                    RaisePropertyChanged("Mode");
-                }
+                RawNativeModel->GetMode()->SetValue((int)value);
             }
         }
     }
