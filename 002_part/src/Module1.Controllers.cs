@@ -140,12 +140,12 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot24Controller()
 	{
-		return OpenController(() => CreateWireframeChamferChainsManagerView(null), null);
+		return OpenController(() => CreateWireframeChamferChainsManagerView(null), manager => new ZENVEVEL.Interop.WireframeChamferChainsManagerViewModel((IWireframeChamferChainsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot25Controller()
 	{
-		return OpenController(() => CreateWireframeChamferEntitiesManagerView(null), null);
+		return OpenController(() => CreateWireframeChamferEntitiesManagerView(null), manager => new ZENVEVEL.Interop.WireframeChamferEntitiesManagerViewModel((IWireframeChamferEntitiesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot26Controller()

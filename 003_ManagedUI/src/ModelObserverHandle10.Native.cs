@@ -4,6 +4,16 @@ using System.Runtime.InteropServices;
 partial class ChamferEntitiesObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ChamferEntitiesObserverHandle(ManagedUI.Interop.OpaqueBlock104* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part32*)Module1.@new((ulong)sizeof(NativeLayouts.Block16Part32));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: delete the observer the block
 	/// owns (detached, its GCHandle freed), then free the block.
 	/// </summary>

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class ChamferEntitiesManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe ChamferEntitiesManagerHandle(IWireframeChamferEntitiesManager* manager)
+	{
+		pPtr = (NativeBlob125*)Module1.@new((ulong)sizeof(NativeBlob125));
+		*(IWireframeChamferEntitiesManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

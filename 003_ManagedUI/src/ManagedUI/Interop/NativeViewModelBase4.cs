@@ -25,6 +25,17 @@ namespace ManagedUI.Interop
             }
         }
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ChamferEntitiesNativeViewModel(global::IWireframeChamferEntitiesManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::ChamferEntitiesManagerHandle(manager);
+            m_spModelObserverImpl = new global::ChamferEntitiesObserverHandle((OpaqueBlock104*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+        }
+
         #region INotifyPropChanged impl
         public virtual event PropertyChangedEventHandler PropertyChanged;
         [SpecialName()]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 
@@ -9,6 +10,17 @@ namespace ManagedUI.Interop
     public partial class ObservableViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IDisposable
     {
         #region <<-    Constructor / Destructor    ->>
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ObservableViewModel(global::IWireframeChamferChainsManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeModelHandle6(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle9(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+        }
 
         /// <summary>
         /// The finalizer passes false, and the base Dispose shown here does nothing in that case,

@@ -15,6 +15,11 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class DialogViewModel12 : ObservableViewModel, IDisposable
     {
+        protected unsafe DialogViewModel12(global::IWireframeChamferChainsManager* manager)
+            : base(manager)
+        {
+        }
+
         #region <<-    Command Properties    ->>
         /// <summary>
         /// Unlike the bolt-circle commands, this setter raises no change notification, so the

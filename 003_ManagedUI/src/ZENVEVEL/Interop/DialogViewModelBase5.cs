@@ -19,6 +19,11 @@ namespace ZENVEVEL.Interop
         private ICommand m_HelpCommand;
         #endregion
 
+        protected unsafe DialogViewModelBase5(global::IWireframeChamferEntitiesManager* manager)
+            : base(manager)
+        {
+        }
+
         #region ICommand Properties
         public ICommand OKCommand { get { return m_OKCommand; } set { m_OKCommand = value; } }
         public ICommand ApplyCommand { get { return m_ApplyCommand; } set { m_ApplyCommand = value; } }

@@ -1,5 +1,6 @@
 namespace ZENVEVEL.Interop
 {
+    using CNCSoftware.MVVM.Commands;
     using ManagedUI.Interop;
     using System;
     using System.ComponentModel;
@@ -23,7 +24,22 @@ namespace ZENVEVEL.Interop
         private EditableDoubleViewModel m_Width;
 
         private EditableBoolViewModel m_TrimEntities;
+        private unsafe NativeLayouts.ManagedObserver* m_pStyleObserver;
         #endregion
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeChamferChainsManagerViewModel(IWireframeChamferChainsManager* manager)
+            : base(manager)
+        {
+            Distance = new EditableDoubleViewModel(manager->GetDistance());
+            Width = new EditableDoubleViewModel(manager->GetWidth());
+            TrimEntities = new EditableBoolViewModel(manager->GetTrimEntities());
+            m_pStyleObserver = Module1.ObserveModel(&manager->GetStyle()->Model, () => RaisePropertyChanged("Style"));
+            EnumStyleCommand = new DelegateCommand<string>(OnEnumStyleCommand);
+            ReselectAllChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAllChains());
+        }
 
         #region Public interface
         [DisplayName("EnumStyle")]
@@ -156,12 +172,14 @@ namespace ZENVEVEL.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pStyleObserver);
+                    m_pStyleObserver = null;
                     // Guards against a second disposing call; the base is still disposed each time
                     // because the call sits in the finally block.
                     if (!m_IsDisposed)
@@ -195,21 +213,18 @@ namespace ZENVEVEL.Interop
         }
         #endregion
 
-        private ChamferStyle m_Style;
-
-        public ChamferStyle Style
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe ChamferStyle Style
         {
             get
             {
-                return m_Style;
+                return (ChamferStyle)RawNativeModel->GetStyle()->GetValue();
             }
             set
             {
-                if (m_Style != value)
-                {
-                    m_Style = value;
-                    RaisePropertyChanged("Style");
-                }
+                RawNativeModel->GetStyle()->SetValue((int)value);
             }
         }
     }
