@@ -150,7 +150,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot26Controller()
 	{
-		return OpenController(() => CreateWireframeFilletChainsManagerView(null), null);
+		return OpenController(() => CreateWireframeFilletChainsManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeFilletChainsManagerViewModel((IWireframeFilletChainsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot27Controller()

@@ -8,45 +8,33 @@ namespace ZENVEVEL.ViewModels
 {
     partial class WireframeFilletChainsManagerViewModel
     {
-        private FilletStyle m_Style;
-
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public FilletStyle Style
+        public unsafe FilletStyle Style
         {
             get
             {
-                return m_Style;
+                return (FilletStyle)RawNativeModel->GetStyle()->GetValue();
             }
             set
             {
-                if (m_Style != value)
-                {
-                    m_Style = value;
-                    RaisePropertyChanged("Style");
-                }
+                RawNativeModel->GetStyle()->SetValue((int)value);
             }
         }
 
-        private FilletDirection m_Direction;
-
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public FilletDirection Direction
+        public unsafe FilletDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (FilletDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
         }
     }

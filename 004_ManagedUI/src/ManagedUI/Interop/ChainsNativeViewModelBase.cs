@@ -83,6 +83,16 @@ public partial class  ChainsNativeViewModelBase: IViewModelBase, IDisposable
     private bool m_IsDisposed;
     private Action m_PropertyDestroyer;
 
+    /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe ChainsNativeViewModelBase(global::IWireframeFilletChainsManager* manager)
+    {
+        m_spNativeModel = new global::NativeFilletChainsHandle(manager);
+        m_spModelObserver = new global::FilletChainsObserverHandle(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+    }
+
     private  void  TakeManagedAction_Initialise()
     {
     }
@@ -259,6 +269,11 @@ public class ChainsDialogViewModelBase: ManagedUI.Interop.ChainsNativeViewModelB
 
     private ICommand m_HelpCommand;
 
+    protected unsafe ChainsDialogViewModelBase(global::IWireframeFilletChainsManager* manager)
+        : base(manager)
+    {
+    }
+
     private bool m_IsDisposed;
     private  void  TakeManagedAction_PropertyDestroyer()
     {
@@ -305,6 +320,33 @@ public class ChainsDialogViewModelBase: ManagedUI.Interop.ChainsNativeViewModelB
 public partial class WireframeFilletChainsManagerViewModel:
     ChainsDialogViewModelBase
 {
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one,
+    /// and its destroyer, run by the base at release, disposes it.
+    /// </summary>
+    public unsafe WireframeFilletChainsManagerViewModel(IWireframeFilletChainsManager* manager)
+        : base(manager)
+    {
+        m_EnumStyleCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnEnumStyleCommand);
+        m_ReselectAllChainsCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReselectAllChains());
+        m_EnumDirectionCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnEnumDirectionCommand);
+        m_ClearanceDistance = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetClearanceDistance());
+        m_Radius = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetRadius());
+        m_TrimEntities = new ManagedUI.Interop.EditableBoolViewModel(manager->GetTrimEntities());
+        m_pStyleObserver = Module1.ObserveModel(&manager->GetStyle()->Model, () => RaisePropertyChanged("Style"));
+        m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
+        RegisterPropertyDestroyer(DestroyEnumStyleCommandProperty);
+        RegisterPropertyDestroyer(DestroyReselectAllChainsCommandProperty);
+        RegisterPropertyDestroyer(DestroyEnumDirectionCommandProperty);
+        RegisterPropertyDestroyer(DestroyClearanceDistanceProperty);
+        RegisterPropertyDestroyer(DestroyRadiusProperty);
+        RegisterPropertyDestroyer(DestroyTrimEntitiesProperty);
+    }
+
+    private unsafe NativeLayouts.ManagedObserver* m_pStyleObserver;
+
+    private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
     [DisplayName("EnumStyleCommand")]
     public   ICommand  EnumStyleCommand
     {
@@ -385,6 +427,14 @@ public partial class WireframeFilletChainsManagerViewModel:
 
     private ManagedUI.Interop.EditableDoubleViewModel m_ClearanceDistance;
 
+    public ManagedUI.Interop.EditableDoubleViewModel ClearanceDistance
+    {
+        get
+        {
+            return m_ClearanceDistance;
+        }
+    }
+
     private void DestroyRadiusProperty()
     {
         m_InPropertyDestroyer = true;
@@ -397,6 +447,14 @@ public partial class WireframeFilletChainsManagerViewModel:
 
     private ManagedUI.Interop.EditableDoubleViewModel m_Radius;
 
+    public ManagedUI.Interop.EditableDoubleViewModel Radius
+    {
+        get
+        {
+            return m_Radius;
+        }
+    }
+
     private void DestroyTrimEntitiesProperty()
     {
         m_InPropertyDestroyer = true;
@@ -408,6 +466,14 @@ public partial class WireframeFilletChainsManagerViewModel:
     }
 
     private ManagedUI.Interop.EditableBoolViewModel m_TrimEntities;
+
+    public ManagedUI.Interop.EditableBoolViewModel TrimEntities
+    {
+        get
+        {
+            return m_TrimEntities;
+        }
+    }
 
     private bool m_IsDisposed;
     private  void  TakeManagedAction_PropertyDestroyer()
@@ -467,12 +533,16 @@ public partial class WireframeFilletChainsManagerViewModel:
     /// base.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   override unsafe  void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
         if (A_0)
         {
             try
             {
+                Module1.DeleteObserver(m_pStyleObserver);
+                m_pStyleObserver = null;
+                Module1.DeleteObserver(m_pDirectionObserver);
+                m_pDirectionObserver = null;
                 if (!m_IsDisposed)
                 {
                     m_IsDisposed = true;
