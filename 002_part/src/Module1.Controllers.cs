@@ -155,7 +155,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot27Controller()
 	{
-		return OpenController(() => CreateWireframeFilletEntitiesManagerView(null), null);
+		return OpenController(() => CreateWireframeFilletEntitiesManagerView(null), manager => new ZENVEVEL.Interop.WireframeFilletEntitiesManagerViewModel((IWireframeFilletEntitiesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot28Controller()

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeModelHandle10
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeModelHandle10(IWireframeFilletEntitiesManager* manager)
+	{
+		pPtr = (NativeRecord11*)Module1.@new((ulong)sizeof(NativeRecord11));
+		*(IWireframeFilletEntitiesManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

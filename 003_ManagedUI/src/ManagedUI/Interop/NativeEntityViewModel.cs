@@ -19,6 +19,17 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeEntityViewModel(global::IWireframeFilletEntitiesManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeModelHandle10(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle13(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+        }
+
+        /// <summary>
         /// Works the same as the chains version: commands are cleared first, then property view
         /// models, then the native model is reset.
         /// </summary>

@@ -1,6 +1,7 @@
 namespace ZENVEVEL.Interop
 {
     using CNCSoftware.MVVM;
+    using CNCSoftware.MVVM.Commands;
     using ManagedUI.Interop;
     using MCCoreBase.Interop;
     using System;
@@ -19,6 +20,11 @@ namespace ZENVEVEL.Interop
         private ICommand m_ApplyCommand;
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
+
+        protected unsafe DialogEntityViewModel(global::IWireframeFilletEntitiesManager* manager)
+            : base(manager)
+        {
+        }
 
         public ICommand OKCommand
         {
@@ -104,6 +110,20 @@ namespace ZENVEVEL.Interop
         private EditableBoolViewModel m_TrimEntities;
         private EditableDoubleViewModel m_Radius;
         private EditableDoubleViewModel m_ClearanceDistance;
+        private unsafe NativeLayouts.ManagedObserver* m_pStyleObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeFilletEntitiesManagerViewModel(IWireframeFilletEntitiesManager* manager)
+            : base(manager)
+        {
+            TrimEntities = new EditableBoolViewModel(manager->GetTrimEntities());
+            Radius = new EditableDoubleViewModel(manager->GetRadius());
+            ClearanceDistance = new EditableDoubleViewModel(manager->GetClearanceDistance());
+            m_pStyleObserver = Module1.ObserveModel(&manager->GetStyle()->Model, () => RaisePropertyChanged("Style"));
+            EnumStyleCommand = new DelegateCommand<string>(OnEnumStyleCommand);
+        }
 
         [DisplayName("EnumStyle")]
         public ICommand EnumStyleCommand
@@ -247,12 +267,14 @@ namespace ZENVEVEL.Interop
         /// Only sets this class's own flag; the release work is done in the base class.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
             if (A_0)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pStyleObserver);
+                    m_pStyleObserver = null;
                     if (!this.m_IsDisposed)
                     {
                         this.m_IsDisposed = true;
@@ -288,21 +310,18 @@ namespace ZENVEVEL.Interop
             Relief
         }
 
-        private FilletStyle m_Style;
-
-        public FilletStyle Style
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe FilletStyle Style
         {
             get
             {
-                return m_Style;
+                return (FilletStyle)RawNativeModel->GetStyle()->GetValue();
             }
             set
             {
-                if (m_Style != value)
-                {
-                    m_Style = value;
-                    RaisePropertyChanged("Style");
-                }
+                RawNativeModel->GetStyle()->SetValue((int)value);
             }
         }
     }
