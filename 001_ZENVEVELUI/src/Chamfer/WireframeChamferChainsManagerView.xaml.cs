@@ -5,7 +5,7 @@ namespace ZENVEVEL.UI.Chamfer
     public partial class WireframeChamferChainsManagerView : UserControl
     {
         /// <summary>
-        /// Builds the chains panel from its markup, which holds only an empty grid.
+        /// Builds the chains panel from its markup.
         /// </summary>
         public  WireframeChamferChainsManagerView ()
         {
