@@ -105,22 +105,22 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot17Controller()
 	{
-		return OpenController(() => CreateWireframeArcEndpointsManagerView(null), null);
+		return OpenController(() => CreateWireframeArcEndpointsManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcEndpointsManagerViewModel((IWireframeArcEndpointsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot18Controller()
 	{
-		return OpenController(() => CreateWireframeArcPolarEndpointsManagerView(null), null);
+		return OpenController(() => CreateWireframeArcPolarEndpointsManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcPolarEndpointsManagerViewModel((IWireframeArcPolarEndpointsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot19Controller()
 	{
-		return OpenController(() => CreateWireframeArcPolarManagerView(null), null);
+		return OpenController(() => CreateWireframeArcPolarManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcPolarManagerViewModel((IWireframeArcPolarManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot20Controller()
 	{
-		return OpenController(() => CreateWireframeArcTangentManagerView(null), null);
+		return OpenController(() => CreateWireframeArcTangentManagerView(null), manager => new ZENVEVEL.Interop.WireframeArcTangentManagerViewModel((IWireframeArcTangentManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot21Controller()
@@ -130,32 +130,32 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot22Controller()
 	{
-		return OpenController(() => CreateWireframeCircleCenterpointManagerView(null), null);
+		return OpenController(() => CreateWireframeCircleCenterpointManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel((IWireframeCircleCenterpointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot23Controller()
 	{
-		return OpenController(() => CreateWireframeCircleEdgePointManagerView(null), null);
+		return OpenController(() => CreateWireframeCircleEdgePointManagerView(null), manager => new ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel((IWireframeCircleEdgePointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot24Controller()
 	{
-		return OpenController(() => CreateWireframeChamferChainsManagerView(null), null);
+		return OpenController(() => CreateWireframeChamferChainsManagerView(null), manager => new ZENVEVEL.Interop.WireframeChamferChainsManagerViewModel((IWireframeChamferChainsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot25Controller()
 	{
-		return OpenController(() => CreateWireframeChamferEntitiesManagerView(null), null);
+		return OpenController(() => CreateWireframeChamferEntitiesManagerView(null), manager => new ZENVEVEL.Interop.WireframeChamferEntitiesManagerViewModel((IWireframeChamferEntitiesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot26Controller()
 	{
-		return OpenController(() => CreateWireframeFilletChainsManagerView(null), null);
+		return OpenController(() => CreateWireframeFilletChainsManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeFilletChainsManagerViewModel((IWireframeFilletChainsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot27Controller()
 	{
-		return OpenController(() => CreateWireframeFilletEntitiesManagerView(null), null);
+		return OpenController(() => CreateWireframeFilletEntitiesManagerView(null), manager => new ZENVEVEL.Interop.WireframeFilletEntitiesManagerViewModel((IWireframeFilletEntitiesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot28Controller()
