@@ -35,7 +35,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot03Controller()
 	{
-		return OpenController(() => CreateWireframeLineEndpointsManagerView(null), null);
+		return OpenController(() => CreateWireframeLineEndpointsManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineEndpointsManagerViewModel((IWireframeLineEndpointsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot04Controller()
@@ -50,7 +50,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot06Controller()
 	{
-		return OpenController(() => CreateWireframeLineBisectManagerView(null), null);
+		return OpenController(() => CreateWireframeLineBisectManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineBisectManagerViewModel((IWireframeLineBisectManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot07Controller()
@@ -70,7 +70,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot10Controller()
 	{
-		return OpenController(() => CreateWireframeLineNormalPointManagerView(null), null);
+		return OpenController(() => CreateWireframeLineNormalPointManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineNormalPointManagerViewModel((IWireframeLineNormalPointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot11Controller()
@@ -100,7 +100,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot16Controller()
 	{
-		return OpenController(() => CreateWireframePointDynamicManagerView(null), null);
+		return OpenController(() => CreateWireframePointDynamicManagerView(null), manager => new ZENVEVEL.Interop.WireframePointDynamicManagerViewModel((IWireframePointDynamicManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot17Controller()

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeLineNormalPointModelHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeLineNormalPointModelHandle(IWireframeLineNormalPointManager* manager)
+	{
+		pPtr = (NativeRecord20*)Module1.@new((ulong)sizeof(NativeRecord20));
+		*(IWireframeLineNormalPointManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativeLineNormalPointModelHandle
 
 partial class NativeLineNormalPointObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeLineNormalPointObserverHandle(OpaqueBlock134* ptr)
+	{
+		pPtr = (Block16Part62*)Module1.@new((ulong)sizeof(Block16Part62));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativePointDynamicModelHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativePointDynamicModelHandle(IWireframePointDynamicManager* manager)
+	{
+		pPtr = (NativeRecord26*)Module1.@new((ulong)sizeof(NativeRecord26));
+		*(IWireframePointDynamicManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativePointDynamicModelHandle
 
 partial class NativePointDynamicObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativePointDynamicObserverHandle(NativePointDynamicObserverImpl* ptr)
+	{
+		pPtr = (Block16Part68*)Module1.@new((ulong)sizeof(Block16Part68));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

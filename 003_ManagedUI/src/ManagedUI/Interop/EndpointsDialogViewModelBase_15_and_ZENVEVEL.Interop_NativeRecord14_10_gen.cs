@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Collections.Generic;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -78,6 +79,24 @@ namespace ManagedUI.Interop
         public unsafe global::IWireframeLineEndpointsManager * RawNativeModel { get { global::IWireframeLineEndpointsManager* ret = m_spNativeModel.GetNativeModel(); GC.KeepAlive(this); return ret; } }
 
         private readonly ModelObserverHandle14 m_spModelObserverImpl;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframeLineEndpointsViewModelBase(global::IWireframeLineEndpointsManager* manager)
+        {
+            m_spNativeModel = new LineEndpointsManagerHandle(manager);
+            m_spModelObserverImpl = new ModelObserverHandle14((OpaqueBlock128*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineEndpointsViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
 
         private bool m_IsDisposed;
 
@@ -176,6 +195,11 @@ namespace ZENVEVEL.Interop
         public ICommand CancelCommand { get; set; }
         public ICommand HelpCommand { get; set; }
 
+        protected unsafe EndpointsDialogViewModelBase(global::IWireframeLineEndpointsManager* manager)
+            : base(manager)
+        {
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -209,6 +233,47 @@ namespace ZENVEVEL.Interop
     public partial class WireframeLineEndpointsManagerViewModel : ZENVEVEL.Interop.EndpointsDialogViewModelBase, IDisposable
     {
         private bool m_IsDisposed;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pEntityModeObserver;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pEntityTypeObserver;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and an observer of each enum value raises its change here.
+        /// </summary>
+        public unsafe WireframeLineEndpointsManagerViewModel(global::IWireframeLineEndpointsManager* manager)
+            : base(manager)
+        {
+            Tangent = new EditableBoolViewModel(manager->GetTangent());
+            AutoZDepth = new EditableBoolViewModel(manager->GetAutoZDepth());
+            Length = new EditableDoubleViewModel(manager->GetLength());
+            Angle = new EditableDoubleViewModel(manager->GetAngle());
+            AxisOffset = new EditableDoubleViewModel(manager->GetAxisOffset());
+            m_pEntityModeObserver = Module1.NewObserver(&manager->GetEntityMode()->Model, this, &OnEntityModeChanged);
+            m_pEntityTypeObserver = Module1.NewObserver(&manager->GetEntityType()->Model, this, &OnEntityTypeChanged);
+            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            EnumEntityTypeCommand = new DelegateCommand<string>(OnEnumEntityTypeCommand);
+            EnumEntityModeCommand = new DelegateCommand<string>(OnEnumEntityModeCommand);
+            EnumCurrentlyEditingCommand = new DelegateCommand<string>(OnEnumCurrentlyEditingCommand);
+        }
+
+        private static unsafe void OnEntityModeChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineEndpointsManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("EntityMode");
+        }
+
+        private static unsafe void OnEntityTypeChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineEndpointsManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("EntityType");
+        }
+
+        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineEndpointsManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
+        }
 
         /// <summary>
         /// Keeps derived state in step: AxisOffset's enabled flag follows EntityMode and
@@ -445,12 +510,18 @@ namespace ZENVEVEL.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pEntityModeObserver);
+                    m_pEntityModeObserver = null;
+                    Module1.DeleteObserver(m_pEntityTypeObserver);
+                    m_pEntityTypeObserver = null;
+                    Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+                    m_pCurrentlyEditingObserver = null;
                     
                     // The flag is only set; the teardown itself takes place in the base class.
                     if (!m_IsDisposed)
@@ -478,57 +549,42 @@ namespace ZENVEVEL.Interop
             }
         }
 
-        private EndpointSelectionMode m_EntityMode;
-
-        public EndpointSelectionMode EntityMode
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe EndpointSelectionMode EntityMode
         {
             get
             {
-                return m_EntityMode;
+                return (EndpointSelectionMode)RawNativeModel->GetEntityMode()->GetValue();
             }
             set
             {
-                if (m_EntityMode != value)
-                {
-                    m_EntityMode = value;
-                    RaisePropertyChanged("EntityMode");
-                }
+                RawNativeModel->GetEntityMode()->SetValue((int)value);
             }
         }
 
-        private LineEntityType m_EntityType;
-
-        public LineEntityType EntityType
+        public unsafe LineEntityType EntityType
         {
             get
             {
-                return m_EntityType;
+                return (LineEntityType)RawNativeModel->GetEntityType()->GetValue();
             }
             set
             {
-                if (m_EntityType != value)
-                {
-                    m_EntityType = value;
-                    RaisePropertyChanged("EntityType");
-                }
+                RawNativeModel->GetEntityType()->SetValue((int)value);
             }
         }
 
-        private PointToEdit m_CurrentlyEditing;
-
-        public PointToEdit CurrentlyEditing
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
 

@@ -85,6 +85,24 @@ namespace ManagedUI.Interop
 
         private readonly LineBisectObserverHandle m_spModelObserverImpl;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframeLineBisectViewModelBase(global::IWireframeLineBisectManager* manager)
+        {
+            m_spNativeModel = new NativeLineBisectHandle(manager);
+            m_spModelObserverImpl = new LineBisectObserverHandle((OpaqueBlock127*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineBisectViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         private bool m_IsDisposed;
 
         private Action<ICommand> m_CommandDestroyer;
@@ -196,6 +214,11 @@ namespace ZENVEVEL.Interop
         public ICommand CancelCommand { get; set; }
         public ICommand HelpCommand { get; set; }
 
+        protected unsafe BisectDialogViewModelBase(global::IWireframeLineBisectManager* manager)
+            : base(manager)
+        {
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
@@ -231,6 +254,16 @@ namespace ZENVEVEL.Interop
     public class WireframeLineBisectManagerViewModel : ZENVEVEL.Interop.BisectDialogViewModelBase, IDisposable
     {
         private bool m_IsDisposed;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeLineBisectManagerViewModel(global::IWireframeLineBisectManager* manager)
+            : base(manager)
+        {
+            AutoSelectSolution = new EditableBoolViewModel(manager->GetAutoSelectSolution());
+            Length = new EditableDoubleViewModel(manager->GetLength());
+        }
 
         private EditableBoolViewModel m_AutoSelectSolution;
         public EditableBoolViewModel AutoSelectSolution 

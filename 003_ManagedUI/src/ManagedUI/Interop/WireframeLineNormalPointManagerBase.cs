@@ -45,6 +45,31 @@ namespace ManagedUI.Interop
 
     private readonly NativeLineNormalPointObserverHandle m_spModelObserverImpl;
 
+    /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the manager's
+    /// model that reports its changes here.
+    /// </summary>
+    protected unsafe WireframeLineNormalPointManagerBase(global::IWireframeLineNormalPointManager* manager)
+    {
+      m_spNativeModel = new NativeLineNormalPointModelHandle(manager);
+      m_spModelObserverImpl = new NativeLineNormalPointObserverHandle((OpaqueBlock134*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// The dialog base's parameterless constructor builds on this one: no manager, no observer.
+    /// </summary>
+    protected WireframeLineNormalPointManagerBase()
+    {
+    }
+
+    /// <summary>
+    /// A change of the manager itself may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((WireframeLineNormalPointManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
     #region Implementation of IDisposable
 
     private bool m_IsDisposed;

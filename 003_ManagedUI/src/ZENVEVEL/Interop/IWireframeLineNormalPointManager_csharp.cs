@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using ManagedUI.Interop;
 using System.Security;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -15,6 +16,11 @@ namespace ZENVEVEL.Interop
     {
         public LineNormalPointDialogViewModel()
             : base()
+        {
+        }
+
+        protected unsafe LineNormalPointDialogViewModel(global::IWireframeLineNormalPointManager* manager)
+            : base(manager)
         {
         }
 
@@ -79,16 +85,52 @@ namespace ZENVEVEL.Interop
 
     public partial class WireframeLineNormalPointManagerViewModel : LineNormalPointDialogViewModel
     {
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and an observer of each enum value raises its change here.
+        /// </summary>
+        public unsafe WireframeLineNormalPointManagerViewModel(global::IWireframeLineNormalPointManager* manager)
+            : base(manager)
+        {
+            ContactPoint = new EditableBoolViewModel(manager->GetContactPoint());
+            EndPoint = new EditableBoolViewModel(manager->GetEndPoint());
+            Modify = new EditableBoolViewModel(manager->GetModify());
+            Length = new EditableDoubleViewModel(manager->GetLength());
+            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
+            FlipCommand = new DelegateCommand<string>(OnFlipCommand);
+        }
+
+        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineNormalPointManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
+        }
+
+        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineNormalPointManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+        }
+
         #region Implementation of IDisposable
 
         /// <summary>
-        /// Frees only the editable bool values; Length is not disposed here.
+        /// Frees the editable values and the enum values' observers.
         /// </summary>
-        private void DestroyDataMembers()
+        private unsafe void DestroyDataMembers()
         {
             ContactPoint?.Dispose();
             EndPoint?.Dispose();
             Modify?.Dispose();
+            Length?.Dispose();
+            Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+            m_pCurrentlyEditingObserver = null;
+            Module1.DeleteObserver(m_pDirectionObserver);
+            m_pDirectionObserver = null;
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;
@@ -238,39 +280,30 @@ namespace ZENVEVEL.Interop
 
         #endregion Handlers
 
-        private PointToEdit m_CurrentlyEditing;
-
-        public PointToEdit CurrentlyEditing
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
 
-        private OffsetDirection m_Direction;
-
-        public OffsetDirection Direction
+        public unsafe OffsetDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (OffsetDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using ManagedUI.Interop;
 using System.Security;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -15,6 +16,11 @@ namespace ZENVEVEL.Interop
     {
         public PointDynamicDialogViewModel()
             : base()
+        {
+        }
+
+        protected unsafe PointDynamicDialogViewModel(global::IWireframePointDynamicManager* manager)
+            : base(manager)
         {
         }
 
@@ -75,14 +81,35 @@ namespace ZENVEVEL.Interop
 
     public partial class WireframePointDynamicManagerViewModel : PointDynamicDialogViewModel
     {
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: the editable view model reads and sets one,
+        /// and an observer of the enum value raises its change here.
+        /// </summary>
+        public unsafe WireframePointDynamicManagerViewModel(global::IWireframePointDynamicManager* manager)
+            : base(manager)
+        {
+            AlongDistance = new EditableDoubleViewModel(manager->GetAlongDistance());
+            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
+        }
+
+        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframePointDynamicManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
+        }
+
         #region Implementation of IDisposable
 
         /// <summary>
         /// AlongDistance is the only value this view-model frees.
         /// </summary>
-        private void DestroyDataMembers()
+        private unsafe void DestroyDataMembers()
         {
             AlongDistance?.Dispose();
+            Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+            m_pCurrentlyEditingObserver = null;
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;
@@ -178,21 +205,18 @@ namespace ZENVEVEL.Interop
 
         #endregion Handlers
 
-        private PointToEdit m_CurrentlyEditing;
-
-        public PointToEdit CurrentlyEditing
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
     }
