@@ -85,17 +85,17 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot13Controller()
 	{
-		return OpenController(() => CreateWireframePointPositionManagerView(null), null);
+		return OpenController(() => CreateWireframePointPositionManagerView(null), manager => new ZENVEVEL.Interop.WireframePointPositionManagerViewModel((IWireframePointPositionManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot14Controller()
 	{
-		return OpenController(() => CreateWireframePointSegmentManagerView(null), null);
+		return OpenController(() => CreateWireframePointSegmentManagerView(null), manager => new ZENVEVEL.Interop.WireframePointSegmentManagerViewModel2((IWireframePointSegmentManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot15Controller()
 	{
-		return OpenController(() => CreateWireframePointSmallArcsManagerView(null), null);
+		return OpenController(() => CreateWireframePointSmallArcsManagerView(null), manager => new ZENVEVEL.Interop.WireframePointSmallArcsManagerViewModel((IWireframePointSmallArcsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot16Controller()

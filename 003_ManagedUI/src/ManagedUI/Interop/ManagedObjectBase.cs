@@ -5,13 +5,30 @@ namespace ManagedUI.Interop
 {
     /// <summary>
     /// Base of the small-arcs dialog's editor of its selection method: Value and IsEnabled as the
-    /// view binds them, each change raised as PropertyChanged.
+    /// view binds them, read and set on the host's enum value; a change the host makes is raised
+    /// as PropertyChanged through an observer of the value until Dispose.
     /// </summary>
     public abstract class ManagedObjectBase : INotifyPropertyChanged, IDisposable
     {
-        private ZENVEVEL.Interop.WireframePointSmallArcsManagerViewModel.SelectionMethod m_Value;
+        private unsafe IEditableEnum* m_pValue;
 
-        private bool m_IsEnabled;
+        private unsafe NativeLayouts.ManagedObserver* m_pObserver;
+
+        protected unsafe ManagedObjectBase(IEditableEnum* value)
+        {
+            m_pValue = value;
+            m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
+        }
+
+        /// <summary>
+        /// The host's value changed: its value or its enabled state, which the view reads again.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ManagedObjectBase owner = (ManagedObjectBase)Module1.ReadObserverOwner(observer);
+            owner.RaisePropertyChanged("Value");
+            owner.RaisePropertyChanged("IsEnabled");
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -24,40 +41,40 @@ namespace ManagedUI.Interop
             }
         }
 
-        public virtual ZENVEVEL.Interop.WireframePointSmallArcsManagerViewModel.SelectionMethod Value
+        public virtual unsafe ZENVEVEL.Interop.WireframePointSmallArcsManagerViewModel.SelectionMethod Value
         {
             get
             {
-                return m_Value;
+                return (ZENVEVEL.Interop.WireframePointSmallArcsManagerViewModel.SelectionMethod)m_pValue->GetValue();
             }
             set
             {
-                if (m_Value != value)
-                {
-                    m_Value = value;
-                    RaisePropertyChanged("Value");
-                }
+                m_pValue->SetValue((int)value);
             }
         }
 
-        public bool IsEnabled
+        public unsafe bool IsEnabled
         {
             get
             {
-                return m_IsEnabled;
+                return m_pValue->GetIsEnabled();
             }
             set
             {
-                if (m_IsEnabled != value)
-                {
-                    m_IsEnabled = value;
-                    RaisePropertyChanged("IsEnabled");
-                }
+                m_pValue->SetIsEnabled(value);
             }
         }
 
-        protected virtual void Dispose(bool disposing)
+        /// <summary>
+        /// Detaches and frees the observer; the host's value itself belongs to its manager.
+        /// </summary>
+        protected virtual unsafe void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Module1.DeleteObserver(m_pObserver);
+                m_pObserver = null;
+            }
         }
 
         public void Dispose()

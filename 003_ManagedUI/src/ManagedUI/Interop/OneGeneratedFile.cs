@@ -6,6 +6,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 public sealed partial class NativeRectangleManagerHandle : IDisposable
 {
@@ -810,7 +811,18 @@ namespace ZENVEVEL.Interop
         public unsafe WireframePointSmallArcsManagerViewModel(IWireframePointSmallArcsManager* manager)
             : base(null, &manager->Model)
         {
+            m_pManager = manager;
+            MaximumRadius = new EditableDoubleViewModel(manager->GetMaximumRadius());
+            IncludePartialArcs = new EditableBoolViewModel(manager->GetIncludePartialArcs());
+            DeleteArcs = new EditableBoolViewModel(manager->GetDeleteArcs());
+            SelectEntitiesBy = new EditableSelectionMethodViewModel(manager->GetSelectEntitiesBy());
+            SelectManualCommand = new DelegateCommand<object>(parameter => m_pManager->SelectManual());
         }
+
+        /// <summary>
+        /// The dialog's own manager, which its commands reach (the base's is the surface edit one).
+        /// </summary>
+        private unsafe IWireframePointSmallArcsManager* m_pManager;
 
         private bool m_IsDisposed;
         private ICommand m_SelectManualCommand;
@@ -925,6 +937,9 @@ namespace ZENVEVEL.Interop
                 // disposed throws.
                 try
                 {
+                    MaximumRadius?.Dispose();
+                    IncludePartialArcs?.Dispose();
+                    DeleteArcs?.Dispose();
                     if (!this.m_IsDisposed)
                     {
                         this.m_IsDisposed = true;
@@ -951,6 +966,11 @@ namespace ZENVEVEL.Interop
         public class EditableSelectionMethodViewModel : ManagedObjectBase
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableSelectionMethodViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
 
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)

@@ -8,6 +8,15 @@ using System.Windows.Input;
 partial class NativePointPositionManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativePointPositionManagerHandle(IWireframePointPositionManager* manager)
+	{
+		pPtr = (NativeRecord27*)Module1.@new((ulong)sizeof(NativeRecord27));
+		*(IWireframePointPositionManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativePointPositionManagerHandle
 
 partial class NativePointPositionObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativePointPositionObserverHandle(PointPositionHandleType* ptr)
+	{
+		pPtr = (Block16Part69*)Module1.@new((ulong)sizeof(Block16Part69));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

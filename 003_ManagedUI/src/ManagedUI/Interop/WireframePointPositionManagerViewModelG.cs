@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 public sealed partial class NativePointPositionManagerHandle : IDisposable
 {
@@ -99,6 +100,32 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;
         private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframePointPositionManagerModel(IWireframePointPositionManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativePointPositionManagerHandle(manager);
+            m_spModelObserverImpl = new NativePointPositionObserverHandle((PointPositionHandleType*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// The dialog base's parameterless constructor builds on this one: no manager, no observer.
+        /// </summary>
+        protected WireframePointPositionManagerModel()
+        {
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframePointPositionManagerModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
 
         /// <summary>
         /// Order matters here. Commands and property editors are nulled through their registered
@@ -232,6 +259,11 @@ namespace ZENVEVEL.Interop
         {
         }
 
+        protected unsafe WireframePointBaseViewModel(IWireframePointPositionManager* manager)
+            : base(manager)
+        {
+        }
+
         public ICommand OKCommand
         {
             get
@@ -291,6 +323,31 @@ namespace ZENVEVEL.Interop
         private ICommand m_SetCurrentlyEditingCommand;
         private ICommand m_SetModeCommand;
         private bool m_IsDisposed;
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pModeObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: an observer of each enum value raises its
+        /// change here.
+        /// </summary>
+        public unsafe WireframePointPositionManagerViewModel(IWireframePointPositionManager* manager)
+            : base(manager)
+        {
+            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pModeObserver = Module1.NewObserver(&manager->GetMode()->Model, this, &OnModeChanged);
+            SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
+            SetModeCommand = new DelegateCommand<string>(OnSetModeCommand);
+        }
+
+        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframePointPositionManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
+        }
+
+        private static unsafe void OnModeChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframePointPositionManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Mode");
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -311,8 +368,12 @@ namespace ZENVEVEL.Interop
             }
         }
 
-        private void WireframePointPositionManagerViewModelRelease()
+        private unsafe void WireframePointPositionManagerViewModelRelease()
         {
+            Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+            m_pCurrentlyEditingObserver = null;
+            Module1.DeleteObserver(m_pModeObserver);
+            m_pModeObserver = null;
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;
@@ -388,39 +449,30 @@ namespace ZENVEVEL.Interop
             CutPoint = 2,
         }
 
-        private PointToEdit m_CurrentlyEditing;
-
-        public PointToEdit CurrentlyEditing
+        /// <summary>
+        /// Read and set on the manager; its change comes back through the observer.
+        /// </summary>
+        public unsafe PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
 
-        private SelectionMode m_Mode;
-
-        public SelectionMode Mode
+        public unsafe SelectionMode Mode
         {
             get
             {
-                return m_Mode;
+                return (SelectionMode)RawNativeModel->GetMode()->GetValue();
             }
             set
             {
-                if (m_Mode != value)
-                {
-                    m_Mode = value;
-                    RaisePropertyChanged("Mode");
-                }
+                RawNativeModel->GetMode()->SetValue((int)value);
             }
         }
     }

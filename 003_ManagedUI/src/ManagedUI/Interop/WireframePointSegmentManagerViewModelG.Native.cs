@@ -8,6 +8,15 @@ using System.Windows.Input;
 partial class NativePointSegmentManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativePointSegmentManagerHandle(IWireframePointSegmentManager* manager)
+	{
+		pPtr = (NativeRecord29*)Module1.@new((ulong)sizeof(NativeRecord29));
+		*(IWireframePointSegmentManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativePointSegmentManagerHandle
 
 partial class NativePointSegmentObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativePointSegmentObserverHandle(PointSegmentValue* ptr)
+	{
+		pPtr = (Block16Part71*)Module1.@new((ulong)sizeof(Block16Part71));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

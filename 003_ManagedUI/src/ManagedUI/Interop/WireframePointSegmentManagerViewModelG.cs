@@ -99,6 +99,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframePointSegmentManagerModel(IWireframePointSegmentManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativePointSegmentManagerHandle(manager);
+            m_spModelObserverImpl = new NativePointSegmentObserverHandle((PointSegmentValue*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframePointSegmentManagerModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The command setters are invoked with null once and then dropped, so they run at most
         /// once. Each registered property setter is then invoked late-bound with null, before the
         /// native model is reset, so that editors are detached while the native side still exists.
@@ -250,6 +269,21 @@ namespace ZENVEVEL.Interop
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
 
+        /// <summary>
+        /// The values the dialog's view shows are the manager's own: each editable view model
+        /// reads and sets one.
+        /// </summary>
+        public unsafe WireframePointSegmentManagerViewModel2(IWireframePointSegmentManager* manager)
+            : base(manager)
+        {
+            Distance = new EditableDoubleViewModel(manager->GetDistance());
+            Number = new EditableIntViewModel(manager->GetNumber());
+        }
+
+        public EditableDoubleViewModel Distance { get; }
+
+        public EditableIntViewModel Number { get; }
+
         public ICommand OKCommand
         {
             get
@@ -300,6 +334,11 @@ namespace ZENVEVEL.Interop
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Distance.Dispose();
+                Number.Dispose();
+            }
             base.Dispose(disposing);
         }
     }
