@@ -45,7 +45,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot05Controller()
 	{
-		return OpenController(() => CreateWireframeLinePerpendicularManagerView(null), null);
+		return OpenController(() => CreateWireframeLinePerpendicularManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeLinePerpendicularManagerViewModel((IWireframeLinePerpendicularManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot06Controller()
@@ -55,7 +55,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot07Controller()
 	{
-		return OpenController(() => CreateWireframeLineTangentThroughPointManagerView(null), null);
+		return OpenController(() => CreateWireframeLineTangentThroughPointManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeLineTangentThroughPointManagerViewModel((IWireframeLineTangentThroughPointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot08Controller()

@@ -1,7 +1,47 @@
 /// <summary>
 /// Base of the perpendicular-line dialog's ViewModel; the notification and dispose pattern of
-/// ObservableValueBase.
+/// ObservableValueBase. It holds the host's manager, with an observer of the manager's model that
+/// reports its changes here until Dispose.
 /// </summary>
 public class LinePerpendicularDialogViewModel : ObservableValueBase
 {
+    private unsafe IWireframeLinePerpendicularManager* m_pNativeModel;
+
+    private unsafe NativeLayouts.ManagedObserver* m_pModelObserver;
+
+    protected unsafe LinePerpendicularDialogViewModel(IWireframeLinePerpendicularManager* manager)
+    {
+        m_pNativeModel = manager;
+        m_pModelObserver = Module1.NewObserver(&manager->Model, this, &OnModelChanged);
+    }
+
+    /// <summary>
+    /// A change of the manager itself may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+        ((LinePerpendicularDialogViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
+    public unsafe IWireframeLinePerpendicularManager* RawNativeModel
+    {
+        get
+        {
+            return m_pNativeModel;
+        }
+    }
+
+    /// <summary>
+    /// Detaches and frees the observer; the manager itself stays the host's.
+    /// </summary>
+    protected override unsafe void Dispose(bool A_0)
+    {
+        if (A_0)
+        {
+            Module1.DeleteObserver(m_pModelObserver);
+            m_pModelObserver = null;
+            m_pNativeModel = null;
+        }
+        base.Dispose(A_0);
+    }
 }

@@ -10,46 +10,65 @@ namespace ZENVEVEL.ViewModels
 {
     partial class WireframeLinePerpendicularManagerViewModel
     {
-        private WireframeLinePerpendicularManagerViewModel.PointToEdit m_CurrentlyEditing;
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
 
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public WireframeLinePerpendicularManagerViewModel.PointToEdit CurrentlyEditing
+        public unsafe WireframeLinePerpendicularManagerViewModel.PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (WireframeLinePerpendicularManagerViewModel.PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
         }
 
-        private WireframeLinePerpendicularManagerViewModel.LineDirection m_Direction;
+        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLinePerpendicularManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
+        }
+
+        private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
 
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public WireframeLinePerpendicularManagerViewModel.LineDirection Direction
+        public unsafe WireframeLinePerpendicularManagerViewModel.LineDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (WireframeLinePerpendicularManagerViewModel.LineDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
+        }
+
+        /// <summary>
+        /// Observes the manager's enum values until Dispose, which releases the observers.
+        /// </summary>
+        private unsafe void ObserveEnumValues(IWireframeLinePerpendicularManager* manager)
+        {
+            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+        }
+
+        private unsafe void DestroyEnumValueObservers()
+        {
+            Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+            m_pCurrentlyEditingObserver = null;
+            Module1.DeleteObserver(m_pDirectionObserver);
+            m_pDirectionObserver = null;
+        }
+
+        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLinePerpendicularManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
         }
     }
 }

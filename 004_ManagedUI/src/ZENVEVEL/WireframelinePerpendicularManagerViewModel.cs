@@ -5,12 +5,28 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL
 {
 	namespace ViewModels
 	{
 		public partial class WireframeLinePerpendicularManagerViewModel : LinePerpendicularDialogViewModel
 		{
+			/// <summary>
+			/// The dialog's values are the manager's own: each editable view model reads and sets
+			/// one, and an observer of each enum value raises its change here.
+			/// </summary>
+			public unsafe WireframeLinePerpendicularManagerViewModel(IWireframeLinePerpendicularManager* manager)
+				: base(manager)
+			{
+				this.m_Length = new EditableDoubleViewModel(manager->GetLength());
+				this.m_AutoZDepth = new EditableBoolViewModel(manager->GetAutoZDepth());
+				this.m_Tangent = new EditableBoolViewModel(manager->GetTangent());
+				this.m_SetCurrentlyEditingCommand = new DelegateCommand<string>(this.OnSetCurrentlyEditingCommand);
+				this.m_EnumDirectionCommand = new DelegateCommand<string>(this.OnEnumDirectionCommand);
+				this.m_FlipCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Flip());
+				this.ObserveEnumValues(manager);
+			}
 			#region Properties
 			/// <summary>
 			/// Every notification goes to the base first, so listeners always see the changed
@@ -109,6 +125,13 @@ namespace ZENVEVEL
 			}
 			#endregion // ViewModel Property: FlipCommand
 			#region ViewModel Property: Length
+			public EditableDoubleViewModel Length
+			{
+				get
+				{
+					return this.m_Length;
+				}
+			}
 			
 			/// <summary>
 			/// The double view model is disposed after listeners have been told Length is now null.
@@ -129,6 +152,13 @@ namespace ZENVEVEL
 			private EditableDoubleViewModel m_Length;
 			#endregion // ViewModel Property: Length
 			#region ViewModel Property: AutoZDepth
+			public EditableBoolViewModel AutoZDepth
+			{
+				get
+				{
+					return this.m_AutoZDepth;
+				}
+			}
 			
 			private void DestroyAutoZDepthProperty()
 			{
@@ -145,6 +175,13 @@ namespace ZENVEVEL
 			private EditableBoolViewModel m_AutoZDepth;
 			#endregion // ViewModel Property: AutoZDepth
 			#region ViewModel Property: Tangent
+			public EditableBoolViewModel Tangent
+			{
+				get
+				{
+					return this.m_Tangent;
+				}
+			}
 			
 			private void DestroyTangentProperty()
 			{
@@ -200,6 +237,13 @@ namespace ZENVEVEL
 				{
 					try
 					{
+						this.DestroySetCurrentlyEditingCommandProperty();
+						this.DestroyEnumDirectionCommandProperty();
+						this.DestroyFlipCommandProperty();
+						this.DestroyLengthProperty();
+						this.DestroyAutoZDepthProperty();
+						this.DestroyTangentProperty();
+						this.DestroyEnumValueObservers();
 						if ((m_IsDisposed == false))
 						{
 							m_IsDisposed = true;

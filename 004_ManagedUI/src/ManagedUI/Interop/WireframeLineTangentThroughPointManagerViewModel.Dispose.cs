@@ -14,6 +14,15 @@ internal partial class Module1
 partial class WireframeLineTangentHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe WireframeLineTangentHandle(IWireframeLineTangentThroughPointManager* manager)
+    {
+        pPtr = (global::NativeInterop.NativeRecordCedar*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeRecordCedar));
+        *(IWireframeLineTangentThroughPointManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DestroyHandle()
@@ -34,6 +43,15 @@ partial class WireframeLineTangentHandle
 
 partial class ModelObserverHandle13
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe ModelObserverHandle13(global::NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock1154*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock1154));
+        *(global::NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -59,6 +77,24 @@ namespace ManagedUI.Interop
 {
     partial class NativeTangentViewModelBase
     {
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeTangentViewModelBase(IWireframeLineTangentThroughPointManager* manager)
+        {
+            m_spNativeModel = new WireframeLineTangentHandle(manager);
+            m_spModelObserver = new ModelObserverHandle13(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeTangentViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.

@@ -256,6 +256,11 @@ namespace ZENVEVEL.ViewModels
 {
 	public class ActionDialogViewModel : NativeTangentViewModelBase, IDisposable
 	{
+		protected unsafe ActionDialogViewModel(IWireframeLineTangentThroughPointManager* manager)
+			: base(manager)
+		{
+		}
+
 		#region ViewModel Property: OKCommand
 		[DisplayName("OKCommand")]
 		public ICommand OKCommand

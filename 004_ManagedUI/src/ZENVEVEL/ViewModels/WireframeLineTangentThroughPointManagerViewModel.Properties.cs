@@ -9,25 +9,41 @@ namespace ZENVEVEL.ViewModels
 {
     partial class WireframeLineTangentThroughPointManagerViewModel
     {
-        private WireframeLineTangentThroughPointManagerViewModel.PointToEdit m_CurrentlyEditing;
+        private unsafe NativeLayouts.ManagedObserver* m_pCurrentlyEditingObserver;
 
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public WireframeLineTangentThroughPointManagerViewModel.PointToEdit CurrentlyEditing
+        public unsafe WireframeLineTangentThroughPointManagerViewModel.PointToEdit CurrentlyEditing
         {
             get
             {
-                return m_CurrentlyEditing;
+                return (WireframeLineTangentThroughPointManagerViewModel.PointToEdit)RawNativeModel->GetCurrentlyEditing()->GetValue();
             }
             set
             {
-                if (m_CurrentlyEditing != value)
-                {
-                    m_CurrentlyEditing = value;
-                    RaisePropertyChanged("CurrentlyEditing");
-                }
+                RawNativeModel->GetCurrentlyEditing()->SetValue((int)value);
             }
+        }
+
+        /// <summary>
+        /// Observes the manager's value until Dispose, which runs the destroyer registered here.
+        /// </summary>
+        private unsafe void ObserveCurrentlyEditing(IWireframeLineTangentThroughPointManager* manager)
+        {
+            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            RegisterPropertyDestroyer(DestroyCurrentlyEditingObserver);
+        }
+
+        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeLineTangentThroughPointManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
+        }
+
+        private unsafe void DestroyCurrentlyEditingObserver()
+        {
+            Module1.DeleteObserver(m_pCurrentlyEditingObserver);
+            m_pCurrentlyEditingObserver = null;
         }
     }
 }

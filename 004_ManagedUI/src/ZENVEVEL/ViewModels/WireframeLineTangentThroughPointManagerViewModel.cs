@@ -4,10 +4,26 @@ using ManagedUI.Interop;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL.ViewModels
 {
 	public partial class WireframeLineTangentThroughPointManagerViewModel : ActionDialogViewModel
 	{	
+		/// <summary>
+		/// The dialog's values are the manager's own: the editable view model reads and sets one.
+		/// Each property and command registers its destroyer, which the base runs at Dispose.
+		/// </summary>
+		public unsafe WireframeLineTangentThroughPointManagerViewModel(IWireframeLineTangentThroughPointManager* manager)
+			: base(manager)
+		{
+			this.m_Length = new EditableDoubleViewModel(manager->GetLength());
+			this.RegisterPropertyDestroyer(this.DestroyLengthProperty);
+			this.m_SetCurrentlyEditingCommand = new DelegateCommand<string>(this.OnSetCurrentlyEditingCommand);
+			this.RegisterPropertyDestroyer(this.DestroySetCurrentlyEditingCommandProperty);
+			this.m_ReselectReferenceEntityCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectReferenceEntity());
+			this.RegisterPropertyDestroyer(this.DestroyReselectReferenceEntityCommandProperty);
+			this.ObserveCurrentlyEditing(manager);
+		}
 		#region Properties
 		/// <summary>
 		/// NumberSelected drives both endpoint enable flags, so both flags are raised right after
@@ -77,6 +93,13 @@ namespace ZENVEVEL.ViewModels
 		}
 		#endregion // ViewModel Property: ReselectReferenceEntityCommand
 		#region ViewModel Property: Length
+		public EditableDoubleViewModel Length
+		{
+			get
+			{
+				return this.m_Length;
+			}
+		}
 		
 		private void DestroyLengthProperty()
 		{
