@@ -40,7 +40,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot04Controller()
 	{
-		return OpenController(() => CreateWireframeLineParallelManagerView(null), null);
+		return OpenController(() => CreateWireframeLineParallelManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineParallelManagerViewModel((IWireframeLineParallelManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot05Controller()

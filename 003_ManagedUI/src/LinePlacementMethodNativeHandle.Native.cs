@@ -6,6 +6,15 @@ using ManagedUI.Interop;
 partial class LinePlacementMethodNativeHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe LinePlacementMethodNativeHandle(IWireframeLineParallelManager.IEditableLinePlacementMethod* value)
+	{
+		pPtr = (NativeRecord22*)Module1.@new((ulong)sizeof(NativeRecord22));
+		*(IWireframeLineParallelManager.IEditableLinePlacementMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

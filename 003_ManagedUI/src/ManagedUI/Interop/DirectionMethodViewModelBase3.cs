@@ -19,6 +19,21 @@ namespace ManagedUI.Interop
         protected readonly DirectionMethodNativeHandle m_spNativeModel;
         private readonly NativeDirectionObserverHandle m_spModelObserverImpl;
 
+        /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of the value
+        /// that raises its change here.
+        /// </summary>
+        protected unsafe DirectionMethodViewModelBase3(global::IWireframeLineParallelManager.IEditableDirectionMethod* value)
+        {
+            m_spNativeModel = new DirectionMethodNativeHandle(value);
+            m_spModelObserverImpl = new NativeDirectionObserverHandle((OpaqueBlock135*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DirectionMethodViewModelBase3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         #region PropertyChanged
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)

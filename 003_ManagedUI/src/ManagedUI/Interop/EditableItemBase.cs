@@ -18,6 +18,15 @@ namespace ManagedUI.Interop
     {
     private System.Windows.Input.ICommand m_AssignValueCommand;
 
+    /// <summary>
+    /// The value is the host's; its assign command parses a name into it.
+    /// </summary>
+    public unsafe EditableItemBase(global::IWireframeLineParallelManager.IEditableLinePlacementMethod* value)
+        : base(value)
+    {
+        AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+    }
+
     #region Commands
     [DisplayName("AssignValue")]
     public System.Windows.Input.ICommand AssignValueCommand

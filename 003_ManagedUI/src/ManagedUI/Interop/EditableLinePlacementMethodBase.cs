@@ -18,6 +18,11 @@ namespace ManagedUI.Interop
         private System.Windows.Input.ICommand m_EnterKeyCommand;
         private ZENVEVEL.Interop.WireframeLineParallelManagerViewModel.LinePlacementMethod m_Value;
 
+        protected unsafe EditableLinePlacementMethodBase(global::IWireframeLineParallelManager.IEditableLinePlacementMethod* value)
+            : base(value)
+        {
+        }
+
         #region Commands
         [DisplayName("EnterKey")]
         public System.Windows.Input.ICommand EnterKeyCommand

@@ -18,6 +18,11 @@ namespace ManagedUI.Interop
         private System.Windows.Input.ICommand m_EnterKeyCommand;
         private ZENVEVEL.Interop.WireframeLineParallelManagerViewModel.DirectionMethod m_Value;
 
+        protected unsafe EditableValueBase2(global::IWireframeLineParallelManager.IEditableDirectionMethod* value)
+            : base(value)
+        {
+        }
+
         #region Commands
         [DisplayName("EnterKey")]
         public System.Windows.Input.ICommand EnterKeyCommand

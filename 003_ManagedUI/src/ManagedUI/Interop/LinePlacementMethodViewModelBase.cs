@@ -19,6 +19,21 @@ namespace ManagedUI.Interop
         protected readonly LinePlacementMethodNativeHandle m_spNativeModel;
         private readonly NativeModelObserverHandle15 m_spModelObserverImpl;
 
+        /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of the value
+        /// that raises its change here.
+        /// </summary>
+        protected unsafe LinePlacementMethodViewModelBase(global::IWireframeLineParallelManager.IEditableLinePlacementMethod* value)
+        {
+            m_spNativeModel = new LinePlacementMethodNativeHandle(value);
+            m_spModelObserverImpl = new NativeModelObserverHandle15((LinePlacementObserverBlock*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((LinePlacementMethodViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         #region PropertyChanged
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -23,6 +23,24 @@ namespace ManagedUI.Interop
         protected readonly ParallelLineManagerHandle m_spNativeModel;
         private readonly ParallelModelObserverHandle m_spModelObserverImpl;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeViewModelBase12(global::IWireframeLineParallelManager* manager)
+        {
+            m_spNativeModel = new ParallelLineManagerHandle(manager);
+            m_spModelObserverImpl = new ParallelModelObserverHandle(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeViewModelBase12)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
 
         #region PropertyChanged
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

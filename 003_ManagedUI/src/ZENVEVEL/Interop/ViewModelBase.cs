@@ -21,6 +21,11 @@ namespace ZENVEVEL.Interop
         private System.Windows.Input.ICommand m_CancelCommand;
         private System.Windows.Input.ICommand m_HelpCommand;
 
+        protected unsafe ViewModelBase(global::IWireframeLineParallelManager* manager)
+            : base(manager)
+        {
+        }
+
         #region Commands
         public System.Windows.Input.ICommand OKCommand
         {
