@@ -60,7 +60,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot08Controller()
 	{
-		return OpenController(() => CreateWireframeLineNormalGridManagerView(null), null);
+		return OpenController(() => CreateWireframeLineNormalGridManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel((IWireframeLineNormalGridManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot09Controller()

@@ -10,6 +10,16 @@ using ManagedUI.Interop;
 partial class NativeReferenceHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeReferenceHandle(ManagedUI.Interop.OpaqueBlock133* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part61*)Module1.@new((ulong)sizeof(NativeLayouts.Block16Part61));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class WireframeGridManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe WireframeGridManagerHandle(IWireframeLineNormalGridManager* manager)
+	{
+		pPtr = (NativeRecord19*)Module1.@new((ulong)sizeof(NativeRecord19));
+		*(IWireframeLineNormalGridManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

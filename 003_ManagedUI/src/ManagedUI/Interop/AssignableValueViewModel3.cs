@@ -42,6 +42,15 @@ public class LineNormalGridOffsetDirectionValue : LineNormalGridOffsetDirectionV
 
   private System.Windows.Input.ICommand m_AssignValueCommand;
 
+  /// <summary>
+  /// The value is the host's; its assign command parses a name into it.
+  /// </summary>
+  public unsafe LineNormalGridOffsetDirectionValue (global::IWireframeLineNormalGridManager.IEditableOffsetDirection* value)
+    : base (value)
+  {
+    AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string> (OnAssignValueCommand);
+  }
+
   private void dtor()
   {
   }

@@ -44,6 +44,11 @@ public abstract class LineNormalGridOffsetDirectionValueBase : global::ManagedUI
 
   private System.Windows.Input.ICommand m_EnterKeyCommand;
 
+  protected unsafe LineNormalGridOffsetDirectionValueBase (global::IWireframeLineNormalGridManager.IEditableOffsetDirection* value)
+    : base (value)
+  {
+  }
+
   private void dtor()
   {
   }

@@ -70,6 +70,25 @@ public partial class NativeModelViewModel6 : System.ComponentModel.INotifyProper
   private readonly List<Delegate> m_PropertyDestroyers;
 
   /// <summary>
+  /// Holds the host's manager for the life of the view model, with an observer of the manager's
+  /// model that reports its changes here.
+  /// </summary>
+  protected unsafe NativeModelViewModel6 (global::IWireframeLineNormalGridManager* manager)
+  {
+    m_PropertyDestroyers = new List<Delegate> ();
+    m_spNativeModel = new global::WireframeGridManagerHandle (manager);
+    m_spModelObserverImpl = new global::NativeReferenceHandle ((OpaqueBlock133*)Module1.NewObserver (&manager->Model, this, &OnModelChanged));
+  }
+
+  /// <summary>
+  /// A change of the manager itself may touch any value the view shows.
+  /// </summary>
+  private static unsafe void OnModelChanged (IModelObserver* observer, IObservableModel* model)
+  {
+    ((NativeModelViewModel6)Module1.ReadObserverOwner (observer)).RaisePropertyChanged (string.Empty);
+  }
+
+  /// <summary>
   /// Fires every registered setter with null. Each setter swaps its property to null, raises
   /// PropertyChanged and disposes the old child, so bindings see every property cleared before the
   /// native model is reset.
@@ -292,6 +311,27 @@ public class WireframeLineNormalGridManagerViewModel : global::ZENVEVEL.Interop.
   private System.Windows.Input.ICommand m_ListGotFocusCommand;
   private System.Windows.Input.ICommand m_ListLostFocusCommand;
   private System.Windows.Input.ICommand m_SelectOriginCommand;
+
+  /// <summary>
+  /// The dialog's values are the manager's own: each editable view model reads and sets one; the
+  /// commands ask the manager for the selection or action they name.
+  /// </summary>
+  public unsafe WireframeLineNormalGridManagerViewModel (global::IWireframeLineNormalGridManager* manager)
+    : base (manager)
+  {
+    ContactPoint = new EditableBoolViewModel (manager->GetContactPoint ());
+    EndPoint = new EditableBoolViewModel (manager->GetEndPoint ());
+    Spacing = new EditableDoubleViewModel (manager->GetSpacing ());
+    Length = new EditableDoubleViewModel (manager->GetLength ());
+    Direction = new EditableOffsetDirectionViewModel (manager->GetDirection ());
+    EntityReferences = new EntityReferenceViewModelCollection ();
+    SelectGeometryCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object> (parameter => RawNativeModel->SelectGeometry ());
+    ReselectGeometryCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object> (parameter => RawNativeModel->ReselectGeometry ());
+    RemoveGeometryCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object> (parameter => RawNativeModel->RemoveGeometry ());
+    ListGotFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object> (parameter => RawNativeModel->ListGotFocus ());
+    ListLostFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object> (parameter => RawNativeModel->ListLostFocus ());
+    SelectOriginCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object> (parameter => RawNativeModel->SelectOrigin ());
+  }
 
   private void dtor()
   {
@@ -596,6 +636,20 @@ public class WireframeLineNormalGridManagerViewModel : global::ZENVEVEL.Interop.
   /// </summary>
   public class EditableOffsetDirectionViewModel : global::ManagedUI.Interop.LineNormalGridOffsetDirectionValue
   {
+    public unsafe EditableOffsetDirectionViewModel (global::IWireframeLineNormalGridManager.IEditableOffsetDirection* value)
+      : base (value)
+    {
+    }
+
+    /// <summary>
+    /// Read and set on the host's value; its change comes back through the base's observer.
+    /// </summary>
+    public override unsafe OffsetDirection Value
+    {
+      get => (OffsetDirection)RawNativeModel->Value.GetValue ();
+      set => RawNativeModel->Value.SetValue ((int)value);
+    }
+
     #region System.IDisposable Members
 
     /// <summary>See IDisposable.Dispose</summary>

@@ -56,6 +56,22 @@ public partial class NativeValueViewModel : System.ComponentModel.INotifyPropert
   private readonly List<Delegate> m_PropertyDestroyers;
 
   /// <summary>
+  /// Holds the host's value for the life of the view model, with an observer of the value that
+  /// raises its change here.
+  /// </summary>
+  protected unsafe NativeValueViewModel (global::IWireframeLineNormalGridManager.IEditableOffsetDirection* value)
+  {
+    m_PropertyDestroyers = new List<Delegate> ();
+    m_spNativeModel = new global::NativeModelReference (value);
+    m_spModelObserverImpl = new global::NativeObserverReference ((OpaqueBlock132*)Module1.NewObserver (&value->Value.Model, this, &OnModelChanged));
+  }
+
+  private static unsafe void OnModelChanged (IModelObserver* observer, IObservableModel* model)
+  {
+    ((NativeValueViewModel)Module1.ReadObserverOwner (observer)).RaisePropertyChanged ("Value");
+  }
+
+  /// <summary>
   /// Setting the command properties to null disposes each old command and raises a change for each,
   /// before the native model is reset.
   /// </summary>

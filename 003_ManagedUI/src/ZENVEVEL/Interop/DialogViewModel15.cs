@@ -21,6 +21,11 @@ public class DialogViewModel15 : global::ManagedUI.Interop.NativeModelViewModel6
   private System.Windows.Input.ICommand m_CancelCommand;
   private System.Windows.Input.ICommand m_HelpCommand;
 
+  protected unsafe DialogViewModel15 (global::IWireframeLineNormalGridManager* manager)
+    : base (manager)
+  {
+  }
+
   private void dtor()
   {
   }
