@@ -65,7 +65,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot09Controller()
 	{
-		return OpenController(() => CreateWireframeLineNormalChainManagerView(null), null);
+		return OpenController(() => CreateWireframeLineNormalChainManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel((IWireframeLineNormalChainManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot10Controller()

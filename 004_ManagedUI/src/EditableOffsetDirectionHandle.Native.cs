@@ -1,6 +1,15 @@
 partial class EditableOffsetDirectionHandle
 {
     /// <summary>
+    /// Holds the host's value: a new block whose first field is the value pointer.
+    /// </summary>
+    public unsafe EditableOffsetDirectionHandle(IWireframeLineNormalChainManager.IEditableOffsetDirection* value)
+    {
+        pPtr = (global::NativeInterop.NativeChunkSable*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeChunkSable));
+        *(IWireframeLineNormalChainManager.IEditableOffsetDirection**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DisposeNative()

@@ -21,6 +21,11 @@ namespace ManagedUI.Interop
     {
         private ICommand m_EnterKeyCommand;
 
+        protected unsafe LineNormalChainSpacingMethodValueBase(IWireframeLineNormalChainManager.IEditableSpacingMethod* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {

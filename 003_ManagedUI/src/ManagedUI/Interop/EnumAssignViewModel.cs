@@ -13,6 +13,15 @@ namespace ManagedUI.Interop
 {
     public class EnumAssignViewModel : LineNormalChainSpacingMethodValueBase
     {
+        /// <summary>
+        /// The value is the host's; its assign command parses a name into it.
+        /// </summary>
+        public unsafe EnumAssignViewModel(IWireframeLineNormalChainManager.IEditableSpacingMethod* value)
+            : base(value)
+        {
+            AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+        }
+
         private void OnAssignValueCommand(string value)
         {
             // The value must be a member name such as "Number" or a numeric string. The parse is

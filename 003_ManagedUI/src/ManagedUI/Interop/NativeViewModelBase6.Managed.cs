@@ -94,6 +94,25 @@ namespace ManagedUI.Interop
         /// </summary>
         private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe LineNormalChainNativeViewModel(global::IWireframeLineNormalChainManager* manager)
+        {
+            this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+            this.m_spNativeModel = new global::NativeLineChainManagerHandle(manager);
+            this.m_spModelObserverImpl = new global::ModelObserver((OpaqueBlock131*)global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((LineNormalChainNativeViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         public unsafe global::IWireframeLineNormalChainManager* RawNativeModel
         {
             get

@@ -97,6 +97,22 @@ namespace ManagedUI.Interop
         /// </summary>
         private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
 
+        /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of the value
+        /// that raises its change here.
+        /// </summary>
+        protected unsafe SpacingMethodViewModelBase(global::IWireframeLineNormalChainManager.IEditableSpacingMethod* value)
+        {
+            this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+            this.m_spNativeModel = new global::SpacingMethodHandle(value);
+            this.m_spModelObserverImpl = new global::SpacingMethodObserver((OpaqueBlock130*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SpacingMethodViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         public unsafe global::IWireframeLineNormalChainManager.IEditableSpacingMethod* RawNativeModel
         {
             get

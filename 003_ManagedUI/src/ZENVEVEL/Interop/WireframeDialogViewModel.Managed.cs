@@ -6,6 +6,11 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class WireframeDialogViewModel : ManagedUI.Interop.LineNormalChainNativeViewModel, System.IDisposable
     {
+        protected unsafe WireframeDialogViewModel(global::IWireframeLineNormalChainManager* manager)
+            : base(manager)
+        {
+        }
+
         private System.Windows.Input.ICommand m_OKCommand;
 
         public System.Windows.Input.ICommand OKCommand

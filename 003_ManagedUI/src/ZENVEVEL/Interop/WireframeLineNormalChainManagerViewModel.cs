@@ -47,6 +47,20 @@ namespace ZENVEVEL.Interop
         public class EditableOffsetDirectionViewModel : OffsetDirectionEditor
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableOffsetDirectionViewModel(IWireframeLineNormalChainManager.IEditableOffsetDirection* value)
+                : base(value)
+            {
+            }
+
+            /// <summary>
+            /// Read and set on the host's value; its change comes back through the base's observer.
+            /// </summary>
+            public override unsafe OffsetDirection Value
+            {
+                get => (OffsetDirection)RawNativeModel->Value.GetValue();
+                set => RawNativeModel->Value.SetValue((int)value);
+            }
             
             [HandleProcessCorruptedStateExceptions] protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -80,6 +94,20 @@ namespace ZENVEVEL.Interop
         public class EditableSpacingMethodViewModel : EnumAssignViewModel
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableSpacingMethodViewModel(IWireframeLineNormalChainManager.IEditableSpacingMethod* value)
+                : base(value)
+            {
+            }
+
+            /// <summary>
+            /// Read and set on the host's value; its change comes back through the base's observer.
+            /// </summary>
+            public override unsafe SpacingMethod Value
+            {
+                get => (SpacingMethod)RawNativeModel->Value.GetValue();
+                set => RawNativeModel->Value.SetValue((int)value);
+            }
 
             [HandleProcessCorruptedStateExceptions] protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -155,6 +183,35 @@ namespace ZENVEVEL.Interop
         private EntityReferenceViewModelCollection m_EntityReferences;
 
         private ChainReferenceViewModelCollection m_ChainReferences;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one;
+        /// the commands ask the manager for the selection or action they name.
+        /// </summary>
+        public unsafe WireframeLineNormalChainManagerViewModel(IWireframeLineNormalChainManager* manager)
+            : base(manager)
+        {
+            ContactPoint = new EditableBoolViewModel(manager->GetContactPoint());
+            EndPoint = new EditableBoolViewModel(manager->GetEndPoint());
+            Spacing = new EditableSpacingMethodViewModel(manager->GetSpacing());
+            Distance = new EditableDoubleViewModel(manager->GetDistance());
+            Number = new EditableIntViewModel(manager->GetNumber());
+            Height = new EditableDoubleViewModel(manager->GetHeight());
+            Length = new EditableDoubleViewModel(manager->GetLength());
+            Direction = new EditableOffsetDirectionViewModel(manager->GetDirection());
+            EntityReferences = new EntityReferenceViewModelCollection();
+            ChainReferences = new ChainReferenceViewModelCollection();
+            GeometryAddCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->GeometryAdd());
+            GeometryReSelectCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->GeometryReSelect());
+            GeometryRemoveCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->GeometryRemove());
+            GeometryGotFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->GeometryGotFocus());
+            GeometryLostFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->GeometryLostFocus());
+            ChainAddCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ChainAdd());
+            ChainReSelectCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ChainReSelect());
+            ChainRemoveCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ChainRemove());
+            ChainGotFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ChainGotFocus());
+            ChainLostFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ChainLostFocus());
+        }
         
         public EditableBoolViewModel ContactPoint 
         {

@@ -26,6 +26,20 @@ namespace ManagedUI.Interop
 
         #endregion
 
+        #region [ Constructors ]
+
+        /// <summary>
+        /// The host's value; the standard and recent values collections have no observer here.
+        /// </summary>
+        protected unsafe OffsetDirectionEditorBase(IWireframeLineNormalChainManager.IEditableOffsetDirection* value)
+            : base(value)
+        {
+            this.m_spStandardValuesObserver = new CollectionObserver(null);
+            this.m_spRecentValuesObserver = new CollectionObserver(null);
+        }
+
+        #endregion
+
         #region [ Methods ]
 
         /// <summary>

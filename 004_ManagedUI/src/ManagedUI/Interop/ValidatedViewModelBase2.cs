@@ -59,6 +59,25 @@ namespace ManagedUI.Interop
 
         #endregion
 
+        #region [ Constructors ]
+
+        /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of the value
+        /// that raises its change here.
+        /// </summary>
+        protected unsafe ValidatedViewModelBase2(IWireframeLineNormalChainManager.IEditableOffsetDirection* value)
+        {
+            this.m_spNativeModel = new global::EditableOffsetDirectionHandle(value);
+            this.m_spModelObserver = new ModelObserver2(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((ValidatedViewModelBase2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        #endregion
+
         #region [ Delegates and Events ]
 
         /// <summary>
