@@ -35,42 +35,42 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot03Controller()
 	{
-		return OpenController(() => CreateWireframeLineEndpointsManagerView(null), null);
+		return OpenController(() => CreateWireframeLineEndpointsManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineEndpointsManagerViewModel((IWireframeLineEndpointsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot04Controller()
 	{
-		return OpenController(() => CreateWireframeLineParallelManagerView(null), null);
+		return OpenController(() => CreateWireframeLineParallelManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineParallelManagerViewModel((IWireframeLineParallelManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot05Controller()
 	{
-		return OpenController(() => CreateWireframeLinePerpendicularManagerView(null), null);
+		return OpenController(() => CreateWireframeLinePerpendicularManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeLinePerpendicularManagerViewModel((IWireframeLinePerpendicularManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot06Controller()
 	{
-		return OpenController(() => CreateWireframeLineBisectManagerView(null), null);
+		return OpenController(() => CreateWireframeLineBisectManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineBisectManagerViewModel((IWireframeLineBisectManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot07Controller()
 	{
-		return OpenController(() => CreateWireframeLineTangentThroughPointManagerView(null), null);
+		return OpenController(() => CreateWireframeLineTangentThroughPointManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeLineTangentThroughPointManagerViewModel((IWireframeLineTangentThroughPointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot08Controller()
 	{
-		return OpenController(() => CreateWireframeLineNormalGridManagerView(null), null);
+		return OpenController(() => CreateWireframeLineNormalGridManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel((IWireframeLineNormalGridManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot09Controller()
 	{
-		return OpenController(() => CreateWireframeLineNormalChainManagerView(null), null);
+		return OpenController(() => CreateWireframeLineNormalChainManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel((IWireframeLineNormalChainManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot10Controller()
 	{
-		return OpenController(() => CreateWireframeLineNormalPointManagerView(null), null);
+		return OpenController(() => CreateWireframeLineNormalPointManagerView(null), manager => new ZENVEVEL.Interop.WireframeLineNormalPointManagerViewModel((IWireframeLineNormalPointManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot11Controller()
@@ -85,22 +85,22 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot13Controller()
 	{
-		return OpenController(() => CreateWireframePointPositionManagerView(null), null);
+		return OpenController(() => CreateWireframePointPositionManagerView(null), manager => new ZENVEVEL.Interop.WireframePointPositionManagerViewModel((IWireframePointPositionManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot14Controller()
 	{
-		return OpenController(() => CreateWireframePointSegmentManagerView(null), null);
+		return OpenController(() => CreateWireframePointSegmentManagerView(null), manager => new ZENVEVEL.Interop.WireframePointSegmentManagerViewModel2((IWireframePointSegmentManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot15Controller()
 	{
-		return OpenController(() => CreateWireframePointSmallArcsManagerView(null), null);
+		return OpenController(() => CreateWireframePointSmallArcsManagerView(null), manager => new ZENVEVEL.Interop.WireframePointSmallArcsManagerViewModel((IWireframePointSmallArcsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot16Controller()
 	{
-		return OpenController(() => CreateWireframePointDynamicManagerView(null), null);
+		return OpenController(() => CreateWireframePointDynamicManagerView(null), manager => new ZENVEVEL.Interop.WireframePointDynamicManagerViewModel((IWireframePointDynamicManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot17Controller()
