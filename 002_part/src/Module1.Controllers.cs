@@ -210,7 +210,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateNativeHandleJyController()
 	{
-		return OpenController(() => CreateCrossHatchManagerView(null), null);
+		return OpenController(() => CreateCrossHatchManagerView(null), manager => new ZENVEVEL.Interop.DraftingCrossHatchManagerViewModel((IDraftingCrossHatchManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleJzController()

@@ -1,4 +1,5 @@
 // Stand-in for the host CAD program: its drafting function managers.
+using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 
@@ -15,6 +16,88 @@ public unsafe struct IDraftingCheckAssociativityManager
 public unsafe struct IDraftingCrossHatchManager
 {
     public IObservableModel Model;
+    private IEditableDouble spacing;
+    private IEditableDouble angle;
+    private IEditableBool autoPreview;
+    private IHatchPatternReferenceCollection hatchPatternReferences;
+    public Selection LastSelection;
+
+    public static IDraftingCrossHatchManager* Create()
+    {
+        IDraftingCrossHatchManager* self = (IDraftingCrossHatchManager*)NativeMemory.AllocZeroed((nuint)sizeof(IDraftingCrossHatchManager));
+        self->spacing.SetIsEnabled(true);
+        self->angle.SetIsEnabled(true);
+        self->autoPreview.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IDraftingCrossHatchManager* self)
+    {
+        self->spacing.Model.ReleaseObservers();
+        self->angle.Model.ReleaseObservers();
+        self->autoPreview.Model.ReleaseObservers();
+        self->hatchPatternReferences.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetSpacing()
+    {
+        fixed (IEditableDouble* value = &spacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetAngle()
+    {
+        fixed (IEditableDouble* value = &angle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAutoPreview()
+    {
+        fixed (IEditableBool* value = &autoPreview)
+        {
+            return value;
+        }
+    }
+
+    public IHatchPatternReferenceCollection* GetHatchPatternReferences()
+    {
+        fixed (IHatchPatternReferenceCollection* value = &hatchPatternReferences)
+        {
+            return value;
+        }
+    }
+
+    public void Preview()
+    {
+        LastSelection = Selection.Preview;
+        Model.NotifyChanged();
+    }
+
+    public void SetCustomOptions()
+    {
+        LastSelection = Selection.SetCustomOptions;
+        Model.NotifyChanged();
+    }
+
+    public void Select()
+    {
+        LastSelection = Selection.Select;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        Preview,
+        SetCustomOptions,
+        Select,
+    }
 }
 
 public unsafe struct IDraftingHoleTableManager

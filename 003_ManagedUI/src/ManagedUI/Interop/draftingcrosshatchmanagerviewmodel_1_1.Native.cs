@@ -12,6 +12,15 @@ using ManagedUI.Interop;
 partial class DraftingCrossHatchManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe DraftingCrossHatchManagerHandle(IDraftingCrossHatchManager* manager)
+	{
+		pPtr = (NativeBlob004*)Module1.@new((ulong)sizeof(NativeBlob004));
+		*(IDraftingCrossHatchManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -30,6 +39,16 @@ partial class DraftingCrossHatchManagerHandle
 
 partial class ModelObserverHandle17
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ModelObserverHandle17(ManagedUI.Interop.mz* ptr)
+	{
+		pPtr = (NativeRecord60*)Module1.@new((ulong)sizeof(NativeRecord60));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

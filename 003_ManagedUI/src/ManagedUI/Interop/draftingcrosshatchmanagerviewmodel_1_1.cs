@@ -210,6 +210,25 @@ namespace ManagedUI.Interop
         private Action<global::System.Windows.Input.ICommand> m_CommandDestroyer;
         private readonly List<Delegate> m_PropertyDestroyers;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected CrossHatchNativeViewModel(global::IDraftingCrossHatchManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::DraftingCrossHatchManagerHandle(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle17((mz*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((CrossHatchNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         private void CleanupMembers()
         {
             var commandDestroyer = m_CommandDestroyer;
@@ -408,6 +427,11 @@ namespace ZENVEVEL.Interop
         public global::System.Windows.Input.ICommand CancelCommand { get; set; }
 
         public global::System.Windows.Input.ICommand HelpCommand { get; set; }
+
+        protected unsafe DraftingCrossHatchManagerBase(global::IDraftingCrossHatchManager* manager)
+            : base(manager)
+        {
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

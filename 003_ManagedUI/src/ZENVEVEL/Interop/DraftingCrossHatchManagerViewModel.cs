@@ -14,6 +14,7 @@ using System.Windows.Input;
 
 using NativeLayouts;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL.Interop
 {
     /// <summary>
@@ -31,6 +32,21 @@ namespace ZENVEVEL.Interop
         HatchPatternReferenceCollection m_HatchPatternReferences = default;
 
         #region member functions
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public DraftingCrossHatchManagerViewModel(IDraftingCrossHatchManager* manager)
+            : base(manager)
+        {
+            Spacing = new EditableDoubleViewModel(manager->GetSpacing());
+            Angle = new EditableDoubleViewModel(manager->GetAngle());
+            AutoPreview = new EditableBoolViewModel(manager->GetAutoPreview());
+            ApplyHatchPatternCollection(collection => HatchPatternReferences = collection, manager->GetHatchPatternReferences());
+            PreviewCommand = new DelegateCommand<object>(parameter => RawNativeModel->Preview());
+            SetCustomOptionsCommand = new DelegateCommand<object>(parameter => RawNativeModel->SetCustomOptions());
+            SelectCommand = new DelegateCommand<object>(parameter => RawNativeModel->Select());
+        }
+
 #pragma warning disable 1591
         #region Dispose
         [HandleProcessCorruptedStateExceptions]
