@@ -215,7 +215,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateNativeHandleJzController()
 	{
-		return OpenController(() => CreateCheckAssociativityManagerView(null), null);
+		return OpenController(() => CreateCheckAssociativityManagerView(null), manager => new ZENVEVEL.ViewModels.DraftingCheckAssociativityManagerViewModel((IDraftingCheckAssociativityManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKaController()

@@ -11,6 +11,87 @@ public unsafe struct IDraftingAlignNoteManager
 public unsafe struct IDraftingCheckAssociativityManager
 {
     public IObservableModel Model;
+    private IEditableString associativeResults;
+    private IEditableString nonAssociativeResults;
+    private IEditableBool isReassociating;
+    public Selection LastSelection;
+
+    public static IDraftingCheckAssociativityManager* Create()
+    {
+        IDraftingCheckAssociativityManager* self = (IDraftingCheckAssociativityManager*)NativeMemory.AllocZeroed((nuint)sizeof(IDraftingCheckAssociativityManager));
+        self->associativeResults.SetIsEnabled(true);
+        self->nonAssociativeResults.SetIsEnabled(true);
+        self->isReassociating.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IDraftingCheckAssociativityManager* self)
+    {
+        self->associativeResults.Model.ReleaseObservers();
+        self->associativeResults.Release();
+        self->nonAssociativeResults.Model.ReleaseObservers();
+        self->nonAssociativeResults.Release();
+        self->isReassociating.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableString* GetAssociativeResults()
+    {
+        fixed (IEditableString* value = &associativeResults)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetNonAssociativeResults()
+    {
+        fixed (IEditableString* value = &nonAssociativeResults)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsReassociating()
+    {
+        fixed (IEditableBool* value = &isReassociating)
+        {
+            return value;
+        }
+    }
+
+    public void AssociativeEntitiesListGotFocus()
+    {
+        LastSelection = Selection.AssociativeEntitiesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void AssociativeEntitiesListLostFocus()
+    {
+        LastSelection = Selection.AssociativeEntitiesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void NonAssociativeEntitiesListGotFocus()
+    {
+        LastSelection = Selection.NonAssociativeEntitiesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void NonAssociativeEntitiesListLostFocus()
+    {
+        LastSelection = Selection.NonAssociativeEntitiesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        AssociativeEntitiesListGotFocus,
+        AssociativeEntitiesListLostFocus,
+        NonAssociativeEntitiesListGotFocus,
+        NonAssociativeEntitiesListLostFocus,
+    }
 }
 
 public unsafe struct IDraftingCrossHatchManager

@@ -1,5 +1,6 @@
 using System;
 using ZENVEVEL.Interop;
+using ZENVEVEL.ViewModels;
 using Xunit;
 
 namespace ManagedUI.Tests
@@ -22,6 +23,22 @@ namespace ManagedUI.Tests
 			Assert.Empty(viewModel.HatchPatternReferences);
 			controller->Close();
 			IDraftingCrossHatchManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void CheckAssociativity()
+		{
+			IDraftingCheckAssociativityManager* manager = IDraftingCheckAssociativityManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleJz(null);
+			controller->SetManager(manager);
+			DraftingCheckAssociativityManagerViewModel viewModel = (DraftingCheckAssociativityManagerViewModel)controller->GetViewModel();
+			viewModel.IsReassociating.Value = true;
+			Assert.True(manager->GetIsReassociating()->GetValue());
+			Assert.PropertyChanged(viewModel.AssociativeResults, "Value", () => manager->GetAssociativeResults()->SetValue("3 associative"));
+			viewModel.NonAssociativeEntitiesListGotFocusCommand.Execute(null);
+			Assert.Equal(IDraftingCheckAssociativityManager.Selection.NonAssociativeEntitiesListGotFocus, manager->LastSelection);
+			controller->Close();
+			IDraftingCheckAssociativityManager.Destroy(manager);
 		}
 	}
 }

@@ -10,6 +10,15 @@ public sealed partial class NativeModelHandle17 : IDisposable
 {
     private unsafe NativeInterop.NativeCell* pPtr;
 
+    /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe NativeModelHandle17(IDraftingCheckAssociativityManager* manager)
+    {
+        pPtr = (NativeInterop.NativeCell*)Module1.@new((ulong)sizeof(NativeInterop.NativeCell));
+        *(IDraftingCheckAssociativityManager**)pPtr = manager;
+    }
+
     public unsafe IDraftingCheckAssociativityManager* get()
     {
         IDraftingCheckAssociativityManager* result = *(IDraftingCheckAssociativityManager**)pPtr;

@@ -10,6 +10,15 @@ public sealed partial class NativeObserverHandle12 : IDisposable
 {
     private unsafe NativeInterop.NativeCell* pPtr;
 
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeObserverHandle12(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeCell*)Module1.@new((ulong)sizeof(NativeInterop.NativeCell));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     [HandleProcessCorruptedStateExceptions]
     private unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {

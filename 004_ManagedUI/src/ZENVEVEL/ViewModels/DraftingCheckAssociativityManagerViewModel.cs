@@ -3,6 +3,7 @@ namespace ZENVEVEL.ViewModels
   using System;
   using ManagedUI.Interop;
   using MCCoreBase.ViewModels.Entity;
+  using CNCSoftware.MVVM.Commands;
   
   /// <summary>
   /// Adds the associative and non-associative entity lists, their focus commands, result text and
@@ -14,6 +15,33 @@ namespace ZENVEVEL.ViewModels
     /// Shadows the flag of the same name in ButtonCommandsViewModel. Each level keeps its own copy.
     /// </summary>
     private bool m_IsDisposed = false;
+
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one.
+    /// Each property registers its destroyer, which clears it, announces it and disposes it.
+    /// </summary>
+    public unsafe DraftingCheckAssociativityManagerViewModel(IDraftingCheckAssociativityManager* manager)
+      : base(manager)
+    {
+      m_AssociativeEntitiesListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->AssociativeEntitiesListGotFocus());
+      RegisterPropertyDestroyer(DestroyAssociativeEntitiesListGotFocusCommandProperty);
+      m_AssociativeEntitiesListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->AssociativeEntitiesListLostFocus());
+      RegisterPropertyDestroyer(DestroyAssociativeEntitiesListLostFocusCommandProperty);
+      m_NonAssociativeEntitiesListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->NonAssociativeEntitiesListGotFocus());
+      RegisterPropertyDestroyer(DestroyNonAssociativeEntitiesListGotFocusCommandProperty);
+      m_NonAssociativeEntitiesListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->NonAssociativeEntitiesListLostFocus());
+      RegisterPropertyDestroyer(DestroyNonAssociativeEntitiesListLostFocusCommandProperty);
+      m_AssociativeResults = new EditableStringViewModel(manager->GetAssociativeResults());
+      RegisterPropertyDestroyer(DestroyAssociativeResultsProperty);
+      m_NonAssociativeResults = new EditableStringViewModel(manager->GetNonAssociativeResults());
+      RegisterPropertyDestroyer(DestroyNonAssociativeResultsProperty);
+      m_IsReassociating = new EditableBoolViewModel(manager->GetIsReassociating());
+      RegisterPropertyDestroyer(DestroyIsReassociatingProperty);
+      m_AssociativeEntities = new EntityReferenceViewModelCollection();
+      RegisterPropertyDestroyer(DestroyAssociativeEntitiesProperty);
+      m_NonAssociativeEntities = new EntityReferenceViewModelCollection();
+      RegisterPropertyDestroyer(DestroyNonAssociativeEntitiesProperty);
+    }
 
     [System.ComponentModel.DisplayName("AssociativeEntitiesListGotFocusCommand")]
     public System.Windows.Input.ICommand AssociativeEntitiesListGotFocusCommand
@@ -139,9 +167,15 @@ namespace ZENVEVEL.ViewModels
     }
 
     /// <summary>
-    /// Has no public getter here. It is still raised as "AssociativeResults" so bindings by that
-    /// name drop it.
+    /// Raised as "AssociativeResults" when destroyed, so bindings by that name drop it.
     /// </summary>
+    public EditableStringViewModel AssociativeResults
+    {
+      get
+      {
+        return m_AssociativeResults;
+      }
+    }
     private EditableStringViewModel m_AssociativeResults;
     private void DestroyAssociativeResultsProperty()
     {
@@ -164,6 +198,13 @@ namespace ZENVEVEL.ViewModels
       }
     }
 
+    public EditableStringViewModel NonAssociativeResults
+    {
+      get
+      {
+        return m_NonAssociativeResults;
+      }
+    }
     private EditableStringViewModel m_NonAssociativeResults;
     private void DestroyNonAssociativeResultsProperty()
     {
@@ -188,6 +229,13 @@ namespace ZENVEVEL.ViewModels
     /// Raised under the name "IsReassociating" before disposal, so a bound control stops reading
     /// the flag before it goes away.
     /// </summary>
+    public EditableBoolViewModel IsReassociating
+    {
+      get
+      {
+        return m_IsReassociating;
+      }
+    }
     private EditableBoolViewModel m_IsReassociating;
     private void DestroyIsReassociatingProperty()
     {

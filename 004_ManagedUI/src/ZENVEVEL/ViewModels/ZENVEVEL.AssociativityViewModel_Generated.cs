@@ -57,6 +57,12 @@ namespace ZENVEVEL.ViewModels
       }
     }
     private ICommand m_HelpCommand;
+
+    protected ButtonCommandsViewModel(IDraftingCheckAssociativityManager* manager)
+      : base(manager)
+    {
+    }
+
     /// <summary>
     /// Clears the field before raising the change, so bindings see null and release the command
     /// before it is disposed. The same pattern is used for each command property.
