@@ -225,7 +225,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKbController()
 	{
-		return OpenController(() => CreateHoleTableManagerView(null), null);
+		return OpenController(() => CreateHoleTableManagerView(null), manager => new ZENVEVEL.ViewModels.DraftingHoleTableManagerViewModel((IDraftingHoleTableManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKcController()

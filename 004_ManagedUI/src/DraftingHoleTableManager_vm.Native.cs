@@ -1,6 +1,15 @@
 partial class HoleTableModelWrapper
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe HoleTableModelWrapper(IDraftingHoleTableManager* manager)
+    {
+        pPtr = (NativeInterop.OpaqueBlock32*)global::Module1.@new((ulong)sizeof(NativeInterop.OpaqueBlock32));
+        *(IDraftingHoleTableManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DestroyHandle()
@@ -18,6 +27,15 @@ partial class HoleTableModelWrapper
 
 partial class HoleTableObserverWrapper
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe HoleTableObserverWrapper(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeRecord107*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeRecord107));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.

@@ -184,6 +184,241 @@ public unsafe struct IDraftingCrossHatchManager
 public unsafe struct IDraftingHoleTableManager
 {
     public IObservableModel Model;
+    private IEditableBool selectWireframe;
+    private IEditableBool selectFaces;
+    private IEditableBool selectEdges;
+    private IEditableBool selectBodies;
+    private IEditableBool relativeToOrigin;
+    private IEditableBool displayAs2D;
+    private IEditableBool displayTable;
+    private IEditableBool displayArrows;
+    private IEditableDouble textHeight;
+    private IEditableDouble percentageOfDiameter;
+    private IEditableDouble maximumHeight;
+    private IEditableEnum alignLabelTo;
+    private IEditableEnum displaySizeAs;
+    private IEditableEnum generateListBy;
+    public Selection LastSelection;
+
+    public static IDraftingHoleTableManager* Create()
+    {
+        IDraftingHoleTableManager* self = (IDraftingHoleTableManager*)NativeMemory.AllocZeroed((nuint)sizeof(IDraftingHoleTableManager));
+        self->selectWireframe.SetIsEnabled(true);
+        self->selectFaces.SetIsEnabled(true);
+        self->selectEdges.SetIsEnabled(true);
+        self->selectBodies.SetIsEnabled(true);
+        self->relativeToOrigin.SetIsEnabled(true);
+        self->displayAs2D.SetIsEnabled(true);
+        self->displayTable.SetIsEnabled(true);
+        self->displayArrows.SetIsEnabled(true);
+        self->textHeight.SetIsEnabled(true);
+        self->percentageOfDiameter.SetIsEnabled(true);
+        self->maximumHeight.SetIsEnabled(true);
+        self->alignLabelTo.SetIsEnabled(true);
+        self->displaySizeAs.SetIsEnabled(true);
+        self->generateListBy.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IDraftingHoleTableManager* self)
+    {
+        self->selectWireframe.Model.ReleaseObservers();
+        self->selectFaces.Model.ReleaseObservers();
+        self->selectEdges.Model.ReleaseObservers();
+        self->selectBodies.Model.ReleaseObservers();
+        self->relativeToOrigin.Model.ReleaseObservers();
+        self->displayAs2D.Model.ReleaseObservers();
+        self->displayTable.Model.ReleaseObservers();
+        self->displayArrows.Model.ReleaseObservers();
+        self->textHeight.Model.ReleaseObservers();
+        self->percentageOfDiameter.Model.ReleaseObservers();
+        self->maximumHeight.Model.ReleaseObservers();
+        self->alignLabelTo.Model.ReleaseObservers();
+        self->displaySizeAs.Model.ReleaseObservers();
+        self->generateListBy.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetSelectWireframe()
+    {
+        fixed (IEditableBool* value = &selectWireframe)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSelectFaces()
+    {
+        fixed (IEditableBool* value = &selectFaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSelectEdges()
+    {
+        fixed (IEditableBool* value = &selectEdges)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSelectBodies()
+    {
+        fixed (IEditableBool* value = &selectBodies)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetRelativeToOrigin()
+    {
+        fixed (IEditableBool* value = &relativeToOrigin)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayAs2D()
+    {
+        fixed (IEditableBool* value = &displayAs2D)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayTable()
+    {
+        fixed (IEditableBool* value = &displayTable)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayArrows()
+    {
+        fixed (IEditableBool* value = &displayArrows)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetTextHeight()
+    {
+        fixed (IEditableDouble* value = &textHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetPercentageOfDiameter()
+    {
+        fixed (IEditableDouble* value = &percentageOfDiameter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetMaximumHeight()
+    {
+        fixed (IEditableDouble* value = &maximumHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetAlignLabelTo()
+    {
+        fixed (IEditableEnum* value = &alignLabelTo)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDisplaySizeAs()
+    {
+        fixed (IEditableEnum* value = &displaySizeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetGenerateListBy()
+    {
+        fixed (IEditableEnum* value = &generateListBy)
+        {
+            return value;
+        }
+    }
+
+    public void Remove()
+    {
+        LastSelection = Selection.Remove;
+        Model.NotifyChanged();
+    }
+
+    public void Reverse()
+    {
+        LastSelection = Selection.Reverse;
+        Model.NotifyChanged();
+    }
+
+    public void Move()
+    {
+        LastSelection = Selection.Move;
+        Model.NotifyChanged();
+    }
+
+    public void ReverseAll()
+    {
+        LastSelection = Selection.ReverseAll;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveAll()
+    {
+        LastSelection = Selection.RemoveAll;
+        Model.NotifyChanged();
+    }
+
+    public void Delete()
+    {
+        LastSelection = Selection.Delete;
+        Model.NotifyChanged();
+    }
+
+    public void CreateActiveReports()
+    {
+        LastSelection = Selection.CreateActiveReports;
+        Model.NotifyChanged();
+    }
+
+    public void HolesListGotFocus()
+    {
+        LastSelection = Selection.HolesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void HolesListLostFocus()
+    {
+        LastSelection = Selection.HolesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        Remove,
+        Reverse,
+        Move,
+        ReverseAll,
+        RemoveAll,
+        Delete,
+        CreateActiveReports,
+        HolesListGotFocus,
+        HolesListLostFocus,
+    }
 }
 
 public unsafe struct IDraftingLeaderManager

@@ -40,5 +40,24 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IDraftingCheckAssociativityManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void HoleTable()
+		{
+			IDraftingHoleTableManager* manager = IDraftingHoleTableManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleKb(null);
+			controller->SetManager(manager);
+			DraftingHoleTableManagerViewModel viewModel = (DraftingHoleTableManagerViewModel)controller->GetViewModel();
+			viewModel.TextHeight.Value = 3;
+			viewModel.DisplaySizeAs = DraftingHoleTableManagerViewModel.SizeDimension.Radius;
+			Assert.Equal(3, manager->GetTextHeight()->GetValue());
+			Assert.Equal(1, manager->GetDisplaySizeAs()->GetValue());
+			Assert.PropertyChanged(viewModel.DisplayTable, "Value", () => manager->GetDisplayTable()->SetValue(true));
+			Assert.PropertyChanged(viewModel, "AlignLabelTo", () => manager->GetAlignLabelTo()->SetValue(2));
+			viewModel.ReverseAllCommand.Execute(null);
+			Assert.Equal(IDraftingHoleTableManager.Selection.ReverseAll, manager->LastSelection);
+			controller->Close();
+			IDraftingHoleTableManager.Destroy(manager);
+		}
 	}
 }

@@ -10,67 +10,86 @@ namespace ZENVEVEL.ViewModels
 {
     partial class DraftingHoleTableManagerViewModel
     {
-        private LabelAlignment m_AlignLabelTo;
+        private unsafe NativeLayouts.ManagedObserver* m_pAlignLabelToObserver;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pDisplaySizeAsObserver;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pGenerateListByObserver;
 
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public LabelAlignment AlignLabelTo
+        public unsafe LabelAlignment AlignLabelTo
         {
             get
             {
-                return m_AlignLabelTo;
+                return (LabelAlignment)RawNativeModel->GetAlignLabelTo()->GetValue();
             }
             set
             {
-                if (m_AlignLabelTo != value)
-                {
-                    m_AlignLabelTo = value;
-                    RaisePropertyChanged("AlignLabelTo");
-                }
+                RawNativeModel->GetAlignLabelTo()->SetValue((int)value);
             }
         }
 
-        private SizeDimension m_DisplaySizeAs;
-
-        /// <summary>
-        /// Raises PropertyChanged when the value changes.
-        /// </summary>
-        public SizeDimension DisplaySizeAs
+        public unsafe SizeDimension DisplaySizeAs
         {
             get
             {
-                return m_DisplaySizeAs;
+                return (SizeDimension)RawNativeModel->GetDisplaySizeAs()->GetValue();
             }
             set
             {
-                if (m_DisplaySizeAs != value)
-                {
-                    m_DisplaySizeAs = value;
-                    RaisePropertyChanged("DisplaySizeAs");
-                }
+                RawNativeModel->GetDisplaySizeAs()->SetValue((int)value);
             }
         }
 
-        private ListMethod m_GenerateListBy;
-
-        /// <summary>
-        /// Raises PropertyChanged when the value changes.
-        /// </summary>
-        public ListMethod GenerateListBy
+        public unsafe ListMethod GenerateListBy
         {
             get
             {
-                return m_GenerateListBy;
+                return (ListMethod)RawNativeModel->GetGenerateListBy()->GetValue();
             }
             set
             {
-                if (m_GenerateListBy != value)
-                {
-                    m_GenerateListBy = value;
-                    RaisePropertyChanged("GenerateListBy");
-                }
+                RawNativeModel->GetGenerateListBy()->SetValue((int)value);
             }
+        }
+
+        /// <summary>
+        /// Observers of the three enum values, each raising its property; released with the
+        /// properties.
+        /// </summary>
+        private unsafe void ObserveEnumValues(IDraftingHoleTableManager* manager)
+        {
+            m_pAlignLabelToObserver = global::Module1.NewObserver(&manager->GetAlignLabelTo()->Model, this, &OnAlignLabelToChanged);
+            m_pDisplaySizeAsObserver = global::Module1.NewObserver(&manager->GetDisplaySizeAs()->Model, this, &OnDisplaySizeAsChanged);
+            m_pGenerateListByObserver = global::Module1.NewObserver(&manager->GetGenerateListBy()->Model, this, &OnGenerateListByChanged);
+            RegisterPropertyDestroyer(DestroyEnumObservers);
+        }
+
+        private unsafe void DestroyEnumObservers()
+        {
+            global::Module1.DeleteObserver(m_pAlignLabelToObserver);
+            m_pAlignLabelToObserver = null;
+            global::Module1.DeleteObserver(m_pDisplaySizeAsObserver);
+            m_pDisplaySizeAsObserver = null;
+            global::Module1.DeleteObserver(m_pGenerateListByObserver);
+            m_pGenerateListByObserver = null;
+        }
+
+        private static unsafe void OnAlignLabelToChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DraftingHoleTableManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("AlignLabelTo");
+        }
+
+        private static unsafe void OnDisplaySizeAsChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DraftingHoleTableManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DisplaySizeAs");
+        }
+
+        private static unsafe void OnGenerateListByChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DraftingHoleTableManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("GenerateListBy");
         }
     }
 }

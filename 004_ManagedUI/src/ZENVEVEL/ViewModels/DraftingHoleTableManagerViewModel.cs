@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
 using MCCoreBase.ViewModels.Entity;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.ViewModels
 {
@@ -82,6 +83,64 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
         EditableDoubleViewModel m_PercentageOfDiameter;
         EditableDoubleViewModel m_MaximumHeight;
         EntityReferenceViewModelCollection m_Holes;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// Each property registers its destroyer, which clears it, announces it and disposes it.
+        /// </summary>
+        public unsafe DraftingHoleTableManagerViewModel(IDraftingHoleTableManager* manager)
+            : base(manager)
+        {
+            m_RemoveCommand = new DelegateCommand<object>(parameter => RawNativeModel->Remove());
+            RegisterPropertyDestroyer(DestroyRemoveCommandProperty);
+            m_ReverseCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reverse());
+            RegisterPropertyDestroyer(DestroyReverseCommandProperty);
+            m_MoveCommand = new DelegateCommand<object>(parameter => RawNativeModel->Move());
+            RegisterPropertyDestroyer(DestroyMoveCommandProperty);
+            m_ReverseAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReverseAll());
+            RegisterPropertyDestroyer(DestroyReverseAllCommandProperty);
+            m_RemoveAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveAll());
+            RegisterPropertyDestroyer(DestroyRemoveAllCommandProperty);
+            m_DeleteCommand = new DelegateCommand<object>(parameter => RawNativeModel->Delete());
+            RegisterPropertyDestroyer(DestroyDeleteCommandProperty);
+            m_CreateActiveReportsCommand = new DelegateCommand<object>(parameter => RawNativeModel->CreateActiveReports());
+            RegisterPropertyDestroyer(DestroyCreateActiveReportsCommandProperty);
+            m_HolesListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->HolesListGotFocus());
+            RegisterPropertyDestroyer(DestroyHolesListGotFocusCommandProperty);
+            m_HolesListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->HolesListLostFocus());
+            RegisterPropertyDestroyer(DestroyHolesListLostFocusCommandProperty);
+            m_EnumAlignLabelToCommand = new DelegateCommand<string>(OnEnumAlignLabelToCommand);
+            RegisterPropertyDestroyer(DestroyEnumAlignLabelToCommandProperty);
+            m_EnumDisplaySizeAsCommand = new DelegateCommand<string>(OnEnumDisplaySizeAsCommand);
+            RegisterPropertyDestroyer(DestroyEnumDisplaySizeAsCommandProperty);
+            m_EnumGenerateListByCommand = new DelegateCommand<string>(OnEnumGenerateListByCommand);
+            RegisterPropertyDestroyer(DestroyEnumGenerateListByCommandProperty);
+            m_SelectWireframe = new EditableBoolViewModel(manager->GetSelectWireframe());
+            RegisterPropertyDestroyer(DestroySelectWireframeProperty);
+            m_SelectFaces = new EditableBoolViewModel(manager->GetSelectFaces());
+            RegisterPropertyDestroyer(DestroySelectFacesProperty);
+            m_SelectEdges = new EditableBoolViewModel(manager->GetSelectEdges());
+            RegisterPropertyDestroyer(DestroySelectEdgesProperty);
+            m_SelectBodies = new EditableBoolViewModel(manager->GetSelectBodies());
+            RegisterPropertyDestroyer(DestroySelectBodiesProperty);
+            m_RelativeToOrigin = new EditableBoolViewModel(manager->GetRelativeToOrigin());
+            RegisterPropertyDestroyer(DestroyRelativeToOriginProperty);
+            m_DisplayAs2D = new EditableBoolViewModel(manager->GetDisplayAs2D());
+            RegisterPropertyDestroyer(DestroyDisplayAs2DProperty);
+            m_DisplayTable = new EditableBoolViewModel(manager->GetDisplayTable());
+            RegisterPropertyDestroyer(DestroyDisplayTableProperty);
+            m_DisplayArrows = new EditableBoolViewModel(manager->GetDisplayArrows());
+            RegisterPropertyDestroyer(DestroyDisplayArrowsProperty);
+            m_TextHeight = new EditableDoubleViewModel(manager->GetTextHeight());
+            RegisterPropertyDestroyer(DestroyTextHeightProperty);
+            m_PercentageOfDiameter = new EditableDoubleViewModel(manager->GetPercentageOfDiameter());
+            RegisterPropertyDestroyer(DestroyPercentageOfDiameterProperty);
+            m_MaximumHeight = new EditableDoubleViewModel(manager->GetMaximumHeight());
+            RegisterPropertyDestroyer(DestroyMaximumHeightProperty);
+            m_Holes = new EntityReferenceViewModelCollection();
+            RegisterPropertyDestroyer(DestroyHolesProperty);
+            ObserveEnumValues(manager);
+        }
 
         private void DisposeFields()
         {
@@ -310,6 +369,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             GC.KeepAlive(this);
         }
 
+        public EditableBoolViewModel SelectWireframe
+        {
+            get { return m_SelectWireframe; }
+        }
+
         private void DestroySelectWireframeProperty()
         {
             m_InPropertyDestroyer = true;
@@ -323,6 +387,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             GC.KeepAlive(this);
         }
 
+        public EditableBoolViewModel SelectFaces
+        {
+            get { return m_SelectFaces; }
+        }
+
         private void DestroySelectFacesProperty()
         {
             m_InPropertyDestroyer = true;
@@ -332,6 +401,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             if (localvalue != null)
                 localvalue.Dispose();
             GC.KeepAlive(this);
+        }
+
+        public EditableBoolViewModel SelectEdges
+        {
+            get { return m_SelectEdges; }
         }
 
         private void DestroySelectEdgesProperty()
@@ -345,6 +419,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             GC.KeepAlive(this);
         }
 
+        public EditableBoolViewModel SelectBodies
+        {
+            get { return m_SelectBodies; }
+        }
+
         private void DestroySelectBodiesProperty()
         {
             m_InPropertyDestroyer = true;
@@ -354,6 +433,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             if (localvalue != null)
                 localvalue.Dispose();
             GC.KeepAlive(this);
+        }
+
+        public EditableBoolViewModel RelativeToOrigin
+        {
+            get { return m_RelativeToOrigin; }
         }
 
         private void DestroyRelativeToOriginProperty()
@@ -367,6 +451,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             GC.KeepAlive(this);
         }
 
+        public EditableBoolViewModel DisplayAs2D
+        {
+            get { return m_DisplayAs2D; }
+        }
+
         private void DestroyDisplayAs2DProperty()
         {
             m_InPropertyDestroyer = true;
@@ -376,6 +465,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             if (localvalue != null)
                 localvalue.Dispose();
             GC.KeepAlive(this);
+        }
+
+        public EditableBoolViewModel DisplayTable
+        {
+            get { return m_DisplayTable; }
         }
 
         private void DestroyDisplayTableProperty()
@@ -389,6 +483,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             GC.KeepAlive(this);
         }
 
+        public EditableBoolViewModel DisplayArrows
+        {
+            get { return m_DisplayArrows; }
+        }
+
         private void DestroyDisplayArrowsProperty()
         {
             m_InPropertyDestroyer = true;
@@ -398,6 +497,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             if (localvalue != null)
                 localvalue.Dispose();
             GC.KeepAlive(this);
+        }
+
+        public EditableDoubleViewModel TextHeight
+        {
+            get { return m_TextHeight; }
         }
 
         private void DestroyTextHeightProperty()
@@ -411,6 +515,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             GC.KeepAlive(this);
         }
 
+        public EditableDoubleViewModel PercentageOfDiameter
+        {
+            get { return m_PercentageOfDiameter; }
+        }
+
         private void DestroyPercentageOfDiameterProperty()
         {
             m_InPropertyDestroyer = true;
@@ -420,6 +529,11 @@ public partial class DraftingHoleTableManagerViewModel : HoleTableButtonCommands
             if (localvalue != null)
                 localvalue.Dispose();
             GC.KeepAlive(this);
+        }
+
+        public EditableDoubleViewModel MaximumHeight
+        {
+            get { return m_MaximumHeight; }
         }
 
         private void DestroyMaximumHeightProperty()

@@ -56,6 +56,12 @@ namespace ZENVEVEL.ViewModels
       }
     }
     private ICommand m_HelpCommand;
+
+    protected HoleTableButtonCommandsViewModel(IDraftingHoleTableManager* manager)
+      : base(manager)
+    {
+    }
+
     /// <summary>
     /// Nulls the field and notifies before disposing, so bindings let go of the command first. The
     /// Apply, Cancel and Help destroyers do the same.
