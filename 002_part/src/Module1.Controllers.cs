@@ -205,7 +205,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot37Controller()
 	{
-		return OpenController(() => CreateNoteManagerView(null), null);
+		return OpenController(() => CreateNoteManagerView(null), manager => new ZENVEVEL.Interop.DraftingNoteManagerViewModel((IDraftingNoteManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleJyController()

@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class DrawDirectionNativeHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe DrawDirectionNativeHandle(IDraftingNoteManager.IEditableDrawDirection* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob008*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob008));
+		*(IDraftingNoteManager.IEditableDrawDirection**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

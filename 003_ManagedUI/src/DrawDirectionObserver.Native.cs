@@ -6,6 +6,16 @@ using ManagedUI.Interop;
 partial class DrawDirectionObserver
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe DrawDirectionObserver(ManagedUI.Interop.OpaqueBlock002* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord64*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord64));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class HvpModeHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe HvpModeHandle(IDraftingSmartDimensionsManager.IEditableHvpMode* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob019*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob019));
+		*(IDraftingSmartDimensionsManager.IEditableHvpMode**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -7,6 +7,16 @@ using ManagedUI.Interop;
 partial class HvpObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe HvpObserverHandle(ManagedUI.Interop.OpaqueBlock013* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord75*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord75));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

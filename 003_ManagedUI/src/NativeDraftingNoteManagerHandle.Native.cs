@@ -5,6 +5,15 @@ using ManagedUI.Interop;
 partial class NativeDraftingNoteManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeDraftingNoteManagerHandle(IDraftingNoteManager* manager)
+	{
+		pPtr = (NativeBlob015*)Module1.@new((ulong)sizeof(NativeBlob015));
+		*(IDraftingNoteManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -23,6 +32,16 @@ partial class NativeDraftingNoteManagerHandle
 
 partial class NativeDraftingNoteManagerObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeDraftingNoteManagerObserver(ManagedUI.Interop.OpaqueBlock009* ptr)
+	{
+		pPtr = (NativeRecord71*)Module1.@new((ulong)sizeof(NativeRecord71));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

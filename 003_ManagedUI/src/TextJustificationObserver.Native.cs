@@ -6,6 +6,16 @@ using ManagedUI.Interop;
 partial class TextJustificationObserver
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe TextJustificationObserver(ManagedUI.Interop.OpaqueBlock007* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord69*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord69));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

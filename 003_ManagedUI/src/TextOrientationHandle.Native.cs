@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class TextOrientationHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe TextOrientationHandle(IDraftingSmartDimensionsManager.IEditableTextOrientation* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob025*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob025));
+		*(IDraftingSmartDimensionsManager.IEditableTextOrientation**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

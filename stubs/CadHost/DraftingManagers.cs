@@ -429,6 +429,514 @@ public unsafe struct IDraftingLeaderManager
 public unsafe struct IDraftingNoteManager
 {
     public IObservableModel Model;
+    private IEditableNoteType createNoteType;
+    private IEditableBool restoreText;
+    private IEditableBool isBold;
+    private IEditableBool isItalic;
+    private IEditableBool isUnderline;
+    private IEditableBool isFilled;
+    private IEditableBool isOutlineBox;
+    private IEditableTextJustification justifyAs;
+    private IEditableString text;
+    private IEditableDouble horizontalScale;
+    private IEditableDouble characterSpacing;
+    private IEditableDouble lineSpacing;
+    private IEditableDouble lineAngle;
+    private IEditableDrawDirection drawTo;
+    private IFontReferenceCollection fontReferences;
+    private IEditableDouble height;
+    private IEditableBool isCreatingArc;
+    private IEditableDouble arcRadius;
+    private IEditableDouble arcAngle;
+    private IEditableHorizontalOrigin horizontalShift;
+    private IEditableVerticalOrigin verticalShift;
+    private IEditableMirrorAxis mirrorOn;
+    private IEditableLeaderType createLeadersAs;
+    private IEditableArrowheadStyle defineArrowheadsAs;
+    private IEditableBool fillArrowhead;
+    private IEditableDouble arrowheadLength;
+    private IEditableDouble arrowheadWidth;
+    private IEditableBool useArrowheadFactors;
+    private IEditableDouble arrowheadLengthFactor;
+    private IEditableDouble arrowheadWidthFactor;
+    private IEditableBool associateToPlane;
+    private IEditableBool associateToPointOrCurve;
+    private IEditableBool associateToLeaders;
+    private IEditableBool createGeometry;
+    private IEditableBool applyToDimensionsAndNotes;
+    public Selection LastSelection;
+
+    public static IDraftingNoteManager* Create()
+    {
+        IDraftingNoteManager* self = (IDraftingNoteManager*)NativeMemory.AllocZeroed((nuint)sizeof(IDraftingNoteManager));
+        self->createNoteType.Value.SetIsEnabled(true);
+        self->restoreText.SetIsEnabled(true);
+        self->isBold.SetIsEnabled(true);
+        self->isItalic.SetIsEnabled(true);
+        self->isUnderline.SetIsEnabled(true);
+        self->isFilled.SetIsEnabled(true);
+        self->isOutlineBox.SetIsEnabled(true);
+        self->justifyAs.Value.SetIsEnabled(true);
+        self->text.SetIsEnabled(true);
+        self->horizontalScale.SetIsEnabled(true);
+        self->characterSpacing.SetIsEnabled(true);
+        self->lineSpacing.SetIsEnabled(true);
+        self->lineAngle.SetIsEnabled(true);
+        self->drawTo.Value.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->isCreatingArc.SetIsEnabled(true);
+        self->arcRadius.SetIsEnabled(true);
+        self->arcAngle.SetIsEnabled(true);
+        self->horizontalShift.Value.SetIsEnabled(true);
+        self->verticalShift.Value.SetIsEnabled(true);
+        self->mirrorOn.Value.SetIsEnabled(true);
+        self->createLeadersAs.Value.SetIsEnabled(true);
+        self->defineArrowheadsAs.Value.SetIsEnabled(true);
+        self->fillArrowhead.SetIsEnabled(true);
+        self->arrowheadLength.SetIsEnabled(true);
+        self->arrowheadWidth.SetIsEnabled(true);
+        self->useArrowheadFactors.SetIsEnabled(true);
+        self->arrowheadLengthFactor.SetIsEnabled(true);
+        self->arrowheadWidthFactor.SetIsEnabled(true);
+        self->associateToPlane.SetIsEnabled(true);
+        self->associateToPointOrCurve.SetIsEnabled(true);
+        self->associateToLeaders.SetIsEnabled(true);
+        self->createGeometry.SetIsEnabled(true);
+        self->applyToDimensionsAndNotes.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IDraftingNoteManager* self)
+    {
+        self->createNoteType.Value.Model.ReleaseObservers();
+        self->restoreText.Model.ReleaseObservers();
+        self->isBold.Model.ReleaseObservers();
+        self->isItalic.Model.ReleaseObservers();
+        self->isUnderline.Model.ReleaseObservers();
+        self->isFilled.Model.ReleaseObservers();
+        self->isOutlineBox.Model.ReleaseObservers();
+        self->justifyAs.Value.Model.ReleaseObservers();
+        self->text.Model.ReleaseObservers();
+        self->text.Release();
+        self->horizontalScale.Model.ReleaseObservers();
+        self->characterSpacing.Model.ReleaseObservers();
+        self->lineSpacing.Model.ReleaseObservers();
+        self->lineAngle.Model.ReleaseObservers();
+        self->drawTo.Value.Model.ReleaseObservers();
+        self->fontReferences.Model.ReleaseObservers();
+        self->height.Model.ReleaseObservers();
+        self->isCreatingArc.Model.ReleaseObservers();
+        self->arcRadius.Model.ReleaseObservers();
+        self->arcAngle.Model.ReleaseObservers();
+        self->horizontalShift.Value.Model.ReleaseObservers();
+        self->verticalShift.Value.Model.ReleaseObservers();
+        self->mirrorOn.Value.Model.ReleaseObservers();
+        self->createLeadersAs.Value.Model.ReleaseObservers();
+        self->defineArrowheadsAs.Value.Model.ReleaseObservers();
+        self->fillArrowhead.Model.ReleaseObservers();
+        self->arrowheadLength.Model.ReleaseObservers();
+        self->arrowheadWidth.Model.ReleaseObservers();
+        self->useArrowheadFactors.Model.ReleaseObservers();
+        self->arrowheadLengthFactor.Model.ReleaseObservers();
+        self->arrowheadWidthFactor.Model.ReleaseObservers();
+        self->associateToPlane.Model.ReleaseObservers();
+        self->associateToPointOrCurve.Model.ReleaseObservers();
+        self->associateToLeaders.Model.ReleaseObservers();
+        self->createGeometry.Model.ReleaseObservers();
+        self->applyToDimensionsAndNotes.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableNoteType* GetCreateNoteType()
+    {
+        fixed (IEditableNoteType* value = &createNoteType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetRestoreText()
+    {
+        fixed (IEditableBool* value = &restoreText)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsBold()
+    {
+        fixed (IEditableBool* value = &isBold)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsItalic()
+    {
+        fixed (IEditableBool* value = &isItalic)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsUnderline()
+    {
+        fixed (IEditableBool* value = &isUnderline)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsFilled()
+    {
+        fixed (IEditableBool* value = &isFilled)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsOutlineBox()
+    {
+        fixed (IEditableBool* value = &isOutlineBox)
+        {
+            return value;
+        }
+    }
+
+    public IEditableTextJustification* GetJustifyAs()
+    {
+        fixed (IEditableTextJustification* value = &justifyAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetText()
+    {
+        fixed (IEditableString* value = &text)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHorizontalScale()
+    {
+        fixed (IEditableDouble* value = &horizontalScale)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCharacterSpacing()
+    {
+        fixed (IEditableDouble* value = &characterSpacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLineSpacing()
+    {
+        fixed (IEditableDouble* value = &lineSpacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLineAngle()
+    {
+        fixed (IEditableDouble* value = &lineAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDrawDirection* GetDrawTo()
+    {
+        fixed (IEditableDrawDirection* value = &drawTo)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetFontReferences()
+    {
+        fixed (IFontReferenceCollection* value = &fontReferences)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsCreatingArc()
+    {
+        fixed (IEditableBool* value = &isCreatingArc)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArcRadius()
+    {
+        fixed (IEditableDouble* value = &arcRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArcAngle()
+    {
+        fixed (IEditableDouble* value = &arcAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableHorizontalOrigin* GetHorizontalShift()
+    {
+        fixed (IEditableHorizontalOrigin* value = &horizontalShift)
+        {
+            return value;
+        }
+    }
+
+    public IEditableVerticalOrigin* GetVerticalShift()
+    {
+        fixed (IEditableVerticalOrigin* value = &verticalShift)
+        {
+            return value;
+        }
+    }
+
+    public IEditableMirrorAxis* GetMirrorOn()
+    {
+        fixed (IEditableMirrorAxis* value = &mirrorOn)
+        {
+            return value;
+        }
+    }
+
+    public IEditableLeaderType* GetCreateLeadersAs()
+    {
+        fixed (IEditableLeaderType* value = &createLeadersAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableArrowheadStyle* GetDefineArrowheadsAs()
+    {
+        fixed (IEditableArrowheadStyle* value = &defineArrowheadsAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetFillArrowhead()
+    {
+        fixed (IEditableBool* value = &fillArrowhead)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArrowheadLength()
+    {
+        fixed (IEditableDouble* value = &arrowheadLength)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArrowheadWidth()
+    {
+        fixed (IEditableDouble* value = &arrowheadWidth)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseArrowheadFactors()
+    {
+        fixed (IEditableBool* value = &useArrowheadFactors)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArrowheadLengthFactor()
+    {
+        fixed (IEditableDouble* value = &arrowheadLengthFactor)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArrowheadWidthFactor()
+    {
+        fixed (IEditableDouble* value = &arrowheadWidthFactor)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAssociateToPlane()
+    {
+        fixed (IEditableBool* value = &associateToPlane)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAssociateToPointOrCurve()
+    {
+        fixed (IEditableBool* value = &associateToPointOrCurve)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAssociateToLeaders()
+    {
+        fixed (IEditableBool* value = &associateToLeaders)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateGeometry()
+    {
+        fixed (IEditableBool* value = &createGeometry)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetApplyToDimensionsAndNotes()
+    {
+        fixed (IEditableBool* value = &applyToDimensionsAndNotes)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectCurve()
+    {
+        LastSelection = Selection.ReselectCurve;
+        Model.NotifyChanged();
+    }
+
+    public void AddSymbol()
+    {
+        LastSelection = Selection.AddSymbol;
+        Model.NotifyChanged();
+    }
+
+    public void EditLegacyNote()
+    {
+        LastSelection = Selection.EditLegacyNote;
+        Model.NotifyChanged();
+    }
+
+    public void ConvertLegacyFont()
+    {
+        LastSelection = Selection.ConvertLegacyFont;
+        Model.NotifyChanged();
+    }
+
+    public void LoadFile()
+    {
+        LastSelection = Selection.LoadFile;
+        Model.NotifyChanged();
+    }
+
+    public void SelectTrueType()
+    {
+        LastSelection = Selection.SelectTrueType;
+        Model.NotifyChanged();
+    }
+
+    public void SelectHeight()
+    {
+        LastSelection = Selection.SelectHeight;
+        Model.NotifyChanged();
+    }
+
+    public void ArcTopOutside()
+    {
+        LastSelection = Selection.ArcTopOutside;
+        Model.NotifyChanged();
+    }
+
+    public void ArcTopInside()
+    {
+        LastSelection = Selection.ArcTopInside;
+        Model.NotifyChanged();
+    }
+
+    public void ArcBaseOutside()
+    {
+        LastSelection = Selection.ArcBaseOutside;
+        Model.NotifyChanged();
+    }
+
+    public void ArcBaseInside()
+    {
+        LastSelection = Selection.ArcBaseInside;
+        Model.NotifyChanged();
+    }
+
+    public void AddLeader()
+    {
+        LastSelection = Selection.AddLeader;
+        Model.NotifyChanged();
+    }
+
+    public void DeleteLeader()
+    {
+        LastSelection = Selection.DeleteLeader;
+        Model.NotifyChanged();
+    }
+
+    public void DeleteAllLeaders()
+    {
+        LastSelection = Selection.DeleteAllLeaders;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectBasePoint,
+        ReselectCurve,
+        AddSymbol,
+        EditLegacyNote,
+        ConvertLegacyFont,
+        LoadFile,
+        SelectTrueType,
+        SelectHeight,
+        ArcTopOutside,
+        ArcTopInside,
+        ArcBaseOutside,
+        ArcBaseInside,
+        AddLeader,
+        DeleteLeader,
+        DeleteAllLeaders,
+    }
 
     public unsafe struct IEditableArrowheadStyle
     {

@@ -59,5 +59,26 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IDraftingHoleTableManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void Note()
+		{
+			IDraftingNoteManager* manager = IDraftingNoteManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot37(null);
+			controller->SetManager(manager);
+			DraftingNoteManagerViewModel viewModel = (DraftingNoteManagerViewModel)controller->GetViewModel();
+			viewModel.Text.Value = "Hello";
+			viewModel.JustifyAs.Value = DraftingNoteManagerViewModel.TextJustification.Center;
+			viewModel.VerticalShift.Value = DraftingNoteManagerViewModel.VerticalOrigin.Baseline;
+			Assert.Equal("Hello", manager->GetText()->GetValue());
+			Assert.Equal(1, manager->GetJustifyAs()->Value.GetValue());
+			Assert.Equal(2, manager->GetVerticalShift()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.MirrorOn, "Value", () => manager->GetMirrorOn()->Value.SetValue(3));
+			Assert.PropertyChanged(viewModel.DefineArrowheadsAs, "Value", () => manager->GetDefineArrowheadsAs()->Value.SetValue(4));
+			viewModel.AddLeaderCommand.Execute(null);
+			Assert.Equal(IDraftingNoteManager.Selection.AddLeader, manager->LastSelection);
+			controller->Close();
+			IDraftingNoteManager.Destroy(manager);
+		}
 	}
 }

@@ -9,6 +9,15 @@ public sealed partial class ArrowNativeModel : IDisposable
 {
     private unsafe NativeLayouts.HandleBlock* pPtr;
 
+    /// <summary>
+    /// Holds the host's value: a new block whose first field is the value pointer.
+    /// </summary>
+    public unsafe ArrowNativeModel(IDraftingSmartDimensionsManager.IEditableArrowDirection* value)
+    {
+        pPtr = (NativeLayouts.HandleBlock*)Module1.@new((ulong)sizeof(NativeLayouts.HandleBlock));
+        *(IDraftingSmartDimensionsManager.IEditableArrowDirection**)pPtr = value;
+    }
+
     public unsafe IDraftingSmartDimensionsManager.IEditableArrowDirection* get()
     {
         IDraftingSmartDimensionsManager.IEditableArrowDirection* result = *(IDraftingSmartDimensionsManager.IEditableArrowDirection**)pPtr;

@@ -9,6 +9,15 @@ using ManagedUI.Interop;
 partial class NativeArrowheadStyleHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe NativeArrowheadStyleHandle(IDraftingNoteManager.IEditableArrowheadStyle* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob007*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob007));
+		*(IDraftingNoteManager.IEditableArrowheadStyle**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -27,6 +36,16 @@ partial class NativeArrowheadStyleHandle
 
 partial class NativeArrowheadStyleObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeArrowheadStyleObserver(ManagedUI.Interop.OpaqueBlock001* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord63*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord63));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

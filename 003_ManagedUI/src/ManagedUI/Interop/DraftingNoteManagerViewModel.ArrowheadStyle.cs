@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
+using CNCSoftware.MVVM.Commands;
 
 #region Helper Classes
 
@@ -191,6 +192,24 @@ namespace ManagedUI.Interop
 		private Action<System.Windows.Input.ICommand> m_CommandDestroyer = null;
 		private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
+		/// <summary>
+		/// Holds the host's value for the life of the view model, with an observer of its model
+		/// that reports its changes here.
+		/// </summary>
+		protected unsafe NativeArrowheadStyleViewModelBase(global::IDraftingNoteManager.IEditableArrowheadStyle* value)
+		{
+			m_spNativeModel = new NativeArrowheadStyleHandle(value);
+			m_spModelObserverImpl = new NativeArrowheadStyleObserver((OpaqueBlock001*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the host's value raises Value, as the view binds it.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeArrowheadStyleViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+		}
+
 		protected void RegisterCommandDestroyer(Action<System.Windows.Input.ICommand> setter)
 		{
 			// Combining delegates means every registered command gets nulled during
@@ -244,6 +263,11 @@ namespace ManagedUI.Interop
 	{
 		private System.Windows.Input.ICommand m_EnterKeyCommand;
 		private ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle m_Value;
+
+		protected unsafe ArrowheadStyleModelBase(global::IDraftingNoteManager.IEditableArrowheadStyle* value)
+			: base(value)
+		{
+		}
 
 		#region Properties
 		[DisplayName("EnterKey")]
@@ -365,14 +389,20 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		/// <summary>
-		/// This auto-property replaces the base storage, so m_Value in the base class goes unused
-		/// through Value.
-		/// </summary>
-		public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle Value
+		public unsafe ArrowheadStyleModel(global::IDraftingNoteManager.IEditableArrowheadStyle* value)
+			: base(value)
 		{
-			get;
-			set;
+			AssignValueCommand = new DelegateCommand<String>(OnAssignValueCommand);
+		}
+
+		/// <summary>
+		/// Read and set on the host's value, so m_Value in the base class goes unused through
+		/// Value.
+		/// </summary>
+		public override unsafe ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle Value
+		{
+			get { return (ZENVEVEL.Interop.DraftingNoteManagerViewModel.ArrowheadStyle)RawNativeModel->Value.GetValue(); }
+			set { RawNativeModel->Value.SetValue((int)value); }
 		}
 
 		private void OnAssignValueCommand(String value)

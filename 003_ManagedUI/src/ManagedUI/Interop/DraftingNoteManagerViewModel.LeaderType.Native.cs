@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeLeaderTypeHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe NativeLeaderTypeHandle(IDraftingNoteManager.IEditableLeaderType* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob010*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob010));
+		*(IDraftingNoteManager.IEditableLeaderType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
+using CNCSoftware.MVVM.Commands;
 
 #region Helper Classes
 
@@ -76,6 +77,11 @@ namespace ManagedUI.Interop
 	{
 		private System.Windows.Input.ICommand m_EnterKeyCommand;
 		private ZENVEVEL.Interop.DraftingNoteManagerViewModel.LeaderType m_Value;
+
+		protected unsafe LeaderTypeModelBase(global::IDraftingNoteManager.IEditableLeaderType* value)
+			: base(value)
+		{
+		}
 
 		#region Properties
 		[DisplayName("EnterKey")]
@@ -199,14 +205,20 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		/// <summary>
-		/// This auto-property replaces the base storage, so m_Value in the base class is no longer
-		/// read or written through Value.
-		/// </summary>
-		public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.LeaderType Value
+		public unsafe LeaderTypeModel(global::IDraftingNoteManager.IEditableLeaderType* value)
+			: base(value)
 		{
-			get;
-			set;
+			AssignValueCommand = new DelegateCommand<String>(OnAssignValueCommand);
+		}
+
+		/// <summary>
+		/// Read and set on the host's value, so m_Value in the base class is no longer read or
+		/// written through Value.
+		/// </summary>
+		public override unsafe ZENVEVEL.Interop.DraftingNoteManagerViewModel.LeaderType Value
+		{
+			get { return (ZENVEVEL.Interop.DraftingNoteManagerViewModel.LeaderType)RawNativeModel->Value.GetValue(); }
+			set { RawNativeModel->Value.SetValue((int)value); }
 		}
 
 		private void OnAssignValueCommand(String value)

@@ -8,6 +8,16 @@ using ManagedUI.Interop;
 partial class NativeLeaderTypeObserver
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeLeaderTypeObserver(ManagedUI.Interop.OpaqueBlock004* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord66*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord66));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

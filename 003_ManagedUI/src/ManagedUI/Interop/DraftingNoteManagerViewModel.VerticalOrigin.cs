@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -13,6 +14,11 @@ namespace ManagedUI.Interop
 	{
 		private System.Windows.Input.ICommand m_EnterKeyCommand;
 		private ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin m_Value;
+
+		protected unsafe VerticalOriginModelBase(IEditableEnum* value)
+			: base(value)
+		{
+		}
 
 		#region Properties
 		[DisplayName("EnterKey")]
@@ -136,13 +142,19 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		/// <summary>
-		/// This auto-property replaces the base field-backed Value, so m_Value is bypassed.
-		/// </summary>
-		public override ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin Value
+		public unsafe VerticalOriginModel(IEditableEnum* value)
+			: base(value)
 		{
-			get;
-			set;
+			AssignValueCommand = new DelegateCommand<String>(OnAssignValueCommand);
+		}
+
+		/// <summary>
+		/// Read and set on the host's value, so the base field-backed m_Value is bypassed.
+		/// </summary>
+		public override unsafe ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin Value
+		{
+			get { return (ZENVEVEL.Interop.DraftingNoteManagerViewModel.VerticalOrigin)RawNativeModel->GetValue(); }
+			set { RawNativeModel->SetValue((int)value); }
 		}
 
 		private void OnAssignValueCommand(String value)

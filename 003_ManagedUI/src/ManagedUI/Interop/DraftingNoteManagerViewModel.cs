@@ -141,6 +141,24 @@ namespace ManagedUI.Interop
 		private Action<System.Windows.Input.ICommand> m_CommandDestroyer = null;
 		private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
+		/// <summary>
+		/// Holds the host's value for the life of the view model, with an observer of its model
+		/// that reports its changes here.
+		/// </summary>
+		protected unsafe NativeLeaderTypeViewModelBase(global::IDraftingNoteManager.IEditableLeaderType* value)
+		{
+			m_spNativeModel = new NativeLeaderTypeHandle(value);
+			m_spModelObserverImpl = new NativeLeaderTypeObserver((OpaqueBlock004*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the host's value raises Value, as the view binds it.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeLeaderTypeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+		}
+
 		protected void RegisterCommandDestroyer(Action<System.Windows.Input.ICommand> setter)
 		{
 			// Delegates are combined, so every command setter registered here is called once with

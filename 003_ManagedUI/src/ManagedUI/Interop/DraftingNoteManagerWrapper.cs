@@ -9,6 +9,7 @@ namespace ManagedUI.Interop
     using global::System.Windows.Data;
     using global::System.Windows.Input;
     using global::ZENVEVEL.Interop;
+    using global::CNCSoftware.MVVM.Commands;
 
     /// <summary>
     /// Base for editable note view models that hold their own commands and lock, error and value
@@ -48,6 +49,11 @@ namespace ManagedUI.Interop
             }
         }
         #endregion
+
+        protected unsafe EditableNoteViewModelBase(global::IDraftingNoteManager.IEditableNoteType* value)
+            : base(value)
+        {
+        }
 
         private DraftingNoteManagerViewModel.NoteType type;
 
@@ -104,11 +110,17 @@ namespace ManagedUI.Interop
             }
         }
 
+        public unsafe AssignableNoteTypeViewModel(global::IDraftingNoteManager.IEditableNoteType* value)
+            : base(value)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
         /// <summary>
-        /// This auto property replaces the base field, so the base type field is never read through
-        /// Value here.
+        /// Read and set on the host's value, so the base type field is never read through Value
+        /// here.
         /// </summary>
-        public override DraftingNoteManagerViewModel.NoteType Value { get; set; }
+        public override unsafe DraftingNoteManagerViewModel.NoteType Value { get => (DraftingNoteManagerViewModel.NoteType)RawNativeModel->Value.GetValue(); set => RawNativeModel->Value.SetValue((int)value); }
 
         private void OnAssignValueCommand(string value)
         {

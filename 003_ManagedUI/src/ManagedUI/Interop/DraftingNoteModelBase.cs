@@ -1,60 +1,22 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Input;
 
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of the drafting note dialog's vertical origin editor: PropertyChanged, and the command
-    /// destroyers its command setters register, called with null on disposal.
+    /// Base of the drafting note dialog's vertical origin editor, on the host's enum value: the
+    /// command destroyers its command setters register, called with null on disposal.
     /// </summary>
-    public class DraftingNoteModelBase : INotifyPropertyChanged, IDisposable
+    public class DraftingNoteModelBase : ManagedHandleTargetO
     {
-        private Action<ICommand> m_CommandDestroyer;
-
-        private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
-
-        private bool m_IsDisposed;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
+        protected unsafe DraftingNoteModelBase(IEditableEnum* value)
+            : base(value)
         {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
         }
 
         protected void RegisterCommandDestroyer(Action<ICommand> setter)
         {
-            m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-            if (disposing && !m_IsDisposed)
-            {
-                m_IsDisposed = true;
-                Action<ICommand> commandDestroyer = m_CommandDestroyer;
-                m_CommandDestroyer = null;
-                if (commandDestroyer != null)
-                {
-                    commandDestroyer(null);
-                }
-                foreach (Delegate destroyer in m_PropertyDestroyers)
-                {
-                    destroyer.DynamicInvoke(new object[] { null });
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
+            RegisterPropertyDestroyer(() => setter(null));
         }
     }
 }

@@ -19,6 +19,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected DraftingNoteViewModelBase(global::IDraftingNoteManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeDraftingNoteManagerHandle(manager);
+            m_spModelObserverImpl = new global::NativeDraftingNoteManagerObserver((OpaqueBlock009*)global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DraftingNoteViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Teardown order: commands, then property editors, then the native model reset, so editors
         /// never outlive the model they read.
         /// </summary>

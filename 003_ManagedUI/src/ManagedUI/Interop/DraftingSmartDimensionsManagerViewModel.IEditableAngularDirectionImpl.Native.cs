@@ -9,6 +9,15 @@ using NativeLayouts;
 partial class AngularModelHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe AngularModelHandle(IDraftingSmartDimensionsManager.IEditableAngularDirection* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob016*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob016));
+		*(IDraftingSmartDimensionsManager.IEditableAngularDirection**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -27,6 +36,16 @@ partial class AngularModelHandle
 
 partial class AngularModelObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe AngularModelObserver(ManagedUI.Interop.OpaqueBlock010* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord72*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord72));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -101,6 +101,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected unsafe AngularViewModelBase(IDraftingSmartDimensionsManager.IEditableAngularDirection* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new AngularModelHandle(value);
+            m_spModelObserverImpl = new AngularModelObserver((OpaqueBlock010*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((AngularViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// Commands are cleared while the native model is still valid, so their setters can still
         /// notify and dispose; the model is reset at the end.
         /// </summary>
@@ -229,10 +248,25 @@ namespace ManagedUI.Interop
                 }
             }
 
-            public override AngularDirection Value
+            public unsafe AngularDirectionEditor(IDraftingSmartDimensionsManager.IEditableAngularDirection* value)
+                : base(value)
             {
-                get;
-                set;
+                this.AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+            }
+
+            /// <summary>
+            /// Read and set on the host's value.
+            /// </summary>
+            public override unsafe AngularDirection Value
+            {
+                get
+                {
+                    return (AngularDirection)this.RawNativeModel->Value.GetValue();
+                }
+                set
+                {
+                    this.RawNativeModel->Value.SetValue((int)value);
+                }
             }
 
             private void OnAssignValueCommand(string value)
@@ -279,6 +313,11 @@ namespace ManagedUI.Interop
         public abstract class AngularDirectionEditorBase : AngularViewModelBase, System.IDisposable
         {
             private System.Windows.Input.ICommand _EnterKeyCommand;
+
+            protected unsafe AngularDirectionEditorBase(IDraftingSmartDimensionsManager.IEditableAngularDirection* value)
+                : base(value)
+            {
+            }
 
             protected override void Dispose(bool disposing)
             {

@@ -9,6 +9,16 @@ using NativeLayouts;
 partial class ArrowModelObserver
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ArrowModelObserver(ManagedUI.Interop.OpaqueBlock012* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord74*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord74));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

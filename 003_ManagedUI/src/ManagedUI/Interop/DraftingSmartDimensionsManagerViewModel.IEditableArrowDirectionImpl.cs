@@ -66,6 +66,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected unsafe ArrowViewModelBase(IDraftingSmartDimensionsManager.IEditableArrowDirection* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new ArrowNativeModel(value);
+            m_spModelObserverImpl = new ArrowModelObserver((OpaqueBlock012*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((ArrowViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// Teardown order matters: commands are cleared first so their setters can still raise
         /// change notifications and dispose old commands while the native model is alive, then the
         /// native model is reset last.
@@ -203,10 +222,25 @@ namespace ManagedUI.Interop
                 }
             }
 
-            public override ArrowDirection Value
+            public unsafe ArrowDirectionEditor(IDraftingSmartDimensionsManager.IEditableArrowDirection* value)
+                : base(value)
             {
-                get;
-                set;
+                this.AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+            }
+
+            /// <summary>
+            /// Read and set on the host's value.
+            /// </summary>
+            public override unsafe ArrowDirection Value
+            {
+                get
+                {
+                    return (ArrowDirection)this.RawNativeModel->Value.GetValue();
+                }
+                set
+                {
+                    this.RawNativeModel->Value.SetValue((int)value);
+                }
             }
 
             private void OnAssignValueCommand(string value)
@@ -257,6 +291,11 @@ namespace ManagedUI.Interop
         public abstract class ArrowDirectionEditorBase : ArrowViewModelBase, System.IDisposable
         {
             private System.Windows.Input.ICommand _EnterKeyCommand;
+
+            protected unsafe ArrowDirectionEditorBase(IDraftingSmartDimensionsManager.IEditableArrowDirection* value)
+                : base(value)
+            {
+            }
 
             protected override void Dispose(bool disposing)
             {
@@ -311,7 +350,7 @@ namespace ManagedUI.Interop
                 set
                 {
                     // Plain storage with no change notification; the derived editor overrides this
-                    // with its own auto-property.
+                    // to read and set the host's value.
                     this._Value = value;
                 }
             }

@@ -8,6 +8,7 @@ using System.Windows.Input;
 
 using CNCSoftware.MVVM;
 using ZENVEVEL.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -21,6 +22,25 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;
         private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected NativeOrientationModelBase(IDraftingSmartDimensionsManager.IEditableTextOrientation* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new TextOrientationHandle(value);
+            m_spModelObserverImpl = new TextOrientationObserverHandle((OpaqueBlock019*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeOrientationModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
 
         /// <summary>
         /// Runs once per disposal: commands are cleared first, then property teardown runs, then
@@ -173,6 +193,11 @@ namespace ManagedUI.Interop
         private ICommand m_EnterKeyCommand;
         private DraftingSmartDimensionsManagerViewModel.TextOrientation m_Value;
 
+        protected unsafe OrientationEditorBase(IDraftingSmartDimensionsManager.IEditableTextOrientation* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {
@@ -259,7 +284,16 @@ namespace ManagedUI.Interop
             }
         }
 
-        public override DraftingSmartDimensionsManagerViewModel.TextOrientation Value { get; set; }
+        public unsafe OrientationField(IDraftingSmartDimensionsManager.IEditableTextOrientation* value)
+            : base(value)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
+        /// <summary>
+        /// Read and set on the host's value.
+        /// </summary>
+        public override unsafe DraftingSmartDimensionsManagerViewModel.TextOrientation Value { get { return (DraftingSmartDimensionsManagerViewModel.TextOrientation)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }
 
         private void OnAssignValueCommand(string value)
         {

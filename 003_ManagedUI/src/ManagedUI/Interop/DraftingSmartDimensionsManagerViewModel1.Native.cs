@@ -13,6 +13,15 @@ using NativeLayouts;
 partial class SmartDimensionsTextDirectionHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe SmartDimensionsTextDirectionHandle(IDraftingSmartDimensionsManager.IEditableTextDirection* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob024*)Module1.@new((ulong)sizeof(NativeLayouts.NativeBlob024));
+		*(IDraftingSmartDimensionsManager.IEditableTextDirection**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -31,6 +40,16 @@ partial class SmartDimensionsTextDirectionHandle
 
 partial class DirectionModelObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe DirectionModelObserver(ManagedUI.Interop.OpaqueBlock018* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord80*)Module1.@new((ulong)sizeof(NativeLayouts.NativeRecord80));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

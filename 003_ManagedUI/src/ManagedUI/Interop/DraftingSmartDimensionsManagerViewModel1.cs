@@ -9,6 +9,7 @@ using System.Windows.Input;
 using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
+using CNCSoftware.MVVM.Commands;
 
 public sealed unsafe partial class SmartDimensionsTextDirectionHandle : IDisposable
 {
@@ -112,6 +113,25 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private Action<ICommand> m_CommandDestroyer;
         private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected NativeDirectionModelBase(IDraftingSmartDimensionsManager.IEditableTextDirection* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new SmartDimensionsTextDirectionHandle(value);
+            m_spModelObserverImpl = new DirectionModelObserver((OpaqueBlock018*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeDirectionModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
 
         /// <summary>
         /// Uses the same teardown order as the orientation model: commands first, then property
@@ -239,6 +259,11 @@ namespace ManagedUI.Interop
         private ICommand m_EnterKeyCommand;
         private DraftingSmartDimensionsManagerViewModel.TextDirection m_Value;
 
+        protected unsafe DirectionEditorBase(IDraftingSmartDimensionsManager.IEditableTextDirection* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {
@@ -319,7 +344,16 @@ namespace ManagedUI.Interop
             }
         }
 
-        public override DraftingSmartDimensionsManagerViewModel.TextDirection Value { get; set; }
+        public unsafe DirectionField(IDraftingSmartDimensionsManager.IEditableTextDirection* value)
+            : base(value)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
+        /// <summary>
+        /// Read and set on the host's value.
+        /// </summary>
+        public override unsafe DraftingSmartDimensionsManagerViewModel.TextDirection Value { get { return (DraftingSmartDimensionsManagerViewModel.TextDirection)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }
 
         private void OnAssignValueCommand(string value)
         {

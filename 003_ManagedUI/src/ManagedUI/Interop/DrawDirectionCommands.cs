@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -39,12 +40,19 @@ namespace ManagedUI.Interop
             }
         }
 
-        /// <summary>
-        /// This auto property hides the base field from Value.
-        /// </summary>
-        public override DrawDirection Value
+        public unsafe DrawDirectionCommands(global::IDraftingNoteManager.IEditableDrawDirection* value)
+            : base(value)
         {
-            get; set;
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
+        /// <summary>
+        /// Read and set on the host's value, which hides the base field from Value.
+        /// </summary>
+        public override unsafe DrawDirection Value
+        {
+            get => (DrawDirection)RawNativeModel->Value.GetValue();
+            set => RawNativeModel->Value.SetValue((int)value);
         }
         #endregion
 

@@ -16,6 +16,11 @@ namespace ManagedUI.Interop
 
         private DrawDirection inst_Value;
 
+        protected unsafe DrawDirectionCommandsBase(global::IDraftingNoteManager.IEditableDrawDirection* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {

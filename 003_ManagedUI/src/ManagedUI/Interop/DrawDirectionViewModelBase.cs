@@ -35,6 +35,25 @@
         private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected unsafe DrawDirectionViewModelBase(global::IDraftingNoteManager.IEditableDrawDirection* value)
+        {
+            m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+            m_spNativeModel = new global::DrawDirectionNativeHandle(value);
+            m_spModelObserverImpl = new global::DrawDirectionObserver((OpaqueBlock002*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DrawDirectionViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// Commands are cleared, then property destroyers run, then the native model is reset.
         /// </summary>
         private void ReleaseManagedResources()

@@ -22,6 +22,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected EditableNoteTypeViewModelBase(global::IDraftingNoteManager.IEditableNoteType* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeEditableNoteTypeHandle(value);
+            m_spModelObserverImpl = new global::NativeEditableNoteTypeObserver((OpaqueBlock006*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditableNoteTypeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// Order matters: commands are cleared first, then property editors, and only then is the
         /// native model reset, so no editor still reads it.
         /// </summary>

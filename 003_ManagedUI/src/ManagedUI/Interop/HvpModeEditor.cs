@@ -4,6 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ZENVEVEL.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -34,14 +35,19 @@ namespace ManagedUI.Interop
             }
         }
 
-        /// <summary>
-        /// The auto-property replaces the base field, so the base Value and this Value are stored
-        /// separately.
-        /// </summary>
-        public override DraftingSmartDimensionsManagerViewModel.HvpMode Value
+        public unsafe HvpModeEditor(IDraftingSmartDimensionsManager.IEditableHvpMode* value)
+            : base(value)
         {
-            get;
-            set;
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
+        /// <summary>
+        /// Read and set on the host's value, so the base field is not read through Value.
+        /// </summary>
+        public override unsafe DraftingSmartDimensionsManagerViewModel.HvpMode Value
+        {
+            get => (DraftingSmartDimensionsManagerViewModel.HvpMode)RawNativeModel->Value.GetValue();
+            set => RawNativeModel->Value.SetValue((int)value);
         }
 
         private void OnAssignValueCommand(string value)

@@ -16,6 +16,11 @@ namespace ManagedUI.Interop
         private ICommand m_EnterKeyCommand;
         private DraftingSmartDimensionsManagerViewModel.HvpMode m_Value;
 
+        protected unsafe HvpModeEditorBase(IDraftingSmartDimensionsManager.IEditableHvpMode* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {

@@ -20,6 +20,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected unsafe HvpModeViewModelBase(IDraftingSmartDimensionsManager.IEditableHvpMode* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new HvpModeHandle(value);
+            m_spModelObserverImpl = new HvpObserverHandle((OpaqueBlock013*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the host's value raises Value, as the view binds it.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((HvpModeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// Clears every command and property binding before the native model is reset, so nothing
         /// bound can reach the model after it goes.
         /// </summary>

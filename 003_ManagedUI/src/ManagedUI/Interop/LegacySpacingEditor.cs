@@ -1,69 +1,13 @@
-using System;
-using System.ComponentModel;
-
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of the smart dimensions dialog's editor of its legacy spacing: Value and IsEnabled as the
-    /// view binds them, each change raised as PropertyChanged.
+    /// Base of the smart dimensions dialog's editor of its legacy spacing, on the host's enum value.
     /// </summary>
-    public abstract class LegacySpacingEditor : INotifyPropertyChanged, IDisposable
+    public abstract class LegacySpacingEditor : EditableEnumEditor<ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LegacySpacing>
     {
-        private ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LegacySpacing m_Value;
-
-        private bool m_IsEnabled;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
+        protected unsafe LegacySpacingEditor(IEditableEnum* value)
+            : base(value)
         {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-
-        public virtual ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.LegacySpacing Value
-        {
-            get
-            {
-                return m_Value;
-            }
-            set
-            {
-                if (m_Value != value)
-                {
-                    m_Value = value;
-                    RaisePropertyChanged("Value");
-                }
-            }
-        }
-
-        public bool IsEnabled
-        {
-            get
-            {
-                return m_IsEnabled;
-            }
-            set
-            {
-                if (m_IsEnabled != value)
-                {
-                    m_IsEnabled = value;
-                    RaisePropertyChanged("IsEnabled");
-                }
-            }
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
         }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -40,13 +41,19 @@ namespace ManagedUI.Interop
             }
         }
 
-        /// <summary>
-        /// This auto property replaces the base field; the base inst_Value is no longer read
-        /// through Value.
-        /// </summary>
-        public override TextJustification Value
+        public unsafe TextJustificationCommands(global::IDraftingNoteManager.IEditableTextJustification* value)
+            : base(value)
         {
-            get; set;
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
+        /// <summary>
+        /// Read and set on the host's value; the base inst_Value is no longer read through Value.
+        /// </summary>
+        public override unsafe TextJustification Value
+        {
+            get => (TextJustification)RawNativeModel->Value.GetValue();
+            set => RawNativeModel->Value.SetValue((int)value);
         }
         #endregion
 

@@ -16,6 +16,11 @@ namespace ManagedUI.Interop
 
         private TextJustification inst_Value;
 
+        protected unsafe TextJustificationCommandsBase(global::IDraftingNoteManager.IEditableTextJustification* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {

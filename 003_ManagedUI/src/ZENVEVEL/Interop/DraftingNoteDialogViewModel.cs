@@ -12,6 +12,11 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class DraftingNoteDialogViewModel : ManagedUI.Interop.DraftingNoteViewModelBase, IDisposable
     {
+        protected unsafe DraftingNoteDialogViewModel(global::IDraftingNoteManager* manager)
+            : base(manager)
+        {
+        }
+
         #region Commands
         /// <summary>
         /// These commands use plain setters: they are neither registered for teardown nor disposed

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -96,6 +97,11 @@ namespace ZENVEVEL.Interop
         {
             private bool m_IsDisposed;
 
+            public unsafe EditableNoteTypeViewModel(IDraftingNoteManager.IEditableNoteType* value)
+                : base(value)
+            {
+            }
+
             /// <summary>
             /// Both branches call the base Dispose from a finally block, so base cleanup still runs
             /// if anything in the try part throws. On the finalizer path (IsDisposing false) the
@@ -141,6 +147,11 @@ namespace ZENVEVEL.Interop
         {
             private bool m_IsDisposed;
 
+            public unsafe EditableTextJustificationViewModel(IDraftingNoteManager.IEditableTextJustification* value)
+                : base(value)
+            {
+            }
+
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
             {
@@ -177,6 +188,11 @@ namespace ZENVEVEL.Interop
         public class EditableDrawDirectionViewModel : ManagedUIInterop.DrawDirectionCommands
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableDrawDirectionViewModel(IDraftingNoteManager.IEditableDrawDirection* value)
+                : base(value)
+            {
+            }
 
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
@@ -215,6 +231,11 @@ namespace ZENVEVEL.Interop
         {
             private bool m_IsDisposed;
 
+            public unsafe EditableMirrorAxisViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
+
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
             {
@@ -251,6 +272,11 @@ namespace ZENVEVEL.Interop
         public class EditableHorizontalOriginViewModel : ManagedUIInterop.HorizontalOriginEditorBase
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableHorizontalOriginViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
 
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
@@ -289,6 +315,11 @@ namespace ZENVEVEL.Interop
         {
             private bool m_IsDisposed;
 
+            public unsafe EditableVerticalOriginViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
+
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
             {
@@ -325,6 +356,11 @@ namespace ZENVEVEL.Interop
         public class EditableLeaderTypeViewModel : ManagedUIInterop.LeaderTypeModel
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableLeaderTypeViewModel(IDraftingNoteManager.IEditableLeaderType* value)
+                : base(value)
+            {
+            }
 
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
@@ -363,6 +399,11 @@ namespace ZENVEVEL.Interop
         {
             private bool m_IsDisposed;
 
+            public unsafe EditableArrowheadStyleViewModel(IDraftingNoteManager.IEditableArrowheadStyle* value)
+                : base(value)
+            {
+            }
+
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool IsDisposing)
             {
@@ -397,6 +438,64 @@ namespace ZENVEVEL.Interop
         /// Set on the first disposing call and not read anywhere in this class.
         /// </summary>
         private bool m_IsDisposed;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe DraftingNoteManagerViewModel(IDraftingNoteManager* manager)
+            : base(manager)
+        {
+            CreateNoteType = new EditableNoteTypeViewModel(manager->GetCreateNoteType());
+            RestoreText = new ManagedUIInterop.EditableBoolViewModel(manager->GetRestoreText());
+            IsBold = new ManagedUIInterop.EditableBoolViewModel(manager->GetIsBold());
+            IsItalic = new ManagedUIInterop.EditableBoolViewModel(manager->GetIsItalic());
+            IsUnderline = new ManagedUIInterop.EditableBoolViewModel(manager->GetIsUnderline());
+            IsFilled = new ManagedUIInterop.EditableBoolViewModel(manager->GetIsFilled());
+            IsOutlineBox = new ManagedUIInterop.EditableBoolViewModel(manager->GetIsOutlineBox());
+            JustifyAs = new EditableTextJustificationViewModel(manager->GetJustifyAs());
+            Text = new ManagedUIInterop.EditableStringViewModel(manager->GetText());
+            HorizontalScale = new ManagedUIInterop.EditableDoubleViewModel(manager->GetHorizontalScale());
+            CharacterSpacing = new ManagedUIInterop.EditableDoubleViewModel(manager->GetCharacterSpacing());
+            LineSpacing = new ManagedUIInterop.EditableDoubleViewModel(manager->GetLineSpacing());
+            LineAngle = new ManagedUIInterop.EditableDoubleViewModel(manager->GetLineAngle());
+            DrawTo = new EditableDrawDirectionViewModel(manager->GetDrawTo());
+            RegisterFontReferenceCollection(collection => FontReferences = collection, manager->GetFontReferences());
+            Height = new ManagedUIInterop.EditableDoubleViewModel(manager->GetHeight());
+            IsCreatingArc = new ManagedUIInterop.EditableBoolViewModel(manager->GetIsCreatingArc());
+            ArcRadius = new ManagedUIInterop.EditableDoubleViewModel(manager->GetArcRadius());
+            ArcAngle = new ManagedUIInterop.EditableDoubleViewModel(manager->GetArcAngle());
+            HorizontalShift = new EditableHorizontalOriginViewModel((IEditableEnum*)manager->GetHorizontalShift());
+            VerticalShift = new EditableVerticalOriginViewModel((IEditableEnum*)manager->GetVerticalShift());
+            MirrorOn = new EditableMirrorAxisViewModel((IEditableEnum*)manager->GetMirrorOn());
+            CreateLeadersAs = new EditableLeaderTypeViewModel(manager->GetCreateLeadersAs());
+            DefineArrowheadsAs = new EditableArrowheadStyleViewModel(manager->GetDefineArrowheadsAs());
+            FillArrowhead = new ManagedUIInterop.EditableBoolViewModel(manager->GetFillArrowhead());
+            ArrowheadLength = new ManagedUIInterop.EditableDoubleViewModel(manager->GetArrowheadLength());
+            ArrowheadWidth = new ManagedUIInterop.EditableDoubleViewModel(manager->GetArrowheadWidth());
+            UseArrowheadFactors = new ManagedUIInterop.EditableBoolViewModel(manager->GetUseArrowheadFactors());
+            ArrowheadLengthFactor = new ManagedUIInterop.EditableDoubleViewModel(manager->GetArrowheadLengthFactor());
+            ArrowheadWidthFactor = new ManagedUIInterop.EditableDoubleViewModel(manager->GetArrowheadWidthFactor());
+            AssociateToPlane = new ManagedUIInterop.EditableBoolViewModel(manager->GetAssociateToPlane());
+            AssociateToPointOrCurve = new ManagedUIInterop.EditableBoolViewModel(manager->GetAssociateToPointOrCurve());
+            AssociateToLeaders = new ManagedUIInterop.EditableBoolViewModel(manager->GetAssociateToLeaders());
+            CreateGeometry = new ManagedUIInterop.EditableBoolViewModel(manager->GetCreateGeometry());
+            ApplyToDimensionsAndNotes = new ManagedUIInterop.EditableBoolViewModel(manager->GetApplyToDimensionsAndNotes());
+            ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+            ReselectCurveCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectCurve());
+            AddSymbolCommand = new DelegateCommand<object>(parameter => RawNativeModel->AddSymbol());
+            EditLegacyNoteCommand = new DelegateCommand<object>(parameter => RawNativeModel->EditLegacyNote());
+            ConvertLegacyFontCommand = new DelegateCommand<object>(parameter => RawNativeModel->ConvertLegacyFont());
+            LoadFileCommand = new DelegateCommand<object>(parameter => RawNativeModel->LoadFile());
+            SelectTrueTypeCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectTrueType());
+            SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+            ArcTopOutsideCommand = new DelegateCommand<object>(parameter => RawNativeModel->ArcTopOutside());
+            ArcTopInsideCommand = new DelegateCommand<object>(parameter => RawNativeModel->ArcTopInside());
+            ArcBaseOutsideCommand = new DelegateCommand<object>(parameter => RawNativeModel->ArcBaseOutside());
+            ArcBaseInsideCommand = new DelegateCommand<object>(parameter => RawNativeModel->ArcBaseInside());
+            AddLeaderCommand = new DelegateCommand<object>(parameter => RawNativeModel->AddLeader());
+            DeleteLeaderCommand = new DelegateCommand<object>(parameter => RawNativeModel->DeleteLeader());
+            DeleteAllLeadersCommand = new DelegateCommand<object>(parameter => RawNativeModel->DeleteAllLeaders());
+        }
 
         private ICommand m_ReselectBasePointCommand;
         /// <summary>

@@ -2410,6 +2410,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableHvpModeViewModel( IDraftingSmartDimensionsManager.IEditableHvpMode* value )
+        : base( value )
+      {
+      }
+
       /// <summary>
       /// Lets the finally below still run base.Dispose when a corrupted-state exception passes
       /// through.
@@ -2463,6 +2468,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableArcSymbolMethodViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2508,6 +2518,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableTextOrientationViewModel( IDraftingSmartDimensionsManager.IEditableTextOrientation* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2553,6 +2568,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableTextDirectionViewModel( IDraftingSmartDimensionsManager.IEditableTextDirection* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2598,6 +2618,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableWitnessVisibleViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2640,6 +2665,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableLeadersVisibleViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2682,6 +2712,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableLeaderStyleViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2724,6 +2759,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableArrowDirectionViewModel( IDraftingSmartDimensionsManager.IEditableArrowDirection* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2766,6 +2806,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableAngularDirectionViewModel( IDraftingSmartDimensionsManager.IEditableAngularDirection* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2808,6 +2853,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableTangentDimensionViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2850,6 +2900,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableLegacySpacingViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {
@@ -2895,6 +2950,11 @@ namespace ZENVEVEL.Interop
       private bool m_IsDisposed = false;
 
       #region Construction&Destruction
+      public unsafe EditableToleranceHeightMethodViewModel( IEditableEnum* value )
+        : base( value )
+      {
+      }
+
       [HandleProcessCorruptedStateExceptions]
       protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing )
       {

@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ZENVEVEL.ViewModels;
 using ArcSymbolMethod = ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel.ArcSymbolMethod;
+using CNCSoftware.MVVM.Commands;
 namespace ManagedUI.Interop
 {
 /// <summary>
@@ -21,6 +22,10 @@ namespace ManagedUI.Interop
 		/// Set once the base teardown has run; nothing in this class reads it back.
 		/// </summary>
 		bool m_IsDisposed;
+		protected unsafe ArcSymbolMethodEditorBase(IEditableEnum* value)
+			: base(value)
+		{
+		}
 		#region Properties
 		#region EnterKeyCommand property
 		ICommand m_EnterKeyCommand;
@@ -283,6 +288,15 @@ namespace ManagedUI.Interop
 		/// This flag is separate from the base class's private flag of the same name.
 		/// </summary>
 		bool m_IsDisposed;
+		/// <summary>
+		/// The assign command sets Value by name; its destroyer clears it at disposal.
+		/// </summary>
+		public unsafe ArcSymbolMethodEditor(IEditableEnum* value)
+			: base(value)
+		{
+			m_AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+			RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+		}
 		#region Properties
 		#region AssignValueCommand property
 		ICommand m_AssignValueCommand;
@@ -312,8 +326,8 @@ namespace ManagedUI.Interop
 		/// <summary>
 		/// Gets or sets the current value.
 		/// </summary>
-		/// <value>The current value of type ArcSymbolMethod.</value>
-		public override ArcSymbolMethod Value { get; set; }
+		/// <value>The current value of type ArcSymbolMethod, read and set on the host's value.</value>
+		public override unsafe ArcSymbolMethod Value { get { return (ArcSymbolMethod)RawNativeModel->GetValue(); } set { RawNativeModel->SetValue((int)value); } }
 		#endregion
 		#endregion
 

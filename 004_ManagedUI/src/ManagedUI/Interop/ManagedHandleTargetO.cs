@@ -1,6 +1,62 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
 /// <summary>
-/// Base of the ViewModels built on it; the notification and dispose pattern of ObservableValueBase.
+/// Base of the ViewModels built on it: one host enum value, read and set through RawNativeModel,
+/// whose changes an observer of its model raises as Value until Dispose; the notification and
+/// dispose pattern of ObservableValueBase, and the property destroyers its properties register,
+/// run once at Dispose.
 /// </summary>
 public abstract class ManagedHandleTargetO : ObservableValueBase
 {
+    private unsafe IEditableEnum* m_pValue;
+
+    private unsafe NativeLayouts.ManagedObserver* m_pObserver;
+
+    private Action m_PropertyDestroyer;
+
+    protected unsafe ManagedHandleTargetO(IEditableEnum* value)
+    {
+        m_pValue = value;
+        m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
+    }
+
+    /// <summary>
+    /// The host's value; it belongs to its manager.
+    /// </summary>
+    public unsafe IEditableEnum* RawNativeModel
+    {
+        get
+        {
+            return m_pValue;
+        }
+    }
+
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+        ((ManagedHandleTargetO)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+    }
+
+    protected void RegisterPropertyDestroyer(Action destroyer)
+    {
+        m_PropertyDestroyer += destroyer;
+    }
+
+    /// <summary>
+    /// Once: runs the property destroyers, then detaches and frees the observer.
+    /// </summary>
+    [HandleProcessCorruptedStateExceptions]
+    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    {
+        if (A_0 && m_pObserver != null)
+        {
+            Action destroyer = m_PropertyDestroyer;
+            m_PropertyDestroyer = null;
+            destroyer?.Invoke();
+            Module1.DeleteObserver(m_pObserver);
+            m_pObserver = null;
+        }
+        base.Dispose(A_0);
+    }
 }
