@@ -200,7 +200,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot36Controller()
 	{
-		return OpenController(() => CreateSmartDimensionsManagerView(null), null);
+		return OpenController(() => CreateSmartDimensionsManagerView(null), manager => new ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel((IDraftingSmartDimensionsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot37Controller()

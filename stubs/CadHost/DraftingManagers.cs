@@ -982,6 +982,969 @@ public unsafe struct IDraftingNoteManager
 public unsafe struct IDraftingSmartDimensionsManager
 {
     public IObservableModel Model;
+    private IFontReferenceCollection fontReferences;
+    private IEditableHvpMode hvpModeAs;
+    private IEditableDouble hvpAngle;
+    private IEditableBool maintainPerpendicularToArcCenter;
+    private IEditableBool isLocked;
+    private IEditableArcSymbolMethod arcSymbolAs;
+    private IEditableBool applyToLinearDimension;
+    private IEditableTextOrientation textOrientationAs;
+    private IEditableTextDirection textDirectionAs;
+    private IEditableWitnessVisible witnessVisibleAs;
+    private IEditableLeadersVisible leadersVisibleAs;
+    private IEditableLeaderStyle leaderStyleAs;
+    private IEditableArrowDirection arrowDirectionAs;
+    private IEditableAngularDirection angularDirectionAs;
+    private IEditableTangentDimension tangentDimensionAs;
+    private IEditableLegacySpacing legacySpacingAs;
+    private IEditableDouble dimensionTextHeight;
+    private IEditableBool centeredText;
+    private IEditableInt decimalPlaces;
+    private IEditableString dimensionText;
+    private IEditableString toleranceText1;
+    private IEditableString toleranceText2;
+    private IEditableBool showWhenDragging;
+    private IEditableBool applyToDimensionsAndNotes;
+    private IEditableToleranceHeightMethod toleranceHeightAs;
+    private IEditableBool isBold;
+    private IEditableBool isItalic;
+    private IEditableBool isUnderline;
+    private IEditableBool isFilled;
+    private IEditableDouble horizontalScale;
+    private IEditableDouble characterSpacing;
+    private IEditableDouble lineSpacing;
+    private IEditableBool ordNegSigns;
+    private IEditableBool angularPigTail;
+    private IEditableBool pntDimDrag;
+    private IEditableBool pntDimAbsolute;
+    private IEditableInt coordinateFormatID;
+    private IFontReferenceCollection coordinateFormats;
+    private IEditableInt fractionalUnitID;
+    private IFontReferenceCollection fractionalUnits;
+    private IEditableDouble scale;
+    private IEditableBool leadingZeros;
+    private IEditableBool trailingZeros;
+    private IEditableBool comma;
+    private IEditableInt radiusSymbolID;
+    private IFontReferenceCollection radiusSymbols;
+    private IEditableInt diameterSymbolID;
+    private IFontReferenceCollection diameterSymbols;
+    private IEditableInt angleSymbolID;
+    private IFontReferenceCollection angleSymbols;
+    private IEditableInt pntDimLabelID;
+    private IFontReferenceCollection pntDimLabels;
+    private IEditableInt arrowStyleID;
+    private IFontReferenceCollection arrowStyles;
+    private IEditableBool arrowStyleFilled;
+    private IEditableBool arrowStyleApplyOrdinate;
+    private IEditableDouble arrowHeight;
+    private IEditableDouble arrowWidth;
+    private IEditableDouble witnessGap;
+    private IEditableDouble witnessExtension;
+    private IEditableDouble legacySlant;
+    private IEditableDouble legacyRotation;
+    private IEditableDouble legacyAspectRatio;
+    private IEditableDouble legacyCharWidth;
+    private IEditableDouble legacyExtraSpacing;
+    private IEditableBool legacyLinesBase;
+    private IEditableBool legacyLinesCap;
+    private IEditableBool legacyLinesUnder;
+    private IEditableBool legacyLinesOver;
+    private IEditableBool legacyLinesTop;
+    private IEditableBool legacyLinesBottom;
+    private IEditableBool legacyLinesRight;
+    private IEditableBool legacyLinesLeft;
+    private IEditableDouble toleranceTextHeight;
+    private IEditableInt toleranceTypeID;
+    private IFontReferenceCollection toleranceTypes;
+    private IEditableDouble toleranceValue1;
+    private IEditableDouble toleranceValue2;
+    private IEditableInt toleranceDinNum;
+    private IEditableString toleranceDinStr;
+    public Selection LastSelection;
+
+    public static IDraftingSmartDimensionsManager* Create()
+    {
+        IDraftingSmartDimensionsManager* self = (IDraftingSmartDimensionsManager*)NativeMemory.AllocZeroed((nuint)sizeof(IDraftingSmartDimensionsManager));
+        self->hvpModeAs.Value.SetIsEnabled(true);
+        self->hvpAngle.SetIsEnabled(true);
+        self->maintainPerpendicularToArcCenter.SetIsEnabled(true);
+        self->isLocked.SetIsEnabled(true);
+        self->arcSymbolAs.Value.SetIsEnabled(true);
+        self->applyToLinearDimension.SetIsEnabled(true);
+        self->textOrientationAs.Value.SetIsEnabled(true);
+        self->textDirectionAs.Value.SetIsEnabled(true);
+        self->witnessVisibleAs.Value.SetIsEnabled(true);
+        self->leadersVisibleAs.Value.SetIsEnabled(true);
+        self->leaderStyleAs.Value.SetIsEnabled(true);
+        self->arrowDirectionAs.Value.SetIsEnabled(true);
+        self->angularDirectionAs.Value.SetIsEnabled(true);
+        self->tangentDimensionAs.Value.SetIsEnabled(true);
+        self->legacySpacingAs.Value.SetIsEnabled(true);
+        self->dimensionTextHeight.SetIsEnabled(true);
+        self->centeredText.SetIsEnabled(true);
+        self->decimalPlaces.SetIsEnabled(true);
+        self->dimensionText.SetIsEnabled(true);
+        self->toleranceText1.SetIsEnabled(true);
+        self->toleranceText2.SetIsEnabled(true);
+        self->showWhenDragging.SetIsEnabled(true);
+        self->applyToDimensionsAndNotes.SetIsEnabled(true);
+        self->toleranceHeightAs.Value.SetIsEnabled(true);
+        self->isBold.SetIsEnabled(true);
+        self->isItalic.SetIsEnabled(true);
+        self->isUnderline.SetIsEnabled(true);
+        self->isFilled.SetIsEnabled(true);
+        self->horizontalScale.SetIsEnabled(true);
+        self->characterSpacing.SetIsEnabled(true);
+        self->lineSpacing.SetIsEnabled(true);
+        self->ordNegSigns.SetIsEnabled(true);
+        self->angularPigTail.SetIsEnabled(true);
+        self->pntDimDrag.SetIsEnabled(true);
+        self->pntDimAbsolute.SetIsEnabled(true);
+        self->coordinateFormatID.SetIsEnabled(true);
+        self->fractionalUnitID.SetIsEnabled(true);
+        self->scale.SetIsEnabled(true);
+        self->leadingZeros.SetIsEnabled(true);
+        self->trailingZeros.SetIsEnabled(true);
+        self->comma.SetIsEnabled(true);
+        self->radiusSymbolID.SetIsEnabled(true);
+        self->diameterSymbolID.SetIsEnabled(true);
+        self->angleSymbolID.SetIsEnabled(true);
+        self->pntDimLabelID.SetIsEnabled(true);
+        self->arrowStyleID.SetIsEnabled(true);
+        self->arrowStyleFilled.SetIsEnabled(true);
+        self->arrowStyleApplyOrdinate.SetIsEnabled(true);
+        self->arrowHeight.SetIsEnabled(true);
+        self->arrowWidth.SetIsEnabled(true);
+        self->witnessGap.SetIsEnabled(true);
+        self->witnessExtension.SetIsEnabled(true);
+        self->legacySlant.SetIsEnabled(true);
+        self->legacyRotation.SetIsEnabled(true);
+        self->legacyAspectRatio.SetIsEnabled(true);
+        self->legacyCharWidth.SetIsEnabled(true);
+        self->legacyExtraSpacing.SetIsEnabled(true);
+        self->legacyLinesBase.SetIsEnabled(true);
+        self->legacyLinesCap.SetIsEnabled(true);
+        self->legacyLinesUnder.SetIsEnabled(true);
+        self->legacyLinesOver.SetIsEnabled(true);
+        self->legacyLinesTop.SetIsEnabled(true);
+        self->legacyLinesBottom.SetIsEnabled(true);
+        self->legacyLinesRight.SetIsEnabled(true);
+        self->legacyLinesLeft.SetIsEnabled(true);
+        self->toleranceTextHeight.SetIsEnabled(true);
+        self->toleranceTypeID.SetIsEnabled(true);
+        self->toleranceValue1.SetIsEnabled(true);
+        self->toleranceValue2.SetIsEnabled(true);
+        self->toleranceDinNum.SetIsEnabled(true);
+        self->toleranceDinStr.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IDraftingSmartDimensionsManager* self)
+    {
+        self->fontReferences.Model.ReleaseObservers();
+        self->hvpModeAs.Value.Model.ReleaseObservers();
+        self->hvpAngle.Model.ReleaseObservers();
+        self->maintainPerpendicularToArcCenter.Model.ReleaseObservers();
+        self->isLocked.Model.ReleaseObservers();
+        self->arcSymbolAs.Value.Model.ReleaseObservers();
+        self->applyToLinearDimension.Model.ReleaseObservers();
+        self->textOrientationAs.Value.Model.ReleaseObservers();
+        self->textDirectionAs.Value.Model.ReleaseObservers();
+        self->witnessVisibleAs.Value.Model.ReleaseObservers();
+        self->leadersVisibleAs.Value.Model.ReleaseObservers();
+        self->leaderStyleAs.Value.Model.ReleaseObservers();
+        self->arrowDirectionAs.Value.Model.ReleaseObservers();
+        self->angularDirectionAs.Value.Model.ReleaseObservers();
+        self->tangentDimensionAs.Value.Model.ReleaseObservers();
+        self->legacySpacingAs.Value.Model.ReleaseObservers();
+        self->dimensionTextHeight.Model.ReleaseObservers();
+        self->centeredText.Model.ReleaseObservers();
+        self->decimalPlaces.Model.ReleaseObservers();
+        self->dimensionText.Model.ReleaseObservers();
+        self->dimensionText.Release();
+        self->toleranceText1.Model.ReleaseObservers();
+        self->toleranceText1.Release();
+        self->toleranceText2.Model.ReleaseObservers();
+        self->toleranceText2.Release();
+        self->showWhenDragging.Model.ReleaseObservers();
+        self->applyToDimensionsAndNotes.Model.ReleaseObservers();
+        self->toleranceHeightAs.Value.Model.ReleaseObservers();
+        self->isBold.Model.ReleaseObservers();
+        self->isItalic.Model.ReleaseObservers();
+        self->isUnderline.Model.ReleaseObservers();
+        self->isFilled.Model.ReleaseObservers();
+        self->horizontalScale.Model.ReleaseObservers();
+        self->characterSpacing.Model.ReleaseObservers();
+        self->lineSpacing.Model.ReleaseObservers();
+        self->ordNegSigns.Model.ReleaseObservers();
+        self->angularPigTail.Model.ReleaseObservers();
+        self->pntDimDrag.Model.ReleaseObservers();
+        self->pntDimAbsolute.Model.ReleaseObservers();
+        self->coordinateFormatID.Model.ReleaseObservers();
+        self->coordinateFormats.Model.ReleaseObservers();
+        self->fractionalUnitID.Model.ReleaseObservers();
+        self->fractionalUnits.Model.ReleaseObservers();
+        self->scale.Model.ReleaseObservers();
+        self->leadingZeros.Model.ReleaseObservers();
+        self->trailingZeros.Model.ReleaseObservers();
+        self->comma.Model.ReleaseObservers();
+        self->radiusSymbolID.Model.ReleaseObservers();
+        self->radiusSymbols.Model.ReleaseObservers();
+        self->diameterSymbolID.Model.ReleaseObservers();
+        self->diameterSymbols.Model.ReleaseObservers();
+        self->angleSymbolID.Model.ReleaseObservers();
+        self->angleSymbols.Model.ReleaseObservers();
+        self->pntDimLabelID.Model.ReleaseObservers();
+        self->pntDimLabels.Model.ReleaseObservers();
+        self->arrowStyleID.Model.ReleaseObservers();
+        self->arrowStyles.Model.ReleaseObservers();
+        self->arrowStyleFilled.Model.ReleaseObservers();
+        self->arrowStyleApplyOrdinate.Model.ReleaseObservers();
+        self->arrowHeight.Model.ReleaseObservers();
+        self->arrowWidth.Model.ReleaseObservers();
+        self->witnessGap.Model.ReleaseObservers();
+        self->witnessExtension.Model.ReleaseObservers();
+        self->legacySlant.Model.ReleaseObservers();
+        self->legacyRotation.Model.ReleaseObservers();
+        self->legacyAspectRatio.Model.ReleaseObservers();
+        self->legacyCharWidth.Model.ReleaseObservers();
+        self->legacyExtraSpacing.Model.ReleaseObservers();
+        self->legacyLinesBase.Model.ReleaseObservers();
+        self->legacyLinesCap.Model.ReleaseObservers();
+        self->legacyLinesUnder.Model.ReleaseObservers();
+        self->legacyLinesOver.Model.ReleaseObservers();
+        self->legacyLinesTop.Model.ReleaseObservers();
+        self->legacyLinesBottom.Model.ReleaseObservers();
+        self->legacyLinesRight.Model.ReleaseObservers();
+        self->legacyLinesLeft.Model.ReleaseObservers();
+        self->toleranceTextHeight.Model.ReleaseObservers();
+        self->toleranceTypeID.Model.ReleaseObservers();
+        self->toleranceTypes.Model.ReleaseObservers();
+        self->toleranceValue1.Model.ReleaseObservers();
+        self->toleranceValue2.Model.ReleaseObservers();
+        self->toleranceDinNum.Model.ReleaseObservers();
+        self->toleranceDinStr.Model.ReleaseObservers();
+        self->toleranceDinStr.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IFontReferenceCollection* GetFontReferences()
+    {
+        fixed (IFontReferenceCollection* value = &fontReferences)
+        {
+            return value;
+        }
+    }
+
+    public IEditableHvpMode* GetHvpModeAs()
+    {
+        fixed (IEditableHvpMode* value = &hvpModeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHvpAngle()
+    {
+        fixed (IEditableDouble* value = &hvpAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetMaintainPerpendicularToArcCenter()
+    {
+        fixed (IEditableBool* value = &maintainPerpendicularToArcCenter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsLocked()
+    {
+        fixed (IEditableBool* value = &isLocked)
+        {
+            return value;
+        }
+    }
+
+    public IEditableArcSymbolMethod* GetArcSymbolAs()
+    {
+        fixed (IEditableArcSymbolMethod* value = &arcSymbolAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetApplyToLinearDimension()
+    {
+        fixed (IEditableBool* value = &applyToLinearDimension)
+        {
+            return value;
+        }
+    }
+
+    public IEditableTextOrientation* GetTextOrientationAs()
+    {
+        fixed (IEditableTextOrientation* value = &textOrientationAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableTextDirection* GetTextDirectionAs()
+    {
+        fixed (IEditableTextDirection* value = &textDirectionAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableWitnessVisible* GetWitnessVisibleAs()
+    {
+        fixed (IEditableWitnessVisible* value = &witnessVisibleAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableLeadersVisible* GetLeadersVisibleAs()
+    {
+        fixed (IEditableLeadersVisible* value = &leadersVisibleAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableLeaderStyle* GetLeaderStyleAs()
+    {
+        fixed (IEditableLeaderStyle* value = &leaderStyleAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableArrowDirection* GetArrowDirectionAs()
+    {
+        fixed (IEditableArrowDirection* value = &arrowDirectionAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableAngularDirection* GetAngularDirectionAs()
+    {
+        fixed (IEditableAngularDirection* value = &angularDirectionAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableTangentDimension* GetTangentDimensionAs()
+    {
+        fixed (IEditableTangentDimension* value = &tangentDimensionAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableLegacySpacing* GetLegacySpacingAs()
+    {
+        fixed (IEditableLegacySpacing* value = &legacySpacingAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDimensionTextHeight()
+    {
+        fixed (IEditableDouble* value = &dimensionTextHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCenteredText()
+    {
+        fixed (IEditableBool* value = &centeredText)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetDecimalPlaces()
+    {
+        fixed (IEditableInt* value = &decimalPlaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetDimensionText()
+    {
+        fixed (IEditableString* value = &dimensionText)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetToleranceText1()
+    {
+        fixed (IEditableString* value = &toleranceText1)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetToleranceText2()
+    {
+        fixed (IEditableString* value = &toleranceText2)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetShowWhenDragging()
+    {
+        fixed (IEditableBool* value = &showWhenDragging)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetApplyToDimensionsAndNotes()
+    {
+        fixed (IEditableBool* value = &applyToDimensionsAndNotes)
+        {
+            return value;
+        }
+    }
+
+    public IEditableToleranceHeightMethod* GetToleranceHeightAs()
+    {
+        fixed (IEditableToleranceHeightMethod* value = &toleranceHeightAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsBold()
+    {
+        fixed (IEditableBool* value = &isBold)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsItalic()
+    {
+        fixed (IEditableBool* value = &isItalic)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsUnderline()
+    {
+        fixed (IEditableBool* value = &isUnderline)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsFilled()
+    {
+        fixed (IEditableBool* value = &isFilled)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHorizontalScale()
+    {
+        fixed (IEditableDouble* value = &horizontalScale)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCharacterSpacing()
+    {
+        fixed (IEditableDouble* value = &characterSpacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLineSpacing()
+    {
+        fixed (IEditableDouble* value = &lineSpacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetOrdNegSigns()
+    {
+        fixed (IEditableBool* value = &ordNegSigns)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAngularPigTail()
+    {
+        fixed (IEditableBool* value = &angularPigTail)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetPntDimDrag()
+    {
+        fixed (IEditableBool* value = &pntDimDrag)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetPntDimAbsolute()
+    {
+        fixed (IEditableBool* value = &pntDimAbsolute)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetCoordinateFormatID()
+    {
+        fixed (IEditableInt* value = &coordinateFormatID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetCoordinateFormats()
+    {
+        fixed (IFontReferenceCollection* value = &coordinateFormats)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetFractionalUnitID()
+    {
+        fixed (IEditableInt* value = &fractionalUnitID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetFractionalUnits()
+    {
+        fixed (IFontReferenceCollection* value = &fractionalUnits)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetScale()
+    {
+        fixed (IEditableDouble* value = &scale)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLeadingZeros()
+    {
+        fixed (IEditableBool* value = &leadingZeros)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetTrailingZeros()
+    {
+        fixed (IEditableBool* value = &trailingZeros)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetComma()
+    {
+        fixed (IEditableBool* value = &comma)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetRadiusSymbolID()
+    {
+        fixed (IEditableInt* value = &radiusSymbolID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetRadiusSymbols()
+    {
+        fixed (IFontReferenceCollection* value = &radiusSymbols)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetDiameterSymbolID()
+    {
+        fixed (IEditableInt* value = &diameterSymbolID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetDiameterSymbols()
+    {
+        fixed (IFontReferenceCollection* value = &diameterSymbols)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetAngleSymbolID()
+    {
+        fixed (IEditableInt* value = &angleSymbolID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetAngleSymbols()
+    {
+        fixed (IFontReferenceCollection* value = &angleSymbols)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetPntDimLabelID()
+    {
+        fixed (IEditableInt* value = &pntDimLabelID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetPntDimLabels()
+    {
+        fixed (IFontReferenceCollection* value = &pntDimLabels)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetArrowStyleID()
+    {
+        fixed (IEditableInt* value = &arrowStyleID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetArrowStyles()
+    {
+        fixed (IFontReferenceCollection* value = &arrowStyles)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetArrowStyleFilled()
+    {
+        fixed (IEditableBool* value = &arrowStyleFilled)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetArrowStyleApplyOrdinate()
+    {
+        fixed (IEditableBool* value = &arrowStyleApplyOrdinate)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArrowHeight()
+    {
+        fixed (IEditableDouble* value = &arrowHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArrowWidth()
+    {
+        fixed (IEditableDouble* value = &arrowWidth)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetWitnessGap()
+    {
+        fixed (IEditableDouble* value = &witnessGap)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetWitnessExtension()
+    {
+        fixed (IEditableDouble* value = &witnessExtension)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLegacySlant()
+    {
+        fixed (IEditableDouble* value = &legacySlant)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLegacyRotation()
+    {
+        fixed (IEditableDouble* value = &legacyRotation)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLegacyAspectRatio()
+    {
+        fixed (IEditableDouble* value = &legacyAspectRatio)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLegacyCharWidth()
+    {
+        fixed (IEditableDouble* value = &legacyCharWidth)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLegacyExtraSpacing()
+    {
+        fixed (IEditableDouble* value = &legacyExtraSpacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesBase()
+    {
+        fixed (IEditableBool* value = &legacyLinesBase)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesCap()
+    {
+        fixed (IEditableBool* value = &legacyLinesCap)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesUnder()
+    {
+        fixed (IEditableBool* value = &legacyLinesUnder)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesOver()
+    {
+        fixed (IEditableBool* value = &legacyLinesOver)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesTop()
+    {
+        fixed (IEditableBool* value = &legacyLinesTop)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesBottom()
+    {
+        fixed (IEditableBool* value = &legacyLinesBottom)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesRight()
+    {
+        fixed (IEditableBool* value = &legacyLinesRight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLegacyLinesLeft()
+    {
+        fixed (IEditableBool* value = &legacyLinesLeft)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetToleranceTextHeight()
+    {
+        fixed (IEditableDouble* value = &toleranceTextHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetToleranceTypeID()
+    {
+        fixed (IEditableInt* value = &toleranceTypeID)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetToleranceTypes()
+    {
+        fixed (IFontReferenceCollection* value = &toleranceTypes)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetToleranceValue1()
+    {
+        fixed (IEditableDouble* value = &toleranceValue1)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetToleranceValue2()
+    {
+        fixed (IEditableDouble* value = &toleranceValue2)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetToleranceDinNum()
+    {
+        fixed (IEditableInt* value = &toleranceDinNum)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetToleranceDinStr()
+    {
+        fixed (IEditableString* value = &toleranceDinStr)
+        {
+            return value;
+        }
+    }
+
+    public void SelectTrueType()
+    {
+        LastSelection = Selection.SelectTrueType;
+        Model.NotifyChanged();
+    }
+
+    public void SelectDimensionTextHeight()
+    {
+        LastSelection = Selection.SelectDimensionTextHeight;
+        Model.NotifyChanged();
+    }
+
+    public void DimensionAddSymbol()
+    {
+        LastSelection = Selection.DimensionAddSymbol;
+        Model.NotifyChanged();
+    }
+
+    public void ToleranceText1AddSymbol()
+    {
+        LastSelection = Selection.ToleranceText1AddSymbol;
+        Model.NotifyChanged();
+    }
+
+    public void ToleranceText2AddSymbol()
+    {
+        LastSelection = Selection.ToleranceText2AddSymbol;
+        Model.NotifyChanged();
+    }
+
+    public void ResetText()
+    {
+        LastSelection = Selection.ResetText;
+        Model.NotifyChanged();
+    }
+
+    public void FlipSweep()
+    {
+        LastSelection = Selection.FlipSweep;
+        Model.NotifyChanged();
+    }
+
+    public void DisplayGroup()
+    {
+        LastSelection = Selection.DisplayGroup;
+        Model.NotifyChanged();
+    }
+
+    public void FlipDirection()
+    {
+        LastSelection = Selection.FlipDirection;
+        Model.NotifyChanged();
+    }
+
+    public void Factors()
+    {
+        LastSelection = Selection.Factors;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectTrueType,
+        SelectDimensionTextHeight,
+        DimensionAddSymbol,
+        ToleranceText1AddSymbol,
+        ToleranceText2AddSymbol,
+        ResetText,
+        FlipSweep,
+        DisplayGroup,
+        FlipDirection,
+        Factors,
+    }
 
     public unsafe struct IEditableAngularDirection
     {

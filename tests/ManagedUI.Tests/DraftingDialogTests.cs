@@ -80,5 +80,29 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IDraftingNoteManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void SmartDimensions()
+		{
+			IDraftingSmartDimensionsManager* manager = IDraftingSmartDimensionsManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot36(null);
+			controller->SetManager(manager);
+			DraftingSmartDimensionsManagerViewModel viewModel = (DraftingSmartDimensionsManagerViewModel)controller->GetViewModel();
+			viewModel.DecimalPlaces.Value = 3;
+			viewModel.DimensionText.Value = "R5";
+			viewModel.HvpModeAs.Value = DraftingSmartDimensionsManagerViewModel.HvpMode.Vertical;
+			viewModel.WitnessVisibleAs.Value = DraftingSmartDimensionsManagerViewModel.WitnessVisible.Both;
+			Assert.Equal(3, manager->GetDecimalPlaces()->GetValue());
+			Assert.Equal("R5", manager->GetDimensionText()->GetValue());
+			Assert.Equal(2, manager->GetHvpModeAs()->Value.GetValue());
+			Assert.Equal(3, manager->GetWitnessVisibleAs()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.ArcSymbolAs, "Value", () => manager->GetArcSymbolAs()->Value.SetValue(1));
+			Assert.PropertyChanged(viewModel.AngularDirectionAs, "Value", () => manager->GetAngularDirectionAs()->Value.SetValue(1));
+			viewModel.FlipSweepCommand.Execute(null);
+			Assert.Equal(IDraftingSmartDimensionsManager.Selection.FlipSweep, manager->LastSelection);
+			Assert.Empty(viewModel.CoordinateFormats);
+			controller->Close();
+			IDraftingSmartDimensionsManager.Destroy(manager);
+		}
 	}
 }

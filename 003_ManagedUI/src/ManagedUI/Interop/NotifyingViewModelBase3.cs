@@ -26,6 +26,23 @@ namespace ManagedUI.Interop {
     readonly List<Delegate> m_PropertyDestroyers;
 
     /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the manager's
+    /// model that reports its changes here.
+    /// </summary>
+    protected NotifyingViewModelBase3(IDraftingSmartDimensionsManager* manager) {
+      m_PropertyDestroyers = new List<Delegate>();
+      m_spNativeModel = new DraftingSmartDimensionsManagerHandle(manager);
+      m_spModelObserverImpl = new NativeModelObserverHandle5((OpaqueBlock022*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// A change of the manager itself (a selection) may touch any value the view shows.
+    /// </summary>
+    static void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+      ((NotifyingViewModelBase3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
+    /// <summary>
     /// Steps run in order: commands are cleared, then properties, then the native model is reset,
     /// so no view model is left pointing at a released model.
     /// </summary>

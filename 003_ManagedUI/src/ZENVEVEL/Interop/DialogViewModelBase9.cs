@@ -17,6 +17,11 @@ namespace ZENVEVEL.Interop
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
 
+        protected unsafe DialogViewModelBase9(IDraftingSmartDimensionsManager* manager)
+            : base(manager)
+        {
+        }
+
         public ICommand OKCommand
         {
             get => m_OKCommand;

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using CNCSoftware.MVVM;
 using ManagedUI.Interop;
 using MCCoreBase.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -115,6 +116,104 @@ namespace ZENVEVEL.Interop
     #endregion Delegate instances
 
     #region Construction&Destruction
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one.
+    /// </summary>
+    public unsafe DraftingSmartDimensionsManagerViewModel( IDraftingSmartDimensionsManager* manager )
+      : base( manager )
+    {
+      SetFontReferenceCollection( v => FontReferences = v, manager->GetFontReferences() );
+      HvpModeAs = new EditableHvpModeViewModel( manager->GetHvpModeAs() );
+      HvpAngle = new EditableDoubleViewModel( manager->GetHvpAngle() );
+      MaintainPerpendicularToArcCenter = new EditableBoolViewModel( manager->GetMaintainPerpendicularToArcCenter() );
+      IsLocked = new EditableBoolViewModel( manager->GetIsLocked() );
+      ArcSymbolAs = new EditableArcSymbolMethodViewModel( (IEditableEnum*)manager->GetArcSymbolAs() );
+      ApplyToLinearDimension = new EditableBoolViewModel( manager->GetApplyToLinearDimension() );
+      TextOrientationAs = new EditableTextOrientationViewModel( manager->GetTextOrientationAs() );
+      TextDirectionAs = new EditableTextDirectionViewModel( manager->GetTextDirectionAs() );
+      WitnessVisibleAs = new EditableWitnessVisibleViewModel( (IEditableEnum*)manager->GetWitnessVisibleAs() );
+      LeadersVisibleAs = new EditableLeadersVisibleViewModel( (IEditableEnum*)manager->GetLeadersVisibleAs() );
+      LeaderStyleAs = new EditableLeaderStyleViewModel( (IEditableEnum*)manager->GetLeaderStyleAs() );
+      ArrowDirectionAs = new EditableArrowDirectionViewModel( manager->GetArrowDirectionAs() );
+      AngularDirectionAs = new EditableAngularDirectionViewModel( manager->GetAngularDirectionAs() );
+      TangentDimensionAs = new EditableTangentDimensionViewModel( (IEditableEnum*)manager->GetTangentDimensionAs() );
+      LegacySpacingAs = new EditableLegacySpacingViewModel( (IEditableEnum*)manager->GetLegacySpacingAs() );
+      DimensionTextHeight = new EditableDoubleViewModel( manager->GetDimensionTextHeight() );
+      CenteredText = new EditableBoolViewModel( manager->GetCenteredText() );
+      DecimalPlaces = new EditableIntViewModel( manager->GetDecimalPlaces() );
+      DimensionText = new EditableStringViewModel( manager->GetDimensionText() );
+      ToleranceText1 = new EditableStringViewModel( manager->GetToleranceText1() );
+      ToleranceText2 = new EditableStringViewModel( manager->GetToleranceText2() );
+      ShowWhenDragging = new EditableBoolViewModel( manager->GetShowWhenDragging() );
+      ApplyToDimensionsAndNotes = new EditableBoolViewModel( manager->GetApplyToDimensionsAndNotes() );
+      ToleranceHeightAs = new EditableToleranceHeightMethodViewModel( (IEditableEnum*)manager->GetToleranceHeightAs() );
+      IsBold = new EditableBoolViewModel( manager->GetIsBold() );
+      IsItalic = new EditableBoolViewModel( manager->GetIsItalic() );
+      IsUnderline = new EditableBoolViewModel( manager->GetIsUnderline() );
+      IsFilled = new EditableBoolViewModel( manager->GetIsFilled() );
+      HorizontalScale = new EditableDoubleViewModel( manager->GetHorizontalScale() );
+      CharacterSpacing = new EditableDoubleViewModel( manager->GetCharacterSpacing() );
+      LineSpacing = new EditableDoubleViewModel( manager->GetLineSpacing() );
+      OrdNegSigns = new EditableBoolViewModel( manager->GetOrdNegSigns() );
+      AngularPigTail = new EditableBoolViewModel( manager->GetAngularPigTail() );
+      PntDimDrag = new EditableBoolViewModel( manager->GetPntDimDrag() );
+      PntDimAbsolute = new EditableBoolViewModel( manager->GetPntDimAbsolute() );
+      CoordinateFormatID = new EditableIntViewModel( manager->GetCoordinateFormatID() );
+      SetFontReferenceCollection( v => CoordinateFormats = v, manager->GetCoordinateFormats() );
+      FractionalUnitID = new EditableIntViewModel( manager->GetFractionalUnitID() );
+      SetFontReferenceCollection( v => FractionalUnits = v, manager->GetFractionalUnits() );
+      Scale = new EditableDoubleViewModel( manager->GetScale() );
+      LeadingZeros = new EditableBoolViewModel( manager->GetLeadingZeros() );
+      TrailingZeros = new EditableBoolViewModel( manager->GetTrailingZeros() );
+      Comma = new EditableBoolViewModel( manager->GetComma() );
+      RadiusSymbolID = new EditableIntViewModel( manager->GetRadiusSymbolID() );
+      SetFontReferenceCollection( v => RadiusSymbols = v, manager->GetRadiusSymbols() );
+      DiameterSymbolID = new EditableIntViewModel( manager->GetDiameterSymbolID() );
+      SetFontReferenceCollection( v => DiameterSymbols = v, manager->GetDiameterSymbols() );
+      AngleSymbolID = new EditableIntViewModel( manager->GetAngleSymbolID() );
+      SetFontReferenceCollection( v => AngleSymbols = v, manager->GetAngleSymbols() );
+      PntDimLabelID = new EditableIntViewModel( manager->GetPntDimLabelID() );
+      SetFontReferenceCollection( v => PntDimLabels = v, manager->GetPntDimLabels() );
+      ArrowStyleID = new EditableIntViewModel( manager->GetArrowStyleID() );
+      SetFontReferenceCollection( v => ArrowStyles = v, manager->GetArrowStyles() );
+      ArrowStyleFilled = new EditableBoolViewModel( manager->GetArrowStyleFilled() );
+      ArrowStyleApplyOrdinate = new EditableBoolViewModel( manager->GetArrowStyleApplyOrdinate() );
+      ArrowHeight = new EditableDoubleViewModel( manager->GetArrowHeight() );
+      ArrowWidth = new EditableDoubleViewModel( manager->GetArrowWidth() );
+      WitnessGap = new EditableDoubleViewModel( manager->GetWitnessGap() );
+      WitnessExtension = new EditableDoubleViewModel( manager->GetWitnessExtension() );
+      LegacySlant = new EditableDoubleViewModel( manager->GetLegacySlant() );
+      LegacyRotation = new EditableDoubleViewModel( manager->GetLegacyRotation() );
+      LegacyAspectRatio = new EditableDoubleViewModel( manager->GetLegacyAspectRatio() );
+      LegacyCharWidth = new EditableDoubleViewModel( manager->GetLegacyCharWidth() );
+      LegacyExtraSpacing = new EditableDoubleViewModel( manager->GetLegacyExtraSpacing() );
+      LegacyLinesBase = new EditableBoolViewModel( manager->GetLegacyLinesBase() );
+      LegacyLinesCap = new EditableBoolViewModel( manager->GetLegacyLinesCap() );
+      LegacyLinesUnder = new EditableBoolViewModel( manager->GetLegacyLinesUnder() );
+      LegacyLinesOver = new EditableBoolViewModel( manager->GetLegacyLinesOver() );
+      LegacyLinesTop = new EditableBoolViewModel( manager->GetLegacyLinesTop() );
+      LegacyLinesBottom = new EditableBoolViewModel( manager->GetLegacyLinesBottom() );
+      LegacyLinesRight = new EditableBoolViewModel( manager->GetLegacyLinesRight() );
+      LegacyLinesLeft = new EditableBoolViewModel( manager->GetLegacyLinesLeft() );
+      ToleranceTextHeight = new EditableDoubleViewModel( manager->GetToleranceTextHeight() );
+      ToleranceTypeID = new EditableIntViewModel( manager->GetToleranceTypeID() );
+      SetFontReferenceCollection( v => ToleranceTypes = v, manager->GetToleranceTypes() );
+      ToleranceValue1 = new EditableDoubleViewModel( manager->GetToleranceValue1() );
+      ToleranceValue2 = new EditableDoubleViewModel( manager->GetToleranceValue2() );
+      ToleranceDinNum = new EditableIntViewModel( manager->GetToleranceDinNum() );
+      ToleranceDinStr = new EditableStringViewModel( manager->GetToleranceDinStr() );
+      SelectTrueTypeCommand = new DelegateCommand<object>( parameter => RawNativeModel->SelectTrueType() );
+      SelectDimensionTextHeightCommand = new DelegateCommand<object>( parameter => RawNativeModel->SelectDimensionTextHeight() );
+      DimensionAddSymbolCommand = new DelegateCommand<object>( parameter => RawNativeModel->DimensionAddSymbol() );
+      ToleranceText1AddSymbolCommand = new DelegateCommand<object>( parameter => RawNativeModel->ToleranceText1AddSymbol() );
+      ToleranceText2AddSymbolCommand = new DelegateCommand<object>( parameter => RawNativeModel->ToleranceText2AddSymbol() );
+      ResetTextCommand = new DelegateCommand<object>( parameter => RawNativeModel->ResetText() );
+      FlipSweepCommand = new DelegateCommand<object>( parameter => RawNativeModel->FlipSweep() );
+      DisplayGroupCommand = new DelegateCommand<object>( parameter => RawNativeModel->DisplayGroup() );
+      FlipDirectionCommand = new DelegateCommand<object>( parameter => RawNativeModel->FlipDirection() );
+      FactorsCommand = new DelegateCommand<object>( parameter => RawNativeModel->Factors() );
+    }
+
     /// <summary>
     /// With this attribute on .NET Framework 4.x, the finally blocks below still run when a
     /// corrupted-state exception passes through. Without it, base.Dispose could be skipped.
