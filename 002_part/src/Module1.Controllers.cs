@@ -220,7 +220,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKaController()
 	{
-		return OpenController(() => CreateLeaderManagerView(null), null);
+		return OpenController(() => CreateLeaderManagerView(null), manager => new ZENVEVEL.ViewModels.LeaderDialogViewModel((IDraftingLeaderManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKbController()

@@ -75,6 +75,15 @@ partial class CollectionObserverHandle5
 partial class DraftingLeaderHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe DraftingLeaderHandle(IDraftingLeaderManager* manager)
+    {
+        pPtr = (NativeInterop.OpaqueBlock33*)global::Module1.@new((ulong)sizeof(NativeInterop.OpaqueBlock33));
+        *(IDraftingLeaderManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DisposeCore()
@@ -92,6 +101,15 @@ partial class DraftingLeaderHandle
 
 partial class LeaderObserverHandle
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe LeaderObserverHandle(NativeLayouts.ManagedObserver* ptr)
+    {
+        pPtr = (NativeInterop.NativeRecord108*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeRecord108));
+        *(NativeLayouts.ManagedObserver**)pPtr = ptr;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.

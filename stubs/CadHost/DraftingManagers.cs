@@ -424,6 +424,84 @@ public unsafe struct IDraftingHoleTableManager
 public unsafe struct IDraftingLeaderManager
 {
     public IObservableModel Model;
+    private IEditableEnum method;
+    private IEditableEnum style;
+    private IEditableDouble width;
+    private IEditableDouble height;
+    private IEditableBool maintainRatio;
+    private IEditableBool fill;
+
+    public static IDraftingLeaderManager* Create()
+    {
+        IDraftingLeaderManager* self = (IDraftingLeaderManager*)NativeMemory.AllocZeroed((nuint)sizeof(IDraftingLeaderManager));
+        self->method.SetIsEnabled(true);
+        self->style.SetIsEnabled(true);
+        self->width.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->maintainRatio.SetIsEnabled(true);
+        self->fill.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IDraftingLeaderManager* self)
+    {
+        self->method.Model.ReleaseObservers();
+        self->style.Model.ReleaseObservers();
+        self->width.Model.ReleaseObservers();
+        self->height.Model.ReleaseObservers();
+        self->maintainRatio.Model.ReleaseObservers();
+        self->fill.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableEnum* GetMethod()
+    {
+        fixed (IEditableEnum* value = &method)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetStyle()
+    {
+        fixed (IEditableEnum* value = &style)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetWidth()
+    {
+        fixed (IEditableDouble* value = &width)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetMaintainRatio()
+    {
+        fixed (IEditableBool* value = &maintainRatio)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetFill()
+    {
+        fixed (IEditableBool* value = &fill)
+        {
+            return value;
+        }
+    }
 }
 
 public unsafe struct IDraftingNoteManager

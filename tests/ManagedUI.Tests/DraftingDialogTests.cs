@@ -104,5 +104,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IDraftingSmartDimensionsManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void Leader()
+		{
+			IDraftingLeaderManager* manager = IDraftingLeaderManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleKa(null);
+			controller->SetManager(manager);
+			LeaderDialogViewModel viewModel = (LeaderDialogViewModel)controller->GetViewModel();
+			viewModel.Width.Value = 2;
+			viewModel.Style = DraftingNoteManagerViewModel.ArrowheadStyle.Triangle;
+			Assert.Equal(2, manager->GetWidth()->GetValue());
+			Assert.Equal(1, manager->GetStyle()->GetValue());
+			Assert.PropertyChanged(viewModel.Fill, "Value", () => manager->GetFill()->SetValue(true));
+			Assert.PropertyChanged(viewModel, "Method", () => viewModel.EnumMethodCommand.Execute("Segmented"));
+			Assert.Equal(1, manager->GetMethod()->GetValue());
+			controller->Close();
+			IDraftingLeaderManager.Destroy(manager);
+		}
 	}
 }

@@ -9,7 +9,7 @@ namespace ZENVEVEL.ViewModels
 
 
     /// <summary>Dialog view model over the drafting leader manager offering OK, Apply, Cancel and Help commands.</summary>
-    public class LeaderDialogViewModel : LeaderModelViewModelBase, IDisposable
+    public partial class LeaderDialogViewModel : LeaderModelViewModelBase, IDisposable
     {
 
         #region Fields
@@ -27,6 +27,19 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_CancelCommand;
 
         private ICommand m_HelpCommand;
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe LeaderDialogViewModel(IDraftingLeaderManager* manager)
+            : base(manager)
+        {
+            CreateValues(manager);
+        }
 
         #endregion
 
