@@ -122,5 +122,114 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IDraftingLeaderManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void AlignNoteOpensWithoutAViewModel()
+		{
+			IDraftingAlignNoteManager manager = default;
+			IManagedViewController* controller = Module1.InvokeMarshalSlot35(null);
+			controller->SetManager(&manager);
+			Assert.Null(controller->GetViewModel());
+			controller->Close();
+		}
+
+		[Fact]
+		public void EnumCommandsParseByNameAsEnumParse()
+		{
+			IDraftingHoleTableManager* holeTable = IDraftingHoleTableManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleKb(null);
+			controller->SetManager(holeTable);
+			DraftingHoleTableManagerViewModel holes = (DraftingHoleTableManagerViewModel)controller->GetViewModel();
+			holes.EnumAlignLabelToCommand.Execute("Endpoint");
+			Assert.Equal(1, holeTable->GetAlignLabelTo()->GetValue());
+			holes.EnumGenerateListByCommand.Execute("3");
+			Assert.Equal(DraftingHoleTableManagerViewModel.ListMethod.LocationsRelativeToWCS, holes.GenerateListBy);
+			Assert.Throws<ArgumentException>(() => holes.EnumDisplaySizeAsCommand.Execute("radius"));
+			controller->Close();
+			IDraftingHoleTableManager.Destroy(holeTable);
+
+			IDraftingNoteManager* note = IDraftingNoteManager.Create();
+			controller = Module1.InvokeMarshalSlot37(null);
+			controller->SetManager(note);
+			DraftingNoteManagerViewModel notes = (DraftingNoteManagerViewModel)controller->GetViewModel();
+			notes.CreateNoteType.AssignValueCommand.Execute("Curve");
+			notes.VerticalShift.AssignValueCommand.Execute("Bottom");
+			Assert.Equal(1, note->GetCreateNoteType()->Value.GetValue());
+			Assert.Equal(3, note->GetVerticalShift()->Value.GetValue());
+			Assert.Throws<ArgumentException>(() => notes.DrawTo.AssignValueCommand.Execute("Sideways"));
+			controller->Close();
+			IDraftingNoteManager.Destroy(note);
+
+			IDraftingSmartDimensionsManager* dimensions = IDraftingSmartDimensionsManager.Create();
+			controller = Module1.InvokeMarshalSlot36(null);
+			controller->SetManager(dimensions);
+			DraftingSmartDimensionsManagerViewModel dimension = (DraftingSmartDimensionsManagerViewModel)controller->GetViewModel();
+			dimension.ArcSymbolAs.AssignValueCommand.Execute("Diameter");
+			dimension.ArrowDirectionAs.AssignValueCommand.Execute("Outside");
+			Assert.Equal(1, dimensions->GetArcSymbolAs()->Value.GetValue());
+			Assert.Equal(1, dimensions->GetArrowDirectionAs()->Value.GetValue());
+			Assert.Throws<ArgumentException>(() => dimension.HvpModeAs.AssignValueCommand.Execute("Diagonal"));
+			controller->Close();
+			IDraftingSmartDimensionsManager.Destroy(dimensions);
+		}
+
+		[Fact]
+		public void ASelectionRaisesEveryValueOfTheDialog()
+		{
+			IDraftingCrossHatchManager* manager = IDraftingCrossHatchManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleJy(null);
+			controller->SetManager(manager);
+			DraftingCrossHatchManagerViewModel viewModel = (DraftingCrossHatchManagerViewModel)controller->GetViewModel();
+			Assert.PropertyChanged(viewModel, string.Empty, () => viewModel.PreviewCommand.Execute(null));
+			controller->Close();
+			IDraftingCrossHatchManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void CloseClearsEachRegisteredProperty()
+		{
+			IDraftingCheckAssociativityManager* manager = IDraftingCheckAssociativityManager.Create();
+			IManagedViewController* controller = Module1.InvokeNativeHandleJz(null);
+			controller->SetManager(manager);
+			DraftingCheckAssociativityManagerViewModel viewModel = (DraftingCheckAssociativityManagerViewModel)controller->GetViewModel();
+			Assert.PropertyChanged(viewModel, "AssociativeEntities", () => controller->Close());
+			Assert.Null(viewModel.AssociativeEntities);
+			Assert.Null(viewModel.NonAssociativeResults);
+			Assert.Null(viewModel.AssociativeEntitiesListGotFocusCommand);
+			IDraftingCheckAssociativityManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void CloseDetachesEveryObserverTheDialogAttached()
+		{
+			IDraftingCrossHatchManager* crossHatch = IDraftingCrossHatchManager.Create();
+			CloseReleasesAll(Module1.InvokeNativeHandleJy(null), crossHatch);
+			IDraftingCrossHatchManager.Destroy(crossHatch);
+			IDraftingCheckAssociativityManager* associativity = IDraftingCheckAssociativityManager.Create();
+			CloseReleasesAll(Module1.InvokeNativeHandleJz(null), associativity);
+			IDraftingCheckAssociativityManager.Destroy(associativity);
+			IDraftingLeaderManager* leader = IDraftingLeaderManager.Create();
+			CloseReleasesAll(Module1.InvokeNativeHandleKa(null), leader);
+			IDraftingLeaderManager.Destroy(leader);
+			IDraftingHoleTableManager* holeTable = IDraftingHoleTableManager.Create();
+			CloseReleasesAll(Module1.InvokeNativeHandleKb(null), holeTable);
+			IDraftingHoleTableManager.Destroy(holeTable);
+			IDraftingNoteManager* note = IDraftingNoteManager.Create();
+			CloseReleasesAll(Module1.InvokeMarshalSlot37(null), note);
+			IDraftingNoteManager.Destroy(note);
+			IDraftingSmartDimensionsManager* dimensions = IDraftingSmartDimensionsManager.Create();
+			CloseReleasesAll(Module1.InvokeMarshalSlot36(null), dimensions);
+			IDraftingSmartDimensionsManager.Destroy(dimensions);
+		}
+
+		private static void CloseReleasesAll(IManagedViewController* controller, void* manager)
+		{
+			int before = IObservableModel.AttachedOnThread;
+			controller->SetManager(manager);
+			Assert.NotNull(controller->GetViewModel());
+			Assert.True(IObservableModel.AttachedOnThread > before);
+			controller->Close();
+			Assert.Equal(before, IObservableModel.AttachedOnThread);
+		}
 	}
 }
