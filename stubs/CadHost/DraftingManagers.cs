@@ -2,6 +2,13 @@
 using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
+// IDraftingAlignNoteManager: nothing (the dialog has no ViewModel).
+// IDraftingCheckAssociativityManager: AssociativeResults, NonAssociativeResults, IsReassociating; the list focus last reported.
+// IDraftingCrossHatchManager: Spacing, Angle, AutoPreview, HatchPatternReferences; the action last asked for.
+// IDraftingHoleTableManager: the Select* and Display* flags, RelativeToOrigin, TextHeight, PercentageOfDiameter, MaximumHeight, AlignLabelTo, DisplaySizeAs, GenerateListBy; the action last asked for.
+// IDraftingLeaderManager: Method, Style, Width, Height, MaintainRatio, Fill.
+// IDraftingNoteManager: each value of the note dialog (type, text and its style, layout, path, origins, mirror, leaders, arrowheads, associations) and its font list; the action last asked for.
+// IDraftingSmartDimensionsManager: each value of the smart dimensions dialog and its font and choice lists (font reference collections, as the ViewModel's one list helper takes them); the action last asked for.
 
 public unsafe struct IDraftingAlignNoteManager
 {
