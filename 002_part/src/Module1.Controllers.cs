@@ -200,32 +200,32 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot36Controller()
 	{
-		return OpenController(() => CreateSmartDimensionsManagerView(null), null);
+		return OpenController(() => CreateSmartDimensionsManagerView(null), manager => new ZENVEVEL.Interop.DraftingSmartDimensionsManagerViewModel((IDraftingSmartDimensionsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot37Controller()
 	{
-		return OpenController(() => CreateNoteManagerView(null), null);
+		return OpenController(() => CreateNoteManagerView(null), manager => new ZENVEVEL.Interop.DraftingNoteManagerViewModel((IDraftingNoteManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleJyController()
 	{
-		return OpenController(() => CreateCrossHatchManagerView(null), null);
+		return OpenController(() => CreateCrossHatchManagerView(null), manager => new ZENVEVEL.Interop.DraftingCrossHatchManagerViewModel((IDraftingCrossHatchManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleJzController()
 	{
-		return OpenController(() => CreateCheckAssociativityManagerView(null), null);
+		return OpenController(() => CreateCheckAssociativityManagerView(null), manager => new ZENVEVEL.ViewModels.DraftingCheckAssociativityManagerViewModel((IDraftingCheckAssociativityManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKaController()
 	{
-		return OpenController(() => CreateLeaderManagerView(null), null);
+		return OpenController(() => CreateLeaderManagerView(null), manager => new ZENVEVEL.ViewModels.LeaderDialogViewModel((IDraftingLeaderManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKbController()
 	{
-		return OpenController(() => CreateHoleTableManagerView(null), null);
+		return OpenController(() => CreateHoleTableManagerView(null), manager => new ZENVEVEL.ViewModels.DraftingHoleTableManagerViewModel((IDraftingHoleTableManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateNativeHandleKcController()
