@@ -325,7 +325,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle61Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimmedEdgeExtendManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimmedEdgeExtendManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimmedEdgeExtendManagerViewModel((ISurfaceTrimmedEdgeExtendManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle62Controller()

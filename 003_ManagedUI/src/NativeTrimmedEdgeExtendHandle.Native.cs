@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeTrimmedEdgeExtendHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeTrimmedEdgeExtendHandle(ISurfaceTrimmedEdgeExtendManager* manager)
+	{
+		pPtr = (NativeBlob116*)Module1.@new((ulong)sizeof(NativeBlob116));
+		*(ISurfaceTrimmedEdgeExtendManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

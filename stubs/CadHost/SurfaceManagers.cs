@@ -1,4 +1,5 @@
 // Stand-in for the host CAD program: its surface function managers, ruled/lofted to split.
+using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 
@@ -150,4 +151,27 @@ public unsafe struct ISurfaceTrimToSurfacesManager
 public unsafe struct ISurfaceTrimmedEdgeExtendManager
 {
     public IObservableModel Model;
+    private IEditableDouble distance;
+
+    public static ISurfaceTrimmedEdgeExtendManager* Create()
+    {
+        ISurfaceTrimmedEdgeExtendManager* self = (ISurfaceTrimmedEdgeExtendManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceTrimmedEdgeExtendManager));
+        self->distance.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceTrimmedEdgeExtendManager* self)
+    {
+        self->distance.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetDistance()
+    {
+        fixed (IEditableDouble* value = &distance)
+        {
+            return value;
+        }
+    }
 }

@@ -13,6 +13,15 @@ namespace ZENVEVEL.Interop
 
 		private EditableDoubleViewModel m_Distance;
 
+		/// <summary>
+		/// The dialog's value is the manager's own: its editable view model reads and sets it.
+		/// </summary>
+		public unsafe SurfaceTrimmedEdgeExtendManagerViewModel(ISurfaceTrimmedEdgeExtendManager* manager)
+			: base(manager)
+		{
+			Distance = new EditableDoubleViewModel(manager->GetDistance());
+		}
+
 		public EditableDoubleViewModel Distance
 		{
 			get

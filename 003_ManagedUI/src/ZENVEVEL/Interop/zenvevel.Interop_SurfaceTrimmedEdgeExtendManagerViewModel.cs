@@ -22,6 +22,11 @@ namespace ZENVEVEL.Interop
 
 		private ICommand m_HelpCommand;
 
+		protected unsafe DialogViewModelBase16(ISurfaceTrimmedEdgeExtendManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get

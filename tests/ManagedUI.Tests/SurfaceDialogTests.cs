@@ -1,0 +1,43 @@
+using System;
+using ZENVEVEL.Interop;
+using Xunit;
+
+namespace ManagedUI.Tests
+{
+	// The surface dialogs from ruled/lofted to split, opened as the host opens them: Module1.Invoke*,
+	// then SetManager.
+	public unsafe class SurfaceDialogTests
+	{
+		[Fact]
+		public void TrimmedEdgeExtend()
+		{
+			ISurfaceTrimmedEdgeExtendManager* manager = ISurfaceTrimmedEdgeExtendManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle61(null);
+			controller->SetManager(manager);
+			SurfaceTrimmedEdgeExtendManagerViewModel viewModel = (SurfaceTrimmedEdgeExtendManagerViewModel)controller->GetViewModel();
+			viewModel.Distance.Value = 2.5;
+			Assert.Equal(2.5, manager->GetDistance()->GetValue());
+			Assert.PropertyChanged(viewModel.Distance, "IsEnabled", () => manager->GetDistance()->SetIsEnabled(false));
+			controller->Close();
+			ISurfaceTrimmedEdgeExtendManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void CloseDetachesEveryObserverItAttached()
+		{
+			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle61(null), trimmedEdgeExtend);
+			ISurfaceTrimmedEdgeExtendManager.Destroy(trimmedEdgeExtend);
+		}
+
+		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)
+		{
+			int before = IObservableModel.AttachedOnThread;
+			controller->SetManager(manager);
+			Assert.NotNull(controller->GetViewModel());
+			Assert.NotEqual(before, IObservableModel.AttachedOnThread);
+			controller->Close();
+			Assert.Equal(before, IObservableModel.AttachedOnThread);
+		}
+	}
+}
