@@ -305,7 +305,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle57Controller()
 	{
-		return OpenController(() => CreateSurfaceFenceManagerView(null), null);
+		return OpenController(() => CreateSurfaceFenceManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFenceManagerViewModel((ISurfaceFenceManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle58Controller()

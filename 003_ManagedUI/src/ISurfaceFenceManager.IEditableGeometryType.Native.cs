@@ -11,6 +11,15 @@ using ManagedUI.Interop;
 partial class EditableGeometryTypeHandle2
 {
 	/// <summary>
+	/// Holds the host's geometry type value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe EditableGeometryTypeHandle2(ISurfaceFenceManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob075*)Module1.@new((ulong)sizeof(NativeBlob075));
+		*(ISurfaceFenceManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -29,6 +38,16 @@ partial class EditableGeometryTypeHandle2
 
 partial class EditableGeometryObserverHandle3
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe EditableGeometryObserverHandle3(ManagedUI.Interop.OpaqueBlock054* ptr)
+	{
+		pPtr = (NativeRecord116*)Module1.@new((ulong)sizeof(NativeRecord116));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -11,6 +11,15 @@ using ManagedUI.Interop;
 partial class SurfaceFenceManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe SurfaceFenceManagerHandle(ISurfaceFenceManager* value)
+	{
+		pPtr = (NativeBlob076*)Module1.@new((ulong)sizeof(NativeBlob076));
+		*(ISurfaceFenceManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -29,6 +38,16 @@ partial class SurfaceFenceManagerHandle
 
 partial class SurfaceFenceObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe SurfaceFenceObserverHandle(ManagedUI.Interop.OpaqueBlock055* ptr)
+	{
+		pPtr = (NativeRecord117*)Module1.@new((ulong)sizeof(NativeRecord117));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

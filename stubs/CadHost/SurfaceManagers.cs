@@ -11,6 +11,104 @@ public unsafe struct ISurfaceExtendManager
 public unsafe struct ISurfaceFenceManager
 {
     public IObservableModel Model;
+    private IEditableDouble startHeight;
+    private IEditableDouble endHeight;
+    private IEditableDouble startAngle;
+    private IEditableDouble endAngle;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableEnum method;
+    public Selection LastSelection;
+
+    public static ISurfaceFenceManager* Create()
+    {
+        ISurfaceFenceManager* self = (ISurfaceFenceManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFenceManager));
+        self->startHeight.SetIsEnabled(true);
+        self->endHeight.SetIsEnabled(true);
+        self->startAngle.SetIsEnabled(true);
+        self->endAngle.SetIsEnabled(true);
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->method.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFenceManager* self)
+    {
+        self->startHeight.Model.ReleaseObservers();
+        self->endHeight.Model.ReleaseObservers();
+        self->startAngle.Model.ReleaseObservers();
+        self->endAngle.Model.ReleaseObservers();
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->method.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetStartHeight()
+    {
+        fixed (IEditableDouble* value = &startHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetEndHeight()
+    {
+        fixed (IEditableDouble* value = &endHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetStartAngle()
+    {
+        fixed (IEditableDouble* value = &startAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetEndAngle()
+    {
+        fixed (IEditableDouble* value = &endAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetMethod()
+    {
+        fixed (IEditableEnum* value = &method)
+        {
+            return value;
+        }
+    }
+
+    public void RechainAll()
+    {
+        LastSelection = Selection.RechainAll;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurface()
+    {
+        LastSelection = Selection.ReselectSurface;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RechainAll,
+        ReselectSurface,
+    }
 
     public unsafe struct IEditableGeometryType
     {

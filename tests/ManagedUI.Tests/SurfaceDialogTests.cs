@@ -23,11 +23,33 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Fence()
+		{
+			ISurfaceFenceManager* manager = ISurfaceFenceManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle57(null);
+			controller->SetManager(manager);
+			SurfaceFenceManagerViewModel viewModel = (SurfaceFenceManagerViewModel)controller->GetViewModel();
+			viewModel.StartHeight.Value = 5;
+			viewModel.GeometryTypeAs.Value = SurfaceFenceManagerViewModel.GeometryType.Mesh;
+			Assert.Equal(5, manager->GetStartHeight()->GetValue());
+			Assert.Equal(2, manager->GetGeometryTypeAs()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.EndAngle, "Value", () => manager->GetEndAngle()->SetValue(30));
+			Assert.PropertyChanged(viewModel, "Method", () => manager->GetMethod()->SetValue(1));
+			viewModel.ReselectSurfaceCommand.Execute(null);
+			Assert.Equal(ISurfaceFenceManager.Selection.ReselectSurface, manager->LastSelection);
+			controller->Close();
+			ISurfaceFenceManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle61(null), trimmedEdgeExtend);
 			ISurfaceTrimmedEdgeExtendManager.Destroy(trimmedEdgeExtend);
+			ISurfaceFenceManager* fence = ISurfaceFenceManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle57(null), fence);
+			ISurfaceFenceManager.Destroy(fence);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

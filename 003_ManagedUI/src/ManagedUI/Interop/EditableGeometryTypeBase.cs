@@ -107,6 +107,20 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
 
         /// <summary>
+        /// Holds the host's value, with an observer of its model that reports its changes here.
+        /// </summary>
+        protected unsafe EditableGeometryTypeBase(ISurfaceFenceManager.IEditableGeometryType* value)
+        {
+            m_spNativeModel = new EditableGeometryTypeHandle2(value);
+            m_spModelObserverImpl = new EditableGeometryObserverHandle3((OpaqueBlock054*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditableGeometryTypeBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Command setters registered by derived classes are called once with null during disposal.
         /// </summary>
         private Action<ICommand> m_CommandDestroyer;

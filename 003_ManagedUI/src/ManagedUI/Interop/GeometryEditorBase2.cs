@@ -14,6 +14,11 @@ namespace ManagedUI.Interop
 
 		private SurfaceFenceManagerViewModel.GeometryType m_Value;
 
+		protected unsafe GeometryEditorBase2(ISurfaceFenceManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
+
 		[DisplayName("EnterKey")]
 		public ICommand EnterKeyCommand
 		{

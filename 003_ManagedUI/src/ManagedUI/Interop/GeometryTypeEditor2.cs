@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ZENVEVEL.Interop;
 
 namespace ManagedUI.Interop
@@ -11,6 +12,15 @@ namespace ManagedUI.Interop
 	public class GeometryTypeEditor2 : GeometryEditorBase2
 	{
 		private ICommand m_AssignValueCommand;
+
+		/// <summary>
+		/// Reads and sets the host's value; AssignValue sets it by name.
+		/// </summary>
+		public unsafe GeometryTypeEditor2(ISurfaceFenceManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+		}
 
 		[DisplayName("AssignValue")]
 		public ICommand AssignValueCommand
@@ -43,7 +53,7 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		public override SurfaceFenceManagerViewModel.GeometryType Value { get; set; }
+		public override unsafe SurfaceFenceManagerViewModel.GeometryType Value { get { return (SurfaceFenceManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }
 
 		/// <summary>
 		/// value must be the exact name or number of a GeometryType. Any other text makes

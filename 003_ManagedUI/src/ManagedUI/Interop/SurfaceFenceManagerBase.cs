@@ -94,6 +94,24 @@ namespace ManagedUI.Interop
 
         private readonly SurfaceFenceObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe SurfaceFenceManagerBase(ISurfaceFenceManager* manager)
+        {
+            m_spNativeModel = new SurfaceFenceManagerHandle(manager);
+            m_spModelObserverImpl = new SurfaceFenceObserverHandle((OpaqueBlock055*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SurfaceFenceManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
         protected bool m_InPropertyDestroyer;
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 
 namespace ZENVEVEL.Interop
@@ -16,6 +17,11 @@ namespace ZENVEVEL.Interop
 		public class EditableGeometryTypeViewModel : GeometryTypeEditor2
 		{
 			private bool m_IsDisposed;
+
+			public unsafe EditableGeometryTypeViewModel(ISurfaceFenceManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
 
 			[HandleProcessCorruptedStateExceptions]
 			protected override void Dispose(bool disposing)
@@ -87,6 +93,30 @@ namespace ZENVEVEL.Interop
 		private EditableDoubleViewModel m_EndAngle;
 
 		private EditableGeometryTypeViewModel m_GeometryTypeAs;
+
+		private unsafe NativeLayouts.ManagedObserver* m_pMethodObserver;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe SurfaceFenceManagerViewModel(ISurfaceFenceManager* manager)
+			: base(manager)
+		{
+			StartHeight = new EditableDoubleViewModel(manager->GetStartHeight());
+			EndHeight = new EditableDoubleViewModel(manager->GetEndHeight());
+			StartAngle = new EditableDoubleViewModel(manager->GetStartAngle());
+			EndAngle = new EditableDoubleViewModel(manager->GetEndAngle());
+			GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+			m_pMethodObserver = Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
+			RechainAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->RechainAll());
+			ReselectSurfaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface());
+			SetMethodCommand = new DelegateCommand<string>(OnSetMethodCommand);
+		}
+
+		private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((SurfaceFenceManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
+		}
 
 		[DisplayName("RechainAll")]
 		public ICommand RechainAllCommand
@@ -297,12 +327,14 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool disposing)
+		protected override unsafe void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
 				try
 				{
+					Module1.DeleteObserver(m_pMethodObserver);
+					m_pMethodObserver = null;
 					if (m_IsDisposed)
 					{
 						return;
@@ -326,21 +358,18 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		private BlendMethod m_Method;
-
-		public BlendMethod Method
+		/// <summary>
+		/// Read and set on the manager; its change comes back through the observer.
+		/// </summary>
+		public unsafe BlendMethod Method
 		{
 			get
 			{
-				return m_Method;
+				return (BlendMethod)RawNativeModel->GetMethod()->GetValue();
 			}
 			set
 			{
-				if (m_Method != value)
-				{
-					m_Method = value;
-					RaisePropertyChanged("Method");
-				}
+				RawNativeModel->GetMethod()->SetValue((int)value);
 			}
 		}
 	}

@@ -13,6 +13,11 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class SurfaceFenceManagerViewModel2 : SurfaceFenceManagerBase, IDisposable
     {
+        protected unsafe SurfaceFenceManagerViewModel2(ISurfaceFenceManager* manager)
+            : base(manager)
+        {
+        }
+
         private ICommand m_OKCommand;
 
         public ICommand OKCommand

@@ -19,6 +19,11 @@ namespace ZENVEVEL.ViewModels
         
         private ICommand m_HelpCommand;
         
+        protected unsafe DialogViewModel17(ISurfaceFenceManager* manager)
+            : base(manager)
+        {
+        }
+        
         private void _InitializeComponent()
         {
             if (!this.m_IsDisposed)
