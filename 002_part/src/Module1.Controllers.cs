@@ -285,7 +285,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle53Controller()
 	{
-		return OpenController(() => CreateSurfaceRevolvedManagerView(null), null);
+		return OpenController(() => CreateSurfaceRevolvedManagerView(null), manager => new ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel((ISurfaceRevolvedManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle54Controller()

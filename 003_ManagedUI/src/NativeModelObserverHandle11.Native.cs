@@ -7,6 +7,16 @@ using ManagedUI.Interop;
 partial class NativeModelObserverHandle11
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeModelObserverHandle11(OpaqueBlock081* ptr)
+	{
+		pPtr = (Block16Part09*)Module1.@new((ulong)sizeof(Block16Part09));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -1,6 +1,15 @@
 partial class NativeRevolvedModelHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe NativeRevolvedModelHandle(ISurfaceRevolvedManager* value)
+    {
+        pPtr = (global::NativeInterop.NativeSpanWillow*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeSpanWillow));
+        *(ISurfaceRevolvedManager**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void Destructor()

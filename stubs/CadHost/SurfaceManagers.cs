@@ -169,6 +169,71 @@ public unsafe struct ISurfaceOffsetManager
 public unsafe struct ISurfaceRevolvedManager
 {
     public IObservableModel Model;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableDouble startAngle;
+    private IEditableDouble endAngle;
+    public Selection LastSelection;
+
+    public static ISurfaceRevolvedManager* Create()
+    {
+        ISurfaceRevolvedManager* self = (ISurfaceRevolvedManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceRevolvedManager));
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->startAngle.SetIsEnabled(true);
+        self->endAngle.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceRevolvedManager* self)
+    {
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->startAngle.Model.ReleaseObservers();
+        self->endAngle.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetStartAngle()
+    {
+        fixed (IEditableDouble* value = &startAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetEndAngle()
+    {
+        fixed (IEditableDouble* value = &endAngle)
+        {
+            return value;
+        }
+    }
+
+    public void RechainAll()
+    {
+        LastSelection = Selection.RechainAll;
+        Model.NotifyChanged();
+    }
+
+    public void SelectAxis()
+    {
+        LastSelection = Selection.SelectAxis;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RechainAll,
+        SelectAxis,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -42,6 +42,23 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Revolved()
+		{
+			ISurfaceRevolvedManager* manager = ISurfaceRevolvedManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle53(null);
+			controller->SetManager(manager);
+			SurfaceRevolvedManagerViewModel viewModel = (SurfaceRevolvedManagerViewModel)controller->GetViewModel();
+			viewModel.StartAngle.Value = 45;
+			Assert.Equal(45, manager->GetStartAngle()->GetValue());
+			Assert.PropertyChanged(viewModel.GeometryTypeAs, "Value", () => manager->GetGeometryTypeAs()->Value.SetValue(1));
+			Assert.Equal(SurfaceRevolvedManagerViewModel.GeometryType.Sheet, viewModel.GeometryTypeAs.Value);
+			viewModel.SelectAxisCommand.Execute(null);
+			Assert.Equal(ISurfaceRevolvedManager.Selection.SelectAxis, manager->LastSelection);
+			controller->Close();
+			ISurfaceRevolvedManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -50,6 +67,9 @@ namespace ManagedUI.Tests
 			ISurfaceFenceManager* fence = ISurfaceFenceManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle57(null), fence);
 			ISurfaceFenceManager.Destroy(fence);
+			ISurfaceRevolvedManager* revolved = ISurfaceRevolvedManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle53(null), revolved);
+			ISurfaceRevolvedManager.Destroy(revolved);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

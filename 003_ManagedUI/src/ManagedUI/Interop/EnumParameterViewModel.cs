@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using NativeLayouts;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
@@ -15,6 +16,15 @@ namespace ManagedUI.Interop
 	/// </summary>
 	public class EnumParameterViewModel : ParameterViewModelBase
 	{
+		/// <summary>
+		/// Reads and sets the host's value; AssignValue sets it by name.
+		/// </summary>
+		public unsafe EnumParameterViewModel(ISurfaceRevolvedManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+		}
+
 		[DisplayName("AssignValue")]
 		public ICommand AssignValueCommand
 		{
@@ -47,7 +57,7 @@ namespace ManagedUI.Interop
 		/// The auto-property hides the base storage, so base.Value and this Value do not share
 		/// state.
 		/// </summary>
-		public override SurfaceRevolvedManagerViewModel.GeometryType Value { get; set; }
+		public override unsafe SurfaceRevolvedManagerViewModel.GeometryType Value { get { return (SurfaceRevolvedManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }
 
 		/// <summary>
 		/// Parses a GeometryType name, case-sensitive. An empty, unknown or null name throws

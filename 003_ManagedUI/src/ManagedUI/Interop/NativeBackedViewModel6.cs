@@ -190,6 +190,21 @@ namespace ManagedUI.Interop
 
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's value, with an observer of its model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeBackedViewModel6(ISurfaceRevolvedManager.IEditableGeometryType* value)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new NativeEditableGeometryHandle6(value);
+			m_spModelObserverImpl = new NativeModelObserverHandle11((OpaqueBlock081*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeBackedViewModel6)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
 		{
 			// No errors are recorded on this view model: HasErrors is always false.

@@ -16,6 +16,11 @@ namespace ManagedUI.Interop
 	/// </summary>
 	public abstract class ParameterViewModelBase : NativeBackedViewModel6, IDisposable
 	{
+		protected unsafe ParameterViewModelBase(ISurfaceRevolvedManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
+
 		[DisplayName("EnterKey")]
 		public ICommand EnterKeyCommand
 		{

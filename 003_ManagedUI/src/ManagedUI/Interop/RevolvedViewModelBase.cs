@@ -6,17 +6,48 @@ using System.Windows.Input;
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of the surface revolved dialog view model: PropertyChanged, and the destroyers its
-    /// property setters register. Disposal calls the command destroyers, then the property
-    /// destroyers, each with null, so every owned command and value is released.
+    /// Base of the surface revolved dialog view model: the host's manager, PropertyChanged, and
+    /// the destroyers its property setters register. Disposal calls the command destroyers, then
+    /// the property destroyers, each with null, so every owned command and value is released,
+    /// then releases the observer of the manager's model and the manager's handle.
     /// </summary>
     public class RevolvedViewModelBase : INotifyPropertyChanged, IDisposable
     {
+        protected readonly global::NativeRevolvedModelHandle m_spNativeModel;
+
+        private readonly global::NativeRevolvedObserver m_spModelObserverImpl;
+
         private Action<ICommand> m_CommandDestroyer;
 
         private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
         private bool m_IsDisposed;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe RevolvedViewModelBase(ISurfaceRevolvedManager* manager)
+        {
+            m_spNativeModel = new global::NativeRevolvedModelHandle(manager);
+            m_spModelObserverImpl = new global::NativeRevolvedObserver(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((RevolvedViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        public unsafe ISurfaceRevolvedManager* RawNativeModel
+        {
+            get
+            {
+                return m_spNativeModel.GetRevolvedManager();
+            }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -59,6 +90,9 @@ namespace ManagedUI.Interop
                 {
                     destroyer.DynamicInvoke(new object[] { null });
                 }
+                m_spNativeModel.reset();
+                m_spModelObserverImpl.Dispose();
+                m_spNativeModel.Dispose();
             }
         }
 

@@ -11,6 +11,11 @@ namespace ZENVEVEL.Interop
 	/// </summary>
 	public class DialogViewModel19 : RevolvedViewModelBase, IDisposable
 	{
+		protected unsafe DialogViewModel19(ISurfaceRevolvedManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get

@@ -4,6 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
 
@@ -26,6 +27,10 @@ namespace ZENVEVEL.Interop {
         public class EditableGeometryTypeViewModel : ManagedUI.Interop.EnumParameterViewModel {
             
             private bool m_IsDisposed;
+            
+            public unsafe EditableGeometryTypeViewModel(ISurfaceRevolvedManager.IEditableGeometryType* value)
+                : base(value) {
+            }
             
             private void DisposeManaged() {
                 if (!m_IsDisposed) {
@@ -73,6 +78,18 @@ namespace ZENVEVEL.Interop {
         private ManagedUI.Interop.EditableDoubleViewModel m_StartAngle;
         
         private ManagedUI.Interop.EditableDoubleViewModel m_EndAngle;
+        
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceRevolvedManagerViewModel(ISurfaceRevolvedManager* manager)
+            : base(manager) {
+            GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+            StartAngle = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetStartAngle());
+            EndAngle = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetEndAngle());
+            RechainAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->RechainAll());
+            SelectAxisCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectAxis());
+        }
         
         private void DisposeManaged() {
             if (!m_IsDisposed) {
