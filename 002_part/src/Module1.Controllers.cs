@@ -320,7 +320,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle60Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimToPlaneManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimToPlaneManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel((ISurfaceTrimToPlaneManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle61Controller()

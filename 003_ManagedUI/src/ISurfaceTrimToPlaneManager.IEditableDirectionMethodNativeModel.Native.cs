@@ -6,6 +6,15 @@ using ManagedUI.Interop;
 partial class NativeDirectionMethodHolder
 {
 	/// <summary>
+	/// Holds the host's direction value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeDirectionMethodHolder(ISurfaceTrimToPlaneManager.IEditableDirectionMethod* value)
+	{
+		pPtr = (NativeBlob112*)Module1.@new((ulong)sizeof(NativeBlob112));
+		*(ISurfaceTrimToPlaneManager.IEditableDirectionMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

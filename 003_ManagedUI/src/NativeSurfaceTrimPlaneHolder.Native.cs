@@ -6,6 +6,15 @@ using ManagedUI.Interop;
 partial class NativeSurfaceTrimPlaneHolder
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeSurfaceTrimPlaneHolder(ISurfaceTrimToPlaneManager* value)
+	{
+		pPtr = (NativeBlob113*)Module1.@new((ulong)sizeof(NativeBlob113));
+		*(ISurfaceTrimToPlaneManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -284,7 +284,103 @@ public unsafe struct ISurfaceTrimToCurvesManager
 public unsafe struct ISurfaceTrimToPlaneManager
 {
     public IObservableModel Model;
+    private IEditableDirectionMethod directionAs;
+    private IEditableBool splitModel;
+    private IEditableBool useCurrentAttributes;
+    private IEditableBool keepOriginalSurface;
+    public Selection LastSelection;
 
+    public static ISurfaceTrimToPlaneManager* Create()
+    {
+        ISurfaceTrimToPlaneManager* self = (ISurfaceTrimToPlaneManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceTrimToPlaneManager));
+        self->directionAs.SetIsEnabled(true);
+        self->splitModel.SetIsEnabled(true);
+        self->useCurrentAttributes.SetIsEnabled(true);
+        self->keepOriginalSurface.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceTrimToPlaneManager* self)
+    {
+        self->directionAs.Model.ReleaseObservers();
+        self->splitModel.Model.ReleaseObservers();
+        self->useCurrentAttributes.Model.ReleaseObservers();
+        self->keepOriginalSurface.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDirectionMethod* GetDirectionAs()
+    {
+        fixed (IEditableDirectionMethod* value = &directionAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSplitModel()
+    {
+        fixed (IEditableBool* value = &splitModel)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseCurrentAttributes()
+    {
+        fixed (IEditableBool* value = &useCurrentAttributes)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepOriginalSurface()
+    {
+        fixed (IEditableBool* value = &keepOriginalSurface)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveSurfaces()
+    {
+        LastSelection = Selection.RemoveSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces()
+    {
+        LastSelection = Selection.SelectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces()
+    {
+        LastSelection = Selection.ReselectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void ListGotFocus()
+    {
+        LastSelection = Selection.ListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ListLostFocus()
+    {
+        LastSelection = Selection.ListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveSurfaces,
+        SelectSurfaces,
+        ReselectSurfaces,
+        ListGotFocus,
+        ListLostFocus,
+    }
     public unsafe struct IEditableDirectionMethod
     {
         public IObservableModel Model;

@@ -59,6 +59,25 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void TrimToPlane()
+		{
+			ISurfaceTrimToPlaneManager* manager = ISurfaceTrimToPlaneManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle60(null);
+			controller->SetManager(manager);
+			SurfaceTrimToPlaneManagerViewModel viewModel = (SurfaceTrimToPlaneManagerViewModel)controller->GetViewModel();
+			viewModel.DirectionAs.Value = SurfaceTrimToPlaneManagerViewModel.DirectionMethod.Opposite;
+			viewModel.SplitModel.Value = true;
+			Assert.Equal(1, manager->GetDirectionAs()->GetValue());
+			Assert.True(manager->GetSplitModel()->GetValue());
+			Assert.PropertyChanged(viewModel.KeepOriginalSurface, "Value", () => manager->GetKeepOriginalSurface()->SetValue(true));
+			viewModel.SelectSurfacesCommand.Execute(null);
+			Assert.Equal(ISurfaceTrimToPlaneManager.Selection.SelectSurfaces, manager->LastSelection);
+			Assert.Empty(viewModel.EntityReferences);
+			controller->Close();
+			ISurfaceTrimToPlaneManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -70,6 +89,9 @@ namespace ManagedUI.Tests
 			ISurfaceRevolvedManager* revolved = ISurfaceRevolvedManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle53(null), revolved);
 			ISurfaceRevolvedManager.Destroy(revolved);
+			ISurfaceTrimToPlaneManager* trimToPlane = ISurfaceTrimToPlaneManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle60(null), trimToPlane);
+			ISurfaceTrimToPlaneManager.Destroy(trimToPlane);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

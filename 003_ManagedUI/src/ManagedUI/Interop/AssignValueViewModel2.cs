@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ZENVEVEL.Interop;
 
 namespace ManagedUI.Interop
@@ -12,6 +13,15 @@ namespace ManagedUI.Interop
     public class AssignValueViewModel2 : TrimToPlaneDirectionMethodValueBase
     {
         private ICommand m_AssignValueCommand;
+
+        /// <summary>
+        /// Reads and sets the host's value; AssignValue sets it by name.
+        /// </summary>
+        public unsafe AssignValueViewModel2(ISurfaceTrimToPlaneManager.IEditableDirectionMethod* value)
+            : base(value)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
 
         [System.ComponentModel.DisplayName("AssignValue")]
         public ICommand AssignValueCommand
@@ -42,10 +52,10 @@ namespace ManagedUI.Interop
         /// This override keeps its own storage, so the base class field behind Value is no longer
         /// read or written through this property.
         /// </summary>
-        public override SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
+        public override unsafe SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
         {
-            get;
-            set;
+            get { return (SurfaceTrimToPlaneManagerViewModel.DirectionMethod)RawNativeModel->GetValue(); }
+            set { RawNativeModel->SetValue((int)value); }
         }
 
         private void OnAssignValueCommand(string value)

@@ -22,6 +22,21 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value, with an observer of its model that reports its changes here.
+        /// </summary>
+        protected unsafe DirectionMethodViewModelBase(global::ISurfaceTrimToPlaneManager.IEditableDirectionMethod* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::NativeDirectionMethodHolder(value);
+            m_spModelObserverImpl = new global::NativeDirectionModelHolder((OpaqueBlock091*)Module1.NewObserver(&value->Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DirectionMethodViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Order matters: child properties are set to null first, so they release their native
         /// objects while this model's native object still exists.
         /// </summary>

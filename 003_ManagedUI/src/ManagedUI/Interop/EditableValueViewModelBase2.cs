@@ -14,6 +14,11 @@ namespace ManagedUI.Interop
         private ICommand m_EnterKeyCommand;
         private SurfaceTrimToPlaneManagerViewModel.DirectionMethod m_Value;
 
+        protected unsafe TrimToPlaneDirectionMethodValueBase(ISurfaceTrimToPlaneManager.IEditableDirectionMethod* value)
+            : base(value)
+        {
+        }
+
         [System.ComponentModel.DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {

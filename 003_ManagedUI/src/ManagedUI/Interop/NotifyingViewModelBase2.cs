@@ -23,6 +23,25 @@ namespace ManagedUI.Interop
 		private readonly List<Delegate> m_PropertyDestroyers;
 
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe NotifyingViewModelBase2(ISurfaceTrimToPlaneManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new NativeSurfaceTrimPlaneHolder(manager);
+			m_spModelObserverImpl = new NativePropertyObserverHolder((OpaqueBlock092*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NotifyingViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Order matters: commands and properties are cleared while the native model is still
 		/// alive, then the model is reset.
 		/// </summary>

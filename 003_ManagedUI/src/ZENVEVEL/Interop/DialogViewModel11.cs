@@ -18,6 +18,11 @@ namespace ZENVEVEL.Interop
 		private ICommand m_CancelCommand;
 		private ICommand m_HelpCommand;
 
+		protected unsafe DialogViewModel11(ISurfaceTrimToPlaneManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get

@@ -6,6 +6,7 @@ using System.ComponentModel;
 
 namespace ZENVEVEL.Interop
 {
+    using CNCSoftware.MVVM.Commands;
     using ManagedUI.Interop;
     using MCCoreBase.Interop.Planes;
     using MCCoreBase.ViewModels.Entity;
@@ -28,6 +29,25 @@ namespace ZENVEVEL.Interop
         private System.Windows.Input.ICommand m_ReselectSurfacesCommand;
         private System.Windows.Input.ICommand m_ListGotFocusCommand;
         private System.Windows.Input.ICommand m_ListLostFocusCommand;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceTrimToPlaneManagerViewModel(ISurfaceTrimToPlaneManager* manager)
+            : base(manager)
+        {
+            EntityReferences = new EntityReferenceViewModelCollection();
+            PlaneSelector = new PlaneSelectionViewModel();
+            DirectionAs = new EditableDirectionMethodViewModel(manager->GetDirectionAs());
+            SplitModel = new EditableBoolViewModel(manager->GetSplitModel());
+            UseCurrentAttributes = new EditableBoolViewModel(manager->GetUseCurrentAttributes());
+            KeepOriginalSurface = new EditableBoolViewModel(manager->GetKeepOriginalSurface());
+            RemoveSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSurfaces());
+            SelectSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectSurfaces());
+            ReselectSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurfaces());
+            ListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListGotFocus());
+            ListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListLostFocus());
+        }
 
         /// <summary>
         /// Only flags this level as disposed; the base call runs in a finally so base cleanup still
@@ -356,6 +376,11 @@ namespace ZENVEVEL.Interop
         public class EditableDirectionMethodViewModel : AssignValueViewModel2
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableDirectionMethodViewModel(ISurfaceTrimToPlaneManager.IEditableDirectionMethod* value)
+                : base(value)
+            {
+            }
 
             /// <summary>
             /// Like the outer Dispose: sets the flag, then always reaches base cleanup through the

@@ -22,6 +22,11 @@ namespace ZENVEVEL.ViewModels
 
         #region Constructors
 
+        protected unsafe DialogViewModel10(ISurfaceTrimToPlaneManager* manager)
+            : base(manager)
+        {
+        }
+
         #endregion
 
         #region Fields
