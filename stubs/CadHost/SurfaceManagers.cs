@@ -293,7 +293,7 @@ public unsafe struct ISurfaceTrimToPlaneManager
     public static ISurfaceTrimToPlaneManager* Create()
     {
         ISurfaceTrimToPlaneManager* self = (ISurfaceTrimToPlaneManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceTrimToPlaneManager));
-        self->directionAs.SetIsEnabled(true);
+        self->directionAs.Value.SetIsEnabled(true);
         self->splitModel.SetIsEnabled(true);
         self->useCurrentAttributes.SetIsEnabled(true);
         self->keepOriginalSurface.SetIsEnabled(true);
@@ -302,7 +302,7 @@ public unsafe struct ISurfaceTrimToPlaneManager
 
     public static void Destroy(ISurfaceTrimToPlaneManager* self)
     {
-        self->directionAs.Model.ReleaseObservers();
+        self->directionAs.Value.Model.ReleaseObservers();
         self->splitModel.Model.ReleaseObservers();
         self->useCurrentAttributes.Model.ReleaseObservers();
         self->keepOriginalSurface.Model.ReleaseObservers();
@@ -381,19 +381,13 @@ public unsafe struct ISurfaceTrimToPlaneManager
         ListGotFocus,
         ListLostFocus,
     }
+    // An enum value, laid out and used as IEditableEnum, that the host may also mark invalid.
     public unsafe struct IEditableDirectionMethod
     {
-        public IObservableModel Model;
-        private int value;
-        private bool isEnabled;
+        public IEditableEnum Value;
         private bool isInvalid;
 
-        public int GetValue() { return value; }
-        public void SetValue(int value) { if (this.value != value) { this.value = value; Model.NotifyChanged(); } }
-        public bool GetIsEnabled() { return isEnabled; }
-        public void SetIsEnabled(bool value) { if (isEnabled != value) { isEnabled = value; Model.NotifyChanged(); } }
         public bool GetIsInvalid() { return isInvalid; }
-        public void SetIsInvalid(bool value) { if (isInvalid != value) { isInvalid = value; Model.NotifyChanged(); } }
     }
 }
 

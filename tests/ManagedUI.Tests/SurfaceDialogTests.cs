@@ -67,7 +67,7 @@ namespace ManagedUI.Tests
 			SurfaceTrimToPlaneManagerViewModel viewModel = (SurfaceTrimToPlaneManagerViewModel)controller->GetViewModel();
 			viewModel.DirectionAs.Value = SurfaceTrimToPlaneManagerViewModel.DirectionMethod.Opposite;
 			viewModel.SplitModel.Value = true;
-			Assert.Equal(1, manager->GetDirectionAs()->GetValue());
+			Assert.Equal(1, manager->GetDirectionAs()->Value.GetValue());
 			Assert.True(manager->GetSplitModel()->GetValue());
 			Assert.PropertyChanged(viewModel.KeepOriginalSurface, "Value", () => manager->GetKeepOriginalSurface()->SetValue(true));
 			viewModel.SelectSurfacesCommand.Execute(null);

@@ -54,8 +54,8 @@ namespace ManagedUI.Interop
         /// </summary>
         public override unsafe SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
         {
-            get { return (SurfaceTrimToPlaneManagerViewModel.DirectionMethod)RawNativeModel->GetValue(); }
-            set { RawNativeModel->SetValue((int)value); }
+            get { return (SurfaceTrimToPlaneManagerViewModel.DirectionMethod)RawNativeModel->Value.GetValue(); }
+            set { RawNativeModel->Value.SetValue((int)value); }
         }
 
         private void OnAssignValueCommand(string value)

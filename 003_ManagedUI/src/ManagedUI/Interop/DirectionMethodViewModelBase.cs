@@ -28,7 +28,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativeDirectionMethodHolder(value);
-            m_spModelObserverImpl = new global::NativeDirectionModelHolder((OpaqueBlock091*)Module1.NewObserver(&value->Model, this, &OnModelChanged));
+            m_spModelObserverImpl = new global::NativeDirectionModelHolder((OpaqueBlock091*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
         }
 
         private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
