@@ -315,7 +315,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle59Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimToCurvesManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimToCurvesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel((ISurfaceTrimToCurvesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle60Controller()

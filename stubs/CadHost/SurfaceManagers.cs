@@ -274,6 +274,167 @@ public unsafe struct ISurfaceSweptManager
 public unsafe struct ISurfaceTrimToCurvesManager
 {
     public IObservableModel Model;
+    private IEditableProjectMethod projectCurvesUsing;
+    private IEditableDouble normal;
+    private IEditableBool extendCurvesToEdge;
+    private IEditableBool splitModel;
+    private IEditableBool useCurrentAttributes;
+    private IEditableBool keepOriginalSurface;
+    public Selection LastSelection;
+
+    public static ISurfaceTrimToCurvesManager* Create()
+    {
+        ISurfaceTrimToCurvesManager* self = (ISurfaceTrimToCurvesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceTrimToCurvesManager));
+        self->projectCurvesUsing.Value.SetIsEnabled(true);
+        self->normal.SetIsEnabled(true);
+        self->extendCurvesToEdge.SetIsEnabled(true);
+        self->splitModel.SetIsEnabled(true);
+        self->useCurrentAttributes.SetIsEnabled(true);
+        self->keepOriginalSurface.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceTrimToCurvesManager* self)
+    {
+        self->projectCurvesUsing.Value.Model.ReleaseObservers();
+        self->normal.Model.ReleaseObservers();
+        self->extendCurvesToEdge.Model.ReleaseObservers();
+        self->splitModel.Model.ReleaseObservers();
+        self->useCurrentAttributes.Model.ReleaseObservers();
+        self->keepOriginalSurface.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableProjectMethod* GetProjectCurvesUsing()
+    {
+        fixed (IEditableProjectMethod* value = &projectCurvesUsing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetNormal()
+    {
+        fixed (IEditableDouble* value = &normal)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetExtendCurvesToEdge()
+    {
+        fixed (IEditableBool* value = &extendCurvesToEdge)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSplitModel()
+    {
+        fixed (IEditableBool* value = &splitModel)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseCurrentAttributes()
+    {
+        fixed (IEditableBool* value = &useCurrentAttributes)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepOriginalSurface()
+    {
+        fixed (IEditableBool* value = &keepOriginalSurface)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveSurfaces()
+    {
+        LastSelection = Selection.RemoveSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void KeepSide()
+    {
+        LastSelection = Selection.KeepSide;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces()
+    {
+        LastSelection = Selection.SelectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces()
+    {
+        LastSelection = Selection.ReselectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveChains()
+    {
+        LastSelection = Selection.RemoveChains;
+        Model.NotifyChanged();
+    }
+
+    public void SelectChains()
+    {
+        LastSelection = Selection.SelectChains;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectChains()
+    {
+        LastSelection = Selection.ReselectChains;
+        Model.NotifyChanged();
+    }
+
+    public void SurfaceListGotFocus()
+    {
+        LastSelection = Selection.SurfaceListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void SurfaceListLostFocus()
+    {
+        LastSelection = Selection.SurfaceListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ChainListGotFocus()
+    {
+        LastSelection = Selection.ChainListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ChainListLostFocus()
+    {
+        LastSelection = Selection.ChainListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveSurfaces,
+        KeepSide,
+        SelectSurfaces,
+        ReselectSurfaces,
+        RemoveChains,
+        SelectChains,
+        ReselectChains,
+        SurfaceListGotFocus,
+        SurfaceListLostFocus,
+        ChainListGotFocus,
+        ChainListLostFocus,
+    }
 
     public unsafe struct IEditableProjectMethod
     {

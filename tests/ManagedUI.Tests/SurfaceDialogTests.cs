@@ -78,6 +78,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void TrimToCurves()
+		{
+			ISurfaceTrimToCurvesManager* manager = ISurfaceTrimToCurvesManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle59(null);
+			controller->SetManager(manager);
+			SurfaceTrimToCurvesManagerViewModel viewModel = (SurfaceTrimToCurvesManagerViewModel)controller->GetViewModel();
+			viewModel.ProjectCurvesUsing.Value = SurfaceTrimToCurvesManagerViewModel.ProjectMethod.Normal;
+			viewModel.Normal.Value = 0.5;
+			Assert.Equal(1, manager->GetProjectCurvesUsing()->Value.GetValue());
+			Assert.Equal(0.5, manager->GetNormal()->GetValue());
+			Assert.PropertyChanged(viewModel.ExtendCurvesToEdge, "Value", () => manager->GetExtendCurvesToEdge()->SetValue(true));
+			viewModel.KeepSideCommand.Execute(null);
+			Assert.Equal(ISurfaceTrimToCurvesManager.Selection.KeepSide, manager->LastSelection);
+			controller->Close();
+			ISurfaceTrimToCurvesManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -92,6 +110,9 @@ namespace ManagedUI.Tests
 			ISurfaceTrimToPlaneManager* trimToPlane = ISurfaceTrimToPlaneManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle60(null), trimToPlane);
 			ISurfaceTrimToPlaneManager.Destroy(trimToPlane);
+			ISurfaceTrimToCurvesManager* trimToCurves = ISurfaceTrimToCurvesManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle59(null), trimToCurves);
+			ISurfaceTrimToCurvesManager.Destroy(trimToCurves);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

@@ -20,6 +20,11 @@ namespace ZENVEVEL.Interop
     private ICommand m_CancelCommand;
     private ICommand m_HelpCommand;
 
+    protected unsafe DialogViewModel10(global::ISurfaceTrimToCurvesManager* manager)
+      : base(manager)
+    {
+    }
+
     public ICommand OKCommand
     {
       get

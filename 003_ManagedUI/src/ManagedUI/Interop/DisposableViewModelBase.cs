@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
 using NativeLayouts;
@@ -16,6 +17,15 @@ namespace ManagedUI.Interop
   public class DisposableViewModelBase : ProjectMethodValueBase
   {
     private ICommand m_AssignValueCommand;
+
+    /// <summary>
+    /// Reads and sets the host's value; AssignValue sets it by name.
+    /// </summary>
+    public unsafe DisposableViewModelBase(global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* value)
+      : base(value)
+    {
+      this.AssignValueCommand = new DelegateCommand<string>(this.OnAssignValueCommand);
+    }
 
     [DisplayName("AssignValue")]
     public ICommand AssignValueCommand
@@ -45,7 +55,7 @@ namespace ManagedUI.Interop
     /// This auto-property replaces the base storage, so m_Value in the base class is not read or
     /// written through this type.
     /// </summary>
-    public override ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod Value { get; set; }
+    public override unsafe ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod Value { get { return (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod)this.RawNativeModel->Value.GetValue(); } set { this.RawNativeModel->Value.SetValue((int)value); } }
 
     private void OnAssignValueCommand(string value)
     {

@@ -14,6 +14,16 @@ using NativeLayouts;
 partial class EditableMethodObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe EditableMethodObserverHandle(OpaqueBlock089* ptr)
+	{
+		pPtr = (Block16Part17*)Module1.@new((ulong)sizeof(Block16Part17));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -14,6 +14,15 @@ using NativeLayouts;
 partial class EditableProjectMethodHandle
 {
 	/// <summary>
+	/// Holds the host's projection method value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe EditableProjectMethodHandle(ISurfaceTrimToCurvesManager.IEditableProjectMethod* value)
+	{
+		pPtr = (NativeBlob110*)Module1.@new((ulong)sizeof(NativeBlob110));
+		*(ISurfaceTrimToCurvesManager.IEditableProjectMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -28,6 +28,21 @@ namespace ManagedUI.Interop
     private readonly List<Delegate> m_PropertyDestroyers;
 
     /// <summary>
+    /// Holds the host's value, with an observer of its model that reports its changes here.
+    /// </summary>
+    protected unsafe EditableProjectMethodViewModelBase(global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* value)
+    {
+      this.m_PropertyDestroyers = new List<Delegate>();
+      this.m_spNativeModel = new global::EditableProjectMethodHandle(value);
+      this.m_spModelObserverImpl = new global::EditableMethodObserverHandle((OpaqueBlock089*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+    }
+
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((EditableProjectMethodViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
+    /// <summary>
     /// This follows the same order as the dialog base class: commands, then property destroyers,
     /// then the native project-method reset.
     /// </summary>

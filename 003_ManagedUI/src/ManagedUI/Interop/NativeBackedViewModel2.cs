@@ -29,6 +29,25 @@ namespace ManagedUI.Interop
     private readonly List<Delegate> m_PropertyDestroyers;
 
     /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe NativeBackedViewModel2(global::ISurfaceTrimToCurvesManager* manager)
+    {
+      this.m_PropertyDestroyers = new List<Delegate>();
+      this.m_spNativeModel = new global::TrimManagerHandle(manager);
+      this.m_spModelObserverImpl = new global::ModelObserverHandle7(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// A change of the manager itself (a selection) may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((NativeBackedViewModel2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
+    /// <summary>
     /// Destroyers run before the native model is reset, so every command and property view model is
     /// released while the native manager still exists.
     /// </summary>

@@ -18,6 +18,11 @@ namespace ManagedUI.Interop
     private ICommand m_EnterKeyCommand;
     private ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod m_Value;
 
+    protected unsafe ProjectMethodValueBase(global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* value)
+      : base(value)
+    {
+    }
+
     [DisplayName("EnterKey")]
     public ICommand EnterKeyCommand
     {

@@ -14,6 +14,15 @@ using NativeLayouts;
 partial class TrimManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe TrimManagerHandle(ISurfaceTrimToCurvesManager* value)
+	{
+		pPtr = (NativeBlob111*)Module1.@new((ulong)sizeof(NativeBlob111));
+		*(ISurfaceTrimToCurvesManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using ZENVEVEL;
 using ZENVEVEL.Interop;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using MCCoreBase.ViewModels.Entity;
 
@@ -35,6 +36,33 @@ namespace ZENVEVEL.Interop
 		private ICommand m_SurfaceListLostFocusCommand;
 		private ICommand m_ChainListGotFocusCommand;
 		private ICommand m_ChainListLostFocusCommand;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe SurfaceTrimToCurvesManagerViewModel(ISurfaceTrimToCurvesManager* manager)
+			: base(manager)
+		{
+			SurfaceEntityReferences = new EntityReferenceViewModelCollection();
+			ChainReferences = new EntityReferenceViewModelCollection();
+			ProjectCurvesUsing = new EditableProjectMethodViewModel(manager->GetProjectCurvesUsing());
+			Normal = new EditableDoubleViewModel(manager->GetNormal());
+			ExtendCurvesToEdge = new EditableBoolViewModel(manager->GetExtendCurvesToEdge());
+			SplitModel = new EditableBoolViewModel(manager->GetSplitModel());
+			UseCurrentAttributes = new EditableBoolViewModel(manager->GetUseCurrentAttributes());
+			KeepOriginalSurface = new EditableBoolViewModel(manager->GetKeepOriginalSurface());
+			RemoveSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSurfaces());
+			KeepSideCommand = new DelegateCommand<object>(parameter => RawNativeModel->KeepSide());
+			SelectSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectSurfaces());
+			ReselectSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurfaces());
+			RemoveChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveChains());
+			SelectChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectChains());
+			ReselectChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectChains());
+			SurfaceListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SurfaceListGotFocus());
+			SurfaceListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->SurfaceListLostFocus());
+			ChainListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainListGotFocus());
+			ChainListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainListLostFocus());
+		}
 
 		public EntityReferenceViewModelCollection SurfaceEntityReferences
 		{
@@ -584,6 +612,11 @@ namespace ZENVEVEL.Interop
 		public class EditableProjectMethodViewModel : DisposableViewModelBase
 		{
 			private bool m_IsDisposed;
+
+			public unsafe EditableProjectMethodViewModel(ISurfaceTrimToCurvesManager.IEditableProjectMethod* value)
+				: base(value)
+			{
+			}
 
 			[HandleProcessCorruptedStateExceptions]
 			protected override void Dispose(bool disposing)

@@ -19,6 +19,15 @@ partial class SurfaceTrimToPlaneHandle
 partial class ModelObserverHandle7
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe ModelObserverHandle7(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock0672*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock0672));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
