@@ -310,7 +310,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle58Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimToSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimToSurfacesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel((ISurfaceTrimToSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle59Controller()

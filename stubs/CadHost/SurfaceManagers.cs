@@ -555,6 +555,163 @@ public unsafe struct ISurfaceTrimToPlaneManager
 public unsafe struct ISurfaceTrimToSurfacesManager
 {
     public IObservableModel Model;
+    private IEditableTrimMethod trimOptionAs;
+    private IEditableBool extendCurvesToEdge;
+    private IEditableBool splitModel;
+    private IEditableBool useCurrentAttributes;
+    private IEditableBool keepOriginalSurface;
+    public Selection LastSelection;
+
+    public static ISurfaceTrimToSurfacesManager* Create()
+    {
+        ISurfaceTrimToSurfacesManager* self = (ISurfaceTrimToSurfacesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceTrimToSurfacesManager));
+        self->trimOptionAs.Value.SetIsEnabled(true);
+        self->extendCurvesToEdge.SetIsEnabled(true);
+        self->splitModel.SetIsEnabled(true);
+        self->useCurrentAttributes.SetIsEnabled(true);
+        self->keepOriginalSurface.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceTrimToSurfacesManager* self)
+    {
+        self->trimOptionAs.Value.Model.ReleaseObservers();
+        self->extendCurvesToEdge.Model.ReleaseObservers();
+        self->splitModel.Model.ReleaseObservers();
+        self->useCurrentAttributes.Model.ReleaseObservers();
+        self->keepOriginalSurface.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableTrimMethod* GetTrimOptionAs()
+    {
+        fixed (IEditableTrimMethod* value = &trimOptionAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetExtendCurvesToEdge()
+    {
+        fixed (IEditableBool* value = &extendCurvesToEdge)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSplitModel()
+    {
+        fixed (IEditableBool* value = &splitModel)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseCurrentAttributes()
+    {
+        fixed (IEditableBool* value = &useCurrentAttributes)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepOriginalSurface()
+    {
+        fixed (IEditableBool* value = &keepOriginalSurface)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveSurfaces1()
+    {
+        LastSelection = Selection.RemoveSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void KeepSideSurfaces1()
+    {
+        LastSelection = Selection.KeepSideSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces1()
+    {
+        LastSelection = Selection.SelectSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces1()
+    {
+        LastSelection = Selection.ReselectSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveSurfaces2()
+    {
+        LastSelection = Selection.RemoveSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void KeepSideSurfaces2()
+    {
+        LastSelection = Selection.KeepSideSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces2()
+    {
+        LastSelection = Selection.SelectSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces2()
+    {
+        LastSelection = Selection.ReselectSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void List1GotFocus()
+    {
+        LastSelection = Selection.List1GotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void List1LostFocus()
+    {
+        LastSelection = Selection.List1LostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void List2GotFocus()
+    {
+        LastSelection = Selection.List2GotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void List2LostFocus()
+    {
+        LastSelection = Selection.List2LostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveSurfaces1,
+        KeepSideSurfaces1,
+        SelectSurfaces1,
+        ReselectSurfaces1,
+        RemoveSurfaces2,
+        KeepSideSurfaces2,
+        SelectSurfaces2,
+        ReselectSurfaces2,
+        List1GotFocus,
+        List1LostFocus,
+        List2GotFocus,
+        List2LostFocus,
+    }
 
     public unsafe struct IEditableTrimMethod
     {

@@ -96,6 +96,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void TrimToSurfaces()
+		{
+			ISurfaceTrimToSurfacesManager* manager = ISurfaceTrimToSurfacesManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle58(null);
+			controller->SetManager(manager);
+			SurfaceTrimToSurfacesManagerViewModel viewModel = (SurfaceTrimToSurfacesManagerViewModel)controller->GetViewModel();
+			viewModel.TrimOptionAs.Value = SurfaceTrimToSurfacesManagerViewModel.TrimMethod.Second;
+			viewModel.UseCurrentAttributes.Value = true;
+			Assert.Equal(2, manager->GetTrimOptionAs()->Value.GetValue());
+			Assert.True(manager->GetUseCurrentAttributes()->GetValue());
+			Assert.PropertyChanged(viewModel.TrimOptionAs, "Value", () => manager->GetTrimOptionAs()->Value.SetValue(1));
+			viewModel.KeepSideSurfaces2Command.Execute(null);
+			Assert.Equal(ISurfaceTrimToSurfacesManager.Selection.KeepSideSurfaces2, manager->LastSelection);
+			controller->Close();
+			ISurfaceTrimToSurfacesManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -113,6 +131,9 @@ namespace ManagedUI.Tests
 			ISurfaceTrimToCurvesManager* trimToCurves = ISurfaceTrimToCurvesManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle59(null), trimToCurves);
 			ISurfaceTrimToCurvesManager.Destroy(trimToCurves);
+			ISurfaceTrimToSurfacesManager* trimToSurfaces = ISurfaceTrimToSurfacesManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle58(null), trimToSurfaces);
+			ISurfaceTrimToSurfacesManager.Destroy(trimToSurfaces);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

@@ -8,6 +8,15 @@ using NativeLayouts;
 partial class TrimToSurfacesTrimMethodHandle
 {
 	/// <summary>
+	/// Holds the host's trim method value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe TrimToSurfacesTrimMethodHandle(ISurfaceTrimToSurfacesManager.IEditableTrimMethod* value)
+	{
+		pPtr = (NativeBlob114*)Module1.@new((ulong)sizeof(NativeBlob114));
+		*(ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class TrimToSurfacesTrimMethodHandle
 
 partial class TrimMethodModelObserver
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe TrimMethodModelObserver(ManagedUI.Interop.OpaqueBlock093* ptr)
+	{
+		pPtr = (Block16Part21*)Module1.@new((ulong)sizeof(Block16Part21));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

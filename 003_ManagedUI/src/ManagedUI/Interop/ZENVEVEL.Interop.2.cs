@@ -112,6 +112,19 @@ namespace ManagedUI.Interop {
         private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
         
         /// <summary>
+        /// Holds the host's value, with an observer of its model that reports its changes here.
+        /// </summary>
+        protected unsafe TrimMethodNativeViewModel(global::ISurfaceTrimToSurfacesManager.IEditableTrimMethod* value) {
+            this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+            this.m_spNativeModel = new TrimToSurfacesTrimMethodHandle(value);
+            this.m_spModelObserverImpl = new TrimMethodModelObserver((OpaqueBlock093*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+        
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+            ((TrimMethodNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+        
+        /// <summary>
         /// Runs only from Dispose(true). Order matters: command setters and property destroyers are
         /// called with null first, so each setter disposes its old value and raises PropertyChanged
         /// while the native model still exists. Only after that is the native model reset.
@@ -274,6 +287,10 @@ namespace ManagedUI.Interop {
         
         private ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod m_Value;
         
+        protected unsafe TrimMethodValueViewModelBase(global::ISurfaceTrimToSurfacesManager.IEditableTrimMethod* value) : 
+                base(value) {
+        }
+        
         [DisplayName("EnterKey")]
         public System.Windows.Input.ICommand EnterKeyCommand {
             get {
@@ -376,6 +393,14 @@ namespace ManagedUI.Interop {
         
         private System.Windows.Input.ICommand m_AssignValueCommand;
         
+        /// <summary>
+        /// Reads and sets the host's value; AssignValue sets it by name.
+        /// </summary>
+        public unsafe TrimMethodValueViewModel(global::ISurfaceTrimToSurfacesManager.IEditableTrimMethod* value) : 
+                base(value) {
+            this.AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+        }
+        
         [DisplayName("AssignValue")]
         public System.Windows.Input.ICommand AssignValueCommand {
             get {
@@ -399,7 +424,7 @@ namespace ManagedUI.Interop {
             }
         }
         
-        public override ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value { get; set; }
+        public override unsafe ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value { get { return ((ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod)(this.RawNativeModel->Value.GetValue())); } set { this.RawNativeModel->Value.SetValue(((int)(value))); } }
         
         /// <summary>
         /// The string must exactly match a TrimMethod member name ("Both", "First", "Second") or a
@@ -447,6 +472,10 @@ namespace ZENVEVEL.Interop {
         public class EditableTrimMethodViewModel : ManagedUI.Interop.TrimMethodValueViewModel {
             
             private bool m_IsDisposed;
+            
+            public unsafe EditableTrimMethodViewModel(ISurfaceTrimToSurfacesManager.IEditableTrimMethod* value) : 
+                    base(value) {
+            }
             
             /// <summary>
             /// Only marks this instance disposed. All native release happens in the base classes.
@@ -515,6 +544,32 @@ namespace ZENVEVEL.Interop {
         private ManagedUI.Interop.EditableBoolViewModel m_UseCurrentAttributes;
         
         private ManagedUI.Interop.EditableBoolViewModel m_KeepOriginalSurface;
+        
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceTrimToSurfacesManagerViewModel(ISurfaceTrimToSurfacesManager* manager) : 
+                base(manager) {
+            this.SurfaceSet1 = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            this.SurfaceSet2 = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            this.TrimOptionAs = new EditableTrimMethodViewModel(manager->GetTrimOptionAs());
+            this.ExtendCurvesToEdge = new ManagedUI.Interop.EditableBoolViewModel(manager->GetExtendCurvesToEdge());
+            this.SplitModel = new ManagedUI.Interop.EditableBoolViewModel(manager->GetSplitModel());
+            this.UseCurrentAttributes = new ManagedUI.Interop.EditableBoolViewModel(manager->GetUseCurrentAttributes());
+            this.KeepOriginalSurface = new ManagedUI.Interop.EditableBoolViewModel(manager->GetKeepOriginalSurface());
+            this.RemoveSurfaces1Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->RemoveSurfaces1());
+            this.KeepSideSurfaces1Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->KeepSideSurfaces1());
+            this.SelectSurfaces1Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->SelectSurfaces1());
+            this.ReselectSurfaces1Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ReselectSurfaces1());
+            this.RemoveSurfaces2Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->RemoveSurfaces2());
+            this.KeepSideSurfaces2Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->KeepSideSurfaces2());
+            this.SelectSurfaces2Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->SelectSurfaces2());
+            this.ReselectSurfaces2Command = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ReselectSurfaces2());
+            this.List1GotFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->List1GotFocus());
+            this.List1LostFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->List1LostFocus());
+            this.List2GotFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->List2GotFocus());
+            this.List2LostFocusCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->List2LostFocus());
+        }
         
         public MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection SurfaceSet1 {
             get {

@@ -15,6 +15,11 @@ namespace ZENVEVEL.Interop
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
 
+        protected unsafe TrimSurfacesDialogViewModel(ISurfaceTrimToSurfacesManager* manager)
+            : base(manager)
+        {
+        }
+
         public ICommand OKCommand
         {
             get
