@@ -290,7 +290,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle54Controller()
 	{
-		return OpenController(() => CreateSurfaceOffsetManagerView(null), null);
+		return OpenController(() => CreateSurfaceOffsetManagerView(null), manager => new ZENVEVEL.Interop.SurfaceOffsetManagerViewModel((ISurfaceOffsetManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle55Controller()

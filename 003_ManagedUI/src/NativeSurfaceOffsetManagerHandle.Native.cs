@@ -5,6 +5,15 @@ using ManagedUI.Interop;
 partial class NativeSurfaceOffsetManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeSurfaceOffsetManagerHandle(ISurfaceOffsetManager* value)
+	{
+		pPtr = (NativeBlob095*)Module1.@new((ulong)sizeof(NativeBlob095));
+		*(ISurfaceOffsetManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -159,6 +159,116 @@ public unsafe struct ISurfaceNetManager
 public unsafe struct ISurfaceOffsetManager
 {
     public IObservableModel Model;
+    private IEditableBool isMove;
+    private IEditableDouble offsetDistance;
+    private IEditableString maxPositiveOffset;
+    private IEditableString maxNegativeOffset;
+    private IEditableGeometryType geometryTypeAs;
+    public Selection LastSelection;
+
+    public static ISurfaceOffsetManager* Create()
+    {
+        ISurfaceOffsetManager* self = (ISurfaceOffsetManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceOffsetManager));
+        self->isMove.SetIsEnabled(true);
+        self->offsetDistance.SetIsEnabled(true);
+        self->maxPositiveOffset.SetIsEnabled(true);
+        self->maxNegativeOffset.SetIsEnabled(true);
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceOffsetManager* self)
+    {
+        self->isMove.Model.ReleaseObservers();
+        self->offsetDistance.Model.ReleaseObservers();
+        self->maxPositiveOffset.Model.ReleaseObservers();
+        self->maxPositiveOffset.Release();
+        self->maxNegativeOffset.Model.ReleaseObservers();
+        self->maxNegativeOffset.Release();
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetIsMove()
+    {
+        fixed (IEditableBool* value = &isMove)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetDistance()
+    {
+        fixed (IEditableDouble* value = &offsetDistance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetMaxPositiveOffset()
+    {
+        fixed (IEditableString* value = &maxPositiveOffset)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetMaxNegativeOffset()
+    {
+        fixed (IEditableString* value = &maxNegativeOffset)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public void ReSelectAll()
+    {
+        LastSelection = Selection.ReSelectAll;
+        Model.NotifyChanged();
+    }
+
+    public void ScaleCalculate()
+    {
+        LastSelection = Selection.ScaleCalculate;
+        Model.NotifyChanged();
+    }
+
+    public void Flip()
+    {
+        LastSelection = Selection.Flip;
+        Model.NotifyChanged();
+    }
+
+    public void SingleFlip()
+    {
+        LastSelection = Selection.SingleFlip;
+        Model.NotifyChanged();
+    }
+
+    public void CycleNext()
+    {
+        LastSelection = Selection.CycleNext;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReSelectAll,
+        ScaleCalculate,
+        Flip,
+        SingleFlip,
+        CycleNext,
+    }
 
     public unsafe struct IEditableGeometryType
     {

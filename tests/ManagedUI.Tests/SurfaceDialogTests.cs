@@ -114,6 +114,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Offset()
+		{
+			ISurfaceOffsetManager* manager = ISurfaceOffsetManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle54(null);
+			controller->SetManager(manager);
+			SurfaceOffsetManagerViewModel viewModel = (SurfaceOffsetManagerViewModel)controller->GetViewModel();
+			viewModel.OffsetDistance.Value = 1.25;
+			viewModel.GeometryTypeAs.Value = SurfaceOffsetManagerViewModel.GeometryType.Sheet;
+			Assert.Equal(1.25, manager->GetOffsetDistance()->GetValue());
+			Assert.Equal(1, manager->GetGeometryTypeAs()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.MaxPositiveOffset, "Value", () => manager->GetMaxPositiveOffset()->SetValue("0.8"));
+			viewModel.CycleNextCommand.Execute(null);
+			Assert.Equal(ISurfaceOffsetManager.Selection.CycleNext, manager->LastSelection);
+			controller->Close();
+			ISurfaceOffsetManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -134,6 +152,9 @@ namespace ManagedUI.Tests
 			ISurfaceTrimToSurfacesManager* trimToSurfaces = ISurfaceTrimToSurfacesManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle58(null), trimToSurfaces);
 			ISurfaceTrimToSurfacesManager.Destroy(trimToSurfaces);
+			ISurfaceOffsetManager* offset = ISurfaceOffsetManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle54(null), offset);
+			ISurfaceOffsetManager.Destroy(offset);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

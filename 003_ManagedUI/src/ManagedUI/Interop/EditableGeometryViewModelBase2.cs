@@ -90,6 +90,19 @@ public partial class OffsetGeometryTypeViewModelBase : System.ComponentModel.INo
     private System.Action<System.Windows.Input.ICommand> m_CommandDestroyer;
     
     private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
+
+    /// <summary>
+    /// Holds the host's value, with an observer of its model that reports its changes here.
+    /// </summary>
+    protected unsafe OffsetGeometryTypeViewModelBase(global::ISurfaceOffsetManager.IEditableGeometryType* value) {
+        this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+        this.m_spNativeModel = new global::NativeEditableGeometryHandle5(value);
+        this.m_spModelObserverImpl = new global::NativeEditableGeometryObserverHandle((OpaqueBlock073*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+    }
+
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+        ((OffsetGeometryTypeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
     
     /// <summary>
     /// Commands and registered properties are cleared while the native model still exists, and only

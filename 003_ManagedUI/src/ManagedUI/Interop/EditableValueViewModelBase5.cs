@@ -28,6 +28,10 @@ public abstract class EditableValueViewModelBase5 : OffsetGeometryTypeViewModelB
 
     private ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType m_Value;
 
+    protected unsafe EditableValueViewModelBase5(global::ISurfaceOffsetManager.IEditableGeometryType* value)
+        : base(value) {
+    }
+
     /// <summary>
     /// The setter raises no PropertyChanged and does not touch the native model.
     /// </summary>

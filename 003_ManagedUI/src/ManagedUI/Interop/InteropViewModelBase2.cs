@@ -3,6 +3,14 @@ namespace ManagedUI.Interop {
 public class InteropViewModelBase2 : EditableValueViewModelBase5 {
     private System.Windows.Input.ICommand m_AssignValueCommand;
 
+    /// <summary>
+    /// Reads and sets the host's value; AssignValue sets it by name.
+    /// </summary>
+    public unsafe InteropViewModelBase2(global::ISurfaceOffsetManager.IEditableGeometryType* value)
+        : base(value) {
+        this.AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+    }
+
     [System.ComponentModel.DisplayName("AssignValue")]
     public System.Windows.Input.ICommand AssignValueCommand {
         get { return this.m_AssignValueCommand; }
@@ -28,7 +36,10 @@ public class InteropViewModelBase2 : EditableValueViewModelBase5 {
     /// Overrides Value with its own auto-property storage, so the base m_Value field is not used
     /// through this type.
     /// </summary>
-    public override ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType Value { get; set; }
+    public override unsafe ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType Value {
+        get { return (ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType)this.RawNativeModel->Value.GetValue(); }
+        set { this.RawNativeModel->Value.SetValue((int)value); }
+    }
 
     /// <summary>
     /// The parameter must name a GeometryType member exactly, such as "Mesh" for 2; other text

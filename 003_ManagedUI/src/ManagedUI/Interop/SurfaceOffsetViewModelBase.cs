@@ -116,6 +116,23 @@ public partial class SurfaceOffsetViewModelBase : System.ComponentModel.INotifyP
     private readonly System.Collections.Generic.List<System.Delegate> m_PropertyDestroyers;
     
     /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe SurfaceOffsetViewModelBase(global::ISurfaceOffsetManager* manager) {
+        this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
+        this.m_spNativeModel = new global::NativeSurfaceOffsetManagerHandle(manager);
+        this.m_spModelObserverImpl = new global::NativeModelObserverHandle10((OpaqueBlock074*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+    
+    /// <summary>
+    /// A change of the manager itself (a selection) may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+        ((SurfaceOffsetViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+    
+    /// <summary>
     /// Order matters: commands and properties are cleared before the native model is reset, so
     /// their setters still run while the native object exists.
     /// </summary>

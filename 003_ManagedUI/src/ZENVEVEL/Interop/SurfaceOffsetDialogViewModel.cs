@@ -5,6 +5,10 @@ namespace ZENVEVEL.Interop {
 /// notification is raised and nothing is disposed on replacement.
 /// </summary>
 public class SurfaceOffsetDialogViewModel : ManagedUI.Interop.SurfaceOffsetViewModelBase, System.IDisposable {
+    protected unsafe SurfaceOffsetDialogViewModel(global::ISurfaceOffsetManager* manager)
+        : base(manager) {
+    }
+
     private System.Windows.Input.ICommand m_OKCommand;
 
     public System.Windows.Input.ICommand OKCommand {

@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using NativeLayouts;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL.Interop
 {
 	/// <summary>
@@ -355,8 +356,31 @@ namespace ZENVEVEL.Interop
 
 		private EditableGeometryTypeViewModel m_GeometryTypeAs;
 
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe SurfaceOffsetManagerViewModel(ISurfaceOffsetManager* manager)
+			: base(manager)
+		{
+			IsMove = new EditableBoolViewModel(manager->GetIsMove());
+			OffsetDistance = new EditableDoubleViewModel(manager->GetOffsetDistance());
+			MaxPositiveOffset = new EditableStringViewModel(manager->GetMaxPositiveOffset());
+			MaxNegativeOffset = new EditableStringViewModel(manager->GetMaxNegativeOffset());
+			GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+			ReSelectAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReSelectAll());
+			ScaleCalculateCommand = new DelegateCommand<object>(parameter => RawNativeModel->ScaleCalculate());
+			FlipCommand = new DelegateCommand<object>(parameter => RawNativeModel->Flip());
+			SingleFlipCommand = new DelegateCommand<object>(parameter => RawNativeModel->SingleFlip());
+			CycleNextCommand = new DelegateCommand<object>(parameter => RawNativeModel->CycleNext());
+		}
+
 		public class EditableGeometryTypeViewModel : InteropViewModelBase2
 		{
+			public unsafe EditableGeometryTypeViewModel(ISurfaceOffsetManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
+
 			/// <summary>
 			/// The disposed flag is private to this nested type. Native teardown is left to the
 			/// base Dispose.
