@@ -335,7 +335,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle63Controller()
 	{
-		return OpenController(() => CreateSurfaceFromSolidsManagerView(null), null);
+		return OpenController(() => CreateSurfaceFromSolidsManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel((ISurfaceFromSolidsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle64Controller()

@@ -5,6 +5,16 @@ using ManagedUI.Interop;
 partial class NativeAttributesObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeAttributesObserverHandle(ManagedUI.Interop.OpaqueBlock069* ptr)
+	{
+		pPtr = (NativeRecord1312*)Module1.@new((ulong)sizeof(NativeRecord1312));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

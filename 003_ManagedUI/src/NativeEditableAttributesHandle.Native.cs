@@ -5,6 +5,15 @@ using ManagedUI.Interop;
 partial class NativeEditableAttributesHandle
 {
 	/// <summary>
+	/// Holds the host's attributes method value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeEditableAttributesHandle(ISurfaceFromSolidsManager.IEditableAttributesMethod* value)
+	{
+		pPtr = (NativeBlob090*)Module1.@new((ulong)sizeof(NativeBlob090));
+		*(ISurfaceFromSolidsManager.IEditableAttributesMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

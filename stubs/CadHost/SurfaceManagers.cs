@@ -139,6 +139,93 @@ public unsafe struct ISurfaceFlatBoundaryManager
 public unsafe struct ISurfaceFromSolidsManager
 {
     public IObservableModel Model;
+    private IEditableAttributesMethod attributesUsing;
+    private IEditableBool keepOriginalSolid;
+    private IEditableBool preprocessSolid;
+    private IEditableBool placeUntrimmedSurfacesOnNewLevel;
+    private IEditableInt untrimmedSurfacesLevel;
+    public Selection LastSelection;
+
+    public static ISurfaceFromSolidsManager* Create()
+    {
+        ISurfaceFromSolidsManager* self = (ISurfaceFromSolidsManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFromSolidsManager));
+        self->attributesUsing.Value.SetIsEnabled(true);
+        self->keepOriginalSolid.SetIsEnabled(true);
+        self->preprocessSolid.SetIsEnabled(true);
+        self->placeUntrimmedSurfacesOnNewLevel.SetIsEnabled(true);
+        self->untrimmedSurfacesLevel.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFromSolidsManager* self)
+    {
+        self->attributesUsing.Value.Model.ReleaseObservers();
+        self->keepOriginalSolid.Model.ReleaseObservers();
+        self->preprocessSolid.Model.ReleaseObservers();
+        self->placeUntrimmedSurfacesOnNewLevel.Model.ReleaseObservers();
+        self->untrimmedSurfacesLevel.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableAttributesMethod* GetAttributesUsing()
+    {
+        fixed (IEditableAttributesMethod* value = &attributesUsing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepOriginalSolid()
+    {
+        fixed (IEditableBool* value = &keepOriginalSolid)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetPreprocessSolid()
+    {
+        fixed (IEditableBool* value = &preprocessSolid)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetPlaceUntrimmedSurfacesOnNewLevel()
+    {
+        fixed (IEditableBool* value = &placeUntrimmedSurfacesOnNewLevel)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetUntrimmedSurfacesLevel()
+    {
+        fixed (IEditableInt* value = &untrimmedSurfacesLevel)
+        {
+            return value;
+        }
+    }
+
+    public void ReSelectAll()
+    {
+        LastSelection = Selection.ReSelectAll;
+        Model.NotifyChanged();
+    }
+
+    public void SelectLevel()
+    {
+        LastSelection = Selection.SelectLevel;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReSelectAll,
+        SelectLevel,
+    }
 
     public unsafe struct IEditableAttributesMethod
     {

@@ -132,6 +132,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void FromSolids()
+		{
+			ISurfaceFromSolidsManager* manager = ISurfaceFromSolidsManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle63(null);
+			controller->SetManager(manager);
+			SurfaceFromSolidsManagerViewModel viewModel = (SurfaceFromSolidsManagerViewModel)controller->GetViewModel();
+			viewModel.UntrimmedSurfacesLevel.Value = 12;
+			viewModel.AttributesUsing.Value = SurfaceFromSolidsManagerViewModel.AttributesMethod.Original;
+			Assert.Equal(12, manager->GetUntrimmedSurfacesLevel()->GetValue());
+			Assert.Equal(1, manager->GetAttributesUsing()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.PreprocessSolid, "Value", () => manager->GetPreprocessSolid()->SetValue(true));
+			viewModel.SelectLevelCommand.Execute(null);
+			Assert.Equal(ISurfaceFromSolidsManager.Selection.SelectLevel, manager->LastSelection);
+			controller->Close();
+			ISurfaceFromSolidsManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -155,6 +173,9 @@ namespace ManagedUI.Tests
 			ISurfaceOffsetManager* offset = ISurfaceOffsetManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle54(null), offset);
 			ISurfaceOffsetManager.Destroy(offset);
+			ISurfaceFromSolidsManager* fromSolids = ISurfaceFromSolidsManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle63(null), fromSolids);
+			ISurfaceFromSolidsManager.Destroy(fromSolids);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

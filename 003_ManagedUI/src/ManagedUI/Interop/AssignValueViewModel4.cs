@@ -11,6 +11,15 @@ namespace ManagedUI.Interop
     {
         private ICommand m_AssignValueCommand;
 
+        /// <summary>
+        /// Reads and sets the host's value; AssignValue sets it by name.
+        /// </summary>
+        public unsafe AssignValueViewModel4(global::ISurfaceFromSolidsManager.IEditableAttributesMethod* value)
+            : base(value)
+        {
+            AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+        }
+
         [DisplayNameAttribute("AssignValue")]
         public ICommand AssignValueCommand
         {
@@ -43,10 +52,10 @@ namespace ManagedUI.Interop
         /// Auto property replacing the base Value; the base field m_Value is not read or written
         /// through this override.
         /// </summary>
-        public override ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod Value
+        public override unsafe ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod Value
         {
-            get;
-            set;
+            get { return (ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod)RawNativeModel->Value.GetValue(); }
+            set { RawNativeModel->Value.SetValue((int)value); }
         }
 
         private void OnAssignValueCommand(string value)

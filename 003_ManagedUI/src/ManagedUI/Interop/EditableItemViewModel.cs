@@ -14,6 +14,11 @@ namespace ManagedUI.Interop
 
         private ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod m_Value;
 
+        protected unsafe EditableItemViewModel(global::ISurfaceFromSolidsManager.IEditableAttributesMethod* value)
+            : base(value)
+        {
+        }
+
         [DisplayNameAttribute("EnterKey")]
         public ICommand EnterKeyCommand
         {

@@ -22,6 +22,21 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's value, with an observer of its model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeAttributesViewModel(global::ISurfaceFromSolidsManager.IEditableAttributesMethod* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativeEditableAttributesHandle(value);
+            m_spModelObserverImpl = new NativeAttributesObserverHandle((OpaqueBlock069*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeAttributesViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Commands and registered properties are nulled before the native object is reset, so
         /// their disposal runs while it still exists.
         /// </summary>

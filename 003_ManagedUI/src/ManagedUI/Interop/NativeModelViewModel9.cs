@@ -22,6 +22,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
         
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe FromSolidsNativeViewModel(global::ISurfaceFromSolidsManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativeSurfaceFromSolidsHandle(manager);
+            m_spModelObserverImpl = new NativeModelObserverHandle9((OpaqueBlock070*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((FromSolidsNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+        
+        /// <summary>
         /// Order matters: commands and properties are set to null first so their setters dispose
         /// them while the native model still exists, and only then is the model reset.
         /// </summary>

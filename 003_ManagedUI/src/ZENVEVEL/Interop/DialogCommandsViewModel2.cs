@@ -17,6 +17,11 @@ namespace ZENVEVEL.Interop
 
         private ICommand m_HelpCommand;
 
+        protected unsafe DialogCommandsViewModel2(global::ISurfaceFromSolidsManager* manager)
+            : base(manager)
+        {
+        }
+
         public ICommand OKCommand
         {
             get

@@ -24,6 +24,21 @@ namespace ZENVEVEL.Interop
         private ICommand m_ReSelectAllCommand;
         private ICommand m_SelectLevelCommand;
 
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceFromSolidsManagerViewModel(ISurfaceFromSolidsManager* manager)
+            : base(manager)
+        {
+            AttributesUsing = new EditableAttributesMethodViewModel(manager->GetAttributesUsing());
+            KeepOriginalSolid = new EditableBoolViewModel(manager->GetKeepOriginalSolid());
+            PreprocessSolid = new EditableBoolViewModel(manager->GetPreprocessSolid());
+            PlaceUntrimmedSurfacesOnNewLevel = new EditableBoolViewModel(manager->GetPlaceUntrimmedSurfacesOnNewLevel());
+            UntrimmedSurfacesLevel = new EditableIntViewModel(manager->GetUntrimmedSurfacesLevel());
+            ReSelectAllCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReSelectAll());
+            SelectLevelCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->SelectLevel());
+        }
+
         #region IDisposable Members
 
         [HandleProcessCorruptedStateExceptions]
@@ -253,6 +268,11 @@ namespace ZENVEVEL.Interop
         /// </summary>
         public class EditableAttributesMethodViewModel:ManagedUI.Interop.AssignValueViewModel4 {
             private Boolean m_IsDisposed;
+
+            public unsafe EditableAttributesMethodViewModel(ISurfaceFromSolidsManager.IEditableAttributesMethod* value)
+                : base(value)
+            {
+            }
 
             #region IDisposable Members
 
