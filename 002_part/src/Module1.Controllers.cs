@@ -340,7 +340,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle64Controller()
 	{
-		return OpenController(() => CreateSurfaceFlatBoundaryManagerView(null), null);
+		return OpenController(() => CreateSurfaceFlatBoundaryManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel((ISurfaceFlatBoundaryManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle65Controller()

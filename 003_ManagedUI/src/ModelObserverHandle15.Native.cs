@@ -8,6 +8,16 @@ using NativeLayouts;
 partial class ModelObserverHandle15
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ModelObserverHandle15(OpaqueBlock068* ptr)
+	{
+		pPtr = (NativeRecord1302*)Module1.@new((ulong)sizeof(NativeRecord1302));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class SurfaceFlatBoundaryHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe SurfaceFlatBoundaryHandle(ISurfaceFlatBoundaryManager* value)
+	{
+		pPtr = (NativeBlob089*)Module1.@new((ulong)sizeof(NativeBlob089));
+		*(ISurfaceFlatBoundaryManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

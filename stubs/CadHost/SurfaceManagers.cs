@@ -129,6 +129,60 @@ public unsafe struct ISurfaceFillHolesManager
 public unsafe struct ISurfaceFlatBoundaryManager
 {
     public IObservableModel Model;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableBool overlappingChains;
+    public Selection LastSelection;
+
+    public static ISurfaceFlatBoundaryManager* Create()
+    {
+        ISurfaceFlatBoundaryManager* self = (ISurfaceFlatBoundaryManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFlatBoundaryManager));
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->overlappingChains.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFlatBoundaryManager* self)
+    {
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->overlappingChains.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetOverlappingChains()
+    {
+        fixed (IEditableBool* value = &overlappingChains)
+        {
+            return value;
+        }
+    }
+
+    public void RechainAll()
+    {
+        LastSelection = Selection.RechainAll;
+        Model.NotifyChanged();
+    }
+
+    public void AddChains()
+    {
+        LastSelection = Selection.AddChains;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RechainAll,
+        AddChains,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -150,6 +150,23 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void FlatBoundary()
+		{
+			ISurfaceFlatBoundaryManager* manager = ISurfaceFlatBoundaryManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle64(null);
+			controller->SetManager(manager);
+			SurfaceFlatBoundaryManagerViewModel viewModel = (SurfaceFlatBoundaryManagerViewModel)controller->GetViewModel();
+			viewModel.OverlappingChains.Value = true;
+			Assert.True(manager->GetOverlappingChains()->GetValue());
+			Assert.PropertyChanged(viewModel.GeometryTypeAs, "Value", () => manager->GetGeometryTypeAs()->Value.SetValue(2));
+			Assert.Equal(SurfaceFlatBoundaryManagerViewModel.GeometryType.Mesh, viewModel.GeometryTypeAs.Value);
+			viewModel.AddChainsCommand.Execute(null);
+			Assert.Equal(ISurfaceFlatBoundaryManager.Selection.AddChains, manager->LastSelection);
+			controller->Close();
+			ISurfaceFlatBoundaryManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -176,6 +193,9 @@ namespace ManagedUI.Tests
 			ISurfaceFromSolidsManager* fromSolids = ISurfaceFromSolidsManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle63(null), fromSolids);
 			ISurfaceFromSolidsManager.Destroy(fromSolids);
+			ISurfaceFlatBoundaryManager* flatBoundary = ISurfaceFlatBoundaryManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle64(null), flatBoundary);
+			ISurfaceFlatBoundaryManager.Destroy(flatBoundary);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

@@ -34,6 +34,21 @@ namespace ManagedUI.Interop
 		private readonly List<Delegate> m_PropertyDestroyers;
 
 		/// <summary>
+		/// Holds the host's value, with an observer of its model that reports its changes here.
+		/// </summary>
+		protected unsafe EditableGeometryViewModelBase(ISurfaceFlatBoundaryManager.IEditableGeometryType* value)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new EditableGeometryTypeHandle3(value);
+			m_spModelObserverImpl = new EditableModelObserverHandle((OpaqueBlock067*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((EditableGeometryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Commands and properties are cleared before the native model is reset, so that none of
 		/// them uses a reset model.
 		/// </summary>

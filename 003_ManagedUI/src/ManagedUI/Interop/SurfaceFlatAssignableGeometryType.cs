@@ -15,6 +15,15 @@ namespace ManagedUI.Interop
 	{
 		private ICommand m_AssignValueCommand;
 
+		/// <summary>
+		/// Reads and sets the host's value; AssignValue sets it by name.
+		/// </summary>
+		public unsafe SurfaceFlatAssignableGeometryType(ISurfaceFlatBoundaryManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+		}
+
 		[DisplayName("AssignValue")]
 		public ICommand AssignValueCommand
 		{
@@ -42,7 +51,7 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		public override SurfaceFlatBoundaryManagerViewModel.GeometryType Value { get; set; }
+		public override unsafe SurfaceFlatBoundaryManagerViewModel.GeometryType Value { get { return (SurfaceFlatBoundaryManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }
 
 		/// <summary>
 		/// The string must name a GeometryType member. Numeric strings are also accepted, and

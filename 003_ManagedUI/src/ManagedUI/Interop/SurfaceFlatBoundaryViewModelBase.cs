@@ -34,6 +34,25 @@ namespace ManagedUI.Interop
 		private readonly List<Delegate> m_PropertyDestroyers;
 
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe SurfaceFlatBoundaryViewModelBase(ISurfaceFlatBoundaryManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new SurfaceFlatBoundaryHandle(manager);
+			m_spModelObserverImpl = new ModelObserverHandle15((OpaqueBlock068*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((SurfaceFlatBoundaryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Order matters here. Commands and properties are nulled first, which disposes them
 		/// through their setters, and only then is the native model reset. Otherwise they could
 		/// still reach a reset model.

@@ -18,6 +18,11 @@ namespace ManagedUI.Interop
 
 		private SurfaceFlatBoundaryManagerViewModel.GeometryType m_Value;
 
+		protected unsafe SurfaceFlatEditableValueBase(ISurfaceFlatBoundaryManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
+
 		[DisplayName("EnterKey")]
 		public ICommand EnterKeyCommand
 		{

@@ -21,6 +21,11 @@ namespace ZENVEVEL.Interop
 
 		private ICommand m_HelpCommand;
 
+		protected unsafe SurfaceFlatBoundaryDialogViewModel(ISurfaceFlatBoundaryManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get

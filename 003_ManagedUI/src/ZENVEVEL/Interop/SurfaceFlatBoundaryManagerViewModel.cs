@@ -24,6 +24,18 @@ namespace ZENVEVEL.Interop
         
         private ManagedUI.Interop.EditableBoolViewModel m_OverlappingChains;
         
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceFlatBoundaryManagerViewModel(ISurfaceFlatBoundaryManager* manager)
+            : base(manager)
+        {
+            GeometryTypeAs = new SurfaceFlatBoundaryManagerViewModel.EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+            OverlappingChains = new ManagedUI.Interop.EditableBoolViewModel(manager->GetOverlappingChains());
+            RechainAllCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->RechainAll());
+            AddChainsCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->AddChains());
+        }
+        
         public SurfaceFlatBoundaryManagerViewModel.EditableGeometryTypeViewModel GeometryTypeAs
         {
             get
@@ -187,6 +199,11 @@ namespace ZENVEVEL.Interop
         public class EditableGeometryTypeViewModel : ManagedUI.Interop.SurfaceFlatAssignableGeometryType
         {
             private bool m_IsDisposed;
+            
+            public unsafe EditableGeometryTypeViewModel(ISurfaceFlatBoundaryManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
             
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
             protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool isDisposing)
