@@ -295,7 +295,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle55Controller()
 	{
-		return OpenController(() => CreateSurfaceSweptManagerView(null), null);
+		return OpenController(() => CreateSurfaceSweptManagerView(null), manager => new ZENVEVEL.Interop.SurfaceSweptManagerViewModel((ISurfaceSweptManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle56Controller()

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeEditableGeometryHandle7
 {
 	/// <summary>
+	/// Holds the host's geometry type value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeEditableGeometryHandle7(ISurfaceSweptManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob108*)Module1.@new((ulong)sizeof(NativeBlob108));
+		*(ISurfaceSweptManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

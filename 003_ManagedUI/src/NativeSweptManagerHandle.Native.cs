@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeSweptManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeSweptManagerHandle(ISurfaceSweptManager* value)
+	{
+		pPtr = (NativeBlob109*)Module1.@new((ulong)sizeof(NativeBlob109));
+		*(ISurfaceSweptManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

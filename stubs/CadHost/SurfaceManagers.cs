@@ -515,6 +515,64 @@ public unsafe struct ISurfaceSplitManager
 public unsafe struct ISurfaceSweptManager
 {
     public IObservableModel Model;
+    private IEditableBool useCplane;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableEnum orientation;
+    public Selection LastSelection;
+
+    public static ISurfaceSweptManager* Create()
+    {
+        ISurfaceSweptManager* self = (ISurfaceSweptManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceSweptManager));
+        self->useCplane.SetIsEnabled(true);
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->orientation.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceSweptManager* self)
+    {
+        self->useCplane.Model.ReleaseObservers();
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->orientation.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetUseCplane()
+    {
+        fixed (IEditableBool* value = &useCplane)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetOrientation()
+    {
+        fixed (IEditableEnum* value = &orientation)
+        {
+            return value;
+        }
+    }
+
+    public void RechainAll()
+    {
+        LastSelection = Selection.RechainAll;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RechainAll,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -167,6 +167,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Swept()
+		{
+			ISurfaceSweptManager* manager = ISurfaceSweptManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle55(null);
+			controller->SetManager(manager);
+			SurfaceSweptManagerViewModel viewModel = (SurfaceSweptManagerViewModel)controller->GetViewModel();
+			viewModel.UseCplane.Value = true;
+			viewModel.Orientation = SurfaceSweptManagerViewModel.OrientationMode.TwoRails;
+			Assert.True(manager->GetUseCplane()->GetValue());
+			Assert.Equal(3, manager->GetOrientation()->GetValue());
+			Assert.PropertyChanged(viewModel.GeometryTypeAs, "Value", () => manager->GetGeometryTypeAs()->Value.SetValue(1));
+			viewModel.RechainAllCommand.Execute(null);
+			Assert.Equal(ISurfaceSweptManager.Selection.RechainAll, manager->LastSelection);
+			controller->Close();
+			ISurfaceSweptManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -196,6 +214,9 @@ namespace ManagedUI.Tests
 			ISurfaceFlatBoundaryManager* flatBoundary = ISurfaceFlatBoundaryManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle64(null), flatBoundary);
 			ISurfaceFlatBoundaryManager.Destroy(flatBoundary);
+			ISurfaceSweptManager* swept = ISurfaceSweptManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle55(null), swept);
+			ISurfaceSweptManager.Destroy(swept);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

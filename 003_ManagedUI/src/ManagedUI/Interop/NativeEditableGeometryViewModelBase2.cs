@@ -140,6 +140,21 @@ namespace ManagedUI.Interop
 		private System.Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's value, with an observer of its model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeEditableGeometryViewModelBase2(ISurfaceSweptManager.IEditableGeometryType* value)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new NativeEditableGeometryHandle7(value);
+			m_spModelObserverImpl = new NativeEditableGeometryObserver((OpaqueBlock087*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeEditableGeometryViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 				public virtual System.Collections.IEnumerable GetErrors(string propertyName)
 				{
 					// No errors are recorded on this view model: HasErrors is always false.
@@ -269,19 +284,33 @@ namespace ManagedUI.Interop
 		
 		private ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType m_Value;
 		private ICommand m_EnterKeyCommand;
+
+		protected unsafe EditableValueViewModelBase6(ISurfaceSweptManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
 	}
 	
 	public class SweptGeometryTypeValue
 		: ManagedUI.Interop.EditableValueViewModelBase6
 	{
 		/// <summary>
-		/// This auto property replaces the base storage, so the base field is not used through this
-		/// type.
+		/// Reads and sets the host's value; AssignValue sets it by name.
 		/// </summary>
-		public override ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType Value
+		public unsafe SweptGeometryTypeValue(ISurfaceSweptManager.IEditableGeometryType* value)
+			: base(value)
 		{
-			get;
-			set;
+			AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+		}
+
+		/// <summary>
+		/// This property replaces the base storage with the host's value, so the base field is not
+		/// used through this type.
+		/// </summary>
+		public override unsafe ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType Value
+		{
+			get { return ( ZENVEVEL.Interop.SurfaceSweptManagerViewModel.GeometryType )RawNativeModel->Value.GetValue(); }
+			set { RawNativeModel->Value.SetValue( (int)value ); }
 		}
 		
 		// Command properties...

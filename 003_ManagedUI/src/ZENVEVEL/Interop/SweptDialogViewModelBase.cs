@@ -18,6 +18,11 @@ namespace ZENVEVEL.Interop
 		: ManagedUI.Interop.NativeSweptViewModelBase,
 			System.IDisposable
 	{
+		protected unsafe SweptDialogViewModelBase(ISurfaceSweptManager* manager)
+			: base(manager)
+		{
+		}
+
 		public System.Windows.Input.ICommand OKCommand
 		{
 			get

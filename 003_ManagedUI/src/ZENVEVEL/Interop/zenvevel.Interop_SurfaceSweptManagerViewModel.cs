@@ -22,6 +22,26 @@ namespace ZENVEVEL.Interop
 
 		private EditableGeometryTypeViewModel m_GeometryTypeAs;
 
+		private unsafe NativeLayouts.ManagedObserver* m_pOrientationObserver;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe SurfaceSweptManagerViewModel(ISurfaceSweptManager* manager)
+			: base(manager)
+		{
+			UseCplane = new EditableBoolViewModel(manager->GetUseCplane());
+			GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+			m_pOrientationObserver = Module1.NewObserver(&manager->GetOrientation()->Model, this, &OnOrientationChanged);
+			SetOrientationCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetOrientationCommand);
+			RechainAllCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->RechainAll());
+		}
+
+		private static unsafe void OnOrientationChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((SurfaceSweptManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Orientation");
+		}
+
 		/// <summary>
 		/// DisplayName gives the name shown for this command, without the Command suffix.
 		/// </summary>
@@ -163,12 +183,14 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override unsafe void Dispose(bool A_0)
 		{
 			if (A_0)
 			{
 				try
 				{
+					Module1.DeleteObserver(m_pOrientationObserver);
+					m_pOrientationObserver = null;
 					// Only the flag is set; base disposal always runs.
 					if (!m_IsDisposed)
 					{
@@ -221,6 +243,11 @@ namespace ZENVEVEL.Interop
 		{
 			private bool m_IsDisposed;
 
+			public unsafe EditableGeometryTypeViewModel(ISurfaceSweptManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
+
 			[HandleProcessCorruptedStateExceptions]
 			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 			{
@@ -252,21 +279,18 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		private OrientationMode m_Orientation;
-
-		public OrientationMode Orientation
+		/// <summary>
+		/// Read and set on the manager; its change comes back through the observer.
+		/// </summary>
+		public unsafe OrientationMode Orientation
 		{
 			get
 			{
-				return m_Orientation;
+				return (OrientationMode)RawNativeModel->GetOrientation()->GetValue();
 			}
 			set
 			{
-				if (m_Orientation != value)
-				{
-					m_Orientation = value;
-					RaisePropertyChanged("Orientation");
-				}
+				RawNativeModel->GetOrientation()->SetValue((int)value);
 			}
 		}
 	}
