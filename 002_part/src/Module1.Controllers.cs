@@ -350,7 +350,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle66Controller()
 	{
-		return OpenController(() => CreateSurfaceSplitManagerView(null), null);
+		return OpenController(() => CreateSurfaceSplitManagerView(null), manager => new ZENVEVEL.Interop.SurfaceSplitManagerViewModel((ISurfaceSplitManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle67Controller()

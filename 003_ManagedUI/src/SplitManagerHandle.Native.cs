@@ -8,6 +8,15 @@ using NativeLayouts;
 partial class SplitManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe SplitManagerHandle(ISurfaceSplitManager* value)
+	{
+		pPtr = (NativeBlob107*)Module1.@new((ulong)sizeof(NativeBlob107));
+		*(ISurfaceSplitManager**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

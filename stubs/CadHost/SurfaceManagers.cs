@@ -510,6 +510,29 @@ public unsafe struct ISurfaceRuledLoftedManager
 public unsafe struct ISurfaceSplitManager
 {
     public IObservableModel Model;
+    private IEditableBool useCurrentAttributes;
+
+    public static ISurfaceSplitManager* Create()
+    {
+        ISurfaceSplitManager* self = (ISurfaceSplitManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceSplitManager));
+        self->useCurrentAttributes.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceSplitManager* self)
+    {
+        self->useCurrentAttributes.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetUseCurrentAttributes()
+    {
+        fixed (IEditableBool* value = &useCurrentAttributes)
+        {
+            return value;
+        }
+    }
 }
 
 public unsafe struct ISurfaceSweptManager

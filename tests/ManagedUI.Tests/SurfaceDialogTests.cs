@@ -185,6 +185,20 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Split()
+		{
+			ISurfaceSplitManager* manager = ISurfaceSplitManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle66(null);
+			controller->SetManager(manager);
+			SurfaceSplitManagerViewModel viewModel = (SurfaceSplitManagerViewModel)controller->GetViewModel();
+			viewModel.UseCurrentAttributes.Value = true;
+			Assert.True(manager->GetUseCurrentAttributes()->GetValue());
+			Assert.PropertyChanged(viewModel.UseCurrentAttributes, "IsEnabled", () => manager->GetUseCurrentAttributes()->SetIsEnabled(false));
+			controller->Close();
+			ISurfaceSplitManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -217,6 +231,9 @@ namespace ManagedUI.Tests
 			ISurfaceSweptManager* swept = ISurfaceSweptManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle55(null), swept);
 			ISurfaceSweptManager.Destroy(swept);
+			ISurfaceSplitManager* split = ISurfaceSplitManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle66(null), split);
+			ISurfaceSplitManager.Destroy(split);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

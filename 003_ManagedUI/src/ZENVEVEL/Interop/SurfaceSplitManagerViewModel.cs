@@ -18,6 +18,11 @@ namespace ZENVEVEL.Interop
 		: ManagedUI.Interop.SplitNativeViewModel,
 			System.IDisposable
 	{
+		protected unsafe DialogViewModelBase15(ISurfaceSplitManager* manager)
+			: base(manager)
+		{
+		}
+
 		public System.Windows.Input.ICommand OKCommand
 		{
 			get
@@ -108,6 +113,15 @@ namespace ZENVEVEL.Interop
 	public class SurfaceSplitManagerViewModel
 		: ZENVEVEL.Interop.DialogViewModelBase15
 	{
+		/// <summary>
+		/// The dialog's value is the manager's own: its editable view model reads and sets it.
+		/// </summary>
+		public unsafe SurfaceSplitManagerViewModel(ISurfaceSplitManager* manager)
+			: base(manager)
+		{
+			UseCurrentAttributes = new ManagedUI.Interop.EditableBoolViewModel(manager->GetUseCurrentAttributes());
+		}
+
 		public ManagedUI.Interop.EditableBoolViewModel UseCurrentAttributes
 		{
 			get
