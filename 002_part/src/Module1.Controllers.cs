@@ -330,7 +330,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle62Controller()
 	{
-		return OpenController(() => CreateSurfaceExtendManagerView(null), null);
+		return OpenController(() => CreateSurfaceExtendManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceExtendManagerViewModel((ISurfaceExtendManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle63Controller()

@@ -6,6 +6,87 @@ using System.Runtime.InteropServices;
 public unsafe struct ISurfaceExtendManager
 {
     public IObservableModel Model;
+    private IEditableString selectionTarget;
+    private IEditableBool extendByDistance;
+    private IEditableBool isLinear;
+    private IEditableBool keepOriginalSurface;
+    private IEditableDouble distance;
+    public Selection LastSelection;
+
+    public static ISurfaceExtendManager* Create()
+    {
+        ISurfaceExtendManager* self = (ISurfaceExtendManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceExtendManager));
+        self->selectionTarget.SetIsEnabled(true);
+        self->extendByDistance.SetIsEnabled(true);
+        self->isLinear.SetIsEnabled(true);
+        self->keepOriginalSurface.SetIsEnabled(true);
+        self->distance.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceExtendManager* self)
+    {
+        self->selectionTarget.Model.ReleaseObservers();
+        self->selectionTarget.Release();
+        self->extendByDistance.Model.ReleaseObservers();
+        self->isLinear.Model.ReleaseObservers();
+        self->keepOriginalSurface.Model.ReleaseObservers();
+        self->distance.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableString* GetSelectionTarget()
+    {
+        fixed (IEditableString* value = &selectionTarget)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetExtendByDistance()
+    {
+        fixed (IEditableBool* value = &extendByDistance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsLinear()
+    {
+        fixed (IEditableBool* value = &isLinear)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepOriginalSurface()
+    {
+        fixed (IEditableBool* value = &keepOriginalSurface)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDistance()
+    {
+        fixed (IEditableDouble* value = &distance)
+        {
+            return value;
+        }
+    }
+
+    public void Target()
+    {
+        LastSelection = Selection.Target;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        Target,
+    }
 }
 
 public unsafe struct ISurfaceFenceManager

@@ -199,6 +199,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Extend()
+		{
+			ISurfaceExtendManager* manager = ISurfaceExtendManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle62(null);
+			controller->SetManager(manager);
+			ZENVEVEL.ViewModels.SurfaceExtendManagerViewModel viewModel = (ZENVEVEL.ViewModels.SurfaceExtendManagerViewModel)controller->GetViewModel();
+			viewModel.Distance.Value = 6;
+			viewModel.IsLinear.Value = true;
+			Assert.Equal(6, manager->GetDistance()->GetValue());
+			Assert.True(manager->GetIsLinear()->GetValue());
+			Assert.PropertyChanged(viewModel.SelectionTarget, "Value", () => manager->GetSelectionTarget()->SetValue("Edge"));
+			viewModel.TargetCommand.Execute(null);
+			Assert.Equal(ISurfaceExtendManager.Selection.Target, manager->LastSelection);
+			controller->Close();
+			ISurfaceExtendManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -234,6 +252,9 @@ namespace ManagedUI.Tests
 			ISurfaceSplitManager* split = ISurfaceSplitManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle66(null), split);
 			ISurfaceSplitManager.Destroy(split);
+			ISurfaceExtendManager* extend = ISurfaceExtendManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle62(null), extend);
+			ISurfaceExtendManager.Destroy(extend);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

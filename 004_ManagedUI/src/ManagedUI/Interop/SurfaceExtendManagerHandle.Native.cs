@@ -3,6 +3,15 @@ namespace ManagedUI.Interop
     partial class SurfaceExtendManagerHandle
     {
         /// <summary>
+        /// Holds the host's manager: a new block whose first field is its pointer.
+        /// </summary>
+        public unsafe SurfaceExtendManagerHandle(global::ISurfaceExtendManager* value)
+        {
+            pPtr = (global::NativeInterop.NativeCellRaven*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeCellRaven));
+            *(global::ISurfaceExtendManager**)pPtr = value;
+        }
+
+        /// <summary>
         /// Frees the block. The host object it points to belongs to the host and stays.
         /// </summary>
         private unsafe void ReleaseManagedResources()

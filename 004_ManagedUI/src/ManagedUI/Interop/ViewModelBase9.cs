@@ -57,6 +57,24 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ViewModelBase9(global::ISurfaceExtendManager* manager)
+        {
+            m_spNativeModel = new SurfaceExtendManagerHandle(manager);
+            m_spModelObserver = new ModelObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((ViewModelBase9)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Occurs when a property value changes.
         /// </summary>
         public virtual event PropertyChangedEventHandler PropertyChanged

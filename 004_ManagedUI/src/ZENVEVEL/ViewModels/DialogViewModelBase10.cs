@@ -11,6 +11,11 @@ namespace ZENVEVEL.ViewModels
     /// </summary>
     public class DialogViewModelBase10 : ViewModelBase9, IDisposable
     {
+        protected unsafe DialogViewModelBase10(ISurfaceExtendManager* manager)
+            : base(manager)
+        {
+        }
+
         #region [DisplayName("OKCommand")]
 
         /// <summary>

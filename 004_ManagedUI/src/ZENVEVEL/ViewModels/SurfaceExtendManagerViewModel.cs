@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using MCCoreBase.Interop.Planes;
 
@@ -49,7 +50,61 @@ namespace ZENVEVEL.ViewModels
 
         #endregion
 
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceExtendManagerViewModel(ISurfaceExtendManager* manager)
+            : base(manager)
+        {
+            m_SelectionTarget = new EditableStringViewModel(manager->GetSelectionTarget());
+            RegisterPropertyDestroyer(DestroySelectionTargetProperty);
+            m_ExtendByDistance = new EditableBoolViewModel(manager->GetExtendByDistance());
+            RegisterPropertyDestroyer(DestroyExtendByDistanceProperty);
+            m_IsLinear = new EditableBoolViewModel(manager->GetIsLinear());
+            RegisterPropertyDestroyer(DestroyIsLinearProperty);
+            m_KeepOriginalSurface = new EditableBoolViewModel(manager->GetKeepOriginalSurface());
+            RegisterPropertyDestroyer(DestroyKeepOriginalSurfaceProperty);
+            m_Distance = new EditableDoubleViewModel(manager->GetDistance());
+            RegisterPropertyDestroyer(DestroyDistanceProperty);
+            m_PlaneSelector = new PlaneSelectionViewModel();
+            RegisterPropertyDestroyer(DestroyPlaneSelectorProperty);
+            m_ModalContentStack = new ModalContentBaseViewModelStack();
+            RegisterPropertyDestroyer(DestroyModalContentStackProperty);
+            m_TargetCommand = new DelegateCommand<object>(parameter => RawNativeModel->Target());
+            RegisterPropertyDestroyer(DestroyTargetCommandProperty);
+        }
+
         #region Properties
+
+        public EditableStringViewModel SelectionTarget
+        {
+            get { return m_SelectionTarget; }
+        }
+
+        public EditableBoolViewModel ExtendByDistance
+        {
+            get { return m_ExtendByDistance; }
+        }
+
+        public EditableBoolViewModel IsLinear
+        {
+            get { return m_IsLinear; }
+        }
+
+        public EditableBoolViewModel KeepOriginalSurface
+        {
+            get { return m_KeepOriginalSurface; }
+        }
+
+        public EditableDoubleViewModel Distance
+        {
+            get { return m_Distance; }
+        }
+
+        public PlaneSelectionViewModel PlaneSelector
+        {
+            get { return m_PlaneSelector; }
+        }
 
         /// <summary>
         /// Get the value of property ModalContentStack.
