@@ -345,7 +345,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle65Controller()
 	{
-		return OpenController(() => CreateSurfaceFillHolesManagerView(null), null);
+		return OpenController(() => CreateSurfaceFillHolesManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel((ISurfaceFillHolesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle66Controller()

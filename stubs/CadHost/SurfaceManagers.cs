@@ -200,6 +200,53 @@ public unsafe struct ISurfaceFenceManager
 public unsafe struct ISurfaceFillHolesManager
 {
     public IObservableModel Model;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableBool fillAllHoles;
+    public Selection LastSelection;
+
+    public static ISurfaceFillHolesManager* Create()
+    {
+        ISurfaceFillHolesManager* self = (ISurfaceFillHolesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFillHolesManager));
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->fillAllHoles.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFillHolesManager* self)
+    {
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->fillAllHoles.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetFillAllHoles()
+    {
+        fixed (IEditableBool* value = &fillAllHoles)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectAll()
+    {
+        LastSelection = Selection.ReselectAll;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectAll,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -217,6 +217,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void FillHoles()
+		{
+			ISurfaceFillHolesManager* manager = ISurfaceFillHolesManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle65(null);
+			controller->SetManager(manager);
+			ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel viewModel = (ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel)controller->GetViewModel();
+			viewModel.FillAllHoles.Value = true;
+			viewModel.GeometryTypeAs.Value = ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.GeometryType.Mesh;
+			Assert.True(manager->GetFillAllHoles()->GetValue());
+			Assert.Equal(2, manager->GetGeometryTypeAs()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.GeometryTypeAs, "Value", () => manager->GetGeometryTypeAs()->Value.SetValue(0));
+			viewModel.ReselectAllCommand.Execute(null);
+			Assert.Equal(ISurfaceFillHolesManager.Selection.ReselectAll, manager->LastSelection);
+			controller->Close();
+			ISurfaceFillHolesManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -255,6 +273,9 @@ namespace ManagedUI.Tests
 			ISurfaceExtendManager* extend = ISurfaceExtendManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle62(null), extend);
 			ISurfaceExtendManager.Destroy(extend);
+			ISurfaceFillHolesManager* fillHoles = ISurfaceFillHolesManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle65(null), fillHoles);
+			ISurfaceFillHolesManager.Destroy(fillHoles);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

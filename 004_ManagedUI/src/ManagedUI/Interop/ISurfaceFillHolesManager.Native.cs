@@ -1,6 +1,15 @@
 partial class FillHolesEditableGeometryHandle
 {
     /// <summary>
+    /// Holds the host's geometry type value: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe FillHolesEditableGeometryHandle(ISurfaceFillHolesManager.IEditableGeometryType* value)
+    {
+        pPtr = (global::NativeInterop.NativeCellWillow*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeCellWillow));
+        *(ISurfaceFillHolesManager.IEditableGeometryType**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host value it points to belongs to the host and stays.
     /// </summary>
     private unsafe void bvfi()
@@ -19,6 +28,15 @@ partial class FillHolesEditableGeometryHandle
 partial class NativeSurfaceFillHolesHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe NativeSurfaceFillHolesHandle(ISurfaceFillHolesManager* value)
+    {
+        pPtr = (global::NativeInterop.NativeCellXenon*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeCellXenon));
+        *(ISurfaceFillHolesManager**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void bvew()
@@ -36,6 +54,15 @@ partial class NativeSurfaceFillHolesHandle
 
 partial class NativeObserverHandle10
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeObserverHandle10(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock0323*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock0323));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -56,6 +83,15 @@ partial class NativeObserverHandle10
 partial class NativeGeometryObserverHandle
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeGeometryObserverHandle(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock0313*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock0313));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
@@ -74,6 +110,16 @@ partial class NativeGeometryObserverHandle
 
 partial class NativeEditableHandle
 {
+    /// <summary>
+    /// Owns the given observer of a value collection (none where the host keeps no such
+    /// collection): a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeEditableHandle(global::ManagedUI.Interop.NativeBlockSmall39* observer)
+    {
+        pPtr = (global::NativeInterop.NativeRecord063*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeRecord063));
+        *(global::ManagedUI.Interop.NativeBlockSmall39**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.

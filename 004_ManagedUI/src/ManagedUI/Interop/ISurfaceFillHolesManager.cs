@@ -257,6 +257,24 @@ namespace ManagedUI.Interop
 		private bool m_IsDisposed;
 
 		private Action m_PropertyDestroyer;
+
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeModelViewModel9(ISurfaceFillHolesManager* manager)
+		{
+			this.m_spNativeModel = new global::NativeSurfaceFillHolesHandle(manager);
+			this.m_spModelObserver = new global::NativeObserverHandle10(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeModelViewModel9)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
 	}
 }
 
@@ -493,6 +511,20 @@ namespace ManagedUI.Interop
 		private bool m_IsDisposed;
 
 		private global::System.Action m_PropertyDestroyer;
+
+		/// <summary>
+		/// Holds the host's value, with an observer of its model that reports its changes here.
+		/// </summary>
+		protected unsafe EditableGeometryViewModelBase2(global::ISurfaceFillHolesManager.IEditableGeometryType* value)
+		{
+			this.m_spNativeModel = new global::FillHolesEditableGeometryHandle(value);
+			this.m_spModelObserver = new global::NativeGeometryObserverHandle(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
+		{
+			((EditableGeometryViewModelBase2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
 	}
 }
 
@@ -503,6 +535,11 @@ namespace ZENVEVEL.ViewModels
 	/// </summary>
 	public class DialogViewModel18 : ManagedUI.Interop.NativeModelViewModel9, IDisposable
 	{
+		protected unsafe DialogViewModel18(ISurfaceFillHolesManager* manager)
+			: base(manager)
+		{
+		}
+
 		[DisplayName("OKCommand")]
 		public ICommand OKCommand
 		{

@@ -36,6 +36,16 @@ namespace ManagedUI.Interop
         private readonly global::NativeEditableHandle m_spStandardValuesObserver;
         private readonly global::NativeEditableHandle m_spRecentValuesObserver;
 
+        /// <summary>
+        /// The host keeps no standard or recent values of this value, so both observers are empty.
+        /// </summary>
+        protected unsafe EditableValueBase4(global::ISurfaceFillHolesManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            m_spStandardValuesObserver = new global::NativeEditableHandle(null);
+            m_spRecentValuesObserver = new global::NativeEditableHandle(null);
+        }
+
         [DisplayName("EnterKeyCommand")]
         [Category("EditableValue")]
         public System.Windows.Input.ICommand EnterKeyCommand
@@ -406,6 +416,16 @@ namespace ManagedUI.Interop
     {
         private bool m_IsDisposed;
         private System.Windows.Input.ICommand m_AssignValueCommand;
+
+        /// <summary>
+        /// Reads and sets the host's value; AssignValue sets it by name.
+        /// </summary>
+        public unsafe EnumEditableValue(global::ISurfaceFillHolesManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+            RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+        }
         private void UnRegisterObservers()
         {
             if (!m_IsDisposed)
@@ -446,10 +466,10 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// Auto-property that hides the base's m_Value storage. Reads and writes made through the
+        /// Hides the base's m_Value storage with the host's value. Reads and writes made through the
         /// base class also land here, because the property is virtual.
         /// </summary>
-        public override global::ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.GeometryType Value
+        public override unsafe global::ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.GeometryType Value
         {
             /// <summary>
             /// Value PropertyGetter
@@ -457,14 +477,14 @@ namespace ManagedUI.Interop
             ///<remarks>
             /// The Enum value describing what the editor is allowed to assign, and what the editor values are.
             ///</remarks>
-            get;
+            get { return (global::ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); }
             /// <summary>
             /// Value PropertySetter
             ///</summary>
             ///<remarks>
             /// Setter for subclasses that understand output value semantics.
             ///</remarks>
-            set;
+            set { RawNativeModel->Value.SetValue((int)value); }
         }
 
         /// <summary>
@@ -528,6 +548,10 @@ namespace ZENVEVEL.ViewModels
             : global::ManagedUI.Interop.EnumEditableValue
         {
             private bool m_IsDisposed;
+            public unsafe EditableGeometryTypeViewModel(global::ISurfaceFillHolesManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
             private void UnRegisterObservers()
             {
                 if (!m_IsDisposed)
@@ -580,6 +604,27 @@ namespace ZENVEVEL.ViewModels
         }
         private EditableGeometryTypeViewModel m_GeometryTypeAs;
         private System.Windows.Input.ICommand m_ReselectAllCommand;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceFillHolesManagerViewModel(ISurfaceFillHolesManager* manager)
+            : base(manager)
+        {
+            m_GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+            RegisterPropertyDestroyer(DestroyGeometryTypeAsProperty);
+            m_FillAllHoles = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetFillAllHoles());
+            RegisterPropertyDestroyer(DestroyFillAllHolesProperty);
+            m_ReselectAllCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReselectAll());
+            RegisterPropertyDestroyer(DestroyReselectAllCommandProperty);
+        }
+        public EditableGeometryTypeViewModel GeometryTypeAs
+        {
+            get
+            {
+                return m_GeometryTypeAs;
+            }
+        }
         private void UnRegisterObservers()
         {
             if (!m_IsDisposed)
@@ -635,6 +680,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
         }
         private global::ManagedUI.Interop.EditableBoolViewModel m_FillAllHoles;
+        public global::ManagedUI.Interop.EditableBoolViewModel FillAllHoles
+        {
+            get
+            {
+                return m_FillAllHoles;
+            }
+        }
         /// <summary>
         /// FillAllHoles PropertyDestroyer
         ///</summary>
