@@ -300,7 +300,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle56Controller()
 	{
-		return OpenController(() => CreateSurfaceNetManagerView(null), null);
+		return OpenController(() => CreateSurfaceNetManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceNetManagerViewModel((ISurfaceNetManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle57Controller()

@@ -418,6 +418,53 @@ public unsafe struct ISurfaceFromSolidsManager
 public unsafe struct ISurfaceNetManager
 {
     public IObservableModel Model;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableEnum mode;
+    public Selection LastSelection;
+
+    public static ISurfaceNetManager* Create()
+    {
+        ISurfaceNetManager* self = (ISurfaceNetManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceNetManager));
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->mode.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceNetManager* self)
+    {
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->mode.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetMode()
+    {
+        fixed (IEditableEnum* value = &mode)
+        {
+            return value;
+        }
+    }
+
+    public void RechainAll()
+    {
+        LastSelection = Selection.RechainAll;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RechainAll,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -235,6 +235,24 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void Net()
+		{
+			ISurfaceNetManager* manager = ISurfaceNetManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle56(null);
+			controller->SetManager(manager);
+			ZENVEVEL.ViewModels.SurfaceNetManagerViewModel viewModel = (ZENVEVEL.ViewModels.SurfaceNetManagerViewModel)controller->GetViewModel();
+			viewModel.Mode = ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.SelectionMode.Average;
+			viewModel.GeometryTypeAs.Value = ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType.Sheet;
+			Assert.Equal(2, manager->GetMode()->GetValue());
+			Assert.Equal(1, manager->GetGeometryTypeAs()->Value.GetValue());
+			Assert.PropertyChanged(viewModel, "Mode", () => manager->GetMode()->SetValue(1));
+			viewModel.RechainAllCommand.Execute(null);
+			Assert.Equal(ISurfaceNetManager.Selection.RechainAll, manager->LastSelection);
+			controller->Close();
+			ISurfaceNetManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{
 			ISurfaceTrimmedEdgeExtendManager* trimmedEdgeExtend = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -276,6 +294,9 @@ namespace ManagedUI.Tests
 			ISurfaceFillHolesManager* fillHoles = ISurfaceFillHolesManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle65(null), fillHoles);
 			ISurfaceFillHolesManager.Destroy(fillHoles);
+			ISurfaceNetManager* net = ISurfaceNetManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle56(null), net);
+			ISurfaceNetManager.Destroy(net);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

@@ -60,6 +60,16 @@ namespace ManagedUI.Interop
 partial class NativeObserver2
 {
     /// <summary>
+    /// Owns the given observer of a value collection (none where the host keeps no such
+    /// collection): a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeObserver2(global::ManagedUI.Interop.NativeBlockSmall48* observer)
+    {
+        pPtr = (global::NativeInterop.NativeRecord072*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeRecord072));
+        *(global::ManagedUI.Interop.NativeBlockSmall48**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>

@@ -15,25 +15,35 @@ namespace ZENVEVEL.ViewModels
 {
     partial class SurfaceNetManagerViewModel
     {
-        private ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.SelectionMode m_Mode;
+        private unsafe NativeLayouts.ManagedObserver* m_pModeObserver;
 
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// Read and set on the manager; its change comes back through the observer.
         /// </summary>
-        public ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.SelectionMode Mode
+        public unsafe ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.SelectionMode Mode
         {
             get
             {
-                return m_Mode;
+                return (ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.SelectionMode)RawNativeModel->GetMode()->GetValue();
             }
             set
             {
-                if (m_Mode != value)
-                {
-                    m_Mode = value;
-                    RaisePropertyChanged("Mode");
-                }
+                RawNativeModel->GetMode()->SetValue((int)value);
             }
+        }
+
+        private static unsafe void OnModeChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SurfaceNetManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Mode");
+        }
+
+        /// <summary>
+        /// Run with the property destroyers at release: detaches and frees the mode's observer.
+        /// </summary>
+        private unsafe void DestroyModeObserver()
+        {
+            Module1.DeleteObserver(m_pModeObserver);
+            m_pModeObserver = null;
         }
     }
 }

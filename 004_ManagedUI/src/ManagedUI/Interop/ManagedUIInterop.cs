@@ -39,6 +39,20 @@ namespace ManagedUI.Interop
 		
 		private global::System.Action m_PropertyDestroyer = null;
 		
+		/// <summary>
+		/// Holds the host's value, with an observer of its model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeModelViewModel12(global::ISurfaceNetManager.IEditableGeometryType* value)
+		{
+			this.m_spNativeModel = new global::NativeModelHandle15(value);
+			this.m_spModelObserver = new global::ModelObserver3(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+		
+		private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
+		{
+			((NativeModelViewModel12)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(global::System.String.Empty);
+		}
+		
 		public virtual event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -239,6 +253,16 @@ namespace ManagedUI.Interop
 		private readonly global::NativeObserver2 m_spStandardValuesObserver;
 		
 		private readonly global::NativeObserver2 m_spRecentValuesObserver;
+		
+		/// <summary>
+		/// The host keeps no standard or recent values of this value, so both observers are empty.
+		/// </summary>
+		protected unsafe EditableValueViewModel8(global::ISurfaceNetManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			this.m_spStandardValuesObserver = new global::NativeObserver2(null);
+			this.m_spRecentValuesObserver = new global::NativeObserver2(null);
+		}
 		
 		protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType> collection, global::NativeInterop.NativeBlockAmber* spValue);
 		
@@ -479,6 +503,16 @@ namespace ManagedUI.Interop
 		
 		private global::System.Windows.Input.ICommand m_AssignValueCommand;
 		
+		/// <summary>
+		/// Reads and sets the host's value; AssignValue sets it by name.
+		/// </summary>
+		protected unsafe AssignableValueViewModel4(global::ISurfaceNetManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			this.m_AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<global::System.String>(this.OnAssignValueCommand);
+			this.RegisterPropertyDestroyer(this.DestroyAssignValueCommandProperty);
+		}
+		
 		[global::System.ComponentModel.DisplayName("AssignValueCommand")]
 		[global::System.ComponentModel.Browsable(false)]
 		public global::System.Windows.Input.ICommand AssignValueCommand
@@ -506,10 +540,10 @@ namespace ManagedUI.Interop
 			global::System.GC.KeepAlive(this);
 		}
 		
-		public override global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType Value
+		public override unsafe global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType Value
 		{
-			get;
-			set;
+			get { return (global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.GeometryType)this.RawNativeModel->Value.GetValue(); }
+			set { this.RawNativeModel->Value.SetValue((global::System.Int32)value); }
 		}
 		
 		private void OnAssignValueCommand(global::System.String value)
@@ -563,6 +597,30 @@ namespace ZENVEVEL.ViewModels
 		private global::System.Windows.Input.ICommand m_RechainAllCommand;
 		
 		private global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.EditableGeometryTypeViewModel m_GeometryTypeAs;
+		
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one.
+		/// </summary>
+		public unsafe SurfaceNetManagerViewModel(global::ISurfaceNetManager* manager)
+			: base(manager)
+		{
+			this.m_GeometryTypeAs = new global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+			this.RegisterPropertyDestroyer(this.DestroyGeometryTypeAsProperty);
+			this.m_pModeObserver = global::Module1.NewObserver(&manager->GetMode()->Model, this, &OnModeChanged);
+			this.RegisterPropertyDestroyer(this.DestroyModeObserver);
+			this.m_SetModeCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<global::System.String>(this.OnSetModeCommand);
+			this.RegisterPropertyDestroyer(this.DestroySetModeCommandProperty);
+			this.m_RechainAllCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<global::System.Object>(parameter => this.RawNativeModel->RechainAll());
+			this.RegisterPropertyDestroyer(this.DestroyRechainAllCommandProperty);
+		}
+		
+		public global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.EditableGeometryTypeViewModel GeometryTypeAs
+		{
+			get
+			{
+				return this.m_GeometryTypeAs;
+			}
+		}
 		
 		[global::System.ComponentModel.DisplayName("SetModeCommand")]
 		public global::System.Windows.Input.ICommand SetModeCommand
@@ -675,6 +733,11 @@ namespace ZENVEVEL.ViewModels
 		public partial class EditableGeometryTypeViewModel : global::ManagedUI.Interop.AssignableValueViewModel4
 		{
 			private global::System.Boolean m_IsDisposed;
+			
+			public unsafe EditableGeometryTypeViewModel(global::ISurfaceNetManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
 			
 			[HandleProcessCorruptedStateExceptions]
 			protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)

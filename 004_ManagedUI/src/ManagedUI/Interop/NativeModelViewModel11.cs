@@ -174,5 +174,23 @@ namespace ManagedUI.Interop
 
 		protected bool m_InPropertyDestroyer;
 		readonly ValuesObserverHandle m_spModelObserver;
+
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe NativeModelViewModel11(ISurfaceNetManager* manager)
+		{
+			m_spNativeModel = new SurfaceNetManagerHandle(manager);
+			m_spModelObserver = new ValuesObserverHandle(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeModelViewModel11)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
 	}
 }

@@ -14,6 +14,11 @@ namespace ZENVEVEL.ViewModels
 	/// </summary>
 	public class DialogViewModel21 : ManagedUI.Interop.NativeModelViewModel11, IDisposable
 	{
+		protected unsafe DialogViewModel21(ISurfaceNetManager* manager)
+			: base(manager)
+		{
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
