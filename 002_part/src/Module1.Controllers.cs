@@ -280,7 +280,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle52Controller()
 	{
-		return OpenController(() => CreateSurfaceRuledLoftedManagerView(null), null);
+		return OpenController(() => CreateSurfaceRuledLoftedManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel((ISurfaceRuledLoftedManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle53Controller()

@@ -1,17 +1,27 @@
 partial class RelayHandle
 {
     /// <summary>
-    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe RelayHandle(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock0593*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock0593));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
     /// </summary>
     private unsafe void bvxy()
     {
-        global::Module1.DeleteBlock(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void bvxx()
     {
-        global::Module1.DeleteBlock(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -20,6 +30,6 @@ internal partial class Module1
 {
     internal static unsafe void bkmg(global::NativeInterop.NativeBlock0593* cell)
     {
-        ClearSlot(cell);
+        ResetObserverSlot(cell, null);
     }
 }

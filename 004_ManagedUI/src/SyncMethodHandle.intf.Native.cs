@@ -1,6 +1,15 @@
 partial class SyncMethodHandle
 {
     /// <summary>
+    /// Holds the host's sync method value: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe SyncMethodHandle(ISurfaceRuledLoftedManager.IEditableSyncMethod* value)
+    {
+        pPtr = (global::NativeInterop.NativeSpanYarrow*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeSpanYarrow));
+        *(ISurfaceRuledLoftedManager.IEditableSyncMethod**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void bvxw()

@@ -670,6 +670,250 @@ public unsafe struct ISurfaceRevolvedManager
 public unsafe struct ISurfaceRuledLoftedManager
 {
     public IObservableModel Model;
+    private IEditableGeometryType geometryTypeAs;
+    private IEditableBool dynamicSync;
+    private IEditableSyncMethod syncBy;
+    private IEditableBool matchSurfaceTangents;
+    private IEditableBool useFirstGuideCurveForSeam;
+    private IEditableBool alignChainDirections;
+    private IEditableBool displayUFlowlines;
+    private IEditableBool displayVFlowlines;
+    private IEditableInt uFlowlines;
+    private IEditableInt vFlowlines;
+    private IEditableBool isRuled;
+    public Selection LastSelection;
+
+    public static ISurfaceRuledLoftedManager* Create()
+    {
+        ISurfaceRuledLoftedManager* self = (ISurfaceRuledLoftedManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceRuledLoftedManager));
+        self->geometryTypeAs.Value.SetIsEnabled(true);
+        self->dynamicSync.SetIsEnabled(true);
+        self->syncBy.Value.SetIsEnabled(true);
+        self->matchSurfaceTangents.SetIsEnabled(true);
+        self->useFirstGuideCurveForSeam.SetIsEnabled(true);
+        self->alignChainDirections.SetIsEnabled(true);
+        self->displayUFlowlines.SetIsEnabled(true);
+        self->displayVFlowlines.SetIsEnabled(true);
+        self->uFlowlines.SetIsEnabled(true);
+        self->vFlowlines.SetIsEnabled(true);
+        self->isRuled.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceRuledLoftedManager* self)
+    {
+        self->geometryTypeAs.Value.Model.ReleaseObservers();
+        self->dynamicSync.Model.ReleaseObservers();
+        self->syncBy.Value.Model.ReleaseObservers();
+        self->matchSurfaceTangents.Model.ReleaseObservers();
+        self->useFirstGuideCurveForSeam.Model.ReleaseObservers();
+        self->alignChainDirections.Model.ReleaseObservers();
+        self->displayUFlowlines.Model.ReleaseObservers();
+        self->displayVFlowlines.Model.ReleaseObservers();
+        self->uFlowlines.Model.ReleaseObservers();
+        self->vFlowlines.Model.ReleaseObservers();
+        self->isRuled.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableGeometryType* GetGeometryTypeAs()
+    {
+        fixed (IEditableGeometryType* value = &geometryTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDynamicSync()
+    {
+        fixed (IEditableBool* value = &dynamicSync)
+        {
+            return value;
+        }
+    }
+
+    public IEditableSyncMethod* GetSyncBy()
+    {
+        fixed (IEditableSyncMethod* value = &syncBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetMatchSurfaceTangents()
+    {
+        fixed (IEditableBool* value = &matchSurfaceTangents)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseFirstGuideCurveForSeam()
+    {
+        fixed (IEditableBool* value = &useFirstGuideCurveForSeam)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAlignChainDirections()
+    {
+        fixed (IEditableBool* value = &alignChainDirections)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayUFlowlines()
+    {
+        fixed (IEditableBool* value = &displayUFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayVFlowlines()
+    {
+        fixed (IEditableBool* value = &displayVFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetUFlowlines()
+    {
+        fixed (IEditableInt* value = &uFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetVFlowlines()
+    {
+        fixed (IEditableInt* value = &vFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIsRuled()
+    {
+        fixed (IEditableBool* value = &isRuled)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveChains()
+    {
+        LastSelection = Selection.RemoveChains;
+        Model.NotifyChanged();
+    }
+
+    public void ReverseChains()
+    {
+        LastSelection = Selection.ReverseChains;
+        Model.NotifyChanged();
+    }
+
+    public void SelectChains()
+    {
+        LastSelection = Selection.SelectChains;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectChains()
+    {
+        LastSelection = Selection.ReselectChains;
+        Model.NotifyChanged();
+    }
+
+    public void ChainListGotFocus()
+    {
+        LastSelection = Selection.ChainListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ChainListLostFocus()
+    {
+        LastSelection = Selection.ChainListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveGuideCurves()
+    {
+        LastSelection = Selection.RemoveGuideCurves;
+        Model.NotifyChanged();
+    }
+
+    public void ReverseGuideCurves()
+    {
+        LastSelection = Selection.ReverseGuideCurves;
+        Model.NotifyChanged();
+    }
+
+    public void AddGuideCurves()
+    {
+        LastSelection = Selection.AddGuideCurves;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectAllGuideCurves()
+    {
+        LastSelection = Selection.ReselectAllGuideCurves;
+        Model.NotifyChanged();
+    }
+
+    public void GuideCurvesListGotFocus()
+    {
+        LastSelection = Selection.GuideCurvesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void GuideCurvesListLostFocus()
+    {
+        LastSelection = Selection.GuideCurvesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSpineCurve()
+    {
+        LastSelection = Selection.ReselectSpineCurve;
+        Model.NotifyChanged();
+    }
+
+    public void MoveUp()
+    {
+        LastSelection = Selection.MoveUp;
+        Model.NotifyChanged();
+    }
+
+    public void MoveDown()
+    {
+        LastSelection = Selection.MoveDown;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveChains,
+        ReverseChains,
+        SelectChains,
+        ReselectChains,
+        ChainListGotFocus,
+        ChainListLostFocus,
+        RemoveGuideCurves,
+        ReverseGuideCurves,
+        AddGuideCurves,
+        ReselectAllGuideCurves,
+        GuideCurvesListGotFocus,
+        GuideCurvesListLostFocus,
+        ReselectSpineCurve,
+        MoveUp,
+        MoveDown,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -9,6 +9,24 @@ namespace ManagedUI.Tests
 	public unsafe class SurfaceDialogTests
 	{
 		[Fact]
+		public void RuledLofted()
+		{
+			ISurfaceRuledLoftedManager* manager = ISurfaceRuledLoftedManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle52(null);
+			controller->SetManager(manager);
+			ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel viewModel = (ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel)controller->GetViewModel();
+			viewModel.UFlowlines.Value = 8;
+			viewModel.SyncBy.Value = ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel.SyncMethod.PlanarSlice;
+			Assert.Equal(8, manager->GetUFlowlines()->GetValue());
+			Assert.Equal(2, manager->GetSyncBy()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.IsRuled, "Value", () => manager->GetIsRuled()->SetValue(true));
+			viewModel.ReselectSpineCurveCommand.Execute(null);
+			Assert.Equal(ISurfaceRuledLoftedManager.Selection.ReselectSpineCurve, manager->LastSelection);
+			controller->Close();
+			ISurfaceRuledLoftedManager.Destroy(manager);
+		}
+
+		[Fact]
 		public void TrimmedEdgeExtend()
 		{
 			ISurfaceTrimmedEdgeExtendManager* manager = ISurfaceTrimmedEdgeExtendManager.Create();
@@ -297,6 +315,9 @@ namespace ManagedUI.Tests
 			ISurfaceNetManager* net = ISurfaceNetManager.Create();
 			CloseDetachesAll(Module1.InvokeViewHandle56(null), net);
 			ISurfaceNetManager.Destroy(net);
+			ISurfaceRuledLoftedManager* ruledLofted = ISurfaceRuledLoftedManager.Create();
+			CloseDetachesAll(Module1.InvokeViewHandle52(null), ruledLofted);
+			ISurfaceRuledLoftedManager.Destroy(ruledLofted);
 		}
 
 		private static void CloseDetachesAll(IManagedViewController* controller, void* manager)

@@ -34,6 +34,20 @@ namespace ManagedUI.Interop
 
         private Action m_PropertyDestroyer;
 
+        /// <summary>
+        /// Holds the host's value, with an observer of its model that reports its changes here.
+        /// </summary>
+        protected unsafe EditableGeometryViewModelBase3(ISurfaceRuledLoftedManager.IEditableGeometryType* value)
+        {
+            m_spNativeModel = new EditableGeometryHandle6(value);
+            m_spModelObserver = new ValueObserverHandle4(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditableGeometryViewModelBase3)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         private void FinalizeNative()
         {
         }

@@ -31,6 +31,16 @@ namespace ManagedUI.Interop
 
 		private readonly CollectionObserverHandle3 m_spRecentValuesObserver;
 
+		/// <summary>
+		/// The host keeps no standard or recent values of this value, so both observers are empty.
+		/// </summary>
+		protected unsafe EditableValueBase7(ISurfaceRuledLoftedManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			m_spStandardValuesObserver = new CollectionObserverHandle3().op_Assign(null);
+			m_spRecentValuesObserver = new CollectionObserverHandle3().op_Assign(null);
+		}
+
 		protected abstract unsafe void AddCollectionValue(ObservableCollection<SurfaceRuledLoftedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockGarnet* spValue);
 
 		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<SurfaceRuledLoftedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockGarnet* spValue);
@@ -270,6 +280,16 @@ namespace ManagedUI.Interop
 
 		private ICommand m_AssignValueCommand;
 
+		/// <summary>
+		/// Reads and sets the host's value; AssignValue sets it by name.
+		/// </summary>
+		public unsafe GeometryTypeValueEditor(ISurfaceRuledLoftedManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			m_AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+			RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+		}
+
 		[DisplayName("AssignValueCommand")]
 		[Browsable(false)]
 		public ICommand AssignValueCommand
@@ -298,10 +318,10 @@ namespace ManagedUI.Interop
         /// Overrides with its own auto-property, so m_Value in the base class is never read or
         /// written through this type.
         /// </summary>
-        public override SurfaceRuledLoftedManagerViewModel.GeometryType Value
+        public override unsafe SurfaceRuledLoftedManagerViewModel.GeometryType Value
         {
-			get;
-			set;
+			get { return (SurfaceRuledLoftedManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); }
+			set { RawNativeModel->Value.SetValue((int)value); }
 		}
 
 		/// <summary>

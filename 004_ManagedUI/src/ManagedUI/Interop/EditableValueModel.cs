@@ -34,6 +34,16 @@ namespace ManagedUI.Interop
 
         private readonly NativeValueObserver4 m_spRecentValuesObserver;
 
+        /// <summary>
+        /// The host keeps no standard or recent values of this value, so both observers are empty.
+        /// </summary>
+        protected unsafe EditableValueModel(ISurfaceRuledLoftedManager.IEditableSyncMethod* value)
+            : base(value)
+        {
+            m_spStandardValuesObserver = new NativeValueObserver4(null);
+            m_spRecentValuesObserver = new NativeValueObserver4(null);
+        }
+
         [DisplayName("EnterKeyCommand")]
         [Category("EditableValue")]
         public ICommand EnterKeyCommand

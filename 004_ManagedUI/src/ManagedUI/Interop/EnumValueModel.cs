@@ -15,6 +15,16 @@ namespace ManagedUI.Interop
 
         private ICommand m_AssignValueCommand;
 
+        /// <summary>
+        /// Reads and sets the host's value; AssignValue sets it by name.
+        /// </summary>
+        public unsafe EnumValueModel(ISurfaceRuledLoftedManager.IEditableSyncMethod* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+            RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+        }
+
         [DisplayName("AssignValueCommand")]
         [Browsable(false)]
         public ICommand AssignValueCommand
@@ -43,7 +53,7 @@ namespace ManagedUI.Interop
             GC.KeepAlive(this);
         }
 
-        public override SyncMethod Value { get; set; }
+        public override unsafe SyncMethod Value { get { return (SyncMethod)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -34,6 +34,20 @@ namespace ManagedUI.Interop
 
         private Action m_PropertyDestroyer;
 
+        /// <summary>
+        /// Holds the host's value, with an observer of its model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelViewModel14(ISurfaceRuledLoftedManager.IEditableSyncMethod* value)
+        {
+            m_spNativeModel = new SyncMethodHandle(value);
+            m_spModelObserver = new RelayHandle(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeModelViewModel14)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         public virtual event PropertyChangedEventHandler PropertyChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]

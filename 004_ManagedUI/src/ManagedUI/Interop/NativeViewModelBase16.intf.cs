@@ -33,6 +33,24 @@ namespace ManagedUI.Interop
 
         private Action m_PropertyDestroyer;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeViewModelBase16(ISurfaceRuledLoftedManager* manager)
+        {
+            m_spNativeModel = new RuledLoftedManagerHandle(manager);
+            m_spModelObserver = new RuledLoftedObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeViewModelBase16)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         private void FinalizeNative()
         {
         }

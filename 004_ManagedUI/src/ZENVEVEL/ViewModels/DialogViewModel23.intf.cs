@@ -7,6 +7,11 @@ namespace ZENVEVEL.ViewModels
 {
     public class DialogViewModel23 : ManagedUI.Interop.NativeViewModelBase16, IDisposable
     {
+        protected unsafe DialogViewModel23(ISurfaceRuledLoftedManager* manager)
+            : base(manager)
+        {
+        }
+
         private bool m_IsDisposed;
 
         private ICommand m_OKCommand;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using MCCoreBase.ViewModels.Entity;
 namespace ZENVEVEL.ViewModels
@@ -99,6 +100,10 @@ namespace ZENVEVEL.ViewModels
         public class EditableGeometryTypeViewModel : global::ManagedUI.Interop.GeometryTypeValueEditor
         {
             private bool m_IsDisposed;
+            public unsafe EditableGeometryTypeViewModel(ISurfaceRuledLoftedManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool isDisposing)
             {
@@ -137,6 +142,10 @@ namespace ZENVEVEL.ViewModels
         public class EditableSyncMethodViewModel : global::ManagedUI.Interop.EnumValueModel
         {
             private bool m_IsDisposed;
+            public unsafe EditableSyncMethodViewModel(ISurfaceRuledLoftedManager.IEditableSyncMethod* value)
+                : base(value)
+            {
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected override void Dispose(bool isDisposing)
             {
@@ -197,6 +206,159 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_MoveUpCommand;
         private ICommand m_MoveDownCommand;
         private DragDropProcessor m_DragDropProcessor;
+        #endregion
+        #region this$Constructor
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe SurfaceRuledLoftedManagerViewModel(ISurfaceRuledLoftedManager* manager)
+            : base(manager)
+        {
+            m_GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
+            RegisterPropertyDestroyer(DestroyGeometryTypeAsProperty);
+            m_SyncBy = new EditableSyncMethodViewModel(manager->GetSyncBy());
+            RegisterPropertyDestroyer(DestroySyncByProperty);
+            m_DynamicSync = new EditableBoolViewModel(manager->GetDynamicSync());
+            RegisterPropertyDestroyer(DestroyDynamicSyncProperty);
+            m_MatchSurfaceTangents = new EditableBoolViewModel(manager->GetMatchSurfaceTangents());
+            RegisterPropertyDestroyer(DestroyMatchSurfaceTangentsProperty);
+            m_UseFirstGuideCurveForSeam = new EditableBoolViewModel(manager->GetUseFirstGuideCurveForSeam());
+            RegisterPropertyDestroyer(DestroyUseFirstGuideCurveForSeamProperty);
+            m_AlignChainDirections = new EditableBoolViewModel(manager->GetAlignChainDirections());
+            RegisterPropertyDestroyer(DestroyAlignChainDirectionsProperty);
+            m_DisplayUFlowlines = new EditableBoolViewModel(manager->GetDisplayUFlowlines());
+            RegisterPropertyDestroyer(DestroyDisplayUFlowlinesProperty);
+            m_DisplayVFlowlines = new EditableBoolViewModel(manager->GetDisplayVFlowlines());
+            RegisterPropertyDestroyer(DestroyDisplayVFlowlinesProperty);
+            m_IsRuled = new EditableBoolViewModel(manager->GetIsRuled());
+            RegisterPropertyDestroyer(DestroyIsRuledProperty);
+            m_UFlowlines = new EditableIntViewModel(manager->GetUFlowlines());
+            RegisterPropertyDestroyer(DestroyUFlowlinesProperty);
+            m_VFlowlines = new EditableIntViewModel(manager->GetVFlowlines());
+            RegisterPropertyDestroyer(DestroyVFlowlinesProperty);
+            m_ChainReferences = new EntityReferenceViewModelCollection();
+            RegisterPropertyDestroyer(DestroyChainReferencesProperty);
+            m_GuideCurves = new EntityReferenceViewModelCollection();
+            RegisterPropertyDestroyer(DestroyGuideCurvesProperty);
+            m_RemoveChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveChains());
+            RegisterPropertyDestroyer(DestroyRemoveChainsCommandProperty);
+            m_ReverseChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReverseChains());
+            RegisterPropertyDestroyer(DestroyReverseChainsCommandProperty);
+            m_SelectChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectChains());
+            RegisterPropertyDestroyer(DestroySelectChainsCommandProperty);
+            m_ReselectChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectChains());
+            RegisterPropertyDestroyer(DestroyReselectChainsCommandProperty);
+            m_ChainListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainListGotFocus());
+            RegisterPropertyDestroyer(DestroyChainListGotFocusCommandProperty);
+            m_ChainListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainListLostFocus());
+            RegisterPropertyDestroyer(DestroyChainListLostFocusCommandProperty);
+            m_RemoveGuideCurvesCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveGuideCurves());
+            RegisterPropertyDestroyer(DestroyRemoveGuideCurvesCommandProperty);
+            m_ReverseGuideCurvesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReverseGuideCurves());
+            RegisterPropertyDestroyer(DestroyReverseGuideCurvesCommandProperty);
+            m_AddGuideCurvesCommand = new DelegateCommand<object>(parameter => RawNativeModel->AddGuideCurves());
+            RegisterPropertyDestroyer(DestroyAddGuideCurvesCommandProperty);
+            m_ReselectAllGuideCurvesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAllGuideCurves());
+            RegisterPropertyDestroyer(DestroyReselectAllGuideCurvesCommandProperty);
+            m_GuideCurvesListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->GuideCurvesListGotFocus());
+            RegisterPropertyDestroyer(DestroyGuideCurvesListGotFocusCommandProperty);
+            m_GuideCurvesListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->GuideCurvesListLostFocus());
+            RegisterPropertyDestroyer(DestroyGuideCurvesListLostFocusCommandProperty);
+            m_ReselectSpineCurveCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSpineCurve());
+            RegisterPropertyDestroyer(DestroyReselectSpineCurveCommandProperty);
+            m_MoveUpCommand = new DelegateCommand<object>(parameter => RawNativeModel->MoveUp());
+            RegisterPropertyDestroyer(DestroyMoveUpCommandProperty);
+            m_MoveDownCommand = new DelegateCommand<object>(parameter => RawNativeModel->MoveDown());
+            RegisterPropertyDestroyer(DestroyMoveDownCommandProperty);
+        }
+
+        public EditableGeometryTypeViewModel GeometryTypeAs
+        {
+            get
+            {
+                return m_GeometryTypeAs;
+            }
+        }
+
+        public EditableBoolViewModel DynamicSync
+        {
+            get
+            {
+                return m_DynamicSync;
+            }
+        }
+
+        public EditableSyncMethodViewModel SyncBy
+        {
+            get
+            {
+                return m_SyncBy;
+            }
+        }
+
+        public EditableBoolViewModel MatchSurfaceTangents
+        {
+            get
+            {
+                return m_MatchSurfaceTangents;
+            }
+        }
+
+        public EditableBoolViewModel UseFirstGuideCurveForSeam
+        {
+            get
+            {
+                return m_UseFirstGuideCurveForSeam;
+            }
+        }
+
+        public EditableBoolViewModel AlignChainDirections
+        {
+            get
+            {
+                return m_AlignChainDirections;
+            }
+        }
+
+        public EditableBoolViewModel DisplayUFlowlines
+        {
+            get
+            {
+                return m_DisplayUFlowlines;
+            }
+        }
+
+        public EditableBoolViewModel DisplayVFlowlines
+        {
+            get
+            {
+                return m_DisplayVFlowlines;
+            }
+        }
+
+        public EditableIntViewModel UFlowlines
+        {
+            get
+            {
+                return m_UFlowlines;
+            }
+        }
+
+        public EditableIntViewModel VFlowlines
+        {
+            get
+            {
+                return m_VFlowlines;
+            }
+        }
+
+        public EditableBoolViewModel IsRuled
+        {
+            get
+            {
+                return m_IsRuled;
+            }
+        }
         #endregion
         #region Destroy$GeometryTypeAs
         /// <summary>
