@@ -270,6 +270,43 @@ namespace ManagedUI.Tests
 			ISurfaceNetManager.Destroy(manager);
 		}
 
+		// SetMethod, SetOrientation, SetMode and a value's AssignValue parse their argument with
+		// Enum.Parse: by exact member name (the fence's methods keep their declared numbers), a
+		// numeric string is taken as is, anything else is refused.
+		[Fact]
+		public void EnumCommandsParseTheirArgumentAsEnumParse()
+		{
+			ISurfaceFenceManager* fence = ISurfaceFenceManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle57(null);
+			controller->SetManager(fence);
+			SurfaceFenceManagerViewModel fenceViewModel = (SurfaceFenceManagerViewModel)controller->GetViewModel();
+			fenceViewModel.SetMethodCommand.Execute("Linear");
+			Assert.Equal(1, fence->GetMethod()->GetValue());
+			fenceViewModel.GeometryTypeAs.AssignValueCommand.Execute("7");
+			Assert.Equal(7, fence->GetGeometryTypeAs()->Value.GetValue());
+			Assert.Throws<ArgumentException>(() => fenceViewModel.SetMethodCommand.Execute("linear"));
+			controller->Close();
+			ISurfaceFenceManager.Destroy(fence);
+			ISurfaceSweptManager* swept = ISurfaceSweptManager.Create();
+			controller = Module1.InvokeViewHandle55(null);
+			controller->SetManager(swept);
+			SurfaceSweptManagerViewModel sweptViewModel = (SurfaceSweptManagerViewModel)controller->GetViewModel();
+			sweptViewModel.SetOrientationCommand.Execute("NormalToSurface");
+			Assert.Equal(2, swept->GetOrientation()->GetValue());
+			Assert.Throws<ArgumentException>(() => sweptViewModel.SetOrientationCommand.Execute("Spin"));
+			controller->Close();
+			ISurfaceSweptManager.Destroy(swept);
+			ISurfaceNetManager* net = ISurfaceNetManager.Create();
+			controller = Module1.InvokeViewHandle56(null);
+			controller->SetManager(net);
+			ZENVEVEL.ViewModels.SurfaceNetManagerViewModel netViewModel = (ZENVEVEL.ViewModels.SurfaceNetManagerViewModel)controller->GetViewModel();
+			netViewModel.SetModeCommand.Execute("Across");
+			Assert.Equal(1, net->GetMode()->GetValue());
+			Assert.Throws<ArgumentException>(() => netViewModel.GeometryTypeAs.AssignValueCommand.Execute("Solid"));
+			controller->Close();
+			ISurfaceNetManager.Destroy(net);
+		}
+
 		[Fact]
 		public void CloseDetachesEveryObserverItAttached()
 		{

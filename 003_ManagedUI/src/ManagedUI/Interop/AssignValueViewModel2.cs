@@ -49,8 +49,8 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// This override keeps its own storage, so the base class field behind Value is no longer
-        /// read or written through this property.
+        /// This override reads and sets the host's value, so the base class field behind Value is no
+        /// longer read or written through this property.
         /// </summary>
         public override unsafe SurfaceTrimToPlaneManagerViewModel.DirectionMethod Value
         {

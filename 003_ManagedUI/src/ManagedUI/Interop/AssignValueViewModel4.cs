@@ -49,7 +49,7 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// Auto property replacing the base Value; the base field m_Value is not read or written
+        /// The host's value replacing the base Value; the base field m_Value is not read or written
         /// through this override.
         /// </summary>
         public override unsafe ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod Value

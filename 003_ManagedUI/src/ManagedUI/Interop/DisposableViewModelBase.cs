@@ -52,8 +52,8 @@ namespace ManagedUI.Interop
     }
 
     /// <summary>
-    /// This auto-property replaces the base storage, so m_Value in the base class is not read or
-    /// written through this type.
+    /// This property replaces the base storage with the host's value, so m_Value in the base class
+    /// is not read or written through this type.
     /// </summary>
     public override unsafe ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod Value { get { return (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod)this.RawNativeModel->Value.GetValue(); } set { this.RawNativeModel->Value.SetValue((int)value); } }
 

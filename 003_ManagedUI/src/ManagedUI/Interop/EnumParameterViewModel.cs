@@ -54,7 +54,7 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
-		/// The auto-property hides the base storage, so base.Value and this Value do not share
+		/// The host's value hides the base storage, so base.Value and this Value do not share
 		/// state.
 		/// </summary>
 		public override unsafe SurfaceRevolvedManagerViewModel.GeometryType Value { get { return (SurfaceRevolvedManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); } set { RawNativeModel->Value.SetValue((int)value); } }

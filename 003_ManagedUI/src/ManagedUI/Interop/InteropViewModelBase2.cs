@@ -33,8 +33,8 @@ public class InteropViewModelBase2 : EditableValueViewModelBase5 {
     }
 
     /// <summary>
-    /// Overrides Value with its own auto-property storage, so the base m_Value field is not used
-    /// through this type.
+    /// Overrides Value with the host's value, so the base m_Value field is not used through this
+    /// type.
     /// </summary>
     public override unsafe ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType Value {
         get { return (ZENVEVEL.Interop.SurfaceOffsetManagerViewModel.GeometryType)this.RawNativeModel->Value.GetValue(); }

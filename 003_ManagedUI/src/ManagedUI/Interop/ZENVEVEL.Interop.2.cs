@@ -319,8 +319,8 @@ namespace ManagedUI.Interop {
         }
         
         /// <summary>
-        /// Plain backing field with no change notification. TrimMethodValueViewModel overrides it with an
-        /// auto-property, which hides this field.
+        /// Plain backing field with no change notification. TrimMethodValueViewModel overrides it with
+        /// the host's value, which hides this field.
         /// </summary>
         public virtual ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.TrimMethod Value {
             get {

@@ -315,8 +315,8 @@ namespace ManagedUI.Interop
 		}
 
         /// <summary>
-        /// Overrides with its own auto-property, so m_Value in the base class is never read or
-        /// written through this type.
+        /// Overrides with the host's value, so m_Value in the base class is never read or written
+        /// through this type.
         /// </summary>
         public override unsafe SurfaceRuledLoftedManagerViewModel.GeometryType Value
         {

@@ -96,7 +96,7 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// Virtual so EnumEditableValue can replace it with an auto-property. When it does, m_Value
+        /// Virtual so EnumEditableValue can replace it with the host's value. When it does, m_Value
         /// is no longer read through Value, and DebuggerDisplay shows the subclass value.
         /// </summary>
         [Category("EditableValue")]
