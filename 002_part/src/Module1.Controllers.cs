@@ -280,77 +280,77 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle52Controller()
 	{
-		return OpenController(() => CreateSurfaceRuledLoftedManagerView(null), null);
+		return OpenController(() => CreateSurfaceRuledLoftedManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceRuledLoftedManagerViewModel((ISurfaceRuledLoftedManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle53Controller()
 	{
-		return OpenController(() => CreateSurfaceRevolvedManagerView(null), null);
+		return OpenController(() => CreateSurfaceRevolvedManagerView(null), manager => new ZENVEVEL.Interop.SurfaceRevolvedManagerViewModel((ISurfaceRevolvedManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle54Controller()
 	{
-		return OpenController(() => CreateSurfaceOffsetManagerView(null), null);
+		return OpenController(() => CreateSurfaceOffsetManagerView(null), manager => new ZENVEVEL.Interop.SurfaceOffsetManagerViewModel((ISurfaceOffsetManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle55Controller()
 	{
-		return OpenController(() => CreateSurfaceSweptManagerView(null), null);
+		return OpenController(() => CreateSurfaceSweptManagerView(null), manager => new ZENVEVEL.Interop.SurfaceSweptManagerViewModel((ISurfaceSweptManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle56Controller()
 	{
-		return OpenController(() => CreateSurfaceNetManagerView(null), null);
+		return OpenController(() => CreateSurfaceNetManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceNetManagerViewModel((ISurfaceNetManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle57Controller()
 	{
-		return OpenController(() => CreateSurfaceFenceManagerView(null), null);
+		return OpenController(() => CreateSurfaceFenceManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFenceManagerViewModel((ISurfaceFenceManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle58Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimToSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimToSurfacesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel((ISurfaceTrimToSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle59Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimToCurvesManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimToCurvesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel((ISurfaceTrimToCurvesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle60Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimToPlaneManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimToPlaneManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimToPlaneManagerViewModel((ISurfaceTrimToPlaneManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle61Controller()
 	{
-		return OpenController(() => CreateSurfaceTrimmedEdgeExtendManagerView(null), null);
+		return OpenController(() => CreateSurfaceTrimmedEdgeExtendManagerView(null), manager => new ZENVEVEL.Interop.SurfaceTrimmedEdgeExtendManagerViewModel((ISurfaceTrimmedEdgeExtendManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle62Controller()
 	{
-		return OpenController(() => CreateSurfaceExtendManagerView(null), null);
+		return OpenController(() => CreateSurfaceExtendManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceExtendManagerViewModel((ISurfaceExtendManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle63Controller()
 	{
-		return OpenController(() => CreateSurfaceFromSolidsManagerView(null), null);
+		return OpenController(() => CreateSurfaceFromSolidsManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel((ISurfaceFromSolidsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle64Controller()
 	{
-		return OpenController(() => CreateSurfaceFlatBoundaryManagerView(null), null);
+		return OpenController(() => CreateSurfaceFlatBoundaryManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFlatBoundaryManagerViewModel((ISurfaceFlatBoundaryManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle65Controller()
 	{
-		return OpenController(() => CreateSurfaceFillHolesManagerView(null), null);
+		return OpenController(() => CreateSurfaceFillHolesManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel((ISurfaceFillHolesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle66Controller()
 	{
-		return OpenController(() => CreateSurfaceSplitManagerView(null), null);
+		return OpenController(() => CreateSurfaceSplitManagerView(null), manager => new ZENVEVEL.Interop.SurfaceSplitManagerViewModel((ISurfaceSplitManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle67Controller()
