@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Globalization;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
 // Does the host's part for any dialog: makes the host's manager of the named dialog, opens the
@@ -177,8 +178,9 @@ internal static unsafe class Program
 		FieldInfo selection = managerType.GetField("LastSelection");
 		if (selection != null)
 		{
-			int recorded = *(int*)((byte*)manager + (int)System.Runtime.InteropServices.Marshal.OffsetOf(managerType, "LastSelection"));
-			Console.WriteLine("LastSelection = " + Enum.ToObject(selection.FieldType, recorded));
+			// A copy of the manager as it lies in memory, read with its own (managed) layout.
+			object copy = typeof(Unsafe).GetMethod("Read").MakeGenericMethod(managerType).Invoke(null, new object[] { Pointer.Box(manager, typeof(void*)) });
+			Console.WriteLine("LastSelection = " + selection.GetValue(copy));
 		}
 	}
 
