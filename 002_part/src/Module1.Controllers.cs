@@ -25,7 +25,7 @@ internal partial class Module1
 	// factory replaces the null beside its view factory.
 	internal unsafe static IManagedViewController* CreateMarshalSlot01Controller()
 	{
-		return OpenController(() => CreateBoundingBoxManagerView(null), null);
+		return OpenController(() => CreateBoundingBoxManagerView(null), manager => new ZENVEVEL.Interop.BoundingBoxManagerViewModel((IBoundingBoxManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot02Controller()

@@ -1,4 +1,5 @@
 // Stand-in for the host CAD program: its shape, bounding box, safety zone, letters and mesh function managers.
+using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 
@@ -70,6 +71,365 @@ public unsafe struct IWireframeTurnProfileManager
 public unsafe struct IBoundingBoxManager
 {
     public IObservableModel Model;
+    private IEditableBool allEntities;
+    private IEditableBool centerOnAxis;
+    private IEditableDouble additionalOffset;
+    private IEditableDouble offsetTolerance;
+    private IEditableDouble sizeX;
+    private IEditableDouble sizeY;
+    private IEditableDouble sizeZ;
+    private IEditableDouble cylindricalRadius;
+    private IEditableDouble height;
+    private IEditableDouble sphericalRadius;
+    private IEditableBool incremental;
+    private IEditableBool bothDirections;
+    private IEditableBool createLinesAndArcs;
+    private IEditableBool createPoints;
+    private IEditableBool createCenterPoint;
+    private IEditableBool createFaceCenterPoints;
+    private IEditableBool createSolids;
+    private IEditableBool createMesh;
+    private IEditableBool createToolPlane;
+    private IEditableString toolPlaneName;
+    private IEditableBool setAsCurrentToolPlane;
+    private IEditableBool setWCSFromNewToolPlane;
+    private IEditableDouble volume;
+    private IEditableEnum shape;
+    private IEditableEnum axis;
+    private IEditableEnum rectangularOrigin;
+    private IEditableEnum cylindricalOrigin;
+    private IEditableEnum orientation;
+    private IEditableEnum defineWrapUsing;
+    public Selection LastSelection;
+
+    public static IBoundingBoxManager* Create()
+    {
+        IBoundingBoxManager* self = (IBoundingBoxManager*)NativeMemory.AllocZeroed((nuint)sizeof(IBoundingBoxManager));
+        self->allEntities.SetIsEnabled(true);
+        self->centerOnAxis.SetIsEnabled(true);
+        self->additionalOffset.SetIsEnabled(true);
+        self->offsetTolerance.SetIsEnabled(true);
+        self->sizeX.SetIsEnabled(true);
+        self->sizeY.SetIsEnabled(true);
+        self->sizeZ.SetIsEnabled(true);
+        self->cylindricalRadius.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->sphericalRadius.SetIsEnabled(true);
+        self->incremental.SetIsEnabled(true);
+        self->bothDirections.SetIsEnabled(true);
+        self->createLinesAndArcs.SetIsEnabled(true);
+        self->createPoints.SetIsEnabled(true);
+        self->createCenterPoint.SetIsEnabled(true);
+        self->createFaceCenterPoints.SetIsEnabled(true);
+        self->createSolids.SetIsEnabled(true);
+        self->createMesh.SetIsEnabled(true);
+        self->createToolPlane.SetIsEnabled(true);
+        self->toolPlaneName.SetIsEnabled(true);
+        self->setAsCurrentToolPlane.SetIsEnabled(true);
+        self->setWCSFromNewToolPlane.SetIsEnabled(true);
+        self->volume.SetIsEnabled(true);
+        self->shape.SetIsEnabled(true);
+        self->axis.SetIsEnabled(true);
+        self->rectangularOrigin.SetIsEnabled(true);
+        self->cylindricalOrigin.SetIsEnabled(true);
+        self->orientation.SetIsEnabled(true);
+        self->defineWrapUsing.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IBoundingBoxManager* self)
+    {
+        self->allEntities.Model.ReleaseObservers();
+        self->centerOnAxis.Model.ReleaseObservers();
+        self->additionalOffset.Model.ReleaseObservers();
+        self->offsetTolerance.Model.ReleaseObservers();
+        self->sizeX.Model.ReleaseObservers();
+        self->sizeY.Model.ReleaseObservers();
+        self->sizeZ.Model.ReleaseObservers();
+        self->cylindricalRadius.Model.ReleaseObservers();
+        self->height.Model.ReleaseObservers();
+        self->sphericalRadius.Model.ReleaseObservers();
+        self->incremental.Model.ReleaseObservers();
+        self->bothDirections.Model.ReleaseObservers();
+        self->createLinesAndArcs.Model.ReleaseObservers();
+        self->createPoints.Model.ReleaseObservers();
+        self->createCenterPoint.Model.ReleaseObservers();
+        self->createFaceCenterPoints.Model.ReleaseObservers();
+        self->createSolids.Model.ReleaseObservers();
+        self->createMesh.Model.ReleaseObservers();
+        self->createToolPlane.Model.ReleaseObservers();
+        self->toolPlaneName.Model.ReleaseObservers();
+        self->toolPlaneName.Release();
+        self->setAsCurrentToolPlane.Model.ReleaseObservers();
+        self->setWCSFromNewToolPlane.Model.ReleaseObservers();
+        self->volume.Model.ReleaseObservers();
+        self->shape.Model.ReleaseObservers();
+        self->axis.Model.ReleaseObservers();
+        self->rectangularOrigin.Model.ReleaseObservers();
+        self->cylindricalOrigin.Model.ReleaseObservers();
+        self->orientation.Model.ReleaseObservers();
+        self->defineWrapUsing.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetAllEntities()
+    {
+        fixed (IEditableBool* value = &allEntities)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCenterOnAxis()
+    {
+        fixed (IEditableBool* value = &centerOnAxis)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetAdditionalOffset()
+    {
+        fixed (IEditableDouble* value = &additionalOffset)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetTolerance()
+    {
+        fixed (IEditableDouble* value = &offsetTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSizeX()
+    {
+        fixed (IEditableDouble* value = &sizeX)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSizeY()
+    {
+        fixed (IEditableDouble* value = &sizeY)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSizeZ()
+    {
+        fixed (IEditableDouble* value = &sizeZ)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCylindricalRadius()
+    {
+        fixed (IEditableDouble* value = &cylindricalRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSphericalRadius()
+    {
+        fixed (IEditableDouble* value = &sphericalRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIncremental()
+    {
+        fixed (IEditableBool* value = &incremental)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetBothDirections()
+    {
+        fixed (IEditableBool* value = &bothDirections)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateLinesAndArcs()
+    {
+        fixed (IEditableBool* value = &createLinesAndArcs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreatePoints()
+    {
+        fixed (IEditableBool* value = &createPoints)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateCenterPoint()
+    {
+        fixed (IEditableBool* value = &createCenterPoint)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateFaceCenterPoints()
+    {
+        fixed (IEditableBool* value = &createFaceCenterPoints)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateSolids()
+    {
+        fixed (IEditableBool* value = &createSolids)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateMesh()
+    {
+        fixed (IEditableBool* value = &createMesh)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateToolPlane()
+    {
+        fixed (IEditableBool* value = &createToolPlane)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetToolPlaneName()
+    {
+        fixed (IEditableString* value = &toolPlaneName)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSetAsCurrentToolPlane()
+    {
+        fixed (IEditableBool* value = &setAsCurrentToolPlane)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSetWCSFromNewToolPlane()
+    {
+        fixed (IEditableBool* value = &setWCSFromNewToolPlane)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetVolume()
+    {
+        fixed (IEditableDouble* value = &volume)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetShape()
+    {
+        fixed (IEditableEnum* value = &shape)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetAxis()
+    {
+        fixed (IEditableEnum* value = &axis)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetRectangularOrigin()
+    {
+        fixed (IEditableEnum* value = &rectangularOrigin)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCylindricalOrigin()
+    {
+        fixed (IEditableEnum* value = &cylindricalOrigin)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetOrientation()
+    {
+        fixed (IEditableEnum* value = &orientation)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDefineWrapUsing()
+    {
+        fixed (IEditableEnum* value = &defineWrapUsing)
+        {
+            return value;
+        }
+    }
+
+    public void SelectEntities()
+    {
+        LastSelection = Selection.SelectEntities;
+        Model.NotifyChanged();
+    }
+
+    public void SelectOrientationFace()
+    {
+        LastSelection = Selection.SelectOrientationFace;
+        Model.NotifyChanged();
+    }
+
+    public void SelectOrientationManual()
+    {
+        LastSelection = Selection.SelectOrientationManual;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectEntities,
+        SelectOrientationFace,
+        SelectOrientationManual,
+    }
 }
 
 public unsafe struct IMeshFromEntitiesManager

@@ -89,6 +89,15 @@ partial class CollectionObserverHandle2
 partial class BoundingBoxManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe BoundingBoxManagerHandle(IBoundingBoxManager* manager)
+	{
+		pPtr = (NativeManagerRecord*)Module1.@new((ulong)sizeof(IBoundingBoxManager*));
+		*(IBoundingBoxManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -107,6 +116,16 @@ partial class BoundingBoxManagerHandle
 
 partial class BoundingBoxObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe BoundingBoxObserverHandle(global::ManagedUI.Interop.BoundingBoxObserverImpl* ptr)
+	{
+		pPtr = (NativeRecord54*)Module1.@new((ulong)sizeof(void*));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

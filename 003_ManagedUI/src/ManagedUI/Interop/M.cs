@@ -759,6 +759,25 @@ namespace ManagedUI.Interop
                 changed(value0, value1);
         }
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe BoundingBoxViewModelBase(IBoundingBoxManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new BoundingBoxManagerHandle(manager);
+            m_spModelObserverImpl = new BoundingBoxObserverHandle((BoundingBoxObserverImpl*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((BoundingBoxViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         protected readonly BoundingBoxManagerHandle m_spNativeModel;
         private readonly BoundingBoxObserverHandle m_spModelObserverImpl;
         private bool m_IsDisposed;
@@ -866,6 +885,11 @@ namespace ManagedUI.Interop
         private ICommand m_HelpCommand;
 
         private bool m_IsDisposed;
+
+        protected unsafe DialogViewModel(IBoundingBoxManager* manager)
+            : base(manager)
+        {
+        }
 
         public ICommand OKCommand
         {

@@ -5,6 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 namespace ZENVEVEL.Interop
 {
 	public partial class BoundingBoxManagerViewModel : ManagedUI.Interop.DialogViewModel
@@ -160,12 +161,96 @@ namespace ZENVEVEL.Interop
 
 		private bool m_WrapSettingsAdvancedExpanderIsExpanded;
 
+		private unsafe NativeLayouts.ManagedObserver* m_pShapeObserver;
+		private unsafe NativeLayouts.ManagedObserver* m_pAxisObserver;
+		private unsafe NativeLayouts.ManagedObserver* m_pRectangularOriginObserver;
+		private unsafe NativeLayouts.ManagedObserver* m_pCylindricalOriginObserver;
+		private unsafe NativeLayouts.ManagedObserver* m_pOrientationObserver;
+		private unsafe NativeLayouts.ManagedObserver* m_pDefineWrapUsingObserver;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// and observers of its enum values raise their changes here.
+		/// </summary>
+		public unsafe BoundingBoxManagerViewModel(IBoundingBoxManager* manager)
+			: base(manager)
+		{
+			AllEntities = new EditableBoolViewModel(manager->GetAllEntities());
+			CenterOnAxis = new EditableBoolViewModel(manager->GetCenterOnAxis());
+			AdditionalOffset = new EditableDoubleViewModel(manager->GetAdditionalOffset());
+			OffsetTolerance = new EditableDoubleViewModel(manager->GetOffsetTolerance());
+			SizeX = new EditableDoubleViewModel(manager->GetSizeX());
+			SizeY = new EditableDoubleViewModel(manager->GetSizeY());
+			SizeZ = new EditableDoubleViewModel(manager->GetSizeZ());
+			CylindricalRadius = new EditableDoubleViewModel(manager->GetCylindricalRadius());
+			Height = new EditableDoubleViewModel(manager->GetHeight());
+			SphericalRadius = new EditableDoubleViewModel(manager->GetSphericalRadius());
+			Incremental = new EditableBoolViewModel(manager->GetIncremental());
+			BothDirections = new EditableBoolViewModel(manager->GetBothDirections());
+			CreateLinesAndArcs = new EditableBoolViewModel(manager->GetCreateLinesAndArcs());
+			CreatePoints = new EditableBoolViewModel(manager->GetCreatePoints());
+			CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
+			CreateFaceCenterPoints = new EditableBoolViewModel(manager->GetCreateFaceCenterPoints());
+			CreateSolids = new EditableBoolViewModel(manager->GetCreateSolids());
+			CreateMesh = new EditableBoolViewModel(manager->GetCreateMesh());
+			CreateToolPlane = new EditableBoolViewModel(manager->GetCreateToolPlane());
+			ToolPlaneName = new EditableStringViewModel(manager->GetToolPlaneName());
+			SetAsCurrentToolPlane = new EditableBoolViewModel(manager->GetSetAsCurrentToolPlane());
+			SetWCSFromNewToolPlane = new EditableBoolViewModel(manager->GetSetWCSFromNewToolPlane());
+			Volume = new EditableDoubleViewModel(manager->GetVolume());
+			m_pShapeObserver = Module1.NewObserver(&manager->GetShape()->Model, this, &OnShapeChanged);
+			m_pAxisObserver = Module1.NewObserver(&manager->GetAxis()->Model, this, &OnAxisChanged);
+			m_pRectangularOriginObserver = Module1.NewObserver(&manager->GetRectangularOrigin()->Model, this, &OnRectangularOriginChanged);
+			m_pCylindricalOriginObserver = Module1.NewObserver(&manager->GetCylindricalOrigin()->Model, this, &OnCylindricalOriginChanged);
+			m_pOrientationObserver = Module1.NewObserver(&manager->GetOrientation()->Model, this, &OnOrientationChanged);
+			m_pDefineWrapUsingObserver = Module1.NewObserver(&manager->GetDefineWrapUsing()->Model, this, &OnDefineWrapUsingChanged);
+			SelectEntitiesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectEntities());
+			EnumShapeCommand = new DelegateCommand<string>(OnEnumShapeCommand);
+			EnumAxisCommand = new DelegateCommand<string>(OnEnumAxisCommand);
+			EnumRectangularOriginCommand = new DelegateCommand<string>(OnEnumRectangularOriginCommand);
+			EnumCylindricalOriginCommand = new DelegateCommand<string>(OnEnumCylindricalOriginCommand);
+			EnumDefineWrapUsingCommand = new DelegateCommand<string>(OnEnumDefineWrapUsingCommand);
+			EnumOrientationCommand = new DelegateCommand<string>(OnEnumOrientationCommand);
+			SelectOrientationFaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectOrientationFace());
+			SelectOrientationManualCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectOrientationManual());
+		}
+
+		private static unsafe void OnShapeChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Shape");
+		}
+
+		private static unsafe void OnAxisChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Axis");
+		}
+
+		private static unsafe void OnRectangularOriginChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("RectangularOrigin");
+		}
+
+		private static unsafe void OnCylindricalOriginChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CylindricalOrigin");
+		}
+
+		private static unsafe void OnOrientationChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Orientation");
+		}
+
+		private static unsafe void OnDefineWrapUsingChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineWrapUsing");
+		}
+
 		/// <summary>
 		/// This attribute lets corrupted-state exceptions thrown in this method reach its handlers
 		/// on .NET Framework 4.8. Without it, the runtime would skip them.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
 			// A_0 is true for an explicit Dispose and false for a finalizer call. Only the
 			// explicit path touches this instance's own state.
@@ -175,6 +260,18 @@ namespace ZENVEVEL.Interop
 				// Later changes must keep the base call inside it.
 				try
 				{
+					Module1.DeleteObserver(m_pShapeObserver);
+					m_pShapeObserver = null;
+					Module1.DeleteObserver(m_pAxisObserver);
+					m_pAxisObserver = null;
+					Module1.DeleteObserver(m_pRectangularOriginObserver);
+					m_pRectangularOriginObserver = null;
+					Module1.DeleteObserver(m_pCylindricalOriginObserver);
+					m_pCylindricalOriginObserver = null;
+					Module1.DeleteObserver(m_pOrientationObserver);
+					m_pOrientationObserver = null;
+					Module1.DeleteObserver(m_pDefineWrapUsingObserver);
+					m_pDefineWrapUsingObserver = null;
 					// The flag makes repeated Dispose calls harmless for this class. The base is
 					// still called every time, so the base must tolerate repeats.
 					if (!m_IsDisposed)
@@ -1237,111 +1334,75 @@ namespace ZENVEVEL.Interop
 			GC.KeepAlive(this);
 		}
 
-		private BoundingBoxShape m_Shape;
-
-		public BoundingBoxShape Shape
+		public unsafe BoundingBoxShape Shape
 		{
 			get
 			{
-				return m_Shape;
+				return (BoundingBoxShape)RawNativeModel->GetShape()->GetValue();
 			}
 			set
 			{
-				if (m_Shape != value)
-				{
-					m_Shape = value;
-					RaisePropertyChanged("Shape");
-				}
+				RawNativeModel->GetShape()->SetValue((int)value);
 			}
 		}
 
-		private CylinderAxis m_Axis;
-
-		public CylinderAxis Axis
+		public unsafe CylinderAxis Axis
 		{
 			get
 			{
-				return m_Axis;
+				return (CylinderAxis)RawNativeModel->GetAxis()->GetValue();
 			}
 			set
 			{
-				if (m_Axis != value)
-				{
-					m_Axis = value;
-					RaisePropertyChanged("Axis");
-				}
+				RawNativeModel->GetAxis()->SetValue((int)value);
 			}
 		}
 
-		private RectangularOriginType m_RectangularOrigin;
-
-		public RectangularOriginType RectangularOrigin
+		public unsafe RectangularOriginType RectangularOrigin
 		{
 			get
 			{
-				return m_RectangularOrigin;
+				return (RectangularOriginType)RawNativeModel->GetRectangularOrigin()->GetValue();
 			}
 			set
 			{
-				if (m_RectangularOrigin != value)
-				{
-					m_RectangularOrigin = value;
-					RaisePropertyChanged("RectangularOrigin");
-				}
+				RawNativeModel->GetRectangularOrigin()->SetValue((int)value);
 			}
 		}
 
-		private CylindricalOriginType m_CylindricalOrigin;
-
-		public CylindricalOriginType CylindricalOrigin
+		public unsafe CylindricalOriginType CylindricalOrigin
 		{
 			get
 			{
-				return m_CylindricalOrigin;
+				return (CylindricalOriginType)RawNativeModel->GetCylindricalOrigin()->GetValue();
 			}
 			set
 			{
-				if (m_CylindricalOrigin != value)
-				{
-					m_CylindricalOrigin = value;
-					RaisePropertyChanged("CylindricalOrigin");
-				}
+				RawNativeModel->GetCylindricalOrigin()->SetValue((int)value);
 			}
 		}
 
-		private OrientationType m_Orientation;
-
-		public OrientationType Orientation
+		public unsafe OrientationType Orientation
 		{
 			get
 			{
-				return m_Orientation;
+				return (OrientationType)RawNativeModel->GetOrientation()->GetValue();
 			}
 			set
 			{
-				if (m_Orientation != value)
-				{
-					m_Orientation = value;
-					RaisePropertyChanged("Orientation");
-				}
+				RawNativeModel->GetOrientation()->SetValue((int)value);
 			}
 		}
 
-		private WrapType m_DefineWrapUsing;
-
-		public WrapType DefineWrapUsing
+		public unsafe WrapType DefineWrapUsing
 		{
 			get
 			{
-				return m_DefineWrapUsing;
+				return (WrapType)RawNativeModel->GetDefineWrapUsing()->GetValue();
 			}
 			set
 			{
-				if (m_DefineWrapUsing != value)
-				{
-					m_DefineWrapUsing = value;
-					RaisePropertyChanged("DefineWrapUsing");
-				}
+				RawNativeModel->GetDefineWrapUsing()->SetValue((int)value);
 			}
 		}
 	}

@@ -1,0 +1,30 @@
+using System;
+using ZENVEVEL.Interop;
+using ZENVEVEL.ViewModels;
+using Xunit;
+
+namespace ManagedUI.Tests
+{
+	// The shape, bounding box, safety zone, letters and mesh dialogs opened as the host opens them:
+	// Module1.Invoke*, then SetManager.
+	public unsafe class ShapeDialogTests
+	{
+		[Fact]
+		public void BoundingBox()
+		{
+			IBoundingBoxManager* manager = IBoundingBoxManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot01(null);
+			controller->SetManager(manager);
+			BoundingBoxManagerViewModel viewModel = (BoundingBoxManagerViewModel)controller->GetViewModel();
+			viewModel.SizeX.Value = 12.5;
+			viewModel.ToolPlaneName.Value = "Box";
+			Assert.Equal(12.5, manager->GetSizeX()->GetValue());
+			Assert.Equal("Box", manager->GetToolPlaneName()->GetValue());
+			Assert.PropertyChanged(viewModel, "Axis", () => manager->GetAxis()->SetValue(2));
+			viewModel.SelectOrientationFaceCommand.Execute(null);
+			Assert.Equal(IBoundingBoxManager.Selection.SelectOrientationFace, manager->LastSelection);
+			controller->Close();
+			IBoundingBoxManager.Destroy(manager);
+		}
+	}
+}
