@@ -30,7 +30,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot02Controller()
 	{
-		return OpenController(() => CreateSafetyZoneManagerView(null), null);
+		return OpenController(() => CreateSafetyZoneManagerView(null), manager => new ZENVEVEL.Interop.SafetyZoneManagerViewModel((ISafetyZoneManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot03Controller()

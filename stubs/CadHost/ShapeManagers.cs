@@ -450,4 +450,267 @@ public unsafe struct IMeshFromEntitiesManager
 public unsafe struct ISafetyZoneManager
 {
     public IObservableModel Model;
+    private IEditableBool allEntities;
+    private IEditableBool centerOnAxis;
+    private IEditableDouble sizeX;
+    private IEditableDouble sizeY;
+    private IEditableDouble sizeZ;
+    private IEditableDouble cylindricalRadius;
+    private IEditableDouble height;
+    private IEditableDouble sphericalRadius;
+    private IEditableDouble additionalOffset;
+    private IEditableDouble offsetTolerance;
+    private IEditableBool incremental;
+    private IEditableBool bothDirections;
+    private IEditableDouble offsetX;
+    private IEditableDouble offsetY;
+    private IEditableDouble offsetZ;
+    private IEditableBool automaticallyPreviewResults;
+    private IEditableEnum shape;
+    private IEditableEnum axis;
+    private IEditableEnum defineWrapUsing;
+    private IEditableEnum adjustBy;
+    private IEditableEnum direction;
+    public Selection LastSelection;
+
+    public static ISafetyZoneManager* Create()
+    {
+        ISafetyZoneManager* self = (ISafetyZoneManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISafetyZoneManager));
+        self->allEntities.SetIsEnabled(true);
+        self->centerOnAxis.SetIsEnabled(true);
+        self->sizeX.SetIsEnabled(true);
+        self->sizeY.SetIsEnabled(true);
+        self->sizeZ.SetIsEnabled(true);
+        self->cylindricalRadius.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->sphericalRadius.SetIsEnabled(true);
+        self->additionalOffset.SetIsEnabled(true);
+        self->offsetTolerance.SetIsEnabled(true);
+        self->incremental.SetIsEnabled(true);
+        self->bothDirections.SetIsEnabled(true);
+        self->offsetX.SetIsEnabled(true);
+        self->offsetY.SetIsEnabled(true);
+        self->offsetZ.SetIsEnabled(true);
+        self->automaticallyPreviewResults.SetIsEnabled(true);
+        self->shape.SetIsEnabled(true);
+        self->axis.SetIsEnabled(true);
+        self->defineWrapUsing.SetIsEnabled(true);
+        self->adjustBy.SetIsEnabled(true);
+        self->direction.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISafetyZoneManager* self)
+    {
+        self->allEntities.Model.ReleaseObservers();
+        self->centerOnAxis.Model.ReleaseObservers();
+        self->sizeX.Model.ReleaseObservers();
+        self->sizeY.Model.ReleaseObservers();
+        self->sizeZ.Model.ReleaseObservers();
+        self->cylindricalRadius.Model.ReleaseObservers();
+        self->height.Model.ReleaseObservers();
+        self->sphericalRadius.Model.ReleaseObservers();
+        self->additionalOffset.Model.ReleaseObservers();
+        self->offsetTolerance.Model.ReleaseObservers();
+        self->incremental.Model.ReleaseObservers();
+        self->bothDirections.Model.ReleaseObservers();
+        self->offsetX.Model.ReleaseObservers();
+        self->offsetY.Model.ReleaseObservers();
+        self->offsetZ.Model.ReleaseObservers();
+        self->automaticallyPreviewResults.Model.ReleaseObservers();
+        self->shape.Model.ReleaseObservers();
+        self->axis.Model.ReleaseObservers();
+        self->defineWrapUsing.Model.ReleaseObservers();
+        self->adjustBy.Model.ReleaseObservers();
+        self->direction.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetAllEntities()
+    {
+        fixed (IEditableBool* value = &allEntities)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCenterOnAxis()
+    {
+        fixed (IEditableBool* value = &centerOnAxis)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSizeX()
+    {
+        fixed (IEditableDouble* value = &sizeX)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSizeY()
+    {
+        fixed (IEditableDouble* value = &sizeY)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSizeZ()
+    {
+        fixed (IEditableDouble* value = &sizeZ)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCylindricalRadius()
+    {
+        fixed (IEditableDouble* value = &cylindricalRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSphericalRadius()
+    {
+        fixed (IEditableDouble* value = &sphericalRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetAdditionalOffset()
+    {
+        fixed (IEditableDouble* value = &additionalOffset)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetTolerance()
+    {
+        fixed (IEditableDouble* value = &offsetTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetIncremental()
+    {
+        fixed (IEditableBool* value = &incremental)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetBothDirections()
+    {
+        fixed (IEditableBool* value = &bothDirections)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetX()
+    {
+        fixed (IEditableDouble* value = &offsetX)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetY()
+    {
+        fixed (IEditableDouble* value = &offsetY)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetZ()
+    {
+        fixed (IEditableDouble* value = &offsetZ)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAutomaticallyPreviewResults()
+    {
+        fixed (IEditableBool* value = &automaticallyPreviewResults)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetShape()
+    {
+        fixed (IEditableEnum* value = &shape)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetAxis()
+    {
+        fixed (IEditableEnum* value = &axis)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDefineWrapUsing()
+    {
+        fixed (IEditableEnum* value = &defineWrapUsing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetAdjustBy()
+    {
+        fixed (IEditableEnum* value = &adjustBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDirection()
+    {
+        fixed (IEditableEnum* value = &direction)
+        {
+            return value;
+        }
+    }
+
+    public void SelectEntities()
+    {
+        LastSelection = Selection.SelectEntities;
+        Model.NotifyChanged();
+    }
+
+    public void Preview()
+    {
+        LastSelection = Selection.Preview;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectEntities,
+        Preview,
+    }
 }

@@ -26,5 +26,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IBoundingBoxManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void SafetyZone()
+		{
+			ISafetyZoneManager* manager = ISafetyZoneManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot02(null);
+			controller->SetManager(manager);
+			SafetyZoneManagerViewModel viewModel = (SafetyZoneManagerViewModel)controller->GetViewModel();
+			viewModel.OffsetZ.Value = 4;
+			viewModel.Direction = SafetyZoneManagerViewModel.ZoneDirection.Opposite;
+			Assert.Equal(4, manager->GetOffsetZ()->GetValue());
+			Assert.Equal(1, manager->GetDirection()->GetValue());
+			Assert.PropertyChanged(viewModel.AutomaticallyPreviewResults, "Value", () => manager->GetAutomaticallyPreviewResults()->SetValue(true));
+			viewModel.PreviewCommand.Execute(null);
+			Assert.Equal(ISafetyZoneManager.Selection.Preview, manager->LastSelection);
+			controller->Close();
+			ISafetyZoneManager.Destroy(manager);
+		}
 	}
 }

@@ -153,6 +153,25 @@ namespace ManagedUI.Interop
         /// </summary>
         private readonly List<Delegate> m_PropertyDestroyers;
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe SafetyZoneViewModel(global::ISafetyZoneManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::SafetyZoneManagerHandle(manager);
+            m_spModelObserverImpl = new global::SafetyZoneObserverHandle((OpaqueBlock036*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SafetyZoneViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
         {
             m_PropertyDestroyers.Add(setter);

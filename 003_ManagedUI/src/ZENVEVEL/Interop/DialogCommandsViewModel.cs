@@ -16,6 +16,11 @@ public class DialogCommandsViewModel : SafetyZoneViewModel, IDisposable
 	private ICommand applyCommand;
 	private ICommand cancelCommand;
 	private ICommand helpCommand;
+	protected unsafe DialogCommandsViewModel(ISafetyZoneManager* manager)
+		: base(manager)
+	{
+	}
+
 	public ICommand OKCommand
 	{
 		get

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
 using MCCoreBase.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop;
 
@@ -103,6 +104,74 @@ public partial class SafetyZoneManagerViewModel : DialogCommandsViewModel
 	private bool m_AdjustSettingsAdvancedExpanderIsExpanded;
 
 	private bool m_OffsetFromOriginSettingsAdvancedExpanderIsExpanded;
+
+	private unsafe NativeLayouts.ManagedObserver* m_pShapeObserver;
+	private unsafe NativeLayouts.ManagedObserver* m_pAxisObserver;
+	private unsafe NativeLayouts.ManagedObserver* m_pDefineWrapUsingObserver;
+	private unsafe NativeLayouts.ManagedObserver* m_pAdjustByObserver;
+	private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+	/// <summary>
+	/// The dialog's values are the manager's own: each editable view model reads and sets one,
+	/// and observers of its enum values raise their changes here.
+	/// </summary>
+	public unsafe SafetyZoneManagerViewModel(ISafetyZoneManager* manager)
+		: base(manager)
+	{
+		AllEntities = new EditableBoolViewModel(manager->GetAllEntities());
+		CenterOnAxis = new EditableBoolViewModel(manager->GetCenterOnAxis());
+		SizeX = new EditableDoubleViewModel(manager->GetSizeX());
+		SizeY = new EditableDoubleViewModel(manager->GetSizeY());
+		SizeZ = new EditableDoubleViewModel(manager->GetSizeZ());
+		CylindricalRadius = new EditableDoubleViewModel(manager->GetCylindricalRadius());
+		Height = new EditableDoubleViewModel(manager->GetHeight());
+		SphericalRadius = new EditableDoubleViewModel(manager->GetSphericalRadius());
+		AdditionalOffset = new EditableDoubleViewModel(manager->GetAdditionalOffset());
+		OffsetTolerance = new EditableDoubleViewModel(manager->GetOffsetTolerance());
+		Incremental = new EditableBoolViewModel(manager->GetIncremental());
+		BothDirections = new EditableBoolViewModel(manager->GetBothDirections());
+		OffsetX = new EditableDoubleViewModel(manager->GetOffsetX());
+		OffsetY = new EditableDoubleViewModel(manager->GetOffsetY());
+		OffsetZ = new EditableDoubleViewModel(manager->GetOffsetZ());
+		AutomaticallyPreviewResults = new EditableBoolViewModel(manager->GetAutomaticallyPreviewResults());
+		m_pShapeObserver = Module1.NewObserver(&manager->GetShape()->Model, this, &OnShapeChanged);
+		m_pAxisObserver = Module1.NewObserver(&manager->GetAxis()->Model, this, &OnAxisChanged);
+		m_pDefineWrapUsingObserver = Module1.NewObserver(&manager->GetDefineWrapUsing()->Model, this, &OnDefineWrapUsingChanged);
+		m_pAdjustByObserver = Module1.NewObserver(&manager->GetAdjustBy()->Model, this, &OnAdjustByChanged);
+		m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+		SelectEntitiesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectEntities());
+		SetShapeCommand = new DelegateCommand<string>(OnSetShapeCommand);
+		SetAxisCommand = new DelegateCommand<string>(OnSetAxisCommand);
+		SetDefineWrapUsingCommand = new DelegateCommand<string>(OnSetDefineWrapUsingCommand);
+		SetAdjustByCommand = new DelegateCommand<string>(OnSetAdjustByCommand);
+		SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
+		PreviewCommand = new DelegateCommand<object>(parameter => RawNativeModel->Preview());
+	}
+
+	private static unsafe void OnShapeChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Shape");
+	}
+
+	private static unsafe void OnAxisChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Axis");
+	}
+
+	private static unsafe void OnDefineWrapUsingChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineWrapUsing");
+	}
+
+	private static unsafe void OnAdjustByChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("AdjustBy");
+	}
+
+	private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+	}
 
 	/// <summary>
 	/// Every notification goes through this override. A change to Shape opens the settings panel
@@ -860,12 +929,22 @@ public partial class SafetyZoneManagerViewModel : DialogCommandsViewModel
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
 			try
 			{
+				Module1.DeleteObserver(m_pShapeObserver);
+				m_pShapeObserver = null;
+				Module1.DeleteObserver(m_pAxisObserver);
+				m_pAxisObserver = null;
+				Module1.DeleteObserver(m_pDefineWrapUsingObserver);
+				m_pDefineWrapUsingObserver = null;
+				Module1.DeleteObserver(m_pAdjustByObserver);
+				m_pAdjustByObserver = null;
+				Module1.DeleteObserver(m_pDirectionObserver);
+				m_pDirectionObserver = null;
 				// The flag makes managed cleanup run once when Dispose is called repeatedly. The
 				// base class is still called on every call.
 				if (!m_IsDisposed)
@@ -890,93 +969,63 @@ public partial class SafetyZoneManagerViewModel : DialogCommandsViewModel
 		}
 	}
 
-	private SafetyZoneShape m_Shape;
-
-	public SafetyZoneShape Shape
+	public unsafe SafetyZoneShape Shape
 	{
 		get
 		{
-			return m_Shape;
+			return (SafetyZoneShape)RawNativeModel->GetShape()->GetValue();
 		}
 		set
 		{
-			if (m_Shape != value)
-			{
-				m_Shape = value;
-				RaisePropertyChanged("Shape");
-			}
+			RawNativeModel->GetShape()->SetValue((int)value);
 		}
 	}
 
-	private CylinderAxis m_Axis;
-
-	public CylinderAxis Axis
+	public unsafe CylinderAxis Axis
 	{
 		get
 		{
-			return m_Axis;
+			return (CylinderAxis)RawNativeModel->GetAxis()->GetValue();
 		}
 		set
 		{
-			if (m_Axis != value)
-			{
-				m_Axis = value;
-				RaisePropertyChanged("Axis");
-			}
+			RawNativeModel->GetAxis()->SetValue((int)value);
 		}
 	}
 
-	private WrapType m_DefineWrapUsing;
-
-	public WrapType DefineWrapUsing
+	public unsafe WrapType DefineWrapUsing
 	{
 		get
 		{
-			return m_DefineWrapUsing;
+			return (WrapType)RawNativeModel->GetDefineWrapUsing()->GetValue();
 		}
 		set
 		{
-			if (m_DefineWrapUsing != value)
-			{
-				m_DefineWrapUsing = value;
-				RaisePropertyChanged("DefineWrapUsing");
-			}
+			RawNativeModel->GetDefineWrapUsing()->SetValue((int)value);
 		}
 	}
 
-	private AdjustByMethod m_AdjustBy;
-
-	public AdjustByMethod AdjustBy
+	public unsafe AdjustByMethod AdjustBy
 	{
 		get
 		{
-			return m_AdjustBy;
+			return (AdjustByMethod)RawNativeModel->GetAdjustBy()->GetValue();
 		}
 		set
 		{
-			if (m_AdjustBy != value)
-			{
-				m_AdjustBy = value;
-				RaisePropertyChanged("AdjustBy");
-			}
+			RawNativeModel->GetAdjustBy()->SetValue((int)value);
 		}
 	}
 
-	private ZoneDirection m_Direction;
-
-	public ZoneDirection Direction
+	public unsafe ZoneDirection Direction
 	{
 		get
 		{
-			return m_Direction;
+			return (ZoneDirection)RawNativeModel->GetDirection()->GetValue();
 		}
 		set
 		{
-			if (m_Direction != value)
-			{
-				m_Direction = value;
-				RaisePropertyChanged("Direction");
-			}
+			RawNativeModel->GetDirection()->SetValue((int)value);
 		}
 	}
 }
