@@ -49,6 +49,15 @@ partial class NativeObserverHandle5
 partial class EditableGeometryTypeHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe EditableGeometryTypeHandle(IWireframeRectangleManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeLayouts.NativeRecord34*)Module1.@new((ulong)sizeof(IWireframeRectangleManager.IEditableGeometryType*));
+		*(IWireframeRectangleManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
