@@ -75,7 +75,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot11Controller()
 	{
-		return OpenController(() => CreateWireframeRectangleManagerView(null), null);
+		return OpenController(() => CreateWireframeRectangleManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel((IWireframeRectangleManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot12Controller()

@@ -1,6 +1,15 @@
 partial class NativeModelHandle14
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe NativeModelHandle14(IWireframeRectangleManager* manager)
+    {
+        pPtr = (global::NativeInterop.NativeRecord009*)global::Module1.@new((ulong)sizeof(IWireframeRectangleManager*));
+        *(IWireframeRectangleManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DestroyHandle()
@@ -18,6 +27,15 @@ partial class NativeModelHandle14
 
 partial class NativeObserverHandle8
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeObserverHandle8(global::NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock1253*)global::Module1.@new((ulong)sizeof(void*));
+        *(global::NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -38,6 +56,15 @@ partial class NativeObserverHandle8
 partial class EditableGeometryTypeObserverHandle
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe EditableGeometryTypeObserverHandle(global::NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock1244*)global::Module1.@new((ulong)sizeof(void*));
+        *(global::NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
@@ -56,6 +83,15 @@ partial class EditableGeometryTypeObserverHandle
 
 partial class ValueObserverHandle3
 {
+    /// <summary>
+    /// A block that owns no observer yet.
+    /// </summary>
+    public unsafe ValueObserverHandle3()
+    {
+        pPtr = (global::NativeInterop.NativeRecord097*)global::Module1.@new((ulong)sizeof(void*));
+        *(void**)pPtr = null;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.

@@ -36,6 +36,84 @@ public unsafe struct IWireframePolygonManager
 public unsafe struct IWireframeRectangleManager
 {
     public IObservableModel Model;
+    private IEditableBool createAdditionalGeometry;
+    private IEditableGeometryType currentGeometryType;
+    private IEditableDouble width;
+    private IEditableDouble height;
+    private IEditableBool anchorToCenter;
+    private IEditableEnum currentlyEditing;
+
+    public static IWireframeRectangleManager* Create()
+    {
+        IWireframeRectangleManager* self = (IWireframeRectangleManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeRectangleManager));
+        self->createAdditionalGeometry.SetIsEnabled(true);
+        self->currentGeometryType.Value.SetIsEnabled(true);
+        self->width.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->anchorToCenter.SetIsEnabled(true);
+        self->currentlyEditing.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeRectangleManager* self)
+    {
+        self->createAdditionalGeometry.Model.ReleaseObservers();
+        self->currentGeometryType.Value.Model.ReleaseObservers();
+        self->width.Model.ReleaseObservers();
+        self->height.Model.ReleaseObservers();
+        self->anchorToCenter.Model.ReleaseObservers();
+        self->currentlyEditing.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetCreateAdditionalGeometry()
+    {
+        fixed (IEditableBool* value = &createAdditionalGeometry)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetCurrentGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &currentGeometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetWidth()
+    {
+        fixed (IEditableDouble* value = &width)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAnchorToCenter()
+    {
+        fixed (IEditableBool* value = &anchorToCenter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCurrentlyEditing()
+    {
+        fixed (IEditableEnum* value = &currentlyEditing)
+        {
+            return value;
+        }
+    }
 
     public unsafe struct IEditableGeometryType
     {

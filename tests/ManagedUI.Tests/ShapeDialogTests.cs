@@ -44,5 +44,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			ISafetyZoneManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeRectangle()
+		{
+			IWireframeRectangleManager* manager = IWireframeRectangleManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot11(null);
+			controller->SetManager(manager);
+			WireframeRectangleManagerViewModel viewModel = (WireframeRectangleManagerViewModel)controller->GetViewModel();
+			viewModel.Width.Value = 3;
+			viewModel.CurrentGeometryType.Value = WireframeRectangleManagerViewModel.GeometryType.Mesh;
+			Assert.Equal(3, manager->GetWidth()->GetValue());
+			Assert.Equal(2, manager->GetCurrentGeometryType()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.CurrentGeometryType, "Value", () => manager->GetCurrentGeometryType()->Value.SetValue(1));
+			viewModel.SetCurrentlyEditingCommand.Execute("Two");
+			Assert.Equal(1, manager->GetCurrentlyEditing()->GetValue());
+			controller->Close();
+			IWireframeRectangleManager.Destroy(manager);
+		}
 	}
 }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -14,6 +15,13 @@ namespace ManagedUI.Interop
     {
         private bool m_IsDisposed;
         private ICommand m_AssignValueCommand;
+
+        protected unsafe EditableGeometryTypeViewModel2(global::IWireframeRectangleManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+            RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+        }
 
         [Browsable(false)]
         [DisplayName("AssignValueCommand")]
@@ -34,7 +42,11 @@ namespace ManagedUI.Interop
                 disposable.Dispose();
         }
 
-        public override WireframeRectangleManagerViewModel.GeometryType Value { get; set; }
+        public override unsafe WireframeRectangleManagerViewModel.GeometryType Value
+        {
+            get { return (WireframeRectangleManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); }
+            set { RawNativeModel->Value.SetValue((int)value); }
+        }
 
         /// <summary>
         /// value must be a GeometryType member name, and matching is case-sensitive. A number

@@ -27,6 +27,24 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
         private Action m_PropertyDestroyer;
 
+        /// <summary>
+        /// Holds the host's enum value for the life of the view model, with an observer of
+        /// its model that reports its changes here.
+        /// </summary>
+        protected unsafe EditableValueViewModelBase4(global::IWireframeRectangleManager.IEditableGeometryType* value)
+        {
+            m_spNativeModel = new global::EditableGeometryTypeHandle(value);
+            m_spModelObserver = new global::EditableGeometryTypeObserverHandle(Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change the host makes to the value is raised as a change of Value.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditableValueViewModelBase4)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         public virtual event PropertyChangedEventHandler PropertyChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]

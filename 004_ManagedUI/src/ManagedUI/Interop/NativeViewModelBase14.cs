@@ -27,6 +27,24 @@ namespace ManagedUI.Interop
         private Action m_PropertyDestroyer;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeViewModelBase14(global::IWireframeRectangleManager* manager)
+        {
+            m_spNativeModel = new global::NativeModelHandle14(manager);
+            m_spModelObserver = new global::NativeObserverHandle8(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeViewModelBase14)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Synchronized accessors lock during subscribe and unsubscribe, so concurrent changes to
         /// the handler list are serialized.
         /// </summary>

@@ -52,6 +52,13 @@ namespace ManagedUI.Interop
                 m_IsDisposed = true;
         }
 
+        protected unsafe EditableGeometryTypeViewModelBase(global::IWireframeRectangleManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            m_spStandardValuesObserver = new ValueObserverHandle3();
+            m_spRecentValuesObserver = new ValueObserverHandle3();
+        }
+
         #region Properties
         [Category("EditableValue")]
         [DisplayName("EnterKeyCommand")]
@@ -208,6 +215,11 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_ApplyCommand;
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
+
+        protected unsafe DialogViewModel16(global::IWireframeRectangleManager* manager)
+            : base(manager)
+        {
+        }
 
         #region Properties
         [DisplayName("OKCommand")]

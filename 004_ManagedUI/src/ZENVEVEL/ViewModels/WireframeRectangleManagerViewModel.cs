@@ -222,6 +222,11 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         public class EditableGeometryTypeViewModel : EditableGeometryTypeViewModel2
         {
+            public unsafe EditableGeometryTypeViewModel(IWireframeRectangleManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
+
             private bool m_IsDisposed;
 
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
