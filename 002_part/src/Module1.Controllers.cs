@@ -80,7 +80,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot12Controller()
 	{
-		return OpenController(() => CreateWireframeRectangularShapesManagerView(null), null);
+		return OpenController(() => CreateWireframeRectangularShapesManagerView(null), manager => new ZENVEVEL.Interop.WireframeRectangularShapesManagerViewModel((IWireframeRectangularShapesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot13Controller()

@@ -9,6 +9,15 @@ using ManagedUI.Interop;
 partial class NativeRectangularGeometryHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe NativeRectangularGeometryHandle(IWireframeRectangularShapesManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeRecord36*)Module1.@new((ulong)sizeof(IWireframeRectangularShapesManager.IEditableGeometryType*));
+		*(IWireframeRectangularShapesManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

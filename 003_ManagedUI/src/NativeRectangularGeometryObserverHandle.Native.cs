@@ -8,6 +8,16 @@ using NativeLayouts;
 partial class NativeRectangularGeometryObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeRectangularGeometryObserverHandle(RectangularGeometryObserverImpl* ptr)
+	{
+		pPtr = (Block16Part78*)Module1.@new((ulong)sizeof(void*));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

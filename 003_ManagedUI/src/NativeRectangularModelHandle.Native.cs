@@ -9,6 +9,15 @@ using ManagedUI.Interop;
 partial class NativeRectangularModelHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeRectangularModelHandle(IWireframeRectangularShapesManager* manager)
+	{
+		pPtr = (NativeRecord37*)Module1.@new((ulong)sizeof(IWireframeRectangularShapesManager*));
+		*(IWireframeRectangularShapesManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

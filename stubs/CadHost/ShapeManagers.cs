@@ -124,6 +124,162 @@ public unsafe struct IWireframeRectangleManager
 public unsafe struct IWireframeRectangularShapesManager
 {
     public IObservableModel Model;
+    private IEditableBool createAdditionalGeometry;
+    private IEditableGeometryType currentGeometryType;
+    private IEditableDouble width;
+    private IEditableDouble height;
+    private IEditableDouble filletRadius;
+    private IEditableDouble rotationAngle;
+    private IEditableBool createCenterPoint;
+    private IEditableEnum createShapeAs;
+    private IEditableEnum defineOriginPointBy;
+    private IEditableEnum shapeOrigin;
+    public Selection LastSelection;
+
+    public static IWireframeRectangularShapesManager* Create()
+    {
+        IWireframeRectangularShapesManager* self = (IWireframeRectangularShapesManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeRectangularShapesManager));
+        self->createAdditionalGeometry.SetIsEnabled(true);
+        self->currentGeometryType.Value.SetIsEnabled(true);
+        self->width.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->filletRadius.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->createCenterPoint.SetIsEnabled(true);
+        self->createShapeAs.SetIsEnabled(true);
+        self->defineOriginPointBy.SetIsEnabled(true);
+        self->shapeOrigin.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeRectangularShapesManager* self)
+    {
+        self->createAdditionalGeometry.Model.ReleaseObservers();
+        self->currentGeometryType.Value.Model.ReleaseObservers();
+        self->width.Model.ReleaseObservers();
+        self->height.Model.ReleaseObservers();
+        self->filletRadius.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->createCenterPoint.Model.ReleaseObservers();
+        self->createShapeAs.Model.ReleaseObservers();
+        self->defineOriginPointBy.Model.ReleaseObservers();
+        self->shapeOrigin.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetCreateAdditionalGeometry()
+    {
+        fixed (IEditableBool* value = &createAdditionalGeometry)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetCurrentGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &currentGeometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetWidth()
+    {
+        fixed (IEditableDouble* value = &width)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetFilletRadius()
+    {
+        fixed (IEditableDouble* value = &filletRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateCenterPoint()
+    {
+        fixed (IEditableBool* value = &createCenterPoint)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateShapeAs()
+    {
+        fixed (IEditableEnum* value = &createShapeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDefineOriginPointBy()
+    {
+        fixed (IEditableEnum* value = &defineOriginPointBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetShapeOrigin()
+    {
+        fixed (IEditableEnum* value = &shapeOrigin)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectPoint1()
+    {
+        LastSelection = Selection.ReselectPoint1;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectPoint2()
+    {
+        LastSelection = Selection.ReselectPoint2;
+        Model.NotifyChanged();
+    }
+
+    public void SelectWidth()
+    {
+        LastSelection = Selection.SelectWidth;
+        Model.NotifyChanged();
+    }
+
+    public void SelectHeight()
+    {
+        LastSelection = Selection.SelectHeight;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectPoint1,
+        ReselectPoint2,
+        SelectWidth,
+        SelectHeight,
+    }
 
     public unsafe struct IEditableGeometryType
     {

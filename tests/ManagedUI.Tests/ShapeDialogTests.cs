@@ -62,5 +62,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeRectangleManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeRectangularShapes()
+		{
+			IWireframeRectangularShapesManager* manager = IWireframeRectangularShapesManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot12(null);
+			controller->SetManager(manager);
+			WireframeRectangularShapesManagerViewModel viewModel = (WireframeRectangularShapesManagerViewModel)controller->GetViewModel();
+			viewModel.FilletRadius.Value = 2;
+			viewModel.CurrentGeometryType.AssignValueCommand.Execute("Sheet");
+			Assert.Equal(2, manager->GetFilletRadius()->GetValue());
+			Assert.Equal(1, manager->GetCurrentGeometryType()->Value.GetValue());
+			Assert.PropertyChanged(viewModel, "CreateShapeAs", () => manager->GetCreateShapeAs()->SetValue(3));
+			viewModel.SelectWidthCommand.Execute(null);
+			Assert.Equal(IWireframeRectangularShapesManager.Selection.SelectWidth, manager->LastSelection);
+			controller->Close();
+			IWireframeRectangularShapesManager.Destroy(manager);
+		}
 	}
 }

@@ -95,6 +95,29 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   }
 
   /// <summary>
+  /// Kept for RectangularShapesViewModel's constructor without a manager.
+  /// </summary>
+  protected RectangularShapesViewModelBase() {
+  }
+
+  /// <summary>
+  /// Holds the host's manager for the life of the view model, with an observer of the manager's
+  /// model that reports its changes here.
+  /// </summary>
+  protected unsafe RectangularShapesViewModelBase(IWireframeRectangularShapesManager* manager) {
+    this.m_PropertyDestroyers = new List<Delegate>();
+    this.m_spNativeModel = new NativeRectangularModelHandle(manager);
+    this.m_spModelObserverImpl = new NativeRectangularObserverHandle((RectangularObserverImpl*) Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+  }
+
+  /// <summary>
+  /// A change of the manager itself (a selection) may touch any value the view shows.
+  /// </summary>
+  private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+    ((RectangularShapesViewModelBase) Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+  }
+
+  /// <summary>
   /// Reads the manager pointer from the slot at call time, so it is only meaningful until the model
   /// is reset.
   /// </summary>

@@ -111,6 +111,25 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
+        /// Holds the host's enum value for the life of the view model, with an observer of
+        /// its model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelViewModelBase2(global::IWireframeRectangularShapesManager.IEditableGeometryType* value)
+        {
+            m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
+            m_spNativeModel = new global::NativeRectangularGeometryHandle(value);
+            m_spModelObserverImpl = new global::NativeRectangularGeometryObserverHandle((RectangularGeometryObserverImpl*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change the host makes to the value is raised as a change of Value.
+        /// </summary>
+        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((NativeModelViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// Returns a raw pointer owned by m_spNativeModel. It is only valid until Destroy calls
         /// reset or Dispose releases the handle, so callers must not keep it past that point.
         /// </summary>
@@ -242,6 +261,11 @@ namespace ManagedUI.Interop
     /// </summary>
     public abstract class EditableViewModelBase6 : NativeModelViewModelBase2, global::System.IDisposable
     {
+        protected unsafe EditableViewModelBase6(global::IWireframeRectangularShapesManager.IEditableGeometryType* value)
+            : base(value)
+        {
+        }
+
         [global::System.ComponentModel.DisplayNameAttribute("EnterKey")]
         public global::System.Windows.Input.ICommand EnterKeyCommand
         {
@@ -360,6 +384,12 @@ namespace ManagedUI.Interop
     /// </summary>
     public class AssignValueViewModel3 : EditableViewModelBase6
     {
+        public unsafe AssignValueViewModel3(global::IWireframeRectangularShapesManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+        }
+
         [global::System.ComponentModel.DisplayNameAttribute("AssignValue")]
         public global::System.Windows.Input.ICommand AssignValueCommand
         {
@@ -388,10 +418,16 @@ namespace ManagedUI.Interop
         }
         private global::System.Windows.Input.ICommand m_AssignValueCommand;
 
-        public override global::ZENVEVEL.Interop.WireframeRectangularShapesManagerViewModel.GeometryType Value
+        public override unsafe global::ZENVEVEL.Interop.WireframeRectangularShapesManagerViewModel.GeometryType Value
         {
-            get;
-            set;
+            get
+            {
+                return (global::ZENVEVEL.Interop.WireframeRectangularShapesManagerViewModel.GeometryType)RawNativeModel->Value.GetValue();
+            }
+            set
+            {
+                RawNativeModel->Value.SetValue((int)value);
+            }
         }
 
         /// <summary>
@@ -433,6 +469,51 @@ namespace ZENVEVEL.Interop
 
     public class WireframeRectangularShapesManagerViewModel : global::ZENVEVEL.Interop.RectangularShapesViewModel
     {
+        private unsafe global::NativeLayouts.ManagedObserver* m_pCreateShapeAsObserver;
+        private unsafe global::NativeLayouts.ManagedObserver* m_pDefineOriginPointByObserver;
+        private unsafe global::NativeLayouts.ManagedObserver* m_pShapeOriginObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and observers of its enum values raise their changes here.
+        /// </summary>
+        public unsafe WireframeRectangularShapesManagerViewModel(global::IWireframeRectangularShapesManager* manager)
+            : base(manager)
+        {
+            CreateAdditionalGeometry = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateAdditionalGeometry());
+            CurrentGeometryType = new EditableGeometryTypeViewModel(manager->GetCurrentGeometryType());
+            Width = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetWidth());
+            Height = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetHeight());
+            FilletRadius = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetFilletRadius());
+            RotationAngle = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetRotationAngle());
+            CreateCenterPoint = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateCenterPoint());
+            m_pCreateShapeAsObserver = Module1.NewObserver(&manager->GetCreateShapeAs()->Model, this, &OnCreateShapeAsChanged);
+            m_pDefineOriginPointByObserver = Module1.NewObserver(&manager->GetDefineOriginPointBy()->Model, this, &OnDefineOriginPointByChanged);
+            m_pShapeOriginObserver = Module1.NewObserver(&manager->GetShapeOrigin()->Model, this, &OnShapeOriginChanged);
+            SetCreateShapeAsCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetCreateShapeAsCommand);
+            SetDefineOriginPointByCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetDefineOriginPointByCommand);
+            SetShapeOriginCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetShapeOriginCommand);
+            ReselectPoint1Command = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReselectPoint1());
+            ReselectPoint2Command = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReselectPoint2());
+            SelectWidthCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->SelectWidth());
+            SelectHeightCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+        }
+
+        private static unsafe void OnCreateShapeAsChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((WireframeRectangularShapesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateShapeAs");
+        }
+
+        private static unsafe void OnDefineOriginPointByChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((WireframeRectangularShapesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineOriginPointBy");
+        }
+
+        private static unsafe void OnShapeOriginChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((WireframeRectangularShapesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ShapeOrigin");
+        }
+
         /// <summary>
         /// Checks run after the base notification, so listeners see DefineOriginPointBy before the
         /// expander changes. Choosing BasePoint opens the advanced origin section; any other method
@@ -641,7 +722,7 @@ namespace ZENVEVEL.Interop
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override unsafe void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
         {
             // Child editors are disposed first, then the base class tears down commands and the
             // native model.
@@ -649,6 +730,12 @@ namespace ZENVEVEL.Interop
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pCreateShapeAsObserver);
+                    m_pCreateShapeAsObserver = null;
+                    Module1.DeleteObserver(m_pDefineOriginPointByObserver);
+                    m_pDefineOriginPointByObserver = null;
+                    Module1.DeleteObserver(m_pShapeOriginObserver);
+                    m_pShapeOriginObserver = null;
                     Destroy();
                 }
                 finally
@@ -673,6 +760,11 @@ namespace ZENVEVEL.Interop
         /// </summary>
         public class EditableGeometryTypeViewModel : global::ManagedUI.Interop.AssignValueViewModel3
         {
+            public unsafe EditableGeometryTypeViewModel(global::IWireframeRectangularShapesManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
+
             [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
             protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
             {
@@ -776,57 +868,39 @@ namespace ZENVEVEL.Interop
 
         private bool m_IsDisposed;
 
-        private ShapeMethod m_CreateShapeAs;
-
-        public ShapeMethod CreateShapeAs
+        public unsafe ShapeMethod CreateShapeAs
         {
             get
             {
-                return m_CreateShapeAs;
+                return (ShapeMethod)RawNativeModel->GetCreateShapeAs()->GetValue();
             }
             set
             {
-                if (m_CreateShapeAs != value)
-                {
-                    m_CreateShapeAs = value;
-                    RaisePropertyChanged("CreateShapeAs");
-                }
+                RawNativeModel->GetCreateShapeAs()->SetValue((int)value);
             }
         }
 
-        private PointMethod m_DefineOriginPointBy;
-
-        public PointMethod DefineOriginPointBy
+        public unsafe PointMethod DefineOriginPointBy
         {
             get
             {
-                return m_DefineOriginPointBy;
+                return (PointMethod)RawNativeModel->GetDefineOriginPointBy()->GetValue();
             }
             set
             {
-                if (m_DefineOriginPointBy != value)
-                {
-                    m_DefineOriginPointBy = value;
-                    RaisePropertyChanged("DefineOriginPointBy");
-                }
+                RawNativeModel->GetDefineOriginPointBy()->SetValue((int)value);
             }
         }
 
-        private ShapeOriginType m_ShapeOrigin;
-
-        public ShapeOriginType ShapeOrigin
+        public unsafe ShapeOriginType ShapeOrigin
         {
             get
             {
-                return m_ShapeOrigin;
+                return (ShapeOriginType)RawNativeModel->GetShapeOrigin()->GetValue();
             }
             set
             {
-                if (m_ShapeOrigin != value)
-                {
-                    m_ShapeOrigin = value;
-                    RaisePropertyChanged("ShapeOrigin");
-                }
+                RawNativeModel->GetShapeOrigin()->SetValue((int)value);
             }
         }
     }

@@ -21,6 +21,11 @@ namespace ZENVEVEL.Interop
     {
     }
 
+    protected unsafe RectangularShapesViewModel(IWireframeRectangularShapesManager* manager)
+      : base(manager)
+    {
+    }
+
     /// <summary>
     /// These setters raise no change notification and register no destroyer, so release never
     /// disposes these commands.
