@@ -425,7 +425,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle81Controller()
 	{
-		return OpenController(() => CreateWireframeEllipseManagerView(null), null);
+		return OpenController(() => CreateWireframeEllipseManagerView(null), manager => new ZENVEVEL.Interop.WireframeEllipseManagerViewModel((IWireframeEllipseManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle82Controller()

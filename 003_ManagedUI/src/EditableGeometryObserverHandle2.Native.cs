@@ -7,6 +7,16 @@ using ManagedUI.Interop;
 partial class EditableGeometryObserverHandle2
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe EditableGeometryObserverHandle2(ManagedUI.Interop.OpaqueBlock122* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part50*)Module1.@new((ulong)sizeof(void*));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

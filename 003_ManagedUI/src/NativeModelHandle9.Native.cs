@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class EllipseManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe EllipseManagerHandle(IWireframeEllipseManager* manager)
+	{
+		pPtr = (NativeRecord9*)Module1.@new((ulong)sizeof(IWireframeEllipseManager*));
+		*(IWireframeEllipseManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -11,6 +11,155 @@ public unsafe struct IWireframeCreateLettersManager
 public unsafe struct IWireframeEllipseManager
 {
     public IObservableModel Model;
+    private IEditableBool createAdditionalGeometry;
+    private IEditableGeometryType currentGeometryType;
+    private IEditableDouble radiusA;
+    private IEditableDouble radiusB;
+    private IEditableDouble sweepAngleStart;
+    private IEditableDouble sweepAngleEnd;
+    private IEditableDouble rotationAngle;
+    private IEditableDouble tolerance;
+    private IEditableBool createCenterPoint;
+    private IEditableEnum createEllipseWith;
+    public Selection LastSelection;
+
+    public static IWireframeEllipseManager* Create()
+    {
+        IWireframeEllipseManager* self = (IWireframeEllipseManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeEllipseManager));
+        self->createAdditionalGeometry.SetIsEnabled(true);
+        self->currentGeometryType.Value.SetIsEnabled(true);
+        self->radiusA.SetIsEnabled(true);
+        self->radiusB.SetIsEnabled(true);
+        self->sweepAngleStart.SetIsEnabled(true);
+        self->sweepAngleEnd.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->tolerance.SetIsEnabled(true);
+        self->createCenterPoint.SetIsEnabled(true);
+        self->createEllipseWith.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeEllipseManager* self)
+    {
+        self->createAdditionalGeometry.Model.ReleaseObservers();
+        self->currentGeometryType.Value.Model.ReleaseObservers();
+        self->radiusA.Model.ReleaseObservers();
+        self->radiusB.Model.ReleaseObservers();
+        self->sweepAngleStart.Model.ReleaseObservers();
+        self->sweepAngleEnd.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->tolerance.Model.ReleaseObservers();
+        self->createCenterPoint.Model.ReleaseObservers();
+        self->createEllipseWith.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetCreateAdditionalGeometry()
+    {
+        fixed (IEditableBool* value = &createAdditionalGeometry)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetCurrentGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &currentGeometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRadiusA()
+    {
+        fixed (IEditableDouble* value = &radiusA)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRadiusB()
+    {
+        fixed (IEditableDouble* value = &radiusB)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSweepAngleStart()
+    {
+        fixed (IEditableDouble* value = &sweepAngleStart)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSweepAngleEnd()
+    {
+        fixed (IEditableDouble* value = &sweepAngleEnd)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetTolerance()
+    {
+        fixed (IEditableDouble* value = &tolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateCenterPoint()
+    {
+        fixed (IEditableBool* value = &createCenterPoint)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateEllipseWith()
+    {
+        fixed (IEditableEnum* value = &createEllipseWith)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public void SelectRadiusA()
+    {
+        LastSelection = Selection.SelectRadiusA;
+        Model.NotifyChanged();
+    }
+
+    public void SelectRadiusB()
+    {
+        LastSelection = Selection.SelectRadiusB;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectBasePoint,
+        SelectRadiusA,
+        SelectRadiusB,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -80,5 +80,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeRectangularShapesManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeEllipse()
+		{
+			IWireframeEllipseManager* manager = IWireframeEllipseManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle81(null);
+			controller->SetManager(manager);
+			WireframeEllipseManagerViewModel viewModel = (WireframeEllipseManagerViewModel)controller->GetViewModel();
+			viewModel.RadiusB.Value = 2;
+			viewModel.CreateEllipseWith = WireframeEllipseManagerViewModel.CurveType.Lines;
+			Assert.Equal(2, manager->GetRadiusB()->GetValue());
+			Assert.Equal(2, manager->GetCreateEllipseWith()->GetValue());
+			Assert.PropertyChanged(viewModel.Tolerance, "Value", () => manager->GetTolerance()->SetValue(0.01));
+			viewModel.SelectRadiusACommand.Execute(null);
+			Assert.Equal(IWireframeEllipseManager.Selection.SelectRadiusA, manager->LastSelection);
+			controller->Close();
+			IWireframeEllipseManager.Destroy(manager);
+		}
 	}
 }

@@ -10,6 +10,11 @@ namespace ManagedUI.Interop
     {
         private ICommand m_EnterKeyCommand;
 
+        protected unsafe EllipseGeometryTypeValueBase(global::IWireframeEllipseManager.IEditableGeometryType* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         unsafe public ICommand EnterKeyCommand
         {

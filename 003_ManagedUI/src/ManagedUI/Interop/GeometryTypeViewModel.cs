@@ -13,6 +13,12 @@ namespace ManagedUI.Interop
     {
         private ICommand m_AssignValueCommand;
 
+        public unsafe GeometryTypeViewModel(global::IWireframeEllipseManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+        }
+
         [DisplayName("AssignValue")]
         unsafe public ICommand AssignValueCommand
         {
@@ -51,7 +57,17 @@ namespace ManagedUI.Interop
         /// Auto-property that replaces the base storage. The base m_Value is not used through this
         /// type.
         /// </summary>
-        override public ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType Value { get; set; }
+        override unsafe public ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType Value
+        {
+            get
+            {
+                return (ZENVEVEL.Interop.WireframeEllipseManagerViewModel.GeometryType)RawNativeModel->Value.GetValue();
+            }
+            set
+            {
+                RawNativeModel->Value.SetValue((int)value);
+            }
+        }
 
         
         private void OnAssignValueCommand(string value)

@@ -96,6 +96,24 @@ namespace ManagedUI.Interop
 
 
         /// <summary>
+        /// Holds the host's enum value for the life of the view model, with an observer of
+        /// its model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeEditableGeometryViewModel(global::IWireframeEllipseManager.IEditableGeometryType* value)
+        {
+            m_spNativeModel = new global::NativeEditableGeometryHandle4(value);
+            m_spModelObserverImpl = new global::EditableGeometryObserverHandle2((OpaqueBlock122*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change the host makes to the value is raised as a change of Value.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeEditableGeometryViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
+        /// <summary>
         /// The raw pointer is invalid after Dispose, because DisposeManaged resets the handle.
         /// </summary>
         public unsafe global::IWireframeEllipseManager.IEditableGeometryType* RawNativeModel

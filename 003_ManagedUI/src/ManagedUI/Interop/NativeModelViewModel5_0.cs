@@ -97,6 +97,24 @@ namespace ManagedUI.Interop
             }
         }
 
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelViewModel5(global::IWireframeEllipseManager* manager)
+        {
+            m_spNativeModel = new global::EllipseManagerHandle(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle12(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeModelViewModel5)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         protected readonly global::EllipseManagerHandle m_spNativeModel;
 
         private readonly global::ModelObserverHandle12 m_spModelObserverImpl;

@@ -15,6 +15,11 @@ namespace ZENVEVEL.Interop
         private System.Windows.Input.ICommand m_CancelCommand;
         private System.Windows.Input.ICommand m_HelpCommand;
 
+        protected unsafe DialogViewModel14(IWireframeEllipseManager* manager)
+            : base(manager)
+        {
+        }
+
         unsafe public System.Windows.Input.ICommand OKCommand
         {
             get

@@ -1,4 +1,5 @@
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 using System;
 using System.Windows.Input;
 using System.ComponentModel;
@@ -45,6 +46,36 @@ namespace ZENVEVEL.Interop
 		private EditableDoubleViewModel m_RotationAngle;
 		private EditableDoubleViewModel m_Tolerance;
 		private EditableBoolViewModel m_CreateCenterPoint;
+
+		private unsafe NativeLayouts.ManagedObserver* m_pCreateEllipseWithObserver;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// and an observer of its curve type raises its change here.
+		/// </summary>
+		public unsafe WireframeEllipseManagerViewModel(IWireframeEllipseManager* manager)
+			: base(manager)
+		{
+			CreateAdditionalGeometry = new EditableBoolViewModel(manager->GetCreateAdditionalGeometry());
+			CurrentGeometryType = new EditableGeometryTypeViewModel(manager->GetCurrentGeometryType());
+			RadiusA = new EditableDoubleViewModel(manager->GetRadiusA());
+			RadiusB = new EditableDoubleViewModel(manager->GetRadiusB());
+			SweepAngleStart = new EditableDoubleViewModel(manager->GetSweepAngleStart());
+			SweepAngleEnd = new EditableDoubleViewModel(manager->GetSweepAngleEnd());
+			RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
+			Tolerance = new EditableDoubleViewModel(manager->GetTolerance());
+			CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
+			m_pCreateEllipseWithObserver = Module1.NewObserver(&manager->GetCreateEllipseWith()->Model, this, &OnCreateEllipseWithChanged);
+			EnumCreateEllipseWithCommand = new DelegateCommand<string>(OnEnumCreateEllipseWithCommand);
+			ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+			SelectRadiusACommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusA());
+			SelectRadiusBCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusB());
+		}
+
+		private static unsafe void OnCreateEllipseWithChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((WireframeEllipseManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateEllipseWith");
+		}
 
 		/// <summary>
 		/// Only flips the flag; the per-property cleanup happens in the base class when it invokes
@@ -449,7 +480,7 @@ namespace ZENVEVEL.Interop
 		/// during release.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)
 			{
@@ -457,6 +488,8 @@ namespace ZENVEVEL.Interop
 				// if the local cleanup throws.
 				try
 				{
+					Module1.DeleteObserver(m_pCreateEllipseWithObserver);
+					m_pCreateEllipseWithObserver = null;
 					if (!m_IsDisposed)
 					{
 						m_IsDisposed = true;
@@ -487,6 +520,11 @@ namespace ZENVEVEL.Interop
 		/// </summary>
 		public class EditableGeometryTypeViewModel : GeometryTypeViewModel, IDisposable
 		{
+			public unsafe EditableGeometryTypeViewModel(IWireframeEllipseManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
+
 			private bool m_IsDisposed = false;
 
 			private void OnDispose()
@@ -531,21 +569,15 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		private CurveType m_CreateEllipseWith;
-
-		public CurveType CreateEllipseWith
+		public unsafe CurveType CreateEllipseWith
 		{
 			get
 			{
-				return m_CreateEllipseWith;
+				return (CurveType)RawNativeModel->GetCreateEllipseWith()->GetValue();
 			}
 			set
 			{
-				if (m_CreateEllipseWith != value)
-				{
-					m_CreateEllipseWith = value;
-					RaisePropertyChanged("CreateEllipseWith");
-				}
+				RawNativeModel->GetCreateEllipseWith()->SetValue((int)value);
 			}
 		}
 	}
