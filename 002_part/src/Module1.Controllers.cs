@@ -430,7 +430,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle82Controller()
 	{
-		return OpenController(() => CreateWireframePolygonManagerView(null), null);
+		return OpenController(() => CreateWireframePolygonManagerView(null), manager => new ZENVEVEL.Interop.WireframePolygonManagerViewModel((IWireframePolygonManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle83Controller()

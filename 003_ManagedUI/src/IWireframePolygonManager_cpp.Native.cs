@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativePolygonModelHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativePolygonModelHandle(IWireframePolygonManager* manager)
+	{
+		pPtr = (NativeLayouts.NativeRecord33*)Module1.@new((ulong)sizeof(IWireframePolygonManager*));
+		*(IWireframePolygonManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativePolygonModelHandle
 
 partial class NativePolygonObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativePolygonObserverHandle(ManagedUI.Interop.NativePolygonObserverImpl* ptr)
+	{
+		pPtr = (NativeLayouts.Block16Part75*)Module1.@new((ulong)sizeof(void*));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

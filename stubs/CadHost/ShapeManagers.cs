@@ -175,6 +175,126 @@ public unsafe struct IWireframeHelixManager
 public unsafe struct IWireframePolygonManager
 {
     public IObservableModel Model;
+    private IEditableBool createAdditionalGeometry;
+    private IEditableGeometryType currentGeometryType;
+    private IEditableInt numberOfSides;
+    private IEditableDouble radius;
+    private IEditableDouble cornerFillet;
+    private IEditableDouble rotationAngle;
+    private IEditableBool createCenterPoint;
+    private IEditableEnum createRadiusAs;
+    public Selection LastSelection;
+
+    public static IWireframePolygonManager* Create()
+    {
+        IWireframePolygonManager* self = (IWireframePolygonManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframePolygonManager));
+        self->createAdditionalGeometry.SetIsEnabled(true);
+        self->currentGeometryType.Value.SetIsEnabled(true);
+        self->numberOfSides.SetIsEnabled(true);
+        self->radius.SetIsEnabled(true);
+        self->cornerFillet.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->createCenterPoint.SetIsEnabled(true);
+        self->createRadiusAs.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframePolygonManager* self)
+    {
+        self->createAdditionalGeometry.Model.ReleaseObservers();
+        self->currentGeometryType.Value.Model.ReleaseObservers();
+        self->numberOfSides.Model.ReleaseObservers();
+        self->radius.Model.ReleaseObservers();
+        self->cornerFillet.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->createCenterPoint.Model.ReleaseObservers();
+        self->createRadiusAs.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetCreateAdditionalGeometry()
+    {
+        fixed (IEditableBool* value = &createAdditionalGeometry)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetCurrentGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &currentGeometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetNumberOfSides()
+    {
+        fixed (IEditableInt* value = &numberOfSides)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRadius()
+    {
+        fixed (IEditableDouble* value = &radius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCornerFillet()
+    {
+        fixed (IEditableDouble* value = &cornerFillet)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateCenterPoint()
+    {
+        fixed (IEditableBool* value = &createCenterPoint)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateRadiusAs()
+    {
+        fixed (IEditableEnum* value = &createRadiusAs)
+        {
+            return value;
+        }
+    }
+
+    public void SelectRadius()
+    {
+        LastSelection = Selection.SelectRadius;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectRadius,
+        ReselectBasePoint,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -98,5 +98,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeEllipseManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframePolygon()
+		{
+			IWireframePolygonManager* manager = IWireframePolygonManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle82(null);
+			controller->SetManager(manager);
+			WireframePolygonManagerViewModel viewModel = (WireframePolygonManagerViewModel)controller->GetViewModel();
+			viewModel.NumberOfSides.Value = 6;
+			viewModel.CurrentGeometryType.Value = WireframePolygonManagerViewModel.GeometryType.Mesh;
+			Assert.Equal(6, manager->GetNumberOfSides()->GetValue());
+			Assert.Equal(2, manager->GetCurrentGeometryType()->Value.GetValue());
+			Assert.PropertyChanged(viewModel, "CreateRadiusAs", () => manager->GetCreateRadiusAs()->SetValue(1));
+			viewModel.ReselectBasePointCommand.Execute(null);
+			Assert.Equal(IWireframePolygonManager.Selection.ReselectBasePoint, manager->LastSelection);
+			controller->Close();
+			IWireframePolygonManager.Destroy(manager);
+		}
 	}
 }

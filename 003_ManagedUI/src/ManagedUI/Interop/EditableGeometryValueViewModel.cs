@@ -1,6 +1,7 @@
 using CNCSoftware.MVVM;
 using ZENVEVEL.Interop;
 using System;
+using CNCSoftware.MVVM.Commands;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
@@ -13,6 +14,11 @@ namespace ManagedUI.Interop {
 /// </summary>
 public class EditableGeometryValueViewModel : PolygonGeometryTypeValueBase {
   private ICommand m_AssignValueCommand;
+
+  public unsafe EditableGeometryValueViewModel(IWireframePolygonManager.IEditableGeometryType* value)
+    : base(value) {
+    this.AssignValueCommand = new DelegateCommand<string>(this.OnAssignValueCommand);
+  }
 
   [DisplayName("AssignValue")]
   public ICommand AssignValueCommand {
@@ -35,7 +41,14 @@ public class EditableGeometryValueViewModel : PolygonGeometryTypeValueBase {
     }
   }
 
-  public override WireframePolygonManagerViewModel.GeometryType Value { get; set; }
+  public override unsafe WireframePolygonManagerViewModel.GeometryType Value {
+    get {
+      return (WireframePolygonManagerViewModel.GeometryType) this.RawNativeModel->Value.GetValue();
+    }
+    set {
+      this.RawNativeModel->Value.SetValue((int) value);
+    }
+  }
 
   private void OnAssignValueCommand(string value) {
     // The name must match a member exactly, case included; anything else makes Enum.Parse throw,

@@ -16,6 +16,10 @@ public abstract class PolygonGeometryTypeValueBase : EditableViewModelBase5, IDi
   private ICommand m_EnterKeyCommand;
   private WireframePolygonManagerViewModel.GeometryType m_Value;
 
+  protected unsafe PolygonGeometryTypeValueBase(IWireframePolygonManager.IEditableGeometryType* value)
+    : base(value) {
+  }
+
   [DisplayName("EnterKey")]
   public ICommand EnterKeyCommand {
     get {

@@ -23,6 +23,23 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   private Action<ICommand> m_CommandDestroyer;
   private readonly List<Delegate> m_PropertyDestroyers;
 
+  /// <summary>
+  /// Holds the host's enum value for the life of the view model, with an observer of its model
+  /// that reports its changes here.
+  /// </summary>
+  protected unsafe EditableViewModelBase5(IWireframePolygonManager.IEditableGeometryType* value) {
+    this.m_PropertyDestroyers = new List<Delegate>();
+    this.m_spNativeModel = new NativeWireframeModelHandle(value);
+    this.m_spModelObserverImpl = new NativeModelObserverHandle7(Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+  }
+
+  /// <summary>
+  /// A change the host makes to the value is raised as a change of Value.
+  /// </summary>
+  private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+    ((EditableViewModelBase5) Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+  }
+
   public virtual event PropertyChangedEventHandler PropertyChanged {
     [MethodImpl(MethodImplOptions.Synchronized)] add {
       this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Combine((Delegate) this.m_PropertyChanged, (Delegate) value);

@@ -50,6 +50,31 @@ namespace ManagedUI.Interop
       Dispose(false);
     }
 
+    /// <summary>
+    /// Kept for PolygonDialogViewModel's constructor without a manager.
+    /// </summary>
+    protected WireframePolygonManagerBase()
+    {
+    }
+
+    /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe WireframePolygonManagerBase(global::IWireframePolygonManager* manager)
+    {
+      m_spNativeModel = new NativePolygonModelHandle(manager);
+      m_spModelObserverImpl = new NativePolygonObserverHandle((NativePolygonObserverImpl*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// A change of the manager itself (a selection) may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((WireframePolygonManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
     public unsafe global::IWireframePolygonManager* RawNativeModel
     {
       get 

@@ -14,6 +14,11 @@ namespace ZENVEVEL.Interop
         {
         }
 
+        protected unsafe PolygonDialogViewModel(IWireframePolygonManager* manager)
+            : base(manager)
+        {
+        }
+
         #region Implementation of IDisposable
 
         /// <summary>

@@ -1,4 +1,5 @@
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using System;
 using System.Runtime.ExceptionServices;
@@ -19,6 +20,33 @@ namespace ZENVEVEL.Interop
     private EditableDoubleViewModel m_RotationAngle;
     private EditableBoolViewModel m_CreateCenterPoint;
     private bool m_IsDisposed;
+
+    private unsafe NativeLayouts.ManagedObserver* m_pCreateRadiusAsObserver;
+
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one,
+    /// and an observer of its radius method raises its change here.
+    /// </summary>
+    public unsafe WireframePolygonManagerViewModel(IWireframePolygonManager* manager)
+      : base(manager)
+    {
+      this.CreateAdditionalGeometry = new EditableBoolViewModel(manager->GetCreateAdditionalGeometry());
+      this.CurrentGeometryType = new WireframePolygonManagerViewModel.EditableGeometryTypeViewModel(manager->GetCurrentGeometryType());
+      this.NumberOfSides = new EditableIntViewModel(manager->GetNumberOfSides());
+      this.Radius = new EditableDoubleViewModel(manager->GetRadius());
+      this.CornerFillet = new EditableDoubleViewModel(manager->GetCornerFillet());
+      this.RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
+      this.CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
+      this.m_pCreateRadiusAsObserver = Module1.NewObserver(&manager->GetCreateRadiusAs()->Model, this, &OnCreateRadiusAsChanged);
+      this.SelectRadiusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->SelectRadius());
+      this.ReselectBasePointCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectBasePoint());
+      this.SetCreateRadiusAsCommand = new DelegateCommand<string>(this.OnSetCreateRadiusAsCommand);
+    }
+
+    private static unsafe void OnCreateRadiusAsChanged(IModelObserver* observer, IObservableModel* model)
+    {
+      ((WireframePolygonManagerViewModel) Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateRadiusAs");
+    }
 
     /// <summary>
     /// Disposes the five editors whose setters are not wrapped. It does not clear the fields, so
@@ -199,12 +227,14 @@ namespace ZENVEVEL.Interop
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool disposing)
+    protected override unsafe void Dispose(bool disposing)
     {
       if (disposing)
       {
         try
         {
+          Module1.DeleteObserver(this.m_pCreateRadiusAsObserver);
+          this.m_pCreateRadiusAsObserver = null;
           this.ReleaseEditors();
         }
         finally
@@ -227,6 +257,11 @@ namespace ZENVEVEL.Interop
 
     public class EditableGeometryTypeViewModel : EditableGeometryValueViewModel
     {
+      public unsafe EditableGeometryTypeViewModel(IWireframePolygonManager.IEditableGeometryType* value)
+        : base(value)
+      {
+      }
+
       private bool m_IsDisposed;
 
       /// <summary>
@@ -276,22 +311,16 @@ namespace ZENVEVEL.Interop
       Corner,
     }
 
-      private RadiusMethod m_CreateRadiusAs;
-
-      public RadiusMethod CreateRadiusAs
+    public unsafe RadiusMethod CreateRadiusAs
+    {
+      get
       {
-          get
-          {
-              return m_CreateRadiusAs;
-          }
-          set
-          {
-              if (m_CreateRadiusAs != value)
-              {
-                  m_CreateRadiusAs = value;
-                  RaisePropertyChanged("CreateRadiusAs");
-              }
-          }
+        return (RadiusMethod) this.RawNativeModel->GetCreateRadiusAs()->GetValue();
       }
+      set
+      {
+        this.RawNativeModel->GetCreateRadiusAs()->SetValue((int) value);
+      }
+    }
   }
 }
