@@ -435,7 +435,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle83Controller()
 	{
-		return OpenController(() => CreateWireframeSpiralManagerView(null), null);
+		return OpenController(() => CreateWireframeSpiralManagerView(null), manager => new ZENVEVEL.Interop.WireframeSpiralManagerViewModel((IWireframeSpiralManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle84Controller()

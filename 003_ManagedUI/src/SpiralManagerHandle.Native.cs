@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class SpiralManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe SpiralManagerHandle(IWireframeSpiralManager* manager)
+	{
+		pPtr = (NativeLayouts.NativeRecord39*)Module1.@new((ulong)sizeof(IWireframeSpiralManager*));
+		*(IWireframeSpiralManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

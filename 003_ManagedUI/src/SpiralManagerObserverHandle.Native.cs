@@ -7,6 +7,16 @@ using NativeLayouts;
 partial class SpiralManagerObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe SpiralManagerObserverHandle(NativeSpiralObserverCallback* ptr)
+	{
+		pPtr = (Block16Part81*)Module1.@new((ulong)sizeof(void*));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -564,6 +564,126 @@ public unsafe struct IWireframeSilhouetteBoundaryManager
 public unsafe struct IWireframeSpiralManager
 {
     public IObservableModel Model;
+    private IEditableDouble height;
+    private IEditableDouble revolutions;
+    private IEditableDouble radius;
+    private IEditableDouble verticalPitchInitial;
+    private IEditableDouble verticalPitchFinal;
+    private IEditableDouble horizontalPitchInitial;
+    private IEditableDouble horizontalPitchFinal;
+    private IEditableEnum direction;
+    public Selection LastSelection;
+
+    public static IWireframeSpiralManager* Create()
+    {
+        IWireframeSpiralManager* self = (IWireframeSpiralManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeSpiralManager));
+        self->height.SetIsEnabled(true);
+        self->revolutions.SetIsEnabled(true);
+        self->radius.SetIsEnabled(true);
+        self->verticalPitchInitial.SetIsEnabled(true);
+        self->verticalPitchFinal.SetIsEnabled(true);
+        self->horizontalPitchInitial.SetIsEnabled(true);
+        self->horizontalPitchFinal.SetIsEnabled(true);
+        self->direction.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeSpiralManager* self)
+    {
+        self->height.Model.ReleaseObservers();
+        self->revolutions.Model.ReleaseObservers();
+        self->radius.Model.ReleaseObservers();
+        self->verticalPitchInitial.Model.ReleaseObservers();
+        self->verticalPitchFinal.Model.ReleaseObservers();
+        self->horizontalPitchInitial.Model.ReleaseObservers();
+        self->horizontalPitchFinal.Model.ReleaseObservers();
+        self->direction.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRevolutions()
+    {
+        fixed (IEditableDouble* value = &revolutions)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRadius()
+    {
+        fixed (IEditableDouble* value = &radius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetVerticalPitchInitial()
+    {
+        fixed (IEditableDouble* value = &verticalPitchInitial)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetVerticalPitchFinal()
+    {
+        fixed (IEditableDouble* value = &verticalPitchFinal)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHorizontalPitchInitial()
+    {
+        fixed (IEditableDouble* value = &horizontalPitchInitial)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHorizontalPitchFinal()
+    {
+        fixed (IEditableDouble* value = &horizontalPitchFinal)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDirection()
+    {
+        fixed (IEditableEnum* value = &direction)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public void SelectHeight()
+    {
+        LastSelection = Selection.SelectHeight;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectBasePoint,
+        SelectHeight,
+    }
 }
 
 public unsafe struct IWireframeTurnProfileManager

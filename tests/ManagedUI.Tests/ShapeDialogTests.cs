@@ -116,5 +116,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframePolygonManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeSpiral()
+		{
+			IWireframeSpiralManager* manager = IWireframeSpiralManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle83(null);
+			controller->SetManager(manager);
+			WireframeSpiralManagerViewModel viewModel = (WireframeSpiralManagerViewModel)controller->GetViewModel();
+			viewModel.Revolutions.Value = 3;
+			viewModel.Direction = WireframeSpiralManagerViewModel.SpiralDirection.Clockwise;
+			Assert.Equal(3, manager->GetRevolutions()->GetValue());
+			Assert.Equal(1, manager->GetDirection()->GetValue());
+			Assert.PropertyChanged(viewModel.VerticalPitchFinal, "Value", () => manager->GetVerticalPitchFinal()->SetValue(0.5));
+			viewModel.SelectHeightCommand.Execute(null);
+			Assert.Equal(IWireframeSpiralManager.Selection.SelectHeight, manager->LastSelection);
+			controller->Close();
+			IWireframeSpiralManager.Destroy(manager);
+		}
 	}
 }

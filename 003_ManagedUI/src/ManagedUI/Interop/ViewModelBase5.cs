@@ -118,6 +118,32 @@ public class ViewModelBase5 : INotifyPropertyChanged, INotifyDataErrorInfo, IDis
 		raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
 	}
 
+	/// <summary>
+	/// Kept for DialogViewModelBase11's constructor without a manager.
+	/// </summary>
+	protected ViewModelBase5()
+	{
+	}
+
+	/// <summary>
+	/// Holds the host's manager for the life of the view model, with an observer of the
+	/// manager's model that reports its changes here.
+	/// </summary>
+	protected unsafe ViewModelBase5(global::IWireframeSpiralManager* manager)
+	{
+		m_PropertyDestroyers = new List<Delegate>();
+		m_spNativeModel = new SpiralManagerHandle(manager);
+		m_spModelObserverImpl = new SpiralManagerObserverHandle((NativeSpiralObserverCallback*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+	}
+
+	/// <summary>
+	/// A change of the manager itself (a selection) may touch any value the view shows.
+	/// </summary>
+	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((ViewModelBase5)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+	}
+
 	public unsafe global::IWireframeSpiralManager* RawNativeModel
 	{
 		get

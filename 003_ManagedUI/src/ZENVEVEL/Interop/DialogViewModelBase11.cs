@@ -25,6 +25,11 @@ public class DialogViewModelBase11 : ViewModelBase5, IDisposable
 	{
 	}
 
+	protected unsafe DialogViewModelBase11(IWireframeSpiralManager* manager)
+		: base(manager)
+	{
+	}
+
 	private void OnDestroy()
 	{
 	}

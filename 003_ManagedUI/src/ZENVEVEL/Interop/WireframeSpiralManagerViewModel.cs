@@ -4,6 +4,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 using ZENVEVEL.Interop;
 
 namespace ZENVEVEL.Interop;
@@ -44,6 +45,33 @@ public partial class WireframeSpiralManagerViewModel : DialogViewModelBase11
 	/// Separate from the base flag; it tracks only the disposal of this class.
 	/// </summary>
 	private bool m_IsDisposed;
+
+	private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+	/// <summary>
+	/// The dialog's values are the manager's own: each editable view model reads and sets one,
+	/// and an observer of its direction raises its change here.
+	/// </summary>
+	public unsafe WireframeSpiralManagerViewModel(IWireframeSpiralManager* manager)
+		: base(manager)
+	{
+		Height = new EditableDoubleViewModel(manager->GetHeight());
+		Revolutions = new EditableDoubleViewModel(manager->GetRevolutions());
+		Radius = new EditableDoubleViewModel(manager->GetRadius());
+		VerticalPitchInitial = new EditableDoubleViewModel(manager->GetVerticalPitchInitial());
+		VerticalPitchFinal = new EditableDoubleViewModel(manager->GetVerticalPitchFinal());
+		HorizontalPitchInitial = new EditableDoubleViewModel(manager->GetHorizontalPitchInitial());
+		HorizontalPitchFinal = new EditableDoubleViewModel(manager->GetHorizontalPitchFinal());
+		m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+		ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+		SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+		SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
+	}
+
+	private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+	{
+		((WireframeSpiralManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+	}
 
 	/// <summary>
 	/// The editable values are disposed here, before the base resets the native model, because
@@ -198,12 +226,14 @@ public partial class WireframeSpiralManagerViewModel : DialogViewModelBase11
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
 			try
 			{
+				Module1.DeleteObserver(m_pDirectionObserver);
+				m_pDirectionObserver = null;
 				// The child values are released first and the base in finally afterward, so the
 				// native model outlives everything that wraps it.
 				OnDestroy();
@@ -223,21 +253,15 @@ public partial class WireframeSpiralManagerViewModel : DialogViewModelBase11
 		}
 	}
 
-	private SpiralDirection m_Direction;
-
-	public SpiralDirection Direction
+	public unsafe SpiralDirection Direction
 	{
 		get
 		{
-			return m_Direction;
+			return (SpiralDirection)RawNativeModel->GetDirection()->GetValue();
 		}
 		set
 		{
-			if (m_Direction != value)
-			{
-				m_Direction = value;
-				RaisePropertyChanged("Direction");
-			}
+			RawNativeModel->GetDirection()->SetValue((int)value);
 		}
 	}
 }
