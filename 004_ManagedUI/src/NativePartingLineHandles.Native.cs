@@ -19,6 +19,15 @@ partial class NativePartingLineManagerHandle
 partial class NativeModelObserverHandle6
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeModelObserverHandle6(global::NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeInterop.NativeBlock0922*)global::Module1.@new((ulong)sizeof(void*));
+        *(global::NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
