@@ -440,7 +440,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle84Controller()
 	{
-		return OpenController(() => CreateWireframeHelixManagerView(null), null);
+		return OpenController(() => CreateWireframeHelixManagerView(null), manager => new ZENVEVEL.Interop.WireframeHelixManagerViewModel((IWireframeHelixManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle85Controller()

@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class NativeHelixManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeHelixManagerHandle(IWireframeHelixManager* manager)
+	{
+		pPtr = (NativeLayouts.NativeRecord12*)Module1.@new((ulong)sizeof(IWireframeHelixManager*));
+		*(IWireframeHelixManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -170,6 +170,115 @@ public unsafe struct IWireframeEllipseManager
 public unsafe struct IWireframeHelixManager
 {
     public IObservableModel Model;
+    private IEditableDouble height;
+    private IEditableDouble revolutions;
+    private IEditableDouble radius;
+    private IEditableDouble pitch;
+    private IEditableDouble taperAngle;
+    private IEditableDouble rotationAngle;
+    private IEditableEnum direction;
+    public Selection LastSelection;
+
+    public static IWireframeHelixManager* Create()
+    {
+        IWireframeHelixManager* self = (IWireframeHelixManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeHelixManager));
+        self->height.SetIsEnabled(true);
+        self->revolutions.SetIsEnabled(true);
+        self->radius.SetIsEnabled(true);
+        self->pitch.SetIsEnabled(true);
+        self->taperAngle.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->direction.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeHelixManager* self)
+    {
+        self->height.Model.ReleaseObservers();
+        self->revolutions.Model.ReleaseObservers();
+        self->radius.Model.ReleaseObservers();
+        self->pitch.Model.ReleaseObservers();
+        self->taperAngle.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->direction.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRevolutions()
+    {
+        fixed (IEditableDouble* value = &revolutions)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRadius()
+    {
+        fixed (IEditableDouble* value = &radius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetPitch()
+    {
+        fixed (IEditableDouble* value = &pitch)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetTaperAngle()
+    {
+        fixed (IEditableDouble* value = &taperAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDirection()
+    {
+        fixed (IEditableEnum* value = &direction)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public void SelectHeight()
+    {
+        LastSelection = Selection.SelectHeight;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectBasePoint,
+        SelectHeight,
+    }
 }
 
 public unsafe struct IWireframePolygonManager

@@ -134,5 +134,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeSpiralManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeHelix()
+		{
+			IWireframeHelixManager* manager = IWireframeHelixManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle84(null);
+			controller->SetManager(manager);
+			WireframeHelixManagerViewModel viewModel = (WireframeHelixManagerViewModel)controller->GetViewModel();
+			viewModel.Pitch.Value = 2;
+			viewModel.TaperAngle.Value = 5;
+			Assert.Equal(2, manager->GetPitch()->GetValue());
+			Assert.Equal(5, manager->GetTaperAngle()->GetValue());
+			Assert.PropertyChanged(viewModel, "Direction", () => manager->GetDirection()->SetValue(1));
+			viewModel.ReselectBasePointCommand.Execute(null);
+			Assert.Equal(IWireframeHelixManager.Selection.ReselectBasePoint, manager->LastSelection);
+			controller->Close();
+			IWireframeHelixManager.Destroy(manager);
+		}
 	}
 }

@@ -117,6 +117,25 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe ManagedViewModelBase2(IWireframeHelixManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new NativeHelixManagerHandle(manager);
+			m_spModelObserverImpl = new NativeModelObserverHandle6(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((ManagedViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// The returned pointer is only valid while this object and its native model are alive; it
 		/// becomes invalid after Dispose.
 		/// </summary>

@@ -17,6 +17,11 @@ namespace ZENVEVEL.Interop
 		private ICommand m_CancelCommand;
 		private ICommand m_HelpCommand;
 
+		protected unsafe CommandViewModelBase(IWireframeHelixManager* manager)
+			: base(manager)
+		{
+		}
+
 		private void OnDispose()
 		{
 		}

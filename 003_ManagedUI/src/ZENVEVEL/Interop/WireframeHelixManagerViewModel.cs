@@ -1,4 +1,5 @@
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 using System;
 using System.Windows.Input;
 using System.ComponentModel;
@@ -28,6 +29,32 @@ namespace ZENVEVEL.Interop
 		private EditableDoubleViewModel m_Pitch;
 		private EditableDoubleViewModel m_TaperAngle;
 		private EditableDoubleViewModel m_RotationAngle;
+
+		private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// and an observer of its direction raises its change here.
+		/// </summary>
+		public unsafe WireframeHelixManagerViewModel(IWireframeHelixManager* manager)
+			: base(manager)
+		{
+			Height = new EditableDoubleViewModel(manager->GetHeight());
+			Revolutions = new EditableDoubleViewModel(manager->GetRevolutions());
+			Radius = new EditableDoubleViewModel(manager->GetRadius());
+			Pitch = new EditableDoubleViewModel(manager->GetPitch());
+			TaperAngle = new EditableDoubleViewModel(manager->GetTaperAngle());
+			RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
+			m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+			ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+			SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
+			EnumDirectionCommand = new DelegateCommand<string>(OnEnumDirectionCommand);
+		}
+
+		private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((WireframeHelixManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+		}
 
 		/// <summary>
 		/// Only sets the flag; registered destroyers in ManagedViewModelBase2 null out the
@@ -311,7 +338,7 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// base.Dispose runs in finally so native resources are released even if local cleanup
 			// fails.
@@ -319,6 +346,8 @@ namespace ZENVEVEL.Interop
 			{
 				try
 				{
+					Module1.DeleteObserver(m_pDirectionObserver);
+					m_pDirectionObserver = null;
 					if (!m_IsDisposed)
 					{
 						m_IsDisposed = true;
@@ -341,21 +370,15 @@ namespace ZENVEVEL.Interop
 			}
 		}
 
-		private HelixDirection m_Direction;
-
-		public HelixDirection Direction
+		public unsafe HelixDirection Direction
 		{
 			get
 			{
-				return m_Direction;
+				return (HelixDirection)RawNativeModel->GetDirection()->GetValue();
 			}
 			set
 			{
-				if (m_Direction != value)
-				{
-					m_Direction = value;
-					RaisePropertyChanged("Direction");
-				}
+				RawNativeModel->GetDirection()->SetValue((int)value);
 			}
 		}
 	}
