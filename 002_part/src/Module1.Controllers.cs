@@ -445,7 +445,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle85Controller()
 	{
-		return OpenController(() => CreateWireframeBoltCircleManagerView(null), null);
+		return OpenController(() => CreateWireframeBoltCircleManagerView(null), manager => new ZENVEVEL.Interop.WireframeBoltCircleManagerViewModel((IWireframeBoltCircleManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle86Controller()

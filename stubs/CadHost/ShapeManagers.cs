@@ -1446,3 +1446,197 @@ public unsafe struct ISafetyZoneManager
         Preview,
     }
 }
+
+public unsafe struct IWireframeBoltCircleManager
+{
+    public IObservableModel Model;
+    private IEditableInt number;
+    private IEditableDouble angle;
+    private IEditableDouble diameter;
+    private IEditableDouble startAngle;
+    private IEditableBool useRotaryAxis;
+    private IEditableDouble arcDiameter;
+    private IEditableBool createCenterPoint;
+    private IEditableBool createReferenceCircle;
+    private IEditableEnum createCircleAs;
+    private IEditableEnum defineFullCircleBy;
+    private IEditableEnum createEntitiesAs;
+    private IEditableEnum defineAxisBy;
+    private IEditableEnum direction;
+    public Selection LastSelection;
+
+    public static IWireframeBoltCircleManager* Create()
+    {
+        IWireframeBoltCircleManager* self = (IWireframeBoltCircleManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeBoltCircleManager));
+        self->number.SetIsEnabled(true);
+        self->angle.SetIsEnabled(true);
+        self->diameter.SetIsEnabled(true);
+        self->startAngle.SetIsEnabled(true);
+        self->useRotaryAxis.SetIsEnabled(true);
+        self->arcDiameter.SetIsEnabled(true);
+        self->createCenterPoint.SetIsEnabled(true);
+        self->createReferenceCircle.SetIsEnabled(true);
+        self->createCircleAs.SetIsEnabled(true);
+        self->defineFullCircleBy.SetIsEnabled(true);
+        self->createEntitiesAs.SetIsEnabled(true);
+        self->defineAxisBy.SetIsEnabled(true);
+        self->direction.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeBoltCircleManager* self)
+    {
+        self->number.Model.ReleaseObservers();
+        self->angle.Model.ReleaseObservers();
+        self->diameter.Model.ReleaseObservers();
+        self->startAngle.Model.ReleaseObservers();
+        self->useRotaryAxis.Model.ReleaseObservers();
+        self->arcDiameter.Model.ReleaseObservers();
+        self->createCenterPoint.Model.ReleaseObservers();
+        self->createReferenceCircle.Model.ReleaseObservers();
+        self->createCircleAs.Model.ReleaseObservers();
+        self->defineFullCircleBy.Model.ReleaseObservers();
+        self->createEntitiesAs.Model.ReleaseObservers();
+        self->defineAxisBy.Model.ReleaseObservers();
+        self->direction.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableInt* GetNumber()
+    {
+        fixed (IEditableInt* value = &number)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetAngle()
+    {
+        fixed (IEditableDouble* value = &angle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDiameter()
+    {
+        fixed (IEditableDouble* value = &diameter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetStartAngle()
+    {
+        fixed (IEditableDouble* value = &startAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseRotaryAxis()
+    {
+        fixed (IEditableBool* value = &useRotaryAxis)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetArcDiameter()
+    {
+        fixed (IEditableDouble* value = &arcDiameter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateCenterPoint()
+    {
+        fixed (IEditableBool* value = &createCenterPoint)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateReferenceCircle()
+    {
+        fixed (IEditableBool* value = &createReferenceCircle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateCircleAs()
+    {
+        fixed (IEditableEnum* value = &createCircleAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDefineFullCircleBy()
+    {
+        fixed (IEditableEnum* value = &defineFullCircleBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateEntitiesAs()
+    {
+        fixed (IEditableEnum* value = &createEntitiesAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDefineAxisBy()
+    {
+        fixed (IEditableEnum* value = &defineAxisBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDirection()
+    {
+        fixed (IEditableEnum* value = &direction)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public void DefineVector()
+    {
+        LastSelection = Selection.DefineVector;
+        Model.NotifyChanged();
+    }
+
+    public void Remove()
+    {
+        LastSelection = Selection.Remove;
+        Model.NotifyChanged();
+    }
+
+    public void Reset()
+    {
+        LastSelection = Selection.Reset;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectBasePoint,
+        DefineVector,
+        Remove,
+        Reset,
+    }
+}

@@ -152,5 +152,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeHelixManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeBoltCircle()
+		{
+			IWireframeBoltCircleManager* manager = IWireframeBoltCircleManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle85(null);
+			controller->SetManager(manager);
+			WireframeBoltCircleManagerViewModel viewModel = (WireframeBoltCircleManagerViewModel)controller->GetViewModel();
+			viewModel.Number.Value = 8;
+			viewModel.EnumCreateEntitiesAsCommand.Execute("Both");
+			Assert.Equal(8, manager->GetNumber()->GetValue());
+			Assert.Equal(2, manager->GetCreateEntitiesAs()->GetValue());
+			Assert.PropertyChanged(viewModel.Diameter, "Value", () => manager->GetDiameter()->SetValue(50));
+			viewModel.RemoveCommand.Execute(null);
+			Assert.Equal(IWireframeBoltCircleManager.Selection.Remove, manager->LastSelection);
+			controller->Close();
+			IWireframeBoltCircleManager.Destroy(manager);
+		}
 	}
 }

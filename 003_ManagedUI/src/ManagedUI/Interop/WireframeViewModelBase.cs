@@ -7,8 +7,9 @@ namespace ManagedUI.Interop
 {
     /// <summary>
     /// Base of a wireframe dialog view model (the bolt circle): PropertyChanged, and the destroyers
-    /// its property setters register. Disposal calls the command destroyers, then the property
-    /// destroyers, each with null, so every owned command and editable value is released.
+    /// its property setters register, on the host's manager. Disposal calls the command destroyers,
+    /// then the property destroyers, each with null, so every owned command and editable value is
+    /// released, then releases the observer of the manager.
     /// </summary>
     public class WireframeViewModelBase : INotifyPropertyChanged, IDisposable
     {
@@ -17,6 +18,36 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
         private bool m_IsDisposed;
+
+        private unsafe IWireframeBoltCircleManager* m_pNativeModel;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pModelObserver;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe WireframeViewModelBase(IWireframeBoltCircleManager* manager)
+        {
+            m_pNativeModel = manager;
+            m_pModelObserver = Module1.NewObserver(&manager->Model, this, &OnModelChanged);
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        public unsafe IWireframeBoltCircleManager* RawNativeModel
+        {
+            get
+            {
+                return m_pNativeModel;
+            }
+        }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -49,7 +80,7 @@ namespace ManagedUI.Interop
             m_PropertyDestroyers.Add(setter);
         }
 
-        protected virtual void Dispose(bool disposing)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (disposing && !m_IsDisposed)
             {
@@ -64,6 +95,9 @@ namespace ManagedUI.Interop
                 {
                     destroyer.DynamicInvoke(new object[] { null });
                 }
+                Module1.DeleteObserver(m_pModelObserver);
+                m_pModelObserver = null;
+                m_pNativeModel = null;
             }
         }
 

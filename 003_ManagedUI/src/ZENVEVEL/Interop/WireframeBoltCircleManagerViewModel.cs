@@ -5,6 +5,7 @@ using System.Windows.Media.Media3D;
 using System.ComponentModel;
 
 using CNCSoftware.MVVM;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 
 using System.Runtime.ExceptionServices;
@@ -55,6 +56,71 @@ namespace ZENVEVEL.Interop
             Both
         }
 
+        #endregion
+
+        #region <<-    Construction    ->>
+        private unsafe NativeLayouts.ManagedObserver* m_pCreateCircleAsObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pDefineFullCircleByObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pCreateEntitiesAsObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pDefineAxisByObserver;
+        private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and observers of its enum values raise their changes here.
+        /// </summary>
+        public unsafe WireframeBoltCircleManagerViewModel(IWireframeBoltCircleManager* manager)
+            : base(manager)
+        {
+            Number = new EditableIntViewModel(manager->GetNumber());
+            Angle = new EditableDoubleViewModel(manager->GetAngle());
+            Diameter = new EditableDoubleViewModel(manager->GetDiameter());
+            StartAngle = new EditableDoubleViewModel(manager->GetStartAngle());
+            UseRotaryAxis = new EditableBoolViewModel(manager->GetUseRotaryAxis());
+            ArcDiameter = new EditableDoubleViewModel(manager->GetArcDiameter());
+            CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
+            CreateReferenceCircle = new EditableBoolViewModel(manager->GetCreateReferenceCircle());
+            UseRotaryAxis.PropertyChanged += OnUseRotaryAxisValuePropertyChanged;
+            m_pCreateCircleAsObserver = Module1.NewObserver(&manager->GetCreateCircleAs()->Model, this, &OnCreateCircleAsChanged);
+            m_pDefineFullCircleByObserver = Module1.NewObserver(&manager->GetDefineFullCircleBy()->Model, this, &OnDefineFullCircleByChanged);
+            m_pCreateEntitiesAsObserver = Module1.NewObserver(&manager->GetCreateEntitiesAs()->Model, this, &OnCreateEntitiesAsChanged);
+            m_pDefineAxisByObserver = Module1.NewObserver(&manager->GetDefineAxisBy()->Model, this, &OnDefineAxisByChanged);
+            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            EnumCreateCircleAsCommand = new DelegateCommand<string>(OnEnumCreateCircleAsCommand);
+            EnumDefineFullCircleByCommand = new DelegateCommand<string>(OnEnumDefineFullCircleByCommand);
+            ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
+            EnumCreateEntitiesAsCommand = new DelegateCommand<string>(OnEnumCreateEntitiesAsCommand);
+            EnumDefineAxisByCommand = new DelegateCommand<string>(OnEnumDefineAxisByCommand);
+            DefineVectorCommand = new DelegateCommand<object>(parameter => RawNativeModel->DefineVector());
+            EnumDirectionCommand = new DelegateCommand<string>(OnEnumDirectionCommand);
+            RemoveCommand = new DelegateCommand<object>(parameter => RawNativeModel->Remove());
+            ResetCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reset());
+        }
+
+        private static unsafe void OnCreateCircleAsChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateCircleAs");
+        }
+
+        private static unsafe void OnDefineFullCircleByChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineFullCircleBy");
+        }
+
+        private static unsafe void OnCreateEntitiesAsChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateEntitiesAs");
+        }
+
+        private static unsafe void OnDefineAxisByChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineAxisBy");
+        }
+
+        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
+        }
         #endregion
 
         #region <<-    Private Methods    ->>
@@ -498,12 +564,22 @@ namespace ZENVEVEL.Interop
         /// would be gone. The finally block makes sure base cleanup still runs if detaching throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    Module1.DeleteObserver(m_pCreateCircleAsObserver);
+                    m_pCreateCircleAsObserver = null;
+                    Module1.DeleteObserver(m_pDefineFullCircleByObserver);
+                    m_pDefineFullCircleByObserver = null;
+                    Module1.DeleteObserver(m_pCreateEntitiesAsObserver);
+                    m_pCreateEntitiesAsObserver = null;
+                    Module1.DeleteObserver(m_pDefineAxisByObserver);
+                    m_pDefineAxisByObserver = null;
+                    Module1.DeleteObserver(m_pDirectionObserver);
+                    m_pDirectionObserver = null;
                     if (UseRotaryAxis != null)
                     {
                         UseRotaryAxis.PropertyChanged -= OnUseRotaryAxisValuePropertyChanged;
@@ -521,93 +597,63 @@ namespace ZENVEVEL.Interop
         }
         #endregion
 
-        private CircleType m_CreateCircleAs;
-
-        public CircleType CreateCircleAs
+        public unsafe CircleType CreateCircleAs
         {
             get
             {
-                return m_CreateCircleAs;
+                return (CircleType)RawNativeModel->GetCreateCircleAs()->GetValue();
             }
             set
             {
-                if (m_CreateCircleAs != value)
-                {
-                    m_CreateCircleAs = value;
-                    RaisePropertyChanged("CreateCircleAs");
-                }
+                RawNativeModel->GetCreateCircleAs()->SetValue((int)value);
             }
         }
 
-        private FullCircleMethod m_DefineFullCircleBy;
-
-        public FullCircleMethod DefineFullCircleBy
+        public unsafe FullCircleMethod DefineFullCircleBy
         {
             get
             {
-                return m_DefineFullCircleBy;
+                return (FullCircleMethod)RawNativeModel->GetDefineFullCircleBy()->GetValue();
             }
             set
             {
-                if (m_DefineFullCircleBy != value)
-                {
-                    m_DefineFullCircleBy = value;
-                    RaisePropertyChanged("DefineFullCircleBy");
-                }
+                RawNativeModel->GetDefineFullCircleBy()->SetValue((int)value);
             }
         }
 
-        private EntityType m_CreateEntitiesAs;
-
-        public EntityType CreateEntitiesAs
+        public unsafe EntityType CreateEntitiesAs
         {
             get
             {
-                return m_CreateEntitiesAs;
+                return (EntityType)RawNativeModel->GetCreateEntitiesAs()->GetValue();
             }
             set
             {
-                if (m_CreateEntitiesAs != value)
-                {
-                    m_CreateEntitiesAs = value;
-                    RaisePropertyChanged("CreateEntitiesAs");
-                }
+                RawNativeModel->GetCreateEntitiesAs()->SetValue((int)value);
             }
         }
 
-        private AxisDefinition m_DefineAxisBy;
-
-        public AxisDefinition DefineAxisBy
+        public unsafe AxisDefinition DefineAxisBy
         {
             get
             {
-                return m_DefineAxisBy;
+                return (AxisDefinition)RawNativeModel->GetDefineAxisBy()->GetValue();
             }
             set
             {
-                if (m_DefineAxisBy != value)
-                {
-                    m_DefineAxisBy = value;
-                    RaisePropertyChanged("DefineAxisBy");
-                }
+                RawNativeModel->GetDefineAxisBy()->SetValue((int)value);
             }
         }
 
-        private CircleDirection m_Direction;
-
-        public CircleDirection Direction
+        public unsafe CircleDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (CircleDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
             }
         }
     }
