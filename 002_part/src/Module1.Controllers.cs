@@ -455,7 +455,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle87Controller()
 	{
-		return OpenController(() => CreateWireframeSilhouetteBoundaryManagerView(null), null);
+		return OpenController(() => CreateWireframeSilhouetteBoundaryManagerView(null), manager => new ZENVEVEL.Interop.WireframeSilhouetteBoundaryManagerViewModel((IWireframeSilhouetteBoundaryManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle88Controller()

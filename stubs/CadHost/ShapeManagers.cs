@@ -668,6 +668,97 @@ public unsafe struct IWireframeRectangularShapesManager
 public unsafe struct IWireframeSilhouetteBoundaryManager
 {
     public IObservableModel Model;
+    private IEditableDouble tesselationTolerance;
+    private IEditableDouble filterTolerance;
+    private IEditableDouble lookAhead;
+    private IEditableBool allowArcFit;
+    private IEditableBool allowSplineFit;
+    private IEditableDouble smoothAngle;
+    public Selection LastSelection;
+
+    public static IWireframeSilhouetteBoundaryManager* Create()
+    {
+        IWireframeSilhouetteBoundaryManager* self = (IWireframeSilhouetteBoundaryManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeSilhouetteBoundaryManager));
+        self->tesselationTolerance.SetIsEnabled(true);
+        self->filterTolerance.SetIsEnabled(true);
+        self->lookAhead.SetIsEnabled(true);
+        self->allowArcFit.SetIsEnabled(true);
+        self->allowSplineFit.SetIsEnabled(true);
+        self->smoothAngle.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeSilhouetteBoundaryManager* self)
+    {
+        self->tesselationTolerance.Model.ReleaseObservers();
+        self->filterTolerance.Model.ReleaseObservers();
+        self->lookAhead.Model.ReleaseObservers();
+        self->allowArcFit.Model.ReleaseObservers();
+        self->allowSplineFit.Model.ReleaseObservers();
+        self->smoothAngle.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetTesselationTolerance()
+    {
+        fixed (IEditableDouble* value = &tesselationTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetFilterTolerance()
+    {
+        fixed (IEditableDouble* value = &filterTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLookAhead()
+    {
+        fixed (IEditableDouble* value = &lookAhead)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAllowArcFit()
+    {
+        fixed (IEditableBool* value = &allowArcFit)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAllowSplineFit()
+    {
+        fixed (IEditableBool* value = &allowSplineFit)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSmoothAngle()
+    {
+        fixed (IEditableDouble* value = &smoothAngle)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectEntities()
+    {
+        LastSelection = Selection.ReselectEntities;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectEntities,
+    }
 }
 
 public unsafe struct IWireframeSpiralManager

@@ -170,5 +170,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeBoltCircleManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeSilhouetteBoundary()
+		{
+			IWireframeSilhouetteBoundaryManager* manager = IWireframeSilhouetteBoundaryManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle87(null);
+			controller->SetManager(manager);
+			WireframeSilhouetteBoundaryManagerViewModel viewModel = (WireframeSilhouetteBoundaryManagerViewModel)controller->GetViewModel();
+			viewModel.LookAhead.Value = 4;
+			viewModel.AllowSplineFit.Value = true;
+			Assert.Equal(4, manager->GetLookAhead()->GetValue());
+			Assert.True(manager->GetAllowSplineFit()->GetValue());
+			Assert.PropertyChanged(viewModel.SmoothAngle, "Value", () => manager->GetSmoothAngle()->SetValue(15));
+			viewModel.ReselectEntitiesCommand.Execute(null);
+			Assert.Equal(IWireframeSilhouetteBoundaryManager.Selection.ReselectEntities, manager->LastSelection);
+			controller->Close();
+			IWireframeSilhouetteBoundaryManager.Destroy(manager);
+		}
 	}
 }

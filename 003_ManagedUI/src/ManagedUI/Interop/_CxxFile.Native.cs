@@ -7,6 +7,15 @@ namespace ManagedUI.Interop
 	partial class NativeSilhouetteHandle
 	{
 		/// <summary>
+		/// Holds the host's manager: a new block whose first field is the manager pointer.
+		/// </summary>
+		public unsafe NativeSilhouetteHandle(IWireframeSilhouetteBoundaryManager* manager)
+		{
+			pPtr = (NativeRecord38*)Module1.@new((ulong)sizeof(IWireframeSilhouetteBoundaryManager*));
+			*(IWireframeSilhouetteBoundaryManager**)pPtr = manager;
+		}
+
+		/// <summary>
 		/// The explicit dispose and the finalizer path release alike: free the block (the host
 		/// object it refers to stays the host's).
 		/// </summary>
@@ -25,6 +34,16 @@ namespace ManagedUI.Interop
 
 	partial class NativeObserverHandle
 	{
+		/// <summary>
+		/// Owns the given observer: a new block whose first field is the observer pointer.
+		/// </summary>
+		public unsafe NativeObserverHandle(NativeObserverPointer* ptr)
+		{
+			pPtr = (Block16Part80*)Module1.@new((ulong)sizeof(void*));
+			*(void**)pPtr = null;
+			reset(ptr);
+		}
+
 		/// <summary>
 		/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 		/// owns, then free the block.

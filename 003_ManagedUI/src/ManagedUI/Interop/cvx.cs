@@ -90,6 +90,32 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
+        /// Kept for DialogViewModelBase10's constructor without a manager.
+        /// </summary>
+        protected SilhouetteModelViewModelBase()
+        {
+        }
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe SilhouetteModelViewModelBase(global::IWireframeSilhouetteBoundaryManager* manager)
+        {
+            m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
+            m_spNativeModel = new NativeSilhouetteHandle(manager);
+            m_spModelObserverImpl = new NativeObserverHandle((NativeObserverPointer*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((SilhouetteModelViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The pointer is owned by m_spNativeModel and is invalid after Destroy resets it.
         /// </summary>
         public unsafe global::IWireframeSilhouetteBoundaryManager* RawNativeModel
@@ -211,6 +237,11 @@ namespace ZENVEVEL.Interop
         {
         }
 
+        protected unsafe DialogViewModelBase10(global::IWireframeSilhouetteBoundaryManager* manager)
+            : base(manager)
+        {
+        }
+
         public global::System.Windows.Input.ICommand OKCommand
         {
             get { return m_OKCommand; }
@@ -268,6 +299,21 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class WireframeSilhouetteBoundaryManagerViewModel : global::ZENVEVEL.Interop.DialogViewModelBase10
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one.
+        /// </summary>
+        public unsafe WireframeSilhouetteBoundaryManagerViewModel(global::IWireframeSilhouetteBoundaryManager* manager)
+            : base(manager)
+        {
+            TesselationTolerance = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetTesselationTolerance());
+            FilterTolerance = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetFilterTolerance());
+            LookAhead = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetLookAhead());
+            AllowArcFit = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetAllowArcFit());
+            AllowSplineFit = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetAllowSplineFit());
+            SmoothAngle = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetSmoothAngle());
+            ReselectEntitiesCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReselectEntities());
+        }
+
         public global::System.Windows.Input.ICommand ReselectEntitiesCommand
         {
             get { return m_ReselectEntitiesCommand; }
