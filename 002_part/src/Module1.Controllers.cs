@@ -460,7 +460,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle88Controller()
 	{
-		return OpenController(() => CreateWireframeCreateLettersManagerView(null), null);
+		return OpenController(() => CreateWireframeCreateLettersManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCreateLettersManagerViewModel((IWireframeCreateLettersManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle89Controller()

@@ -1,6 +1,15 @@
 partial class WireframeLettersHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe WireframeLettersHandle(IWireframeCreateLettersManager* manager)
+    {
+        pPtr = (NativeInterop.NativeTokenXenon*)global::Module1.@new((ulong)sizeof(IWireframeCreateLettersManager*));
+        *(IWireframeCreateLettersManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DisposeManaged()

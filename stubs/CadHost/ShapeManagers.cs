@@ -6,6 +6,162 @@ using System.Runtime.InteropServices;
 public unsafe struct IWireframeCreateLettersManager
 {
     public IObservableModel Model;
+    private IEditableString fontFolder;
+    private IEditableString letters;
+    private IEditableDouble height;
+    private IEditableDouble spacing;
+    private IEditableDouble radius;
+    private IFontReferenceCollection fontReferences;
+    private IEditableEnum alignLettersBy;
+    private IEditableEnum positionOnArcBy;
+    public Selection LastSelection;
+
+    public static IWireframeCreateLettersManager* Create()
+    {
+        IWireframeCreateLettersManager* self = (IWireframeCreateLettersManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeCreateLettersManager));
+        self->fontFolder.SetIsEnabled(true);
+        self->letters.SetIsEnabled(true);
+        self->height.SetIsEnabled(true);
+        self->spacing.SetIsEnabled(true);
+        self->radius.SetIsEnabled(true);
+        self->alignLettersBy.SetIsEnabled(true);
+        self->positionOnArcBy.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IWireframeCreateLettersManager* self)
+    {
+        self->fontFolder.Model.ReleaseObservers();
+        self->fontFolder.Release();
+        self->letters.Model.ReleaseObservers();
+        self->letters.Release();
+        self->height.Model.ReleaseObservers();
+        self->spacing.Model.ReleaseObservers();
+        self->radius.Model.ReleaseObservers();
+        self->fontReferences.Model.ReleaseObservers();
+        self->alignLettersBy.Model.ReleaseObservers();
+        self->positionOnArcBy.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableString* GetFontFolder()
+    {
+        fixed (IEditableString* value = &fontFolder)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetLetters()
+    {
+        fixed (IEditableString* value = &letters)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSpacing()
+    {
+        fixed (IEditableDouble* value = &spacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRadius()
+    {
+        fixed (IEditableDouble* value = &radius)
+        {
+            return value;
+        }
+    }
+
+    public IFontReferenceCollection* GetFontReferences()
+    {
+        fixed (IFontReferenceCollection* value = &fontReferences)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetAlignLettersBy()
+    {
+        fixed (IEditableEnum* value = &alignLettersBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetPositionOnArcBy()
+    {
+        fixed (IEditableEnum* value = &positionOnArcBy)
+        {
+            return value;
+        }
+    }
+
+    public void SelectTrueType()
+    {
+        LastSelection = Selection.SelectTrueType;
+        Model.NotifyChanged();
+    }
+
+    public void BrowseToFontFolder()
+    {
+        LastSelection = Selection.BrowseToFontFolder;
+        Model.NotifyChanged();
+    }
+
+    public void LoadFile()
+    {
+        LastSelection = Selection.LoadFile;
+        Model.NotifyChanged();
+    }
+
+    public void AddSymbol()
+    {
+        LastSelection = Selection.AddSymbol;
+        Model.NotifyChanged();
+    }
+
+    public void SelectChain()
+    {
+        LastSelection = Selection.SelectChain;
+        Model.NotifyChanged();
+    }
+
+    public void SetNoteTextOptions()
+    {
+        LastSelection = Selection.SetNoteTextOptions;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectTrueType,
+        BrowseToFontFolder,
+        LoadFile,
+        AddSymbol,
+        SelectChain,
+        SetNoteTextOptions,
+        ReselectBasePoint,
+    }
 }
 
 public unsafe struct IWireframeEllipseManager

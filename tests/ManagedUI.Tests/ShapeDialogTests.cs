@@ -188,5 +188,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeSilhouetteBoundaryManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void WireframeCreateLetters()
+		{
+			IWireframeCreateLettersManager* manager = IWireframeCreateLettersManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle88(null);
+			controller->SetManager(manager);
+			WireframeCreateLettersManagerViewModel viewModel = (WireframeCreateLettersManagerViewModel)controller->GetViewModel();
+			viewModel.Letters.Value = "ABC";
+			viewModel.Spacing.Value = 1.5;
+			Assert.Equal("ABC", manager->GetLetters()->GetValue());
+			Assert.Equal(1.5, manager->GetSpacing()->GetValue());
+			Assert.PropertyChanged(viewModel.FontFolder, "Value", () => manager->GetFontFolder()->SetValue("Fonts"));
+			viewModel.BrowseToFontFolderCommand.Execute(null);
+			Assert.Equal(IWireframeCreateLettersManager.Selection.BrowseToFontFolder, manager->LastSelection);
+			controller->Close();
+			IWireframeCreateLettersManager.Destroy(manager);
+		}
 	}
 }

@@ -62,6 +62,24 @@ namespace ManagedUI.Interop
         }
 
         [Browsable(false)]
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe LettersNativeViewModelBase(IWireframeCreateLettersManager* manager)
+        {
+            m_spNativeModel = new WireframeLettersHandle(manager);
+            m_spModelObserver = new NativeResetHandle2(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((LettersNativeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         public unsafe IWireframeCreateLettersManager* RawNativeModel
         {
             get

@@ -24,6 +24,11 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         private bool m_IsDisposed;
 
+        protected unsafe LettersDialogViewModelBase(IWireframeCreateLettersManager* manager)
+            : base(manager)
+        {
+        }
+
         #region OKCommand
 
         private ICommand m_OKCommand;
