@@ -465,7 +465,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle89Controller()
 	{
-		return OpenController(() => CreateMeshFromEntitiesManagerView(null), null);
+		return OpenController(() => CreateMeshFromEntitiesManagerView(null), manager => new ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel((IMeshFromEntitiesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle90Controller()

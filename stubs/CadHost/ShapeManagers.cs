@@ -1414,6 +1414,150 @@ public unsafe struct IBoundingBoxManager
 public unsafe struct IMeshFromEntitiesManager
 {
     public IObservableModel Model;
+    private IEditableOriginalEntityMethod originalEntity;
+    private IEditableBool combineEntities;
+    private IEditableDouble meshTolerance;
+    private IEditableSelectionType selectionTypeAs;
+    private IEditableBool useNewAttributeLevel;
+    private IEditableBool useNewAttributeColor;
+    private IEditableInt level;
+    public Selection LastSelection;
+
+    public static IMeshFromEntitiesManager* Create()
+    {
+        IMeshFromEntitiesManager* self = (IMeshFromEntitiesManager*)NativeMemory.AllocZeroed((nuint)sizeof(IMeshFromEntitiesManager));
+        self->originalEntity.Value.SetIsEnabled(true);
+        self->combineEntities.SetIsEnabled(true);
+        self->meshTolerance.SetIsEnabled(true);
+        self->selectionTypeAs.Value.SetIsEnabled(true);
+        self->useNewAttributeLevel.SetIsEnabled(true);
+        self->useNewAttributeColor.SetIsEnabled(true);
+        self->level.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(IMeshFromEntitiesManager* self)
+    {
+        self->originalEntity.Value.Model.ReleaseObservers();
+        self->combineEntities.Model.ReleaseObservers();
+        self->meshTolerance.Model.ReleaseObservers();
+        self->selectionTypeAs.Value.Model.ReleaseObservers();
+        self->useNewAttributeLevel.Model.ReleaseObservers();
+        self->useNewAttributeColor.Model.ReleaseObservers();
+        self->level.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableOriginalEntityMethod* GetOriginalEntity()
+    {
+        fixed (IEditableOriginalEntityMethod* value = &originalEntity)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCombineEntities()
+    {
+        fixed (IEditableBool* value = &combineEntities)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetMeshTolerance()
+    {
+        fixed (IEditableDouble* value = &meshTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableSelectionType* GetSelectionTypeAs()
+    {
+        fixed (IEditableSelectionType* value = &selectionTypeAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseNewAttributeLevel()
+    {
+        fixed (IEditableBool* value = &useNewAttributeLevel)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseNewAttributeColor()
+    {
+        fixed (IEditableBool* value = &useNewAttributeColor)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetLevel()
+    {
+        fixed (IEditableInt* value = &level)
+        {
+            return value;
+        }
+    }
+
+    public void SelectColor()
+    {
+        LastSelection = Selection.SelectColor;
+        Model.NotifyChanged();
+    }
+
+    public void SelectLevel()
+    {
+        LastSelection = Selection.SelectLevel;
+        Model.NotifyChanged();
+    }
+
+    public void SelectGeometry()
+    {
+        LastSelection = Selection.SelectGeometry;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectGeometry()
+    {
+        LastSelection = Selection.ReselectGeometry;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveGeometry()
+    {
+        LastSelection = Selection.RemoveGeometry;
+        Model.NotifyChanged();
+    }
+
+    public void ListGotFocus()
+    {
+        LastSelection = Selection.ListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ListLostFocus()
+    {
+        LastSelection = Selection.ListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectColor,
+        SelectLevel,
+        SelectGeometry,
+        ReselectGeometry,
+        RemoveGeometry,
+        ListGotFocus,
+        ListLostFocus,
+    }
 
     public unsafe struct IEditableOriginalEntityMethod
     {

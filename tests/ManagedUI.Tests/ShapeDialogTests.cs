@@ -206,5 +206,23 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IWireframeCreateLettersManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void MeshFromEntities()
+		{
+			IMeshFromEntitiesManager* manager = IMeshFromEntitiesManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle89(null);
+			controller->SetManager(manager);
+			MeshFromEntitiesManagerViewModel viewModel = (MeshFromEntitiesManagerViewModel)controller->GetViewModel();
+			viewModel.MeshTolerance.Value = 0.01;
+			viewModel.SelectionTypeAs.AssignValueCommand.Execute("Facets");
+			Assert.Equal(0.01, manager->GetMeshTolerance()->GetValue());
+			Assert.Equal(1, manager->GetSelectionTypeAs()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.OriginalEntity, "Value", () => manager->GetOriginalEntity()->Value.SetValue(1));
+			viewModel.ListLostFocusCommand.Execute(null);
+			Assert.Equal(IMeshFromEntitiesManager.Selection.ListLostFocus, manager->LastSelection);
+			controller->Close();
+			IMeshFromEntitiesManager.Destroy(manager);
+		}
 	}
 }

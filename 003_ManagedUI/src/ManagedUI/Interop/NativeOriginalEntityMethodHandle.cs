@@ -9,6 +9,15 @@ public sealed partial class NativeOriginalEntityMethodHandle : IDisposable
 {
     private unsafe NativeLayouts.HandleBlock* pPtr;
 
+    /// <summary>
+    /// Holds the host's value: a new block whose first field is the value pointer.
+    /// </summary>
+    public unsafe NativeOriginalEntityMethodHandle(IMeshFromEntitiesManager.IEditableOriginalEntityMethod* value)
+    {
+        pPtr = (NativeLayouts.HandleBlock*)Module1.@new((ulong)sizeof(IMeshFromEntitiesManager.IEditableOriginalEntityMethod*));
+        *(IMeshFromEntitiesManager.IEditableOriginalEntityMethod**)pPtr = value;
+    }
+
     public unsafe IMeshFromEntitiesManager.IEditableOriginalEntityMethod* @get()
     {
         IMeshFromEntitiesManager.IEditableOriginalEntityMethod* result = *(IMeshFromEntitiesManager.IEditableOriginalEntityMethod**)pPtr;

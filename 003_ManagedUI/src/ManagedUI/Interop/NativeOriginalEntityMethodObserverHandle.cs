@@ -9,6 +9,16 @@ public sealed partial class NativeOriginalEntityMethodObserverHandle : IDisposab
 {
     private unsafe NativeLayouts.HandleBlock* pPtr;
 
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeOriginalEntityMethodObserverHandle(ManagedUI.Interop.ModelObserverImpl* ptr)
+    {
+        pPtr = (NativeLayouts.HandleBlock*)Module1.@new((ulong)sizeof(void*));
+        *(void**)pPtr = null;
+        reset(ptr);
+    }
+
     public unsafe void reset(ManagedUI.Interop.ModelObserverImpl* ptr)
     {
         Module1.ResetObserverSlot(pPtr, ptr);

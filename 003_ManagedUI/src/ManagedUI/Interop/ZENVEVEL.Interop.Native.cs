@@ -6,6 +6,15 @@ using ManagedUI.Interop;
 partial class NativeSelectionHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is the value pointer.
+	/// </summary>
+	public unsafe NativeSelectionHandle(IMeshFromEntitiesManager.IEditableSelectionType* value)
+	{
+		pPtr = (NativeLayouts.NativeBlob037*)Module1.@new((ulong)sizeof(IMeshFromEntitiesManager.IEditableSelectionType*));
+		*(IMeshFromEntitiesManager.IEditableSelectionType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -24,6 +33,16 @@ partial class NativeSelectionHandle
 
 partial class NativeModelObserverHandle13
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeModelObserverHandle13(ManagedUI.Interop.OpaqueBlock026* ptr)
+	{
+		pPtr = (NativeLayouts.NativeRecord88*)Module1.@new((ulong)sizeof(void*));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

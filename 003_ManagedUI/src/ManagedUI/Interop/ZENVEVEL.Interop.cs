@@ -133,6 +133,23 @@ namespace ManagedUI.Interop {
             this.raise_ErrorsChanged(this, new global::System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
         }
         
+        /// <summary>
+        /// Holds the host's enum value for the life of the view model, with an observer of its
+        /// model that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelViewModelBase5(global::IMeshFromEntitiesManager.IEditableOriginalEntityMethod* value) {
+            this.m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
+            this.m_spNativeModel = new global::NativeOriginalEntityMethodHandle(value);
+            this.m_spModelObserverImpl = new global::NativeOriginalEntityMethodObserverHandle((global::ManagedUI.Interop.ModelObserverImpl*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change the host makes to the value is raised as a change of Value.
+        /// </summary>
+        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model) {
+            ((NativeModelViewModelBase5)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         /// <summary>Get the internal native model instance.</summary>
         public unsafe global::IMeshFromEntitiesManager.IEditableOriginalEntityMethod* RawNativeModel {
             get {
@@ -199,6 +216,10 @@ namespace ManagedUI.Interop {
     
     /// <summary>Baseclass for params for METHOD OriginalEntityMethod based on native semantic value domain.</summary>
     public abstract class EntityMethodInputBase : global::ManagedUI.Interop.NativeModelViewModelBase5, global::System.IDisposable {
+
+        protected unsafe EntityMethodInputBase(global::IMeshFromEntitiesManager.IEditableOriginalEntityMethod* value)
+            : base(value) {
+        }
         private global::System.Windows.Input.ICommand m_EnterKeyCommand;
         
         private global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod m_Value;
@@ -307,6 +328,11 @@ namespace ManagedUI.Interop {
     }
     
     public class OriginalEntityMethodInput : global::ManagedUI.Interop.EntityMethodInputBase {
+
+        public unsafe OriginalEntityMethodInput(global::IMeshFromEntitiesManager.IEditableOriginalEntityMethod* value)
+            : base(value) {
+            this.AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+        }
         private global::System.Windows.Input.ICommand m_AssignValueCommand;
         
         /// <summary>Command to assign this params value.</summary>
@@ -337,9 +363,13 @@ namespace ManagedUI.Interop {
         }
         
         /// <summary>The current value of this method param.</summary>
-        public override global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod Value {
-            get;
-            set;
+        public override unsafe global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod Value {
+            get {
+                return (global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod)this.RawNativeModel->Value.GetValue();
+            }
+            set {
+                this.RawNativeModel->Value.SetValue((int)value);
+            }
         }
         
         /// <summary>Handler for OnAssignValueCommand.</summary>
@@ -568,6 +598,29 @@ namespace ManagedUI.Interop {
             this.raise_ErrorsChanged(this, new global::System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
         }
         
+        /// <summary>
+        /// Kept for SelectionTypeValueBase's constructor without a value.
+        /// </summary>
+        protected SelectionViewModelBase() {
+        }
+
+        /// <summary>
+        /// Holds the host's enum value for the life of the view model, with an observer of its
+        /// model that reports its changes here.
+        /// </summary>
+        protected unsafe SelectionViewModelBase(global::IMeshFromEntitiesManager.IEditableSelectionType* value) {
+            this.m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
+            this.m_spNativeModel = new global::NativeSelectionHandle(value);
+            this.m_spModelObserverImpl = new global::NativeModelObserverHandle13((global::ManagedUI.Interop.OpaqueBlock026*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change the host makes to the value is raised as a change of Value.
+        /// </summary>
+        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model) {
+            ((SelectionViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+        }
+
         /// <summary>Get the internal native model instance.</summary>
         public unsafe global::IMeshFromEntitiesManager.IEditableSelectionType* RawNativeModel {
             get {
@@ -625,6 +678,10 @@ namespace ManagedUI.Interop {
     
     /// <summary>Baseclass for params for METHOD SelectionType based on native semantic value domain.</summary>
     public abstract class SelectionInputBase : global::ManagedUI.Interop.SelectionViewModelBase, global::System.IDisposable {
+
+        protected unsafe SelectionInputBase(global::IMeshFromEntitiesManager.IEditableSelectionType* value)
+            : base(value) {
+        }
         private global::System.Windows.Input.ICommand m_EnterKeyCommand;
         
         private global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType m_Value;
@@ -728,6 +785,11 @@ namespace ManagedUI.Interop {
     }
     
     public class SelectionTypeInput : global::ManagedUI.Interop.SelectionInputBase {
+
+        public unsafe SelectionTypeInput(global::IMeshFromEntitiesManager.IEditableSelectionType* value)
+            : base(value) {
+            this.AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+        }
         private global::System.Windows.Input.ICommand m_AssignValueCommand;
         
         /// <summary>Command to assign this params value.</summary>
@@ -758,9 +820,13 @@ namespace ManagedUI.Interop {
         }
         
         /// <summary>The current value of this method param.</summary>
-        public override global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType Value {
-            get;
-            set;
+        public override unsafe global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType Value {
+            get {
+                return (global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType)this.RawNativeModel->Value.GetValue();
+            }
+            set {
+                this.RawNativeModel->Value.SetValue((int)value);
+            }
         }
         
         /// <summary>Handler for OnAssignValueCommand.</summary>

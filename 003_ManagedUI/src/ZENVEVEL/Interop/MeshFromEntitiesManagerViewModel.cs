@@ -57,6 +57,53 @@ namespace ZENVEVEL.Interop
         
         private global::System.Windows.Input.ICommand m_ListLostFocusCommand ;
         
+        private unsafe global::IMeshFromEntitiesManager* m_pNativeModel ;
+        
+        private unsafe global::NativeLayouts.ManagedObserver* m_pModelObserver ;
+        
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// each command calls the manager, and an observer of the manager's model reports its
+        /// changes here.
+        /// </summary>
+        public unsafe MeshFromEntitiesManagerViewModel(global::IMeshFromEntitiesManager* manager)
+        {
+            this.m_pNativeModel = manager;
+            this.m_pModelObserver = global::Module1.NewObserver(&manager->Model, this, &OnModelChanged);
+            this.OriginalEntity = new global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel(manager->GetOriginalEntity());
+            this.CombineEntities = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetCombineEntities());
+            this.MeshTolerance = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetMeshTolerance());
+            this.EntityReferences = new global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            this.SelectionTypeAs = new global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel(manager->GetSelectionTypeAs());
+            this.ModalContentStack = new global::ManagedUI.Interop.ModalContentBaseViewModelStack();
+            this.UseNewAttributeLevel = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetUseNewAttributeLevel());
+            this.UseNewAttributeColor = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetUseNewAttributeColor());
+            this.Level = new global::ManagedUI.Interop.EditableIntViewModel(manager->GetLevel());
+            this.SelectColorCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->SelectColor());
+            this.SelectLevelCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->SelectLevel());
+            this.SelectGeometryCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->SelectGeometry());
+            this.ReselectGeometryCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ReselectGeometry());
+            this.RemoveGeometryCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->RemoveGeometry());
+            this.ListGotFocusCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ListGotFocus());
+            this.ListLostFocusCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ListLostFocus());
+        }
+        
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
+        {
+            ((MeshFromEntitiesManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+        
+        public unsafe global::IMeshFromEntitiesManager* RawNativeModel
+        {
+            get
+            {
+                return this.m_pNativeModel;
+            }
+        }
+        
         private void InitializeComponent()
         {
         }
@@ -597,12 +644,14 @@ namespace ZENVEVEL.Interop
         /// still runs if anything here throws.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
                 try
                 {
+                    global::Module1.DeleteObserver(this.m_pModelObserver);
+                    this.m_pModelObserver = null;
                     if ((this.m_IsDisposed == false))
                     {
                         this.m_IsDisposed = true;
@@ -643,6 +692,11 @@ namespace ZENVEVEL.Interop
         /// </summary>
         public class EditableOriginalEntityMethodViewModel : global::ManagedUI.Interop.OriginalEntityMethodInput
         {
+            
+            public unsafe EditableOriginalEntityMethodViewModel(global::IMeshFromEntitiesManager.IEditableOriginalEntityMethod* value)
+                : base(value)
+            {
+            }
             
             private bool m_IsDisposed ;
             
@@ -706,6 +760,11 @@ namespace ZENVEVEL.Interop
         /// </summary>
         public class EditableSelectionTypeViewModel : global::ManagedUI.Interop.SelectionTypeInput
         {
+            
+            public unsafe EditableSelectionTypeViewModel(global::IMeshFromEntitiesManager.IEditableSelectionType* value)
+                : base(value)
+            {
+            }
             
             private bool m_IsDisposed ;
             
