@@ -10,17 +10,19 @@ partial class NativeResetHandle2
     }
 
     /// <summary>
-    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block: the letters dialog holds its model observer
+    /// here.
     /// </summary>
     private unsafe void DisposeManaged()
     {
-        global::Module1.DeleteBlock(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void DestroyNative()
     {
-        global::Module1.DeleteBlock(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -29,6 +31,6 @@ internal partial class Module1
 {
     internal static unsafe void ResetNativeHandle(global::NativeInterop.NativeBlock084* cell)
     {
-        ClearSlot(cell);
+        ResetObserverSlot(cell, null);
     }
 }

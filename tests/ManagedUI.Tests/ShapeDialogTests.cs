@@ -224,5 +224,145 @@ namespace ManagedUI.Tests
 			controller->Close();
 			IMeshFromEntitiesManager.Destroy(manager);
 		}
+
+		[Fact]
+		public void ExpandersFollowTheChoiceTheyShow()
+		{
+			IBoundingBoxManager* boundingBox = IBoundingBoxManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot01(null);
+			controller->SetManager(boundingBox);
+			BoundingBoxManagerViewModel box = (BoundingBoxManagerViewModel)controller->GetViewModel();
+			box.EnumShapeCommand.Execute("Spherical");
+			Assert.True(box.SphericalSettingsAdvancedExpanderIsExpanded);
+			Assert.False(box.RectangularSettingsAdvancedExpanderIsExpanded);
+			boundingBox->GetShape()->SetValue((int)BoundingBoxManagerViewModel.BoundingBoxShape.Wrap);
+			Assert.True(box.WrapSettingsAdvancedExpanderIsExpanded);
+			Assert.False(box.SphericalSettingsAdvancedExpanderIsExpanded);
+			controller->Close();
+			IBoundingBoxManager.Destroy(boundingBox);
+
+			// The safety zone's adjust and offset panels open for every shape but Wrap.
+			ISafetyZoneManager* safetyZone = ISafetyZoneManager.Create();
+			controller = Module1.InvokeMarshalSlot02(null);
+			controller->SetManager(safetyZone);
+			SafetyZoneManagerViewModel zone = (SafetyZoneManagerViewModel)controller->GetViewModel();
+			zone.SetShapeCommand.Execute("Cylindrical");
+			Assert.True(zone.CylindricalSettingsAdvancedExpanderIsExpanded);
+			Assert.True(zone.AdjustSettingsAdvancedExpanderIsExpanded);
+			Assert.True(zone.OffsetFromOriginSettingsAdvancedExpanderIsExpanded);
+			zone.SetShapeCommand.Execute("Wrap");
+			Assert.True(zone.WrapSettingsAdvancedExpanderIsExpanded);
+			Assert.False(zone.AdjustSettingsAdvancedExpanderIsExpanded);
+			Assert.False(zone.OffsetFromOriginSettingsAdvancedExpanderIsExpanded);
+			controller->Close();
+			ISafetyZoneManager.Destroy(safetyZone);
+
+			IWireframeRectangularShapesManager* shapes = IWireframeRectangularShapesManager.Create();
+			controller = Module1.InvokeMarshalSlot12(null);
+			controller->SetManager(shapes);
+			WireframeRectangularShapesManagerViewModel rectangularShapes = (WireframeRectangularShapesManagerViewModel)controller->GetViewModel();
+			rectangularShapes.SetDefineOriginPointByCommand.Execute("TwoPoints");
+			Assert.False(rectangularShapes.OriginAdvancedExpanderIsExpanded);
+			rectangularShapes.SetDefineOriginPointByCommand.Execute("BasePoint");
+			Assert.True(rectangularShapes.OriginAdvancedExpanderIsExpanded);
+			controller->Close();
+			IWireframeRectangularShapesManager.Destroy(shapes);
+
+			// Switching the rotary axis on opens its panel; switching it off leaves the panel as it is.
+			IWireframeBoltCircleManager* boltCircle = IWireframeBoltCircleManager.Create();
+			controller = Module1.InvokeViewHandle85(null);
+			controller->SetManager(boltCircle);
+			WireframeBoltCircleManagerViewModel bolts = (WireframeBoltCircleManagerViewModel)controller->GetViewModel();
+			boltCircle->GetUseRotaryAxis()->SetValue(true);
+			Assert.True(bolts.RotaryAxisAdvancedExpanderIsExpanded);
+			bolts.UseRotaryAxis.Value = false;
+			Assert.True(bolts.RotaryAxisAdvancedExpanderIsExpanded);
+			controller->Close();
+			IWireframeBoltCircleManager.Destroy(boltCircle);
+		}
+
+		[Fact]
+		public void EditingTheSamePointAgainReturnsToNone()
+		{
+			IWireframeRectangleManager* manager = IWireframeRectangleManager.Create();
+			IManagedViewController* controller = Module1.InvokeMarshalSlot11(null);
+			controller->SetManager(manager);
+			WireframeRectangleManagerViewModel viewModel = (WireframeRectangleManagerViewModel)controller->GetViewModel();
+			viewModel.SetCurrentlyEditingCommand.Execute("One");
+			Assert.Equal(WireframeRectangleManagerViewModel.PointToEdit.None, viewModel.CurrentlyEditing);
+			viewModel.SetCurrentlyEditingCommand.Execute("Two");
+			Assert.Equal(WireframeRectangleManagerViewModel.PointToEdit.Two, viewModel.CurrentlyEditing);
+			viewModel.SetCurrentlyEditingCommand.Execute("Two");
+			Assert.Equal(2, manager->GetCurrentlyEditing()->GetValue());
+			Assert.Throws<ArgumentException>(() => viewModel.SetCurrentlyEditingCommand.Execute("two"));
+			controller->Close();
+			IWireframeRectangleManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void AnEditorAssignsItsValueByNameAndRefusesOtherNames()
+		{
+			IWireframeEllipseManager* manager = IWireframeEllipseManager.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle81(null);
+			controller->SetManager(manager);
+			WireframeEllipseManagerViewModel viewModel = (WireframeEllipseManagerViewModel)controller->GetViewModel();
+			viewModel.CurrentGeometryType.AssignValueCommand.Execute("Mesh");
+			Assert.Equal(2, manager->GetCurrentGeometryType()->Value.GetValue());
+			Assert.Throws<ArgumentException>(() => viewModel.CurrentGeometryType.AssignValueCommand.Execute("Solid"));
+			Assert.Equal(WireframeEllipseManagerViewModel.GeometryType.Mesh, viewModel.CurrentGeometryType.Value);
+			controller->Close();
+			IWireframeEllipseManager.Destroy(manager);
+		}
+
+		[Fact]
+		public void CloseDetachesEveryObserverTheDialogAttached()
+		{
+			IBoundingBoxManager* boundingBox = IBoundingBoxManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeMarshalSlot01(null), boundingBox);
+			IBoundingBoxManager.Destroy(boundingBox);
+			ISafetyZoneManager* safetyZone = ISafetyZoneManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeMarshalSlot02(null), safetyZone);
+			ISafetyZoneManager.Destroy(safetyZone);
+			IWireframeRectangleManager* rectangle = IWireframeRectangleManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeMarshalSlot11(null), rectangle);
+			IWireframeRectangleManager.Destroy(rectangle);
+			IWireframeRectangularShapesManager* shapes = IWireframeRectangularShapesManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeMarshalSlot12(null), shapes);
+			IWireframeRectangularShapesManager.Destroy(shapes);
+			IWireframeEllipseManager* ellipse = IWireframeEllipseManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle81(null), ellipse);
+			IWireframeEllipseManager.Destroy(ellipse);
+			IWireframePolygonManager* polygon = IWireframePolygonManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle82(null), polygon);
+			IWireframePolygonManager.Destroy(polygon);
+			IWireframeSpiralManager* spiral = IWireframeSpiralManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle83(null), spiral);
+			IWireframeSpiralManager.Destroy(spiral);
+			IWireframeHelixManager* helix = IWireframeHelixManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle84(null), helix);
+			IWireframeHelixManager.Destroy(helix);
+			IWireframeBoltCircleManager* boltCircle = IWireframeBoltCircleManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle85(null), boltCircle);
+			IWireframeBoltCircleManager.Destroy(boltCircle);
+			IWireframeSilhouetteBoundaryManager* silhouette = IWireframeSilhouetteBoundaryManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle87(null), silhouette);
+			IWireframeSilhouetteBoundaryManager.Destroy(silhouette);
+			IWireframeCreateLettersManager* letters = IWireframeCreateLettersManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle88(null), letters);
+			IWireframeCreateLettersManager.Destroy(letters);
+			IMeshFromEntitiesManager* mesh = IMeshFromEntitiesManager.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle89(null), mesh);
+			IMeshFromEntitiesManager.Destroy(mesh);
+		}
+
+		private static void CloseLeavesNoObserver(IManagedViewController* controller, void* manager)
+		{
+			int before = IObservableModel.AttachedOnThread;
+			controller->SetManager(manager);
+			Assert.NotNull(controller->GetViewModel());
+			Assert.NotEqual(before, IObservableModel.AttachedOnThread);
+			controller->Close();
+			Assert.Equal(before, IObservableModel.AttachedOnThread);
+		}
 	}
 }
