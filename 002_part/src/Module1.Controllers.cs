@@ -25,12 +25,12 @@ internal partial class Module1
 	// factory replaces the null beside its view factory.
 	internal unsafe static IManagedViewController* CreateMarshalSlot01Controller()
 	{
-		return OpenController(() => CreateBoundingBoxManagerView(null), null);
+		return OpenController(() => CreateBoundingBoxManagerView(null), manager => new ZENVEVEL.Interop.BoundingBoxManagerViewModel((IBoundingBoxManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot02Controller()
 	{
-		return OpenController(() => CreateSafetyZoneManagerView(null), null);
+		return OpenController(() => CreateSafetyZoneManagerView(null), manager => new ZENVEVEL.Interop.SafetyZoneManagerViewModel((ISafetyZoneManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot03Controller()
@@ -75,12 +75,12 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot11Controller()
 	{
-		return OpenController(() => CreateWireframeRectangleManagerView(null), null);
+		return OpenController(() => CreateWireframeRectangleManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel((IWireframeRectangleManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot12Controller()
 	{
-		return OpenController(() => CreateWireframeRectangularShapesManagerView(null), null);
+		return OpenController(() => CreateWireframeRectangularShapesManagerView(null), manager => new ZENVEVEL.Interop.WireframeRectangularShapesManagerViewModel((IWireframeRectangularShapesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateMarshalSlot13Controller()
@@ -425,27 +425,27 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle81Controller()
 	{
-		return OpenController(() => CreateWireframeEllipseManagerView(null), null);
+		return OpenController(() => CreateWireframeEllipseManagerView(null), manager => new ZENVEVEL.Interop.WireframeEllipseManagerViewModel((IWireframeEllipseManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle82Controller()
 	{
-		return OpenController(() => CreateWireframePolygonManagerView(null), null);
+		return OpenController(() => CreateWireframePolygonManagerView(null), manager => new ZENVEVEL.Interop.WireframePolygonManagerViewModel((IWireframePolygonManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle83Controller()
 	{
-		return OpenController(() => CreateWireframeSpiralManagerView(null), null);
+		return OpenController(() => CreateWireframeSpiralManagerView(null), manager => new ZENVEVEL.Interop.WireframeSpiralManagerViewModel((IWireframeSpiralManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle84Controller()
 	{
-		return OpenController(() => CreateWireframeHelixManagerView(null), null);
+		return OpenController(() => CreateWireframeHelixManagerView(null), manager => new ZENVEVEL.Interop.WireframeHelixManagerViewModel((IWireframeHelixManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle85Controller()
 	{
-		return OpenController(() => CreateWireframeBoltCircleManagerView(null), null);
+		return OpenController(() => CreateWireframeBoltCircleManagerView(null), manager => new ZENVEVEL.Interop.WireframeBoltCircleManagerViewModel((IWireframeBoltCircleManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle86Controller()
@@ -455,17 +455,17 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle87Controller()
 	{
-		return OpenController(() => CreateWireframeSilhouetteBoundaryManagerView(null), null);
+		return OpenController(() => CreateWireframeSilhouetteBoundaryManagerView(null), manager => new ZENVEVEL.Interop.WireframeSilhouetteBoundaryManagerViewModel((IWireframeSilhouetteBoundaryManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle88Controller()
 	{
-		return OpenController(() => CreateWireframeCreateLettersManagerView(null), null);
+		return OpenController(() => CreateWireframeCreateLettersManagerView(null), manager => new ZENVEVEL.ViewModels.WireframeCreateLettersManagerViewModel((IWireframeCreateLettersManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle89Controller()
 	{
-		return OpenController(() => CreateMeshFromEntitiesManagerView(null), null);
+		return OpenController(() => CreateMeshFromEntitiesManagerView(null), manager => new ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel((IMeshFromEntitiesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle90Controller()

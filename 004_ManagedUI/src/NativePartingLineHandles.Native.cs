@@ -30,10 +30,10 @@ partial class NativeModelObserverHandle6
     /// <summary>
     /// Owns the given observer: a new block whose first field is the observer pointer.
     /// </summary>
-    public unsafe NativeModelObserverHandle6(NativeLayouts.ManagedObserver* observer)
+    public unsafe NativeModelObserverHandle6(global::NativeLayouts.ManagedObserver* observer)
     {
-        pPtr = (global::NativeInterop.NativeBlock0922*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock0922));
-        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+        pPtr = (global::NativeInterop.NativeBlock0922*)global::Module1.@new((ulong)sizeof(void*));
+        *(global::NativeLayouts.ManagedObserver**)pPtr = observer;
     }
 
     /// <summary>
