@@ -355,7 +355,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle67Controller()
 	{
-		return OpenController(() => CreateSurfaceUntrimManagerView(null), null);
+		return OpenController(() => CreateSurfaceUntrimManagerView(null), manager => new ZENVEVEL.Interop.SurfaceUntrimManagerViewModel((ISurfaceUntrimManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle68Controller()

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeUntrimManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is the manager pointer.
+	/// </summary>
+	public unsafe NativeUntrimManagerHandle(ISurfaceUntrimManager* manager)
+	{
+		pPtr = (NativeBlob117*)Module1.@new((ulong)sizeof(NativeBlob117));
+		*(ISurfaceUntrimManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -8,6 +8,16 @@ using ManagedUI.Interop;
 partial class NativeUntrimObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeUntrimObserverHandle(OpaqueBlock096* ptr)
+	{
+		pPtr = (Block16Part24*)Module1.@new((ulong)sizeof(Block16Part24));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

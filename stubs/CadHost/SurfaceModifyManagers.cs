@@ -1,4 +1,5 @@
 // Stand-in for the host CAD program: its surface function managers, untrim to power surface.
+using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 
@@ -173,4 +174,27 @@ public unsafe struct ISurfaceReflowUVManager
 public unsafe struct ISurfaceUntrimManager
 {
     public IObservableModel Model;
+    private IEditableBool keepOriginalSurface;
+
+    public static ISurfaceUntrimManager* Create()
+    {
+        ISurfaceUntrimManager* self = (ISurfaceUntrimManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceUntrimManager));
+        self->keepOriginalSurface.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceUntrimManager* self)
+    {
+        self->keepOriginalSurface.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetKeepOriginalSurface()
+    {
+        fixed (IEditableBool* value = &keepOriginalSurface)
+        {
+            return value;
+        }
+    }
 }

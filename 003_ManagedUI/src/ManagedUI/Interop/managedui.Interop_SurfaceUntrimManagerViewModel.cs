@@ -37,6 +37,25 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe UntrimModelViewModelBase(ISurfaceUntrimManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::NativeUntrimManagerHandle(manager);
+			m_spModelObserverImpl = new global::NativeUntrimObserverHandle((OpaqueBlock096*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((UntrimModelViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		public unsafe ISurfaceUntrimManager* RawNativeModel
 		{
 			get

@@ -13,6 +13,15 @@ namespace ZENVEVEL.Interop
 
 		private EditableBoolViewModel m_KeepOriginalSurface;
 
+		/// <summary>
+		/// The dialog's value is the manager's own: its editable view model reads and sets it.
+		/// </summary>
+		public unsafe SurfaceUntrimManagerViewModel(ISurfaceUntrimManager* manager)
+			: base(manager)
+		{
+			KeepOriginalSurface = new EditableBoolViewModel(manager->GetKeepOriginalSurface());
+		}
+
 		public EditableBoolViewModel KeepOriginalSurface
 		{
 			get

@@ -23,6 +23,11 @@ namespace ZENVEVEL.Interop
 
 		private ICommand m_HelpCommand;
 
+		protected unsafe UntrimDialogViewModelBase(ISurfaceUntrimManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand
 		{
 			get
