@@ -360,7 +360,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle68Controller()
 	{
-		return OpenController(() => CreateSurfaceDraftManagerView(null), null);
+		return OpenController(() => CreateSurfaceDraftManagerView(null), manager => new ZENVEVEL.Interop.SurfaceDraftManagerViewModel((ISurfaceDraftManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle69Controller()

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class DraftGeometryTypeHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe DraftGeometryTypeHandle(ISurfaceDraftManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob068*)Module1.@new((ulong)sizeof(NativeBlob068));
+		*(ISurfaceDraftManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class DraftGeometryTypeHandle
 
 partial class DraftGeometryTypeObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe DraftGeometryTypeObserverHandle(OpaqueBlock047* ptr)
+	{
+		pPtr = (NativeRecord109*)Module1.@new((ulong)sizeof(NativeRecord109));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: delete the observer the block
 	/// owns (detached, its GCHandle freed), then free the block.

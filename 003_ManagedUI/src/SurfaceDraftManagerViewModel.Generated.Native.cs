@@ -12,6 +12,15 @@ using NativeLayouts;
 partial class NativeDraftDirectionHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeDraftDirectionHandle(ISurfaceDraftManager.IEditableDraftDirection* value)
+	{
+		pPtr = (NativeBlob066*)Module1.@new((ulong)sizeof(NativeBlob066));
+		*(ISurfaceDraftManager.IEditableDraftDirection**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -30,6 +39,16 @@ partial class NativeDraftDirectionHandle
 
 partial class DraftDirectionObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe DraftDirectionObserverHandle(OpaqueBlock045* ptr)
+	{
+		pPtr = (NativeRecord107*)Module1.@new((ulong)sizeof(NativeRecord107));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -41,6 +41,136 @@ public unsafe struct ISurfaceBlendTwoSurfacesManager
 public unsafe struct ISurfaceDraftManager
 {
     public IObservableModel Model;
+    private IEditableDouble length;
+    private IEditableDouble runningLength;
+    private IEditableDouble angle;
+    private IEditableBool splitDraft;
+    private IEditableDraftDirection draftDirection;
+    private IEditableGeometryType geometryType;
+    private IEditableDraftMethod draftMethod;
+    public Selection LastSelection;
+
+    public static ISurfaceDraftManager* Create()
+    {
+        ISurfaceDraftManager* self = (ISurfaceDraftManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceDraftManager));
+        self->length.SetIsEnabled(true);
+        self->runningLength.SetIsEnabled(true);
+        self->angle.SetIsEnabled(true);
+        self->splitDraft.SetIsEnabled(true);
+        self->draftDirection.Value.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        self->draftMethod.Value.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceDraftManager* self)
+    {
+        self->length.Model.ReleaseObservers();
+        self->runningLength.Model.ReleaseObservers();
+        self->angle.Model.ReleaseObservers();
+        self->splitDraft.Model.ReleaseObservers();
+        self->draftDirection.Value.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->draftMethod.Value.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetLength()
+    {
+        fixed (IEditableDouble* value = &length)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRunningLength()
+    {
+        fixed (IEditableDouble* value = &runningLength)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetAngle()
+    {
+        fixed (IEditableDouble* value = &angle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetSplitDraft()
+    {
+        fixed (IEditableBool* value = &splitDraft)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDraftDirection* GetDraftDirection()
+    {
+        fixed (IEditableDraftDirection* value = &draftDirection)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDraftMethod* GetDraftMethod()
+    {
+        fixed (IEditableDraftMethod* value = &draftMethod)
+        {
+            return value;
+        }
+    }
+
+    public void SelectChains()
+    {
+        LastSelection = Selection.SelectChains;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectChains()
+    {
+        LastSelection = Selection.ReselectChains;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveChains()
+    {
+        LastSelection = Selection.RemoveChains;
+        Model.NotifyChanged();
+    }
+
+    public void ListGotFocus()
+    {
+        LastSelection = Selection.ListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ListLostFocus()
+    {
+        LastSelection = Selection.ListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        SelectChains,
+        ReselectChains,
+        RemoveChains,
+        ListGotFocus,
+        ListLostFocus,
+    }
 
     public unsafe struct IEditableDraftDirection
     {

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI;
 using ManagedUI.Interop;
 using ZENVEVEL.Interop;
@@ -10,6 +11,11 @@ namespace ManagedUI.Interop {
   public class AssignValueViewModel
     : EditableViewModelBase2 {
     private ICommand m_AssignValueCommand;
+
+    protected unsafe AssignValueViewModel(global::ISurfaceDraftManager.IEditableDraftMethod* value)
+      : base(value) {
+      AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+    }
 
     [DisplayName("AssignValue")]
     public ICommand AssignValueCommand {
@@ -42,12 +48,16 @@ namespace ManagedUI.Interop {
     }
 
     /// <summary>
-    /// This auto-property hides the base field, so values assigned here are not stored in
+    /// Read and set on the host's value, so values assigned here are not stored in
     /// EditableViewModelBase2's m_Value.
     /// </summary>
-    public override ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftMethod Value {
-      get;
-      set;
+    public override unsafe ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftMethod Value {
+      get {
+        return (ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftMethod)RawNativeModel->Value.GetValue();
+      }
+      set {
+        RawNativeModel->Value.SetValue((int)value);
+      }
     }
 
     private void OnAssignValueCommand(string value) {

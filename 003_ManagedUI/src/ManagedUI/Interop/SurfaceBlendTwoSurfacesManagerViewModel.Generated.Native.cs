@@ -16,6 +16,15 @@ using NativeLayouts;
 partial class NativeSurfaceDraftManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeSurfaceDraftManagerHandle(ISurfaceDraftManager* manager)
+	{
+		pPtr = (NativeBlob069*)Module1.@new((ulong)sizeof(NativeBlob069));
+		*(ISurfaceDraftManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -34,6 +43,16 @@ partial class NativeSurfaceDraftManagerHandle
 
 partial class NativeModelObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeModelObserverHandle(OpaqueBlock048* ptr)
+	{
+		pPtr = (NativeRecord110*)Module1.@new((ulong)sizeof(NativeRecord110));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
@@ -54,6 +73,15 @@ partial class NativeModelObserverHandle
 partial class NativeDraftMethodHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeDraftMethodHandle(ISurfaceDraftManager.IEditableDraftMethod* value)
+	{
+		pPtr = (NativeBlob067*)Module1.@new((ulong)sizeof(NativeBlob067));
+		*(ISurfaceDraftManager.IEditableDraftMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -72,6 +100,16 @@ partial class NativeDraftMethodHandle
 
 partial class DraftMethodObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe DraftMethodObserverHandle(OpaqueBlock046* ptr)
+	{
+		pPtr = (NativeRecord108*)Module1.@new((ulong)sizeof(NativeRecord108));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -141,6 +141,22 @@ namespace ManagedUI.Interop {
 
     private readonly NativeModelObserverHandle m_spModelObserverImpl;
 
+    /// <summary>
+    /// Holds the host's manager for the life of the view model, with an observer of the
+    /// manager's model that reports its changes here.
+    /// </summary>
+    protected unsafe NativeViewModelBase2(global::ISurfaceDraftManager* manager) {
+      m_spNativeModel = new NativeSurfaceDraftManagerHandle(manager);
+      m_spModelObserverImpl = new NativeModelObserverHandle((OpaqueBlock048*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+    }
+
+    /// <summary>
+    /// A change of the manager itself (a selection) may touch any value the view shows.
+    /// </summary>
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+      ((NativeViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
     private bool m_IsDisposed = false;
 
     private Action<ICommand> m_CommandDestroyer;
@@ -278,6 +294,10 @@ namespace ZENVEVEL.Interop {
     private ICommand m_CancelCommand;
 
     private ICommand m_HelpCommand;
+
+    protected unsafe DialogViewModel5(global::ISurfaceDraftManager* manager)
+      : base(manager) {
+    }
 
     public ICommand OKCommand {
       get {
@@ -467,6 +487,19 @@ namespace ManagedUI.Interop {
 
     private readonly DraftMethodObserverHandle m_spModelObserverImpl;
 
+    /// <summary>
+    /// Holds the host's draft method value, with an observer of its model that reports its
+    /// changes here.
+    /// </summary>
+    protected unsafe ValidatingViewModelBase(global::ISurfaceDraftManager.IEditableDraftMethod* value) {
+      m_spNativeModel = new NativeDraftMethodHandle(value);
+      m_spModelObserverImpl = new DraftMethodObserverHandle((OpaqueBlock046*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+    }
+
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+      ((ValidatingViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
+
     private bool m_IsDisposed = false;
 
     private Action<ICommand> m_CommandDestroyer;
@@ -542,6 +575,10 @@ namespace ManagedUI.Interop {
     private ICommand m_EnterKeyCommand;
 
     private ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftMethod m_Value;
+
+    protected unsafe EditableViewModelBase2(global::ISurfaceDraftManager.IEditableDraftMethod* value)
+      : base(value) {
+    }
 
     [DisplayName("EnterKey")]
     public ICommand EnterKeyCommand {

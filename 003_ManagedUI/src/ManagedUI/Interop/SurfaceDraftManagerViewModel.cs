@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop;
 
@@ -19,6 +20,22 @@ public partial class NativeModelViewModel3 : INotifyPropertyChanged, INotifyData
     private bool m_IsDisposed;
     private Action<ICommand> m_CommandDestroyer;
     private readonly List<Delegate> m_PropertyDestroyers;
+
+    /// <summary>
+    /// Holds the host's draft direction value, with an observer of its model that reports its
+    /// changes here.
+    /// </summary>
+    protected unsafe NativeModelViewModel3(ISurfaceDraftManager.IEditableDraftDirection* value)
+    {
+        m_PropertyDestroyers = new List<Delegate>();
+        m_spNativeModel = new NativeDraftDirectionHandle(value);
+        m_spModelObserverImpl = new DraftDirectionObserverHandle((OpaqueBlock045*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+    }
+
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+        ((NativeModelViewModel3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
 
     private void CleanUp()
     {
@@ -189,6 +206,11 @@ public abstract class DraftDirectionEditorBase : NativeModelViewModel3, IDisposa
     private ICommand m_EnterKeyCommand;
     private ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection m_Value;
 
+    protected unsafe DraftDirectionEditorBase(ISurfaceDraftManager.IEditableDraftDirection* value)
+        : base(value)
+    {
+    }
+
     [DisplayNameAttribute("EnterKey")]
     public ICommand EnterKeyCommand
     {
@@ -299,6 +321,12 @@ public class DraftDirectionEditor : DraftDirectionEditorBase
 {
     private ICommand m_AssignValueCommand;
 
+    protected unsafe DraftDirectionEditor(ISurfaceDraftManager.IEditableDraftDirection* value)
+        : base(value)
+    {
+        AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+    }
+
     [DisplayNameAttribute("AssignValue")]
     public ICommand AssignValueCommand
     {
@@ -329,13 +357,20 @@ public class DraftDirectionEditor : DraftDirectionEditorBase
     }
 
     /// <summary>
-    /// This auto-property hides the base field, so the base Value accessors and its field are not
-    /// used through this type.
+    /// Read and set on the host's value, so the base Value accessors and its field are not used
+    /// through this type.
     /// </summary>
-    public override ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection Value
+    public override unsafe ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection Value
     {
-        get;
-        set;
+        get
+        {
+            return (ZENVEVEL.Interop.SurfaceDraftManagerViewModel.DraftDirection)RawNativeModel->Value.GetValue();
+        }
+
+        set
+        {
+            RawNativeModel->Value.SetValue((int)value);
+        }
     }
 
     private void OnAssignValueCommand(string value)

@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop;
 
@@ -20,6 +21,22 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     private Action<ICommand> m_CommandDestroyer;
     private readonly List<Delegate> m_PropertyDestroyers;
     protected bool m_InPropertyDestroyer;
+
+    /// <summary>
+    /// Holds the host's geometry type value, with an observer of its model that reports its
+    /// changes here.
+    /// </summary>
+    protected unsafe NativeGeometryModelViewModel(ISurfaceDraftManager.IEditableGeometryType* value)
+    {
+        m_PropertyDestroyers = new List<Delegate>();
+        m_spNativeModel = new DraftGeometryTypeHandle(value);
+        m_spModelObserverImpl = new DraftGeometryTypeObserverHandle((OpaqueBlock047*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+    }
+
+    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+    {
+        ((NativeGeometryModelViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    }
 
     private void CleanUp()
     {
@@ -185,6 +202,11 @@ public abstract class GeometryTypeEditorBase : NativeGeometryModelViewModel, IDi
     private ICommand m_EnterKeyCommand;
     private ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType m_Value;
 
+    protected unsafe GeometryTypeEditorBase(ISurfaceDraftManager.IEditableGeometryType* value)
+        : base(value)
+    {
+    }
+
     [DisplayNameAttribute("EnterKey")]
     public ICommand EnterKeyCommand
     {
@@ -295,6 +317,12 @@ public class GeometryTypeEditor : GeometryTypeEditorBase
 {
     private ICommand m_AssignValueCommand;
 
+    protected unsafe GeometryTypeEditor(ISurfaceDraftManager.IEditableGeometryType* value)
+        : base(value)
+    {
+        AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+    }
+
     [DisplayNameAttribute("AssignValue")]
     public ICommand AssignValueCommand
     {
@@ -325,13 +353,20 @@ public class GeometryTypeEditor : GeometryTypeEditorBase
     }
 
     /// <summary>
-    /// This auto-property hides the base field, so the base Value accessors and its field are not
-    /// used through this type.
+    /// Read and set on the host's value, so the base Value accessors and its field are not used
+    /// through this type.
     /// </summary>
-    public override ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType Value
+    public override unsafe ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType Value
     {
-        get;
-        set;
+        get
+        {
+            return (ZENVEVEL.Interop.SurfaceDraftManagerViewModel.GeometryType)RawNativeModel->Value.GetValue();
+        }
+
+        set
+        {
+            RawNativeModel->Value.SetValue((int)value);
+        }
     }
 
     private void OnAssignValueCommand(string value)

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 using MCCoreBase.Interop.Planes;
 using MCCoreBase.ViewModels.Entity;
@@ -37,6 +38,29 @@ namespace ZENVEVEL.Interop
         private ICommand m_ListLostFocusCommand;
 
         #endregion
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each command asks the manager for its selection.
+        /// </summary>
+        public unsafe SurfaceDraftManagerViewModel( ISurfaceDraftManager* manager )
+            : base( manager )
+        {
+            EntityReferences = new EntityReferenceViewModelCollection();
+            PlaneSelector = new PlaneSelectionViewModel();
+            DraftDirectionAs = new EditableDraftDirectionViewModel( manager->GetDraftDirection() );
+            GeometryTypeAs = new EditableGeometryTypeViewModel( manager->GetGeometryType() );
+            DraftMethodAs = new EditableDraftMethodViewModel( manager->GetDraftMethod() );
+            Length = new EditableDoubleViewModel( manager->GetLength() );
+            RunningLength = new EditableDoubleViewModel( manager->GetRunningLength() );
+            Angle = new EditableDoubleViewModel( manager->GetAngle() );
+            SplitDraft = new EditableBoolViewModel( manager->GetSplitDraft() );
+            SelectChainsCommand = new DelegateCommand<object>( parameter => RawNativeModel->SelectChains() );
+            ReselectChainsCommand = new DelegateCommand<object>( parameter => RawNativeModel->ReselectChains() );
+            RemoveChainsCommand = new DelegateCommand<object>( parameter => RawNativeModel->RemoveChains() );
+            ListGotFocusCommand = new DelegateCommand<object>( parameter => RawNativeModel->ListGotFocus() );
+            ListLostFocusCommand = new DelegateCommand<object>( parameter => RawNativeModel->ListLostFocus() );
+        }
 
         #region Public Enums
 
@@ -485,6 +509,12 @@ namespace ZENVEVEL.Interop
         public class EditableDraftMethodViewModel : AssignValueViewModel
         {
             bool m_IsDisposed;
+
+            public unsafe EditableDraftMethodViewModel( ISurfaceDraftManager.IEditableDraftMethod* value )
+                : base( value )
+            {
+            }
+
             protected override void Dispose( bool disposing)
             {
                 try
@@ -505,6 +535,12 @@ namespace ZENVEVEL.Interop
         public class EditableDraftDirectionViewModel : DraftDirectionEditor
         {
             bool m_IsDisposed;
+
+            public unsafe EditableDraftDirectionViewModel( ISurfaceDraftManager.IEditableDraftDirection* value )
+                : base( value )
+            {
+            }
+
             protected override void Dispose( bool disposing)
             {
                 try
@@ -525,6 +561,12 @@ namespace ZENVEVEL.Interop
         public class EditableGeometryTypeViewModel : GeometryTypeEditor
         {
             bool m_IsDisposed;
+
+            public unsafe EditableGeometryTypeViewModel( ISurfaceDraftManager.IEditableGeometryType* value )
+                : base( value )
+            {
+            }
+
             protected override void Dispose( bool disposing)
             {
                 try

@@ -12,6 +12,11 @@ public class EnumEditableValueViewModel2 : GeometryTypeEditorBase
 
 	private global::System.Windows.Input.ICommand m_AssignValueCommand;
 
+	protected unsafe EnumEditableValueViewModel2(ISurfaceDraftManager.IEditableGeometryType* value)
+		: base(value)
+	{
+	}
+
 	[DisplayName("AssignValueCommand")]
 	[Browsable(false)]
 	public global::System.Windows.Input.ICommand AssignValueCommand => m_AssignValueCommand;

@@ -45,6 +45,11 @@ public class SurfaceDraftManagerViewModel : DialogViewModel3
 	{
 		private bool m_IsDisposed;
 
+		public unsafe EditableGeometryTypeViewModel(ISurfaceDraftManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
