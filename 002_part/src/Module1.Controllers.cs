@@ -365,7 +365,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle69Controller()
 	{
-		return OpenController(() => CreateSurfaceExtrudeManagerView(null), null);
+		return OpenController(() => CreateSurfaceExtrudeManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceExtrudeManagerViewModel((ISurfaceExtrudeManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle70Controller()

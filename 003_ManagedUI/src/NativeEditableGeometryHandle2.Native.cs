@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class NativeEditableGeometryHandle2
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeEditableGeometryHandle2(ISurfaceExtrudeManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob073*)Module1.@new((ulong)sizeof(NativeBlob073));
+		*(ISurfaceExtrudeManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

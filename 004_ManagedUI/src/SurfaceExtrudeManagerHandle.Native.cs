@@ -1,6 +1,15 @@
 partial class SurfaceExtrudeManagerHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is the manager pointer.
+    /// </summary>
+    public unsafe SurfaceExtrudeManagerHandle(ISurfaceExtrudeManager* manager)
+    {
+        pPtr = (NativeInterop.NativeCellTundra*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeCellTundra));
+        *(ISurfaceExtrudeManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void OnDispose()

@@ -201,8 +201,102 @@ public unsafe struct ISurfaceEditUVManager
 public unsafe struct ISurfaceExtrudeManager
 {
     public IObservableModel Model;
+    private IEditableDouble height;
+    private IEditableDouble scale;
+    private IEditableDouble rotationAngle;
+    private IEditableDouble offsetDistance;
+    private IEditableDouble draftAngle;
+    private IEditableBool useAxisDirection;
+    private IEditableGeometryType geometryType;
     private IEditableEnum extrudeAxisDirection;
     private IEditableEnum direction;
+    public Selection LastSelection;
+
+    public static ISurfaceExtrudeManager* Create()
+    {
+        ISurfaceExtrudeManager* self = (ISurfaceExtrudeManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceExtrudeManager));
+        self->height.SetIsEnabled(true);
+        self->scale.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->offsetDistance.SetIsEnabled(true);
+        self->draftAngle.SetIsEnabled(true);
+        self->useAxisDirection.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        self->extrudeAxisDirection.SetIsEnabled(true);
+        self->direction.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceExtrudeManager* self)
+    {
+        self->height.Model.ReleaseObservers();
+        self->scale.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->offsetDistance.Model.ReleaseObservers();
+        self->draftAngle.Model.ReleaseObservers();
+        self->useAxisDirection.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->extrudeAxisDirection.Model.ReleaseObservers();
+        self->direction.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetHeight()
+    {
+        fixed (IEditableDouble* value = &height)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetScale()
+    {
+        fixed (IEditableDouble* value = &scale)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffsetDistance()
+    {
+        fixed (IEditableDouble* value = &offsetDistance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDraftAngle()
+    {
+        fixed (IEditableDouble* value = &draftAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetUseAxisDirection()
+    {
+        fixed (IEditableBool* value = &useAxisDirection)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
 
     public IEditableEnum* GetExtrudeAxisDirection()
     {
@@ -218,6 +312,32 @@ public unsafe struct ISurfaceExtrudeManager
         {
             return value;
         }
+    }
+
+    public void ReselectChains()
+    {
+        LastSelection = Selection.ReselectChains;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectBasePoint()
+    {
+        LastSelection = Selection.ReselectBasePoint;
+        Model.NotifyChanged();
+    }
+
+    public void SelectVector()
+    {
+        LastSelection = Selection.SelectVector;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectChains,
+        ReselectBasePoint,
+        SelectVector,
     }
 
     public unsafe struct IEditableGeometryType

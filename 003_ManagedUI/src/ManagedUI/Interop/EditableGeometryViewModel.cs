@@ -24,6 +24,22 @@ namespace ManagedUI.Interop
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's geometry type value, with an observer of its model that reports its
+		/// changes here.
+		/// </summary>
+		protected unsafe EditableGeometryViewModel(ISurfaceExtrudeManager.IEditableGeometryType* value)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new NativeEditableGeometryHandle2(value);
+			m_spModelObserverImpl = new EditableGeometryObserverHandle((OpaqueBlock052*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((EditableGeometryViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		public virtual event PropertyChangedEventHandler PropertyChanged;
 
 		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;

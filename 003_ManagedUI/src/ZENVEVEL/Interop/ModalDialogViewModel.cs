@@ -12,6 +12,11 @@ namespace ZENVEVEL.Interop
 	/// </summary>
 	public class ModalDialogViewModel : SurfaceExtrudeNativeViewModelBase, IDisposable
 	{
+		protected unsafe ModalDialogViewModel(ISurfaceExtrudeManager* manager)
+			: base(manager)
+		{
+		}
+
 		public ICommand OKCommand { get; set; }
 
 		public ICommand ApplyCommand { get; set; }

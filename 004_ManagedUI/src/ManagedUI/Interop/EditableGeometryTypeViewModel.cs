@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using ManagedUI.Interop;
 using ZENVEVEL.ViewModels;
+using CNCSoftware.MVVM.Commands;
 
 #pragma warning disable 1591
 #pragma warning disable 108
@@ -19,6 +20,18 @@ namespace ManagedUI.Interop
 	public abstract class EditableValueViewModel3 : EditableGeometryViewModel, IDisposable
 	{
 		private bool m_IsDisposed;
+
+		/// <summary>
+		/// The standard and recent values start empty, their observers holding none.
+		/// </summary>
+		protected unsafe EditableValueViewModel3(ISurfaceExtrudeManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			m_spStandardValuesObserver = new global::EntityHandle();
+			m_spRecentValuesObserver = new global::EntityHandle();
+			StandardValues = new ObservableCollection<SurfaceExtrudeManagerViewModel.GeometryType>();
+			RecentValues = new ObservableCollection<SurfaceExtrudeManagerViewModel.GeometryType>();
+		}
 
 		#region Abstract methods
 
@@ -331,6 +344,13 @@ namespace ManagedUI.Interop
 	{
 		private bool m_IsDisposed;
 
+		protected unsafe EditableEnumValueViewModel(ISurfaceExtrudeManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			m_AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+			RegisterCommandDestroyer(command => DestroyAssignValueCommandProperty());
+		}
+
 		#region AssignValueCommand property
 
 		private ICommand m_AssignValueCommand;
@@ -366,10 +386,19 @@ namespace ManagedUI.Interop
 
 		#region Value property
 
-		public override SurfaceExtrudeManagerViewModel.GeometryType Value
+		/// <summary>
+		/// Read and set on the host's value; its change comes back through the observer.
+		/// </summary>
+		public override unsafe SurfaceExtrudeManagerViewModel.GeometryType Value
 		{
-			get;
-			set;
+			get
+			{
+				return (SurfaceExtrudeManagerViewModel.GeometryType)RawNativeModel->Value.GetValue();
+			}
+			set
+			{
+				RawNativeModel->Value.SetValue((int)value);
+			}
 		}
 		#endregion
 
@@ -1188,6 +1217,11 @@ namespace ZENVEVEL.ViewModels
 		public class EditableGeometryTypeViewModel : EditableEnumValueViewModel
 		{
 			private bool m_IsDisposed;
+
+			public unsafe EditableGeometryTypeViewModel(ISurfaceExtrudeManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
 
 			#region Constructors & Destructor
 			[HandleProcessCorruptedStateExceptions]

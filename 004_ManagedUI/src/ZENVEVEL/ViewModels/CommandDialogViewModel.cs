@@ -13,6 +13,11 @@ namespace ZENVEVEL.ViewModels
     /// </summary>
     public class CommandDialogViewModel : ManagedUI.Interop.SurfaceExtrudeNativeViewModelBase
     {
+        protected unsafe CommandDialogViewModel(ISurfaceExtrudeManager* manager)
+            : base(manager)
+        {
+        }
+
         //-----------------------------------------------------------------------
         // Properties:
         //
