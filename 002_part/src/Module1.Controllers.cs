@@ -370,7 +370,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle70Controller()
 	{
-		return OpenController(() => CreateSurfaceFilletToCurvesManagerView(null), null);
+		return OpenController(() => CreateSurfaceFilletToCurvesManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel((ISurfaceFilletToCurvesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle71Controller()

@@ -349,6 +349,274 @@ public unsafe struct ISurfaceExtrudeManager
 public unsafe struct ISurfaceFilletToCurvesManager
 {
     public IObservableModel Model;
+    private IEditableDouble radius;
+    private IEditableString maxRadius;
+    private IEditableDirectionMethod directionMethod;
+    private IEditableBool trimSurface;
+    private IEditableOriginalSurfaceMethod originalSurfaceMethod;
+    private IEditableBool joinResults;
+    private IEditableDouble joinTolerance;
+    private IEditableBool autoPreview;
+    private IEditableBool createFillet;
+    private IEditableBool createCenter;
+    private IEditableBool createRails;
+    private IEditableBool findMultiples;
+    private IEditableBool extendSurfaces;
+    private IEditableBool rollOverEdges;
+    private IEditableBool createChamfer;
+    public Selection LastSelection;
+
+    public static ISurfaceFilletToCurvesManager* Create()
+    {
+        ISurfaceFilletToCurvesManager* self = (ISurfaceFilletToCurvesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFilletToCurvesManager));
+        self->radius.SetIsEnabled(true);
+        self->maxRadius.SetIsEnabled(true);
+        self->directionMethod.Value.SetIsEnabled(true);
+        self->trimSurface.SetIsEnabled(true);
+        self->originalSurfaceMethod.Value.SetIsEnabled(true);
+        self->joinResults.SetIsEnabled(true);
+        self->joinTolerance.SetIsEnabled(true);
+        self->autoPreview.SetIsEnabled(true);
+        self->createFillet.SetIsEnabled(true);
+        self->createCenter.SetIsEnabled(true);
+        self->createRails.SetIsEnabled(true);
+        self->findMultiples.SetIsEnabled(true);
+        self->extendSurfaces.SetIsEnabled(true);
+        self->rollOverEdges.SetIsEnabled(true);
+        self->createChamfer.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFilletToCurvesManager* self)
+    {
+        self->radius.Model.ReleaseObservers();
+        self->maxRadius.Release();
+        self->maxRadius.Model.ReleaseObservers();
+        self->directionMethod.Value.Model.ReleaseObservers();
+        self->trimSurface.Model.ReleaseObservers();
+        self->originalSurfaceMethod.Value.Model.ReleaseObservers();
+        self->joinResults.Model.ReleaseObservers();
+        self->joinTolerance.Model.ReleaseObservers();
+        self->autoPreview.Model.ReleaseObservers();
+        self->createFillet.Model.ReleaseObservers();
+        self->createCenter.Model.ReleaseObservers();
+        self->createRails.Model.ReleaseObservers();
+        self->findMultiples.Model.ReleaseObservers();
+        self->extendSurfaces.Model.ReleaseObservers();
+        self->rollOverEdges.Model.ReleaseObservers();
+        self->createChamfer.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDouble* GetRadius()
+    {
+        fixed (IEditableDouble* value = &radius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableString* GetMaxRadius()
+    {
+        fixed (IEditableString* value = &maxRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDirectionMethod* GetDirectionMethod()
+    {
+        fixed (IEditableDirectionMethod* value = &directionMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetTrimSurface()
+    {
+        fixed (IEditableBool* value = &trimSurface)
+        {
+            return value;
+        }
+    }
+
+    public IEditableOriginalSurfaceMethod* GetOriginalSurfaceMethod()
+    {
+        fixed (IEditableOriginalSurfaceMethod* value = &originalSurfaceMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetJoinResults()
+    {
+        fixed (IEditableBool* value = &joinResults)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetJoinTolerance()
+    {
+        fixed (IEditableDouble* value = &joinTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetAutoPreview()
+    {
+        fixed (IEditableBool* value = &autoPreview)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateFillet()
+    {
+        fixed (IEditableBool* value = &createFillet)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateCenter()
+    {
+        fixed (IEditableBool* value = &createCenter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateRails()
+    {
+        fixed (IEditableBool* value = &createRails)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetFindMultiples()
+    {
+        fixed (IEditableBool* value = &findMultiples)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetExtendSurfaces()
+    {
+        fixed (IEditableBool* value = &extendSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetRollOverEdges()
+    {
+        fixed (IEditableBool* value = &rollOverEdges)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateChamfer()
+    {
+        fixed (IEditableBool* value = &createChamfer)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveSurfaces()
+    {
+        LastSelection = Selection.RemoveSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces()
+    {
+        LastSelection = Selection.SelectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces()
+    {
+        LastSelection = Selection.ReselectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveChains()
+    {
+        LastSelection = Selection.RemoveChains;
+        Model.NotifyChanged();
+    }
+
+    public void SelectChains()
+    {
+        LastSelection = Selection.SelectChains;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectChains()
+    {
+        LastSelection = Selection.ReselectChains;
+        Model.NotifyChanged();
+    }
+
+    public void AnalyzeRadius()
+    {
+        LastSelection = Selection.AnalyzeRadius;
+        Model.NotifyChanged();
+    }
+
+    public void Preview()
+    {
+        LastSelection = Selection.Preview;
+        Model.NotifyChanged();
+    }
+
+    public void ListGotFocus()
+    {
+        LastSelection = Selection.ListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ListLostFocus()
+    {
+        LastSelection = Selection.ListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ChainListGotFocus()
+    {
+        LastSelection = Selection.ChainListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ChainListLostFocus()
+    {
+        LastSelection = Selection.ChainListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveSurfaces,
+        SelectSurfaces,
+        ReselectSurfaces,
+        RemoveChains,
+        SelectChains,
+        ReselectChains,
+        AnalyzeRadius,
+        Preview,
+        ListGotFocus,
+        ListLostFocus,
+        ChainListGotFocus,
+        ChainListLostFocus,
+    }
 
     public unsafe struct IEditableDirectionMethod
     {

@@ -13,6 +13,15 @@ using ZENVEVEL.ViewModels;
 partial class NativeModelHandle3
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe NativeModelHandle3(ISurfaceFilletToCurvesManager* manager)
+    {
+        pPtr = (NativeInterop.NativeSpanAmber*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeSpanAmber));
+        *(ISurfaceFilletToCurvesManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void ReleaseOnDispose()
@@ -30,6 +39,15 @@ partial class NativeModelHandle3
 
 partial class NativeModelObserver
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeModelObserver(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock035*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock035));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -50,6 +68,15 @@ partial class NativeModelObserver
 partial class NativeDirectionHandle
 {
     /// <summary>
+    /// Holds the host's value: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe NativeDirectionHandle(ISurfaceFilletToCurvesManager.IEditableDirectionMethod* value)
+    {
+        pPtr = (NativeInterop.NativeCellYarrow*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeCellYarrow));
+        *(ISurfaceFilletToCurvesManager.IEditableDirectionMethod**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void ReleaseOnDispose()
@@ -67,6 +94,15 @@ partial class NativeDirectionHandle
 
 partial class NativeDirectionObserver
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeDirectionObserver(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock033*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock033));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -112,6 +148,24 @@ namespace ManagedUI.Interop
 {
     partial class ModelViewModelBase
     {
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe ModelViewModelBase(ISurfaceFilletToCurvesManager* manager)
+        {
+            m_spNativeModel = new global::NativeModelHandle3(manager);
+            m_spModelObserver = new global::NativeModelObserver(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((ModelViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
         /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.

@@ -653,6 +653,11 @@ namespace ZENVEVEL.ViewModels
 	{
 		private bool m_IsDisposed;
 
+		protected unsafe DialogViewModel5(ISurfaceFilletToCurvesManager* manager)
+			: base(manager)
+		{
+		}
+
 		#region OKCommand property
 
 		private ICommand m_OKCommand;

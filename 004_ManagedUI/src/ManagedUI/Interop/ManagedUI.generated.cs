@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -16,6 +17,13 @@ namespace ManagedUI.Interop
         private ICommand m_AssignValueCommand = null;
 
         #region Construction
+
+        protected unsafe EditableEnumViewModel3(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+            RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+        }
 
         #endregion Construction
 
@@ -71,7 +79,20 @@ namespace ManagedUI.Interop
 
         #region Methods
 
-        public override ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod Value { get; set; }
+        /// <summary>
+        /// Read and set on the host's value; its change comes back through the observer.
+        /// </summary>
+        public override unsafe ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod Value
+        {
+            get
+            {
+                return (ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel.OriginalSurfaceMethod)RawNativeModel->Value.GetValue();
+            }
+            set
+            {
+                RawNativeModel->Value.SetValue((int)value);
+            }
+        }
         /// <summary>
         /// The string must be an enum member name such as "Delete" or "Keep". A value that is not a
         /// name or number of the enum makes Enum.Parse throw, a null string throws
@@ -186,6 +207,74 @@ namespace ZENVEVEL.ViewModels
 
         #region Construction
 
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each command asks the manager for a selection or an action. Each registers the
+        /// destroyer that releases it at Dispose; the surface and chain lists start empty.
+        /// </summary>
+        public unsafe SurfaceFilletToCurvesManagerViewModel(ISurfaceFilletToCurvesManager* manager)
+            : base(manager)
+        {
+            m_EntityReferences = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            RegisterPropertyDestroyer(DestroyEntityReferencesProperty);
+            m_ChainReferences = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            RegisterPropertyDestroyer(DestroyChainReferencesProperty);
+            m_Radius = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetRadius());
+            RegisterPropertyDestroyer(DestroyRadiusProperty);
+            m_MaxRadius = new ManagedUI.Interop.EditableStringViewModel(manager->GetMaxRadius());
+            RegisterPropertyDestroyer(DestroyMaxRadiusProperty);
+            m_DirectionAs = new EditableDirectionMethodViewModel(manager->GetDirectionMethod());
+            RegisterPropertyDestroyer(DestroyDirectionAsProperty);
+            m_TrimSurface = new ManagedUI.Interop.EditableBoolViewModel(manager->GetTrimSurface());
+            RegisterPropertyDestroyer(DestroyTrimSurfaceProperty);
+            m_TrimActionAs = new EditableOriginalSurfaceMethodViewModel(manager->GetOriginalSurfaceMethod());
+            RegisterPropertyDestroyer(DestroyTrimActionAsProperty);
+            m_JoinResults = new ManagedUI.Interop.EditableBoolViewModel(manager->GetJoinResults());
+            RegisterPropertyDestroyer(DestroyJoinResultsProperty);
+            m_JoinTolerance = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetJoinTolerance());
+            RegisterPropertyDestroyer(DestroyJoinToleranceProperty);
+            m_AutoPreview = new ManagedUI.Interop.EditableBoolViewModel(manager->GetAutoPreview());
+            RegisterPropertyDestroyer(DestroyAutoPreviewProperty);
+            m_CreateFillet = new ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateFillet());
+            RegisterPropertyDestroyer(DestroyCreateFilletProperty);
+            m_CreateCenter = new ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateCenter());
+            RegisterPropertyDestroyer(DestroyCreateCenterProperty);
+            m_CreateRails = new ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateRails());
+            RegisterPropertyDestroyer(DestroyCreateRailsProperty);
+            m_FindMultiples = new ManagedUI.Interop.EditableBoolViewModel(manager->GetFindMultiples());
+            RegisterPropertyDestroyer(DestroyFindMultiplesProperty);
+            m_ExtendSurfaces = new ManagedUI.Interop.EditableBoolViewModel(manager->GetExtendSurfaces());
+            RegisterPropertyDestroyer(DestroyExtendSurfacesProperty);
+            m_RollOverEdges = new ManagedUI.Interop.EditableBoolViewModel(manager->GetRollOverEdges());
+            RegisterPropertyDestroyer(DestroyRollOverEdgesProperty);
+            m_CreateChamfer = new ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateChamfer());
+            RegisterPropertyDestroyer(DestroyCreateChamferProperty);
+            m_RemoveSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSurfaces());
+            RegisterPropertyDestroyer(DestroyRemoveSurfacesCommandProperty);
+            m_SelectSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectSurfaces());
+            RegisterPropertyDestroyer(DestroySelectSurfacesCommandProperty);
+            m_ReselectSurfacesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurfaces());
+            RegisterPropertyDestroyer(DestroyReselectSurfacesCommandProperty);
+            m_RemoveChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveChains());
+            RegisterPropertyDestroyer(DestroyRemoveChainsCommandProperty);
+            m_SelectChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectChains());
+            RegisterPropertyDestroyer(DestroySelectChainsCommandProperty);
+            m_ReselectChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectChains());
+            RegisterPropertyDestroyer(DestroyReselectChainsCommandProperty);
+            m_AnalyzeRadiusCommand = new DelegateCommand<object>(parameter => RawNativeModel->AnalyzeRadius());
+            RegisterPropertyDestroyer(DestroyAnalyzeRadiusCommandProperty);
+            m_PreviewCommand = new DelegateCommand<object>(parameter => RawNativeModel->Preview());
+            RegisterPropertyDestroyer(DestroyPreviewCommandProperty);
+            m_ListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListGotFocus());
+            RegisterPropertyDestroyer(DestroyListGotFocusCommandProperty);
+            m_ListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ListLostFocus());
+            RegisterPropertyDestroyer(DestroyListLostFocusCommandProperty);
+            m_ChainListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainListGotFocus());
+            RegisterPropertyDestroyer(DestroyChainListGotFocusCommandProperty);
+            m_ChainListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->ChainListLostFocus());
+            RegisterPropertyDestroyer(DestroyChainListLostFocusCommandProperty);
+        }
+
         #endregion Construction
 
         #region Destruction
@@ -244,9 +333,16 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public ManagedUI.Interop.EditableDoubleViewModel Radius
+        {
+            get
+            {
+                return (m_Radius);
+            }
+        }
         /// <summary>
-        /// Radius, MaxRadius and the other option destroyers have no public getter in this file,
-        /// yet they still raise change notifications under the property names.
+        /// Radius, MaxRadius and the other option destroyers raise change notifications under the
+        /// property names their getters bind.
         /// </summary>
         private void DestroyRadiusProperty()
         {
@@ -257,6 +353,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableStringViewModel MaxRadius
+        {
+            get
+            {
+                return (m_MaxRadius);
+            }
         }
         /// <summary>
         /// MaxRadius is held as a string view model, not a double like Radius, so it is not parsed
@@ -272,6 +375,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public SurfaceFilletToCurvesManagerViewModel.EditableDirectionMethodViewModel DirectionAs
+        {
+            get
+            {
+                return (m_DirectionAs);
+            }
+        }
         private void DestroyDirectionAsProperty()
         {
             m_InPropertyDestroyer = true;
@@ -281,6 +391,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableBoolViewModel TrimSurface
+        {
+            get
+            {
+                return (m_TrimSurface);
+            }
         }
         private void DestroyTrimSurfaceProperty()
         {
@@ -292,6 +409,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public SurfaceFilletToCurvesManagerViewModel.EditableOriginalSurfaceMethodViewModel TrimActionAs
+        {
+            get
+            {
+                return (m_TrimActionAs);
+            }
+        }
         private void DestroyTrimActionAsProperty()
         {
             m_InPropertyDestroyer = true;
@@ -301,6 +425,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableBoolViewModel JoinResults
+        {
+            get
+            {
+                return (m_JoinResults);
+            }
         }
         private void DestroyJoinResultsProperty()
         {
@@ -312,6 +443,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public ManagedUI.Interop.EditableDoubleViewModel JoinTolerance
+        {
+            get
+            {
+                return (m_JoinTolerance);
+            }
+        }
         private void DestroyJoinToleranceProperty()
         {
             m_InPropertyDestroyer = true;
@@ -321,6 +459,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableBoolViewModel AutoPreview
+        {
+            get
+            {
+                return (m_AutoPreview);
+            }
         }
         private void DestroyAutoPreviewProperty()
         {
@@ -332,6 +477,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public ManagedUI.Interop.EditableBoolViewModel CreateFillet
+        {
+            get
+            {
+                return (m_CreateFillet);
+            }
+        }
         private void DestroyCreateFilletProperty()
         {
             m_InPropertyDestroyer = true;
@@ -341,6 +493,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableBoolViewModel CreateCenter
+        {
+            get
+            {
+                return (m_CreateCenter);
+            }
         }
         private void DestroyCreateCenterProperty()
         {
@@ -352,6 +511,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public ManagedUI.Interop.EditableBoolViewModel CreateRails
+        {
+            get
+            {
+                return (m_CreateRails);
+            }
+        }
         private void DestroyCreateRailsProperty()
         {
             m_InPropertyDestroyer = true;
@@ -361,6 +527,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableBoolViewModel FindMultiples
+        {
+            get
+            {
+                return (m_FindMultiples);
+            }
         }
         private void DestroyFindMultiplesProperty()
         {
@@ -372,6 +545,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public ManagedUI.Interop.EditableBoolViewModel ExtendSurfaces
+        {
+            get
+            {
+                return (m_ExtendSurfaces);
+            }
+        }
         private void DestroyExtendSurfacesProperty()
         {
             m_InPropertyDestroyer = true;
@@ -382,6 +562,13 @@ namespace ZENVEVEL.ViewModels
             GC.KeepAlive(this);
             return;
         }
+        public ManagedUI.Interop.EditableBoolViewModel RollOverEdges
+        {
+            get
+            {
+                return (m_RollOverEdges);
+            }
+        }
         private void DestroyRollOverEdgesProperty()
         {
             m_InPropertyDestroyer = true;
@@ -391,6 +578,13 @@ namespace ZENVEVEL.ViewModels
             (oldValue as IDisposable)?.Dispose();
             GC.KeepAlive(this);
             return;
+        }
+        public ManagedUI.Interop.EditableBoolViewModel CreateChamfer
+        {
+            get
+            {
+                return (m_CreateChamfer);
+            }
         }
         private void DestroyCreateChamferProperty()
         {
@@ -671,6 +865,11 @@ namespace ZENVEVEL.ViewModels
 
             #region Construction
 
+            public unsafe EditableDirectionMethodViewModel(ISurfaceFilletToCurvesManager.IEditableDirectionMethod* value)
+                : base(value)
+            {
+            }
+
             #endregion Construction
 
             #region Destruction
@@ -738,6 +937,11 @@ namespace ZENVEVEL.ViewModels
             private bool m_IsDisposed = false;
 
             #region Construction
+
+            public unsafe EditableOriginalSurfaceMethodViewModel(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* value)
+                : base(value)
+            {
+            }
 
             #endregion Construction
 

@@ -9,9 +9,18 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
 using System;
+using CNCSoftware.MVVM.Commands;
 
 partial class DirectionValuesObserver
 {
+    /// <summary>
+    /// Allocates the handle's block with no observer in it; Dispose frees it.
+    /// </summary>
+    public unsafe DirectionValuesObserver()
+    {
+        pPtr = (NativeInterop.NativeRecord064*)NativeMemory.AllocZeroed((nuint)sizeof(NativeInterop.NativeRecord064));
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -32,6 +41,15 @@ partial class DirectionValuesObserver
 partial class OriginalSurfaceMethodHandle
 {
     /// <summary>
+    /// Holds the host's value: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe OriginalSurfaceMethodHandle(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* value)
+    {
+        pPtr = (NativeInterop.NativeCellZephyr*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeCellZephyr));
+        *(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void ReleaseOnDispose()
@@ -49,6 +67,15 @@ partial class OriginalSurfaceMethodHandle
 
 partial class OriginalSurfaceModelObserver
 {
+    /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe OriginalSurfaceModelObserver(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock034*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock034));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -68,6 +95,14 @@ partial class OriginalSurfaceModelObserver
 
 partial class OriginalSurfaceValuesObserver
 {
+    /// <summary>
+    /// Allocates the handle's block with no observer in it; Dispose frees it.
+    /// </summary>
+    public unsafe OriginalSurfaceValuesObserver()
+    {
+        pPtr = (NativeInterop.NativeRecord065*)NativeMemory.AllocZeroed((nuint)sizeof(NativeInterop.NativeRecord065));
+    }
+
     /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
@@ -114,6 +149,21 @@ namespace ManagedUI.Interop
     partial class DirectionMethodModelBase
     {
         /// <summary>
+        /// Holds the host's direction method value, with an observer of its model that reports its changes
+        /// here.
+        /// </summary>
+        protected unsafe DirectionMethodModelBase(ISurfaceFilletToCurvesManager.IEditableDirectionMethod* value)
+        {
+            m_spNativeModel = new global::NativeDirectionHandle(value);
+            m_spModelObserver = new global::NativeDirectionObserver(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((DirectionMethodModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
@@ -133,6 +183,21 @@ namespace ManagedUI.Interop
     partial class OriginalSurfaceMethodModelBase
     {
         /// <summary>
+        /// Holds the host's original surface method value, with an observer of its model that reports its changes
+        /// here.
+        /// </summary>
+        protected unsafe OriginalSurfaceMethodModelBase(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* value)
+        {
+            m_spNativeModel = new global::OriginalSurfaceMethodHandle(value);
+            m_spModelObserver = new global::OriginalSurfaceModelObserver(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((OriginalSurfaceMethodModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
@@ -151,6 +216,13 @@ namespace ManagedUI.Interop
 {
     partial class AssignableDirectionMethodViewModel
     {
+        protected unsafe AssignableDirectionMethodViewModel(ISurfaceFilletToCurvesManager.IEditableDirectionMethod* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+            RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+        }
+
         /// <summary>
         /// The collection holds the enumeration values of the native standard- or recent-values
         /// collection; spValue is the native item being added or removed.

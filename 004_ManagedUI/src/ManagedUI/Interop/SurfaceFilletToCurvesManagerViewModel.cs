@@ -265,6 +265,18 @@ namespace ManagedUI.Interop
 		/// Subclasses convert the native value and add it to the collection. This is how the
 		/// standard and recent lists are kept in step with the native side.
 		/// </summary>
+		/// <summary>
+		/// The standard and recent values start empty, their observers holding none.
+		/// </summary>
+		protected unsafe DirectionMethodViewModel(ISurfaceFilletToCurvesManager.IEditableDirectionMethod* value)
+			: base(value)
+		{
+			this.m_spStandardValuesObserver = new DirectionValuesObserver();
+			this.m_spRecentValuesObserver = new DirectionValuesObserver();
+			this.StandardValues = new ObservableCollection<DirectionMethod>();
+			this.RecentValues = new ObservableCollection<DirectionMethod>();
+		}
+
 		protected abstract unsafe void AddCollectionValue(ObservableCollection<DirectionMethod> collection, NativeInterop.OpaqueBlock120* spValue);
 		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<DirectionMethod> collection, NativeInterop.OpaqueBlock120* spValue);
 		/// <summary>
@@ -536,10 +548,19 @@ namespace ManagedUI.Interop
 		/// This auto-property replaces the base backing field. Writes through this type do not
 		/// reach the base field that DebuggerDisplay reads when called on the base type.
 		/// </summary>
-		public override DirectionMethod Value
+		/// <summary>
+		/// Read and set on the host's value; its change comes back through the observer.
+		/// </summary>
+		public override unsafe DirectionMethod Value
 		{
-			get;
-			set;
+			get
+			{
+				return (DirectionMethod)this.RawNativeModel->Value.GetValue();
+			}
+			set
+			{
+				this.RawNativeModel->Value.SetValue((int)value);
+			}
 		}
 
 		/// <summary>
@@ -875,6 +896,18 @@ namespace ManagedUI.Interop
 		private ObservableCollection<OriginalSurfaceMethod> __RecentValues;
 		private readonly OriginalSurfaceValuesObserver m_spStandardValuesObserver;
 		private readonly OriginalSurfaceValuesObserver m_spRecentValuesObserver;
+		/// <summary>
+		/// The standard and recent values start empty, their observers holding none.
+		/// </summary>
+		protected unsafe OriginalSurfaceMethodViewModel(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* value)
+			: base(value)
+		{
+			this.m_spStandardValuesObserver = new OriginalSurfaceValuesObserver();
+			this.m_spRecentValuesObserver = new OriginalSurfaceValuesObserver();
+			this.StandardValues = new ObservableCollection<OriginalSurfaceMethod>();
+			this.RecentValues = new ObservableCollection<OriginalSurfaceMethod>();
+		}
+
 		protected abstract unsafe void AddCollectionValue(ObservableCollection<OriginalSurfaceMethod> collection, NativeInterop.OpaqueBlock121* spValue);
 		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<OriginalSurfaceMethod> collection, NativeInterop.OpaqueBlock121* spValue);
 		/// <summary>
