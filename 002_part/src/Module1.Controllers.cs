@@ -375,7 +375,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle71Controller()
 	{
-		return OpenController(() => CreateSurfaceFilletToPlaneManagerView(null), null);
+		return OpenController(() => CreateSurfaceFilletToPlaneManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFilletToPlaneManagerViewModel((ISurfaceFilletToPlaneManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle72Controller()

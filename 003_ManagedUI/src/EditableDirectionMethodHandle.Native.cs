@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class EditableDirectionMethodHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe EditableDirectionMethodHandle(ISurfaceFilletToPlaneManager.IEditableDirectionMethod* value)
+	{
+		pPtr = (NativeBlob082*)Module1.@new((ulong)sizeof(NativeBlob082));
+		*(ISurfaceFilletToPlaneManager.IEditableDirectionMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

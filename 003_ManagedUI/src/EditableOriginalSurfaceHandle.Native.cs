@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class EditableOriginalSurfaceHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe EditableOriginalSurfaceHandle(ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* value)
+	{
+		pPtr = (NativeBlob083*)Module1.@new((ulong)sizeof(NativeBlob083));
+		*(ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -5,6 +5,15 @@ using NativeLayouts;
 partial class SurfaceFilletToPlaneHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe SurfaceFilletToPlaneHandle(ISurfaceFilletToPlaneManager* manager)
+	{
+		pPtr = (NativeBlob084*)Module1.@new((ulong)sizeof(NativeBlob084));
+		*(ISurfaceFilletToPlaneManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -23,6 +32,16 @@ partial class SurfaceFilletToPlaneHandle
 
 partial class ManagedPointerHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ManagedPointerHandle(OpaqueBlock063* ptr)
+	{
+		pPtr = (NativeRecord1252*)Module1.@new((ulong)sizeof(NativeRecord1252));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -7,6 +7,16 @@ using ManagedUI.Interop;
 partial class OriginalSurfaceObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe OriginalSurfaceObserverHandle(OpaqueBlock062* ptr)
+	{
+		pPtr = (NativeRecord1242*)Module1.@new((ulong)sizeof(NativeRecord1242));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -346,14 +346,12 @@ public unsafe struct ISurfaceExtrudeManager
     }
 }
 
-public unsafe struct ISurfaceFilletToCurvesManager
+// The options the three fillet managers share; each holds one as its Options.
+public unsafe struct SurfaceFilletOptions
 {
-    public IObservableModel Model;
     private IEditableDouble radius;
     private IEditableString maxRadius;
-    private IEditableDirectionMethod directionMethod;
     private IEditableBool trimSurface;
-    private IEditableOriginalSurfaceMethod originalSurfaceMethod;
     private IEditableBool joinResults;
     private IEditableDouble joinTolerance;
     private IEditableBool autoPreview;
@@ -361,52 +359,40 @@ public unsafe struct ISurfaceFilletToCurvesManager
     private IEditableBool createCenter;
     private IEditableBool createRails;
     private IEditableBool findMultiples;
-    private IEditableBool extendSurfaces;
     private IEditableBool rollOverEdges;
     private IEditableBool createChamfer;
-    public Selection LastSelection;
 
-    public static ISurfaceFilletToCurvesManager* Create()
+    public void Enable()
     {
-        ISurfaceFilletToCurvesManager* self = (ISurfaceFilletToCurvesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFilletToCurvesManager));
-        self->radius.SetIsEnabled(true);
-        self->maxRadius.SetIsEnabled(true);
-        self->directionMethod.Value.SetIsEnabled(true);
-        self->trimSurface.SetIsEnabled(true);
-        self->originalSurfaceMethod.Value.SetIsEnabled(true);
-        self->joinResults.SetIsEnabled(true);
-        self->joinTolerance.SetIsEnabled(true);
-        self->autoPreview.SetIsEnabled(true);
-        self->createFillet.SetIsEnabled(true);
-        self->createCenter.SetIsEnabled(true);
-        self->createRails.SetIsEnabled(true);
-        self->findMultiples.SetIsEnabled(true);
-        self->extendSurfaces.SetIsEnabled(true);
-        self->rollOverEdges.SetIsEnabled(true);
-        self->createChamfer.SetIsEnabled(true);
-        return self;
+        radius.SetIsEnabled(true);
+        maxRadius.SetIsEnabled(true);
+        trimSurface.SetIsEnabled(true);
+        joinResults.SetIsEnabled(true);
+        joinTolerance.SetIsEnabled(true);
+        autoPreview.SetIsEnabled(true);
+        createFillet.SetIsEnabled(true);
+        createCenter.SetIsEnabled(true);
+        createRails.SetIsEnabled(true);
+        findMultiples.SetIsEnabled(true);
+        rollOverEdges.SetIsEnabled(true);
+        createChamfer.SetIsEnabled(true);
     }
 
-    public static void Destroy(ISurfaceFilletToCurvesManager* self)
+    public void Release()
     {
-        self->radius.Model.ReleaseObservers();
-        self->maxRadius.Release();
-        self->maxRadius.Model.ReleaseObservers();
-        self->directionMethod.Value.Model.ReleaseObservers();
-        self->trimSurface.Model.ReleaseObservers();
-        self->originalSurfaceMethod.Value.Model.ReleaseObservers();
-        self->joinResults.Model.ReleaseObservers();
-        self->joinTolerance.Model.ReleaseObservers();
-        self->autoPreview.Model.ReleaseObservers();
-        self->createFillet.Model.ReleaseObservers();
-        self->createCenter.Model.ReleaseObservers();
-        self->createRails.Model.ReleaseObservers();
-        self->findMultiples.Model.ReleaseObservers();
-        self->extendSurfaces.Model.ReleaseObservers();
-        self->rollOverEdges.Model.ReleaseObservers();
-        self->createChamfer.Model.ReleaseObservers();
-        self->Model.ReleaseObservers();
-        NativeMemory.Free(self);
+        radius.Model.ReleaseObservers();
+        maxRadius.Release();
+        maxRadius.Model.ReleaseObservers();
+        trimSurface.Model.ReleaseObservers();
+        joinResults.Model.ReleaseObservers();
+        joinTolerance.Model.ReleaseObservers();
+        autoPreview.Model.ReleaseObservers();
+        createFillet.Model.ReleaseObservers();
+        createCenter.Model.ReleaseObservers();
+        createRails.Model.ReleaseObservers();
+        findMultiples.Model.ReleaseObservers();
+        rollOverEdges.Model.ReleaseObservers();
+        createChamfer.Model.ReleaseObservers();
     }
 
     public IEditableDouble* GetRadius()
@@ -425,25 +411,9 @@ public unsafe struct ISurfaceFilletToCurvesManager
         }
     }
 
-    public IEditableDirectionMethod* GetDirectionMethod()
-    {
-        fixed (IEditableDirectionMethod* value = &directionMethod)
-        {
-            return value;
-        }
-    }
-
     public IEditableBool* GetTrimSurface()
     {
         fixed (IEditableBool* value = &trimSurface)
-        {
-            return value;
-        }
-    }
-
-    public IEditableOriginalSurfaceMethod* GetOriginalSurfaceMethod()
-    {
-        fixed (IEditableOriginalSurfaceMethod* value = &originalSurfaceMethod)
         {
             return value;
         }
@@ -505,14 +475,6 @@ public unsafe struct ISurfaceFilletToCurvesManager
         }
     }
 
-    public IEditableBool* GetExtendSurfaces()
-    {
-        fixed (IEditableBool* value = &extendSurfaces)
-        {
-            return value;
-        }
-    }
-
     public IEditableBool* GetRollOverEdges()
     {
         fixed (IEditableBool* value = &rollOverEdges)
@@ -524,6 +486,60 @@ public unsafe struct ISurfaceFilletToCurvesManager
     public IEditableBool* GetCreateChamfer()
     {
         fixed (IEditableBool* value = &createChamfer)
+        {
+            return value;
+        }
+    }
+}
+
+public unsafe struct ISurfaceFilletToCurvesManager
+{
+    public IObservableModel Model;
+    public SurfaceFilletOptions Options;
+    private IEditableDirectionMethod directionMethod;
+    private IEditableOriginalSurfaceMethod originalSurfaceMethod;
+    private IEditableBool extendSurfaces;
+    public Selection LastSelection;
+
+    public static ISurfaceFilletToCurvesManager* Create()
+    {
+        ISurfaceFilletToCurvesManager* self = (ISurfaceFilletToCurvesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFilletToCurvesManager));
+        self->directionMethod.Value.SetIsEnabled(true);
+        self->originalSurfaceMethod.Value.SetIsEnabled(true);
+        self->extendSurfaces.SetIsEnabled(true);
+        self->Options.Enable();
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFilletToCurvesManager* self)
+    {
+        self->directionMethod.Value.Model.ReleaseObservers();
+        self->originalSurfaceMethod.Value.Model.ReleaseObservers();
+        self->extendSurfaces.Model.ReleaseObservers();
+        self->Options.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDirectionMethod* GetDirectionMethod()
+    {
+        fixed (IEditableDirectionMethod* value = &directionMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableOriginalSurfaceMethod* GetOriginalSurfaceMethod()
+    {
+        fixed (IEditableOriginalSurfaceMethod* value = &originalSurfaceMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetExtendSurfaces()
+    {
+        fixed (IEditableBool* value = &extendSurfaces)
         {
             return value;
         }
@@ -632,6 +648,173 @@ public unsafe struct ISurfaceFilletToCurvesManager
 public unsafe struct ISurfaceFilletToPlaneManager
 {
     public IObservableModel Model;
+    public SurfaceFilletOptions Options;
+    private IEditableDirectionMethod directionMethod;
+    private IEditableBool createVariableFillet;
+    private IEditableDouble defaultRadius;
+    private IEditableOriginalSurfaceMethod originalSurfaceMethod;
+    private IEditableBool deleteUntrimmedSurfaces;
+    public Selection LastSelection;
+
+    public static ISurfaceFilletToPlaneManager* Create()
+    {
+        ISurfaceFilletToPlaneManager* self = (ISurfaceFilletToPlaneManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFilletToPlaneManager));
+        self->directionMethod.Value.SetIsEnabled(true);
+        self->createVariableFillet.SetIsEnabled(true);
+        self->defaultRadius.SetIsEnabled(true);
+        self->originalSurfaceMethod.Value.SetIsEnabled(true);
+        self->deleteUntrimmedSurfaces.SetIsEnabled(true);
+        self->Options.Enable();
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFilletToPlaneManager* self)
+    {
+        self->directionMethod.Value.Model.ReleaseObservers();
+        self->createVariableFillet.Model.ReleaseObservers();
+        self->defaultRadius.Model.ReleaseObservers();
+        self->originalSurfaceMethod.Value.Model.ReleaseObservers();
+        self->deleteUntrimmedSurfaces.Model.ReleaseObservers();
+        self->Options.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableDirectionMethod* GetDirectionMethod()
+    {
+        fixed (IEditableDirectionMethod* value = &directionMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCreateVariableFillet()
+    {
+        fixed (IEditableBool* value = &createVariableFillet)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDefaultRadius()
+    {
+        fixed (IEditableDouble* value = &defaultRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableOriginalSurfaceMethod* GetOriginalSurfaceMethod()
+    {
+        fixed (IEditableOriginalSurfaceMethod* value = &originalSurfaceMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDeleteUntrimmedSurfaces()
+    {
+        fixed (IEditableBool* value = &deleteUntrimmedSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveSurfaces()
+    {
+        LastSelection = Selection.RemoveSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces()
+    {
+        LastSelection = Selection.SelectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces()
+    {
+        LastSelection = Selection.ReselectSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void ModifyNormals()
+    {
+        LastSelection = Selection.ModifyNormals;
+        Model.NotifyChanged();
+    }
+
+    public void AnalyzeRadius()
+    {
+        LastSelection = Selection.AnalyzeRadius;
+        Model.NotifyChanged();
+    }
+
+    public void Midpoint()
+    {
+        LastSelection = Selection.Midpoint;
+        Model.NotifyChanged();
+    }
+
+    public void Dynamic()
+    {
+        LastSelection = Selection.Dynamic;
+        Model.NotifyChanged();
+    }
+
+    public void Modify()
+    {
+        LastSelection = Selection.Modify;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveVertex()
+    {
+        LastSelection = Selection.RemoveVertex;
+        Model.NotifyChanged();
+    }
+
+    public void Cycle()
+    {
+        LastSelection = Selection.Cycle;
+        Model.NotifyChanged();
+    }
+
+    public void Preview()
+    {
+        LastSelection = Selection.Preview;
+        Model.NotifyChanged();
+    }
+
+    public void ListGotFocus()
+    {
+        LastSelection = Selection.ListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void ListLostFocus()
+    {
+        LastSelection = Selection.ListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveSurfaces,
+        SelectSurfaces,
+        ReselectSurfaces,
+        ModifyNormals,
+        AnalyzeRadius,
+        Midpoint,
+        Dynamic,
+        Modify,
+        RemoveVertex,
+        Cycle,
+        Preview,
+        ListGotFocus,
+        ListLostFocus,
+    }
 
     public unsafe struct IEditableDirectionMethod
     {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ZENVEVEL.Interop;
 
 namespace ManagedUI.Interop
@@ -14,6 +15,12 @@ namespace ManagedUI.Interop
 	public class FilletToPlaneOriginalSurfaceMethodValue : EditableValueBaseViewModel
 	{
 		private ICommand m_AssignValueCommand;
+
+		protected unsafe FilletToPlaneOriginalSurfaceMethodValue(ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* value)
+			: base(value)
+		{
+			this.AssignValueCommand = new DelegateCommand<string>(this.OnAssignValueCommand);
+		}
 
 		[DisplayName("AssignValue")]
 		public ICommand AssignValueCommand
@@ -48,7 +55,20 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		public override SurfaceFilletToPlaneManagerViewModel.OriginalSurfaceMethod Value { get; set; }
+		/// <summary>
+		/// Read and set on the host's value; its change comes back through the observer.
+		/// </summary>
+		public override unsafe SurfaceFilletToPlaneManagerViewModel.OriginalSurfaceMethod Value
+		{
+			get
+			{
+				return (SurfaceFilletToPlaneManagerViewModel.OriginalSurfaceMethod)this.RawNativeModel->Value.GetValue();
+			}
+			set
+			{
+				this.RawNativeModel->Value.SetValue((int)value);
+			}
+		}
 
 		private void OnAssignValueCommand(string value)
 		{

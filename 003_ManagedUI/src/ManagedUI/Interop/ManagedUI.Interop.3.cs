@@ -77,6 +77,16 @@ public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INot
 	/// </summary>
 	protected readonly global::SurfaceFilletToPlaneHandle m_spNativeModel;
 	private readonly global::ManagedPointerHandle m_spModelObserverImpl;
+	/// <summary>
+	/// Holds the host's manager, with an observer of its model that reports its changes here.
+	/// </summary>
+	protected unsafe FilletToPlaneNativeViewModel(global::ISurfaceFilletToPlaneManager* manager) {
+		m_spNativeModel = new global::SurfaceFilletToPlaneHandle(manager);
+		m_spModelObserverImpl = new global::ManagedPointerHandle((OpaqueBlock063*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+	}
+	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+		((FilletToPlaneNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+	}
 	private bool m_IsDisposed;
 	/// <summary>
 	/// Returns the raw native pointer without adding a reference; it is only valid until Dispose
@@ -233,6 +243,17 @@ public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, IN
 	}
 	protected readonly global::EditableDirectionMethodHandle m_spNativeModel;
 	private readonly global::ModelObserverHandle21 m_spModelObserverImpl;
+	/// <summary>
+	/// Holds the host's direction method value, with an observer of its model that reports its
+	/// changes here.
+	/// </summary>
+	protected unsafe EditableDirectionViewModelBase(global::ISurfaceFilletToPlaneManager.IEditableDirectionMethod* value) {
+		m_spNativeModel = new global::EditableDirectionMethodHandle(value);
+		m_spModelObserverImpl = new global::ModelObserverHandle21((OpaqueBlock061*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+	}
+	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+		((EditableDirectionViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+	}
 	private bool m_IsDisposed;
 	public unsafe global::ISurfaceFilletToPlaneManager.IEditableDirectionMethod* RawNativeModel {
 		get {
@@ -344,6 +365,17 @@ public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INo
 	}
 	protected readonly global::EditableOriginalSurfaceHandle m_spNativeModel;
 	private readonly global::OriginalSurfaceObserverHandle m_spModelObserverImpl;
+	/// <summary>
+	/// Holds the host's original surface method value, with an observer of its model that reports
+	/// its changes here.
+	/// </summary>
+	protected unsafe OriginalSurfaceViewModelBase2(global::ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* value) {
+		m_spNativeModel = new global::EditableOriginalSurfaceHandle(value);
+		m_spModelObserverImpl = new global::OriginalSurfaceObserverHandle((OpaqueBlock062*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+	}
+	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
+		((OriginalSurfaceViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+	}
 	private bool m_IsDisposed;
 	public unsafe global::ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* RawNativeModel {
 		get {

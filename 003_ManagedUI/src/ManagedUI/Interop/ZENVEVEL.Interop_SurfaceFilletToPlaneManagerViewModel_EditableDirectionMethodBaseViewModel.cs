@@ -2,12 +2,17 @@ namespace ManagedUI.Interop {
 using System;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using ZENVEVEL.Interop;
 public class EditableEnumBaseViewModel : FilletToPlaneDirectionMethodValueBase {
 	// Fields, properties and events
 	private ICommand m_AssignValueCommand;
+	protected unsafe EditableEnumBaseViewModel(ISurfaceFilletToPlaneManager.IEditableDirectionMethod* value)
+		: base(value) {
+		AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+	}
 	[DisplayName("AssignValue")]
 	public ICommand AssignValueCommand {
 		get {
@@ -46,10 +51,14 @@ public class EditableEnumBaseViewModel : FilletToPlaneDirectionMethodValueBase {
 			base.Dispose(false);
 		}
 	}
-	// Implement public virtual functions
-	public override SurfaceFilletToPlaneManagerViewModel.DirectionMethod Value {
-		get;
-		set;
+	// Implement public virtual functions; the value is read and set on the host's value
+	public override unsafe SurfaceFilletToPlaneManagerViewModel.DirectionMethod Value {
+		get {
+			return (SurfaceFilletToPlaneManagerViewModel.DirectionMethod)RawNativeModel->Value.GetValue();
+		}
+		set {
+			RawNativeModel->Value.SetValue((int)value);
+		}
 	}
 	// Implement private functions
 	private void OnAssignValueCommand(string value) {

@@ -12,6 +12,9 @@ public abstract class FilletToPlaneDirectionMethodValueBase : EditableDirectionV
 	// Fields, properties and events
 	private ICommand m_EnterKeyCommand;
 	private SurfaceFilletToPlaneManagerViewModel.DirectionMethod m_Value;
+	protected unsafe FilletToPlaneDirectionMethodValueBase(ISurfaceFilletToPlaneManager.IEditableDirectionMethod* value)
+		: base(value) {
+	}
 	[DisplayName("EnterKey")]
 	public ICommand EnterKeyCommand {
 		get {

@@ -12,6 +12,9 @@ public abstract class EditableValueBaseViewModel : OriginalSurfaceViewModelBase2
 	// Fields, properties and events
 	private ICommand m_EnterKeyCommand;
 	private SurfaceFilletToPlaneManagerViewModel.OriginalSurfaceMethod m_Value;
+	protected unsafe EditableValueBaseViewModel(ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* value)
+		: base(value) {
+	}
 	[DisplayName("EnterKey")]
 	public ICommand EnterKeyCommand {
 		get {

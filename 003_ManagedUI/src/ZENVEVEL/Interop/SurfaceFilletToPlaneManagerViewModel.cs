@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using MCCoreBase.Interop.Planes;
 using ManagedUI.Interop;
 using MCCoreBase.ViewModels.Entity;
@@ -76,6 +77,47 @@ namespace ZENVEVEL.Interop
 		private ICommand m_ListGotFocusCommand;
 
 		private ICommand m_ListLostFocusCommand;
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// and each command asks the manager for a selection or an action.
+		/// </summary>
+		public unsafe SurfaceFilletToPlaneManagerViewModel(ISurfaceFilletToPlaneManager* manager)
+			: base(manager)
+		{
+			this.EntityReferences = new EntityReferenceViewModelCollection();
+			this.PlaneSelector = new PlaneSelectionViewModel();
+			this.DirectionAs = new SurfaceFilletToPlaneManagerViewModel.EditableDirectionMethodViewModel(manager->GetDirectionMethod());
+			this.OriginalSurfaceUsing = new SurfaceFilletToPlaneManagerViewModel.EditableOriginalSurfaceMethodViewModel(manager->GetOriginalSurfaceMethod());
+			this.Radius = new EditableDoubleViewModel(manager->Options.GetRadius());
+			this.MaxRadius = new EditableStringViewModel(manager->Options.GetMaxRadius());
+			this.CreateVariableFillet = new EditableBoolViewModel(manager->GetCreateVariableFillet());
+			this.DefaultRadius = new EditableDoubleViewModel(manager->GetDefaultRadius());
+			this.TrimSurface = new EditableBoolViewModel(manager->Options.GetTrimSurface());
+			this.JoinResults = new EditableBoolViewModel(manager->Options.GetJoinResults());
+			this.JoinTolerance = new EditableDoubleViewModel(manager->Options.GetJoinTolerance());
+			this.AutoPreview = new EditableBoolViewModel(manager->Options.GetAutoPreview());
+			this.CreateFillet = new EditableBoolViewModel(manager->Options.GetCreateFillet());
+			this.CreateCenter = new EditableBoolViewModel(manager->Options.GetCreateCenter());
+			this.CreateRails = new EditableBoolViewModel(manager->Options.GetCreateRails());
+			this.FindMultiples = new EditableBoolViewModel(manager->Options.GetFindMultiples());
+			this.RollOverEdges = new EditableBoolViewModel(manager->Options.GetRollOverEdges());
+			this.CreateChamfer = new EditableBoolViewModel(manager->Options.GetCreateChamfer());
+			this.DeleteUntrimmedSurfaces = new EditableBoolViewModel(manager->GetDeleteUntrimmedSurfaces());
+			this.RemoveSurfacesCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->RemoveSurfaces());
+			this.SelectSurfacesCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->SelectSurfaces());
+			this.ReselectSurfacesCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectSurfaces());
+			this.ModifyNormalsCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ModifyNormals());
+			this.AnalyzeRadiusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AnalyzeRadius());
+			this.MidpointCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Midpoint());
+			this.DynamicCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Dynamic());
+			this.ModifyCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Modify());
+			this.RemoveVertexCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->RemoveVertex());
+			this.CycleCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Cycle());
+			this.PreviewCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Preview());
+			this.ListGotFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ListGotFocus());
+			this.ListLostFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ListLostFocus());
+		}
 
 		public EntityReferenceViewModelCollection EntityReferences
 		{
@@ -1032,6 +1074,11 @@ namespace ZENVEVEL.Interop
 		{
 			private bool m_IsDisposed;
 
+			public unsafe EditableDirectionMethodViewModel(ISurfaceFilletToPlaneManager.IEditableDirectionMethod* value)
+				: base(value)
+			{
+			}
+
 			[HandleProcessCorruptedStateExceptions]
 			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{
@@ -1067,6 +1114,11 @@ namespace ZENVEVEL.Interop
 		public class EditableOriginalSurfaceMethodViewModel : FilletToPlaneOriginalSurfaceMethodValue
 		{
 			private bool m_IsDisposed;
+
+			public unsafe EditableOriginalSurfaceMethodViewModel(ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* value)
+				: base(value)
+			{
+			}
 
 			[HandleProcessCorruptedStateExceptions]
 			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -14,6 +14,9 @@ public class DialogViewModel22 : ManagedUI.Interop.FilletToPlaneNativeViewModel,
 	private ICommand m_ApplyCommand;
 	private ICommand m_CancelCommand;
 	private ICommand m_HelpCommand;
+	protected unsafe DialogViewModel22(ISurfaceFilletToPlaneManager* manager)
+		: base(manager) {
+	}
 	public ICommand OKCommand {
 		get {
 			return m_OKCommand;
