@@ -380,7 +380,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle72Controller()
 	{
-		return OpenController(() => CreateSurfaceFilletToSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceFilletToSurfacesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel((ISurfaceFilletToSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle73Controller()

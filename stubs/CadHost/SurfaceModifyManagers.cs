@@ -830,6 +830,219 @@ public unsafe struct ISurfaceFilletToPlaneManager
 public unsafe struct ISurfaceFilletToSurfacesManager
 {
     public IObservableModel Model;
+    public SurfaceFilletOptions Options;
+    private IEditableBool createVariableFillet;
+    private IEditableDouble defaultRadius;
+    private IEditableOriginalSurfaceMethod originalSurfaceMethod;
+    private IEditableTrimSurfacesMethod trimSurfacesMethod;
+    private IEditableBool filletBothSides;
+    private IEditableBool extendSurfaces;
+    public Selection LastSelection;
+
+    public static ISurfaceFilletToSurfacesManager* Create()
+    {
+        ISurfaceFilletToSurfacesManager* self = (ISurfaceFilletToSurfacesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceFilletToSurfacesManager));
+        self->createVariableFillet.SetIsEnabled(true);
+        self->defaultRadius.SetIsEnabled(true);
+        self->originalSurfaceMethod.Value.SetIsEnabled(true);
+        self->trimSurfacesMethod.Value.SetIsEnabled(true);
+        self->filletBothSides.SetIsEnabled(true);
+        self->extendSurfaces.SetIsEnabled(true);
+        self->Options.Enable();
+        return self;
+    }
+
+    public static void Destroy(ISurfaceFilletToSurfacesManager* self)
+    {
+        self->createVariableFillet.Model.ReleaseObservers();
+        self->defaultRadius.Model.ReleaseObservers();
+        self->originalSurfaceMethod.Value.Model.ReleaseObservers();
+        self->trimSurfacesMethod.Value.Model.ReleaseObservers();
+        self->filletBothSides.Model.ReleaseObservers();
+        self->extendSurfaces.Model.ReleaseObservers();
+        self->Options.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetCreateVariableFillet()
+    {
+        fixed (IEditableBool* value = &createVariableFillet)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDefaultRadius()
+    {
+        fixed (IEditableDouble* value = &defaultRadius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableOriginalSurfaceMethod* GetOriginalSurfaceMethod()
+    {
+        fixed (IEditableOriginalSurfaceMethod* value = &originalSurfaceMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableTrimSurfacesMethod* GetTrimSurfacesMethod()
+    {
+        fixed (IEditableTrimSurfacesMethod* value = &trimSurfacesMethod)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetFilletBothSides()
+    {
+        fixed (IEditableBool* value = &filletBothSides)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetExtendSurfaces()
+    {
+        fixed (IEditableBool* value = &extendSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public void RemoveSurfaces1()
+    {
+        LastSelection = Selection.RemoveSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces1()
+    {
+        LastSelection = Selection.SelectSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces1()
+    {
+        LastSelection = Selection.ReselectSurfaces1;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveSurfaces2()
+    {
+        LastSelection = Selection.RemoveSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void SelectSurfaces2()
+    {
+        LastSelection = Selection.SelectSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurfaces2()
+    {
+        LastSelection = Selection.ReselectSurfaces2;
+        Model.NotifyChanged();
+    }
+
+    public void ModifyNormals()
+    {
+        LastSelection = Selection.ModifyNormals;
+        Model.NotifyChanged();
+    }
+
+    public void AnalyzeRadius()
+    {
+        LastSelection = Selection.AnalyzeRadius;
+        Model.NotifyChanged();
+    }
+
+    public void Midpoint()
+    {
+        LastSelection = Selection.Midpoint;
+        Model.NotifyChanged();
+    }
+
+    public void Dynamic()
+    {
+        LastSelection = Selection.Dynamic;
+        Model.NotifyChanged();
+    }
+
+    public void Modify()
+    {
+        LastSelection = Selection.Modify;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveVertex()
+    {
+        LastSelection = Selection.RemoveVertex;
+        Model.NotifyChanged();
+    }
+
+    public void Cycle()
+    {
+        LastSelection = Selection.Cycle;
+        Model.NotifyChanged();
+    }
+
+    public void Preview()
+    {
+        LastSelection = Selection.Preview;
+        Model.NotifyChanged();
+    }
+
+    public void List1GotFocus()
+    {
+        LastSelection = Selection.List1GotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void List1LostFocus()
+    {
+        LastSelection = Selection.List1LostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void List2GotFocus()
+    {
+        LastSelection = Selection.List2GotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void List2LostFocus()
+    {
+        LastSelection = Selection.List2LostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        RemoveSurfaces1,
+        SelectSurfaces1,
+        ReselectSurfaces1,
+        RemoveSurfaces2,
+        SelectSurfaces2,
+        ReselectSurfaces2,
+        ModifyNormals,
+        AnalyzeRadius,
+        Midpoint,
+        Dynamic,
+        Modify,
+        RemoveVertex,
+        Cycle,
+        Preview,
+        List1GotFocus,
+        List1LostFocus,
+        List2GotFocus,
+        List2LostFocus,
+    }
 
     public unsafe struct IEditableOriginalSurfaceMethod
     {

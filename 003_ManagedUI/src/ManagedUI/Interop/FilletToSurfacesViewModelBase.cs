@@ -18,6 +18,36 @@ namespace ManagedUI.Interop
 
         private bool m_IsDisposed;
 
+        private unsafe ISurfaceFilletToSurfacesManager* m_pNativeModel;
+
+        private unsafe NativeLayouts.ManagedObserver* m_pModelObserver;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here until Dispose.
+        /// </summary>
+        protected unsafe FilletToSurfacesViewModelBase(ISurfaceFilletToSurfacesManager* manager)
+        {
+            m_pNativeModel = manager;
+            m_pModelObserver = Module1.NewObserver(&manager->Model, this, &OnModelChanged);
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((FilletToSurfacesViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        public unsafe ISurfaceFilletToSurfacesManager* RawNativeModel
+        {
+            get
+            {
+                return m_pNativeModel;
+            }
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -64,7 +94,7 @@ namespace ManagedUI.Interop
             m_PropertyDestroyers.Add(setter);
         }
 
-        protected virtual void Dispose(bool disposing)
+        protected virtual unsafe void Dispose(bool disposing)
         {
             if (disposing && !m_IsDisposed)
             {
@@ -79,6 +109,9 @@ namespace ManagedUI.Interop
                 {
                     destroyer.DynamicInvoke(new object[] { null });
                 }
+                Module1.DeleteObserver(m_pModelObserver);
+                m_pModelObserver = null;
+                m_pNativeModel = null;
             }
         }
 

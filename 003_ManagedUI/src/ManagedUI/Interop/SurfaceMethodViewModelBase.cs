@@ -1,69 +1,14 @@
-using System;
-using System.ComponentModel;
-
 namespace ManagedUI.Interop
 {
     /// <summary>
     /// Base of the fillet-to-surfaces dialog's editor of its original surface method: Value and
-    /// IsEnabled as the view binds them, each change raised as PropertyChanged.
+    /// IsEnabled as the view binds them, read and set on the host's value.
     /// </summary>
-    public abstract class SurfaceMethodViewModelBase : INotifyPropertyChanged, IDisposable
+    public abstract class SurfaceMethodViewModelBase : HostEnumViewModel<ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.OriginalSurfaceMethod>
     {
-        private ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.OriginalSurfaceMethod m_Value;
-
-        private bool m_IsEnabled;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
+        protected unsafe SurfaceMethodViewModelBase(IEditableEnum* value)
+            : base(value)
         {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-
-        public virtual ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.OriginalSurfaceMethod Value
-        {
-            get
-            {
-                return m_Value;
-            }
-            set
-            {
-                if (m_Value != value)
-                {
-                    m_Value = value;
-                    RaisePropertyChanged("Value");
-                }
-            }
-        }
-
-        public bool IsEnabled
-        {
-            get
-            {
-                return m_IsEnabled;
-            }
-            set
-            {
-                if (m_IsEnabled != value)
-                {
-                    m_IsEnabled = value;
-                    RaisePropertyChanged("IsEnabled");
-                }
-            }
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
         }
     }
 }

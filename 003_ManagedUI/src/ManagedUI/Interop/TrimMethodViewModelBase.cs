@@ -1,69 +1,14 @@
-using System;
-using System.ComponentModel;
-
 namespace ManagedUI.Interop
 {
     /// <summary>
     /// Base of the fillet-to-surfaces dialog's editor of its trim surfaces method: Value and
-    /// IsEnabled as the view binds them, each change raised as PropertyChanged.
+    /// IsEnabled as the view binds them, read and set on the host's value.
     /// </summary>
-    public abstract class TrimMethodViewModelBase : INotifyPropertyChanged, IDisposable
+    public abstract class TrimMethodViewModelBase : HostEnumViewModel<ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.TrimSurfacesMethod>
     {
-        private ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.TrimSurfacesMethod m_Value;
-
-        private bool m_IsEnabled;
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
+        protected unsafe TrimMethodViewModelBase(IEditableEnum* value)
+            : base(value)
         {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-
-        public virtual ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel.TrimSurfacesMethod Value
-        {
-            get
-            {
-                return m_Value;
-            }
-            set
-            {
-                if (m_Value != value)
-                {
-                    m_Value = value;
-                    RaisePropertyChanged("Value");
-                }
-            }
-        }
-
-        public bool IsEnabled
-        {
-            get
-            {
-                return m_IsEnabled;
-            }
-            set
-            {
-                if (m_IsEnabled != value)
-                {
-                    m_IsEnabled = value;
-                    RaisePropertyChanged("IsEnabled");
-                }
-            }
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace ZENVEVEL.Interop
     using System.Security.Permissions;
     using System.Windows;
     using System.Windows.Input;
+    using CNCSoftware.MVVM.Commands;
     using MCCoreBase.ViewModels.Entity;
 
     #endregion
@@ -62,6 +63,11 @@ namespace ZENVEVEL.Interop
         {
             private Boolean m_IsDisposed;
 
+            public unsafe EditableOriginalSurfaceMethodViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
+
             /// <inheritdoc />
             protected override void Dispose(Boolean disposing)
             {
@@ -97,6 +103,11 @@ namespace ZENVEVEL.Interop
         {
             private Boolean m_IsDisposed;
 
+            public unsafe EditableTrimSurfacesMethodViewModel(IEditableEnum* value)
+                : base(value)
+            {
+            }
+
             /// <inheritdoc />
             protected override void Dispose(Boolean disposing)
             {
@@ -127,6 +138,55 @@ namespace ZENVEVEL.Interop
         }
 
         #endregion
+
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each command asks the manager for a selection or an action; the surface sets start
+        /// empty.
+        /// </summary>
+        public unsafe SurfaceFilletToSurfacesManagerViewModel(ISurfaceFilletToSurfacesManager* manager)
+            : base(manager)
+        {
+            SurfaceSet1 = new EntityReferenceViewModelCollection();
+            SurfaceSet2 = new EntityReferenceViewModelCollection();
+            Radius = new EditableDoubleViewModel(manager->Options.GetRadius());
+            MaxRadius = new EditableStringViewModel(manager->Options.GetMaxRadius());
+            CreateVariableFillet = new EditableBoolViewModel(manager->GetCreateVariableFillet());
+            DefaultRadius = new EditableDoubleViewModel(manager->GetDefaultRadius());
+            TrimSurface = new EditableBoolViewModel(manager->Options.GetTrimSurface());
+            TrimActionAs = new EditableOriginalSurfaceMethodViewModel(&manager->GetOriginalSurfaceMethod()->Value);
+            TrimOptionAs = new EditableTrimSurfacesMethodViewModel(&manager->GetTrimSurfacesMethod()->Value);
+            JoinResults = new EditableBoolViewModel(manager->Options.GetJoinResults());
+            JoinTolerance = new EditableDoubleViewModel(manager->Options.GetJoinTolerance());
+            AutoPreview = new EditableBoolViewModel(manager->Options.GetAutoPreview());
+            CreateFillet = new EditableBoolViewModel(manager->Options.GetCreateFillet());
+            CreateCenter = new EditableBoolViewModel(manager->Options.GetCreateCenter());
+            CreateRails = new EditableBoolViewModel(manager->Options.GetCreateRails());
+            FindMultiples = new EditableBoolViewModel(manager->Options.GetFindMultiples());
+            FilletBothSides = new EditableBoolViewModel(manager->GetFilletBothSides());
+            ExtendSurfaces = new EditableBoolViewModel(manager->GetExtendSurfaces());
+            RollOverEdges = new EditableBoolViewModel(manager->Options.GetRollOverEdges());
+            CreateChamfer = new EditableBoolViewModel(manager->Options.GetCreateChamfer());
+            RemoveSurfaces1Command = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSurfaces1());
+            SelectSurfaces1Command = new DelegateCommand<object>(parameter => RawNativeModel->SelectSurfaces1());
+            ReselectSurfaces1Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurfaces1());
+            RemoveSurfaces2Command = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSurfaces2());
+            SelectSurfaces2Command = new DelegateCommand<object>(parameter => RawNativeModel->SelectSurfaces2());
+            ReselectSurfaces2Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurfaces2());
+            ModifyNormalsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ModifyNormals());
+            AnalyzeRadiusCommand = new DelegateCommand<object>(parameter => RawNativeModel->AnalyzeRadius());
+            MidpointCommand = new DelegateCommand<object>(parameter => RawNativeModel->Midpoint());
+            DynamicCommand = new DelegateCommand<object>(parameter => RawNativeModel->Dynamic());
+            ModifyCommand = new DelegateCommand<object>(parameter => RawNativeModel->Modify());
+            RemoveVertexCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveVertex());
+            CycleCommand = new DelegateCommand<object>(parameter => RawNativeModel->Cycle());
+            PreviewCommand = new DelegateCommand<object>(parameter => RawNativeModel->Preview());
+            List1GotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->List1GotFocus());
+            List1LostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->List1LostFocus());
+            List2GotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->List2GotFocus());
+            List2LostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->List2LostFocus());
+        }
 
         #region Disposing Implementations
 
