@@ -385,7 +385,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle73Controller()
 	{
-		return OpenController(() => CreateSurfaceBlendThreeFilletsManagerView(null), null);
+		return OpenController(() => CreateSurfaceBlendThreeFilletsManagerView(null), manager => new ZENVEVEL.Interop.SurfaceBlendThreeFilletsManagerViewModel((ISurfaceBlendThreeFilletsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle74Controller()

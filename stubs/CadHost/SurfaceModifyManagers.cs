@@ -11,6 +11,64 @@ public unsafe struct ISurfaceBlendSplineParameters
 public unsafe struct ISurfaceBlendThreeFilletsManager
 {
     public IObservableModel Model;
+    private IEditableBool trimSurfaces;
+    private IEditableBool keepCurves;
+    private IEditableGeometryType geometryType;
+    public Selection LastSelection;
+
+    public static ISurfaceBlendThreeFilletsManager* Create()
+    {
+        ISurfaceBlendThreeFilletsManager* self = (ISurfaceBlendThreeFilletsManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceBlendThreeFilletsManager));
+        self->trimSurfaces.SetIsEnabled(true);
+        self->keepCurves.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceBlendThreeFilletsManager* self)
+    {
+        self->trimSurfaces.Model.ReleaseObservers();
+        self->keepCurves.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetTrimSurfaces()
+    {
+        fixed (IEditableBool* value = &trimSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepCurves()
+    {
+        fixed (IEditableBool* value = &keepCurves)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
+
+    public void Reselect()
+    {
+        LastSelection = Selection.Reselect;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        Reselect,
+    }
 
     public unsafe struct IEditableGeometryType
     {

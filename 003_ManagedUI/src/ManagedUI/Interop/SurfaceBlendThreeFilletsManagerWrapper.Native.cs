@@ -10,6 +10,16 @@ using NativeLayouts;
 partial class ModelObserverHandle2
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ModelObserverHandle2(OpaqueBlock040* ptr)
+	{
+		pPtr = (NativeRecord102*)Module1.@new((ulong)sizeof(NativeRecord102));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ManagedUI.Interop;
 
 public sealed partial class ModelObserverHandle2 : IDisposable
@@ -61,6 +62,25 @@ namespace ManagedUI.Interop
         private Action<ICommand> m_CommandDestroyer;
 
         private readonly List<Delegate> m_PropertyDestroyers;
+
+        /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe InteropViewModelBase(ISurfaceBlendThreeFilletsManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new SurfaceBlendManagerHandle(manager);
+            m_spModelObserverImpl = new ModelObserverHandle2((OpaqueBlock040*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((InteropViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
 
         /// <summary>
         /// Order matters: command and property setters are driven to null first, so each child
@@ -228,6 +248,11 @@ namespace ZENVEVEL.Interop
     /// </summary>
     public class DialogViewModelBase : InteropViewModelBase, IDisposable
     {
+        protected unsafe DialogViewModelBase(ISurfaceBlendThreeFilletsManager* manager)
+            : base(manager)
+        {
+        }
+
         private ICommand m_OKCommand;
 
         private ICommand m_ApplyCommand;
@@ -305,6 +330,11 @@ namespace ZENVEVEL.Interop
         public class EditableGeometryTypeViewModel : AssignableValueViewModel
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableGeometryTypeViewModel(ISurfaceBlendThreeFilletsManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
             [HandleProcessCorruptedStateExceptions]
             protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
             {
@@ -358,6 +388,20 @@ namespace ZENVEVEL.Interop
         private EditableBoolViewModel m_KeepCurves;
 
         private EditableGeometryTypeViewModel m_GeometryTypeAs;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one;
+        /// the shape is set by name and reselecting asks the manager.
+        /// </summary>
+        public unsafe SurfaceBlendThreeFilletsManagerViewModel(ISurfaceBlendThreeFilletsManager* manager)
+            : base(manager)
+        {
+            SetShapeCommand = new DelegateCommand<string>(OnSetShapeCommand);
+            ReselectCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reselect());
+            TrimSurfaces = new EditableBoolViewModel(manager->GetTrimSurfaces());
+            KeepCurves = new EditableBoolViewModel(manager->GetKeepCurves());
+            GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryType());
+        }
 
         [DisplayName("SetShape")]
         public ICommand SetShapeCommand

@@ -11,6 +11,15 @@ using NativeLayouts;
 partial class NativeEditableGeometryHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeEditableGeometryHandle(ISurfaceBlendThreeFilletsManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob060*)Module1.@new((ulong)sizeof(NativeBlob060));
+		*(ISurfaceBlendThreeFilletsManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -29,6 +38,16 @@ partial class NativeEditableGeometryHandle
 
 partial class ModelObserverProxy
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ModelObserverProxy(OpaqueBlock039* ptr)
+	{
+		pPtr = (NativeRecord101*)Module1.@new((ulong)sizeof(NativeRecord101));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

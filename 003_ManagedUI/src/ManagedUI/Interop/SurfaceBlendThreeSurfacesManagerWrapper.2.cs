@@ -24,6 +24,22 @@ namespace ManagedUI.Interop
         protected bool m_InPropertyDestroyer;
 
         /// <summary>
+        /// Holds the host's geometry type value, with an observer of its model that reports its
+        /// changes here.
+        /// </summary>
+        protected unsafe BlendThreeFilletsGeometryTypeViewModelBase(ISurfaceBlendThreeFilletsManager.IEditableGeometryType* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativeEditableGeometryHandle(value);
+            m_spModelObserverImpl = new ModelObserverProxy((OpaqueBlock039*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((BlendThreeFilletsGeometryTypeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The order matches InteropViewModelBase.DoDispose: command setters, then property
         /// setters, then the native handle reset. The same repeat-call behaviour applies.
         /// </summary>

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using ZENVEVEL.Interop;
 
 namespace ManagedUI.Interop
@@ -17,6 +18,11 @@ namespace ManagedUI.Interop
         private ICommand m_EnterKeyCommand;
 
         private SurfaceBlendThreeFilletsManagerViewModel.GeometryType m_Value;
+
+        protected unsafe EditableValueViewModelBase(ISurfaceBlendThreeFilletsManager.IEditableGeometryType* value)
+            : base(value)
+        {
+        }
 
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
@@ -130,6 +136,12 @@ namespace ManagedUI.Interop
     {
         private ICommand m_AssignValueCommand;
 
+        protected unsafe AssignableValueViewModel(ISurfaceBlendThreeFilletsManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
+
         [DisplayName("AssignValue")]
         public ICommand AssignValueCommand
         {
@@ -155,13 +167,19 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// This auto-implemented override keeps its own backing field, so the base m_Value is never
-        /// read or written through this type.
+        /// Read and set on the host's value, so the base m_Value is never read or written through
+        /// this type; its change comes back through the observer.
         /// </summary>
-        public override SurfaceBlendThreeFilletsManagerViewModel.GeometryType Value
+        public override unsafe SurfaceBlendThreeFilletsManagerViewModel.GeometryType Value
         {
-            get;
-            set;
+            get
+            {
+                return (SurfaceBlendThreeFilletsManagerViewModel.GeometryType)RawNativeModel->Value.GetValue();
+            }
+            set
+            {
+                RawNativeModel->Value.SetValue((int)value);
+            }
         }
 
         private void OnAssignValueCommand(string value)

@@ -13,6 +13,11 @@ namespace ManagedUI.Interop
 
         #endregion
 
+        protected unsafe EnumEditableValueViewModel(global::ISurfaceBlendThreeFilletsManager.IEditableGeometryType* value)
+            : base(value)
+        {
+        }
+
         #region AssignValueCommand
 
         private System.Windows.Input.ICommand m_AssignValueCommand = null;
