@@ -390,7 +390,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle74Controller()
 	{
-		return OpenController(() => CreateSurfaceBlendTwoSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceBlendTwoSurfacesManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel((ISurfaceBlendTwoSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle75Controller()

@@ -1,6 +1,15 @@
 partial class SurfaceBlendSplineParametersHandle
 {
     /// <summary>
+    /// Holds the host's value: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe SurfaceBlendSplineParametersHandle(ISurfaceBlendSplineParameters* value)
+    {
+        pPtr = (NativeInterop.NativeCellEmber*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeCellEmber));
+        *(ISurfaceBlendSplineParameters**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void Dispose0()

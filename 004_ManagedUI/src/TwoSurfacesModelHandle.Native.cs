@@ -1,6 +1,15 @@
 partial class TwoSurfacesModelHandle
 {
     /// <summary>
+    /// Holds the host's manager: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe TwoSurfacesModelHandle(ISurfaceBlendTwoSurfacesManager* manager)
+    {
+        pPtr = (NativeInterop.NativeCellKestrel*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeCellKestrel));
+        *(ISurfaceBlendTwoSurfacesManager**)pPtr = manager;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void DisposeManagedState()

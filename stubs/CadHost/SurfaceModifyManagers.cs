@@ -3,9 +3,52 @@ using System.Runtime.InteropServices;
 
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 
+// The parameters of one surface of a blend; each blend manager holds one a surface.
 public unsafe struct ISurfaceBlendSplineParameters
 {
     public IObservableModel Model;
+    private IEditableDouble magnitudeStart;
+    private IEditableDouble magnitudeEnd;
+    private IEditableEnum direction;
+
+    public void Enable()
+    {
+        magnitudeStart.SetIsEnabled(true);
+        magnitudeEnd.SetIsEnabled(true);
+        direction.SetIsEnabled(true);
+    }
+
+    public void Release()
+    {
+        magnitudeStart.Model.ReleaseObservers();
+        magnitudeEnd.Model.ReleaseObservers();
+        direction.Model.ReleaseObservers();
+        Model.ReleaseObservers();
+    }
+
+    public IEditableDouble* GetMagnitudeStart()
+    {
+        fixed (IEditableDouble* value = &magnitudeStart)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetMagnitudeEnd()
+    {
+        fixed (IEditableDouble* value = &magnitudeEnd)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDirection()
+    {
+        fixed (IEditableEnum* value = &direction)
+        {
+            return value;
+        }
+    }
 }
 
 public unsafe struct ISurfaceBlendThreeFilletsManager
@@ -89,6 +132,129 @@ public unsafe struct ISurfaceBlendThreeSurfacesManager
 public unsafe struct ISurfaceBlendTwoSurfacesManager
 {
     public IObservableModel Model;
+    private IEditableBool trimSurfaces;
+    private IEditableBool keepCurves;
+    private IEditableGeometryType geometryType;
+    private IEditableEnum trimOption;
+    private IEditableEnum keepOption;
+    private ISurfaceBlendSplineParameters surface1Parameters;
+    private ISurfaceBlendSplineParameters surface2Parameters;
+    public Selection LastSelection;
+
+    public static ISurfaceBlendTwoSurfacesManager* Create()
+    {
+        ISurfaceBlendTwoSurfacesManager* self = (ISurfaceBlendTwoSurfacesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceBlendTwoSurfacesManager));
+        self->trimSurfaces.SetIsEnabled(true);
+        self->keepCurves.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        self->trimOption.SetIsEnabled(true);
+        self->keepOption.SetIsEnabled(true);
+        self->surface1Parameters.Enable();
+        self->surface2Parameters.Enable();
+        return self;
+    }
+
+    public static void Destroy(ISurfaceBlendTwoSurfacesManager* self)
+    {
+        self->trimSurfaces.Model.ReleaseObservers();
+        self->keepCurves.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->trimOption.Model.ReleaseObservers();
+        self->keepOption.Model.ReleaseObservers();
+        self->surface1Parameters.Release();
+        self->surface2Parameters.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetTrimSurfaces()
+    {
+        fixed (IEditableBool* value = &trimSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepCurves()
+    {
+        fixed (IEditableBool* value = &keepCurves)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetTrimOption()
+    {
+        fixed (IEditableEnum* value = &trimOption)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetKeepOption()
+    {
+        fixed (IEditableEnum* value = &keepOption)
+        {
+            return value;
+        }
+    }
+
+    public ISurfaceBlendSplineParameters* GetSurface1Parameters()
+    {
+        fixed (ISurfaceBlendSplineParameters* value = &surface1Parameters)
+        {
+            return value;
+        }
+    }
+
+    public ISurfaceBlendSplineParameters* GetSurface2Parameters()
+    {
+        fixed (ISurfaceBlendSplineParameters* value = &surface2Parameters)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectSurface1()
+    {
+        LastSelection = Selection.ReselectSurface1;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurface2()
+    {
+        LastSelection = Selection.ReselectSurface2;
+        Model.NotifyChanged();
+    }
+
+    public void ModifyEndpoints()
+    {
+        LastSelection = Selection.ModifyEndpoints;
+        Model.NotifyChanged();
+    }
+
+    public void TwistEndpoints()
+    {
+        LastSelection = Selection.TwistEndpoints;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectSurface1,
+        ReselectSurface2,
+        ModifyEndpoints,
+        TwistEndpoints,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -3,6 +3,24 @@ namespace ManagedUI.Interop
     partial class BlendTwoSurfacesGeometryTypeViewModelBase
     {
         /// <summary>
+        /// Holds the host's geometry type value for the life of the view model, with an observer of
+        /// its model that reports its changes here.
+        /// </summary>
+        protected unsafe BlendTwoSurfacesGeometryTypeViewModelBase(ISurfaceBlendTwoSurfacesManager.IEditableGeometryType* value)
+        {
+            m_spNativeModel = new global::EditableGeometryModelHandle(value);
+            m_spModelObserver = new global::EditableGeometryObserverHandle((OpaqueBlock052*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the geometry type value itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((BlendTwoSurfacesGeometryTypeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>

@@ -202,6 +202,13 @@ namespace ManagedUI.Interop
 {
     partial class EditableEnumValue
     {
+        protected unsafe EditableEnumValue(ISurfaceBlendTwoSurfacesManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            m_AssignValueCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnAssignValueCommand);
+            RegisterPropertyDestroyer(DestroyAssignValueCommandProperty);
+        }
+
         /// <summary>
         /// The collection holds the enumeration values of the native standard- or recent-values
         /// collection; spValue is the native item being added or removed.

@@ -17,45 +17,59 @@ namespace ZENVEVEL.ViewModels
 {
     partial class SurfaceBlendTwoSurfacesManagerViewModel
     {
-        private ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.SurfaceSet m_TrimOption;
-
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// The dialog's values are the manager's own: the geometry type's view model reads and sets
+        /// it, and the trim and keep options are set by name. Each registers the destroyer that
+        /// releases it at Dispose.
         /// </summary>
-        public ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.SurfaceSet TrimOption
+        public unsafe SurfaceBlendTwoSurfacesManagerViewModel(ISurfaceBlendTwoSurfacesManager* manager)
+            : base(manager)
+        {
+            m_SetTrimOptionCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetTrimOptionCommand);
+            RegisterPropertyDestroyer(DestroySetTrimOptionCommandProperty);
+            m_SetKeepOptionCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetKeepOptionCommand);
+            RegisterPropertyDestroyer(DestroySetKeepOptionCommandProperty);
+            m_GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryType());
+            RegisterPropertyDestroyer(DestroyGeometryTypeAsProperty);
+        }
+
+        public EditableGeometryTypeViewModel GeometryTypeAs
         {
             get
             {
-                return m_TrimOption;
-            }
-            set
-            {
-                if (m_TrimOption != value)
-                {
-                    m_TrimOption = value;
-                    RaisePropertyChanged("TrimOption");
-                }
+                return m_GeometryTypeAs;
             }
         }
 
-        private ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.SurfaceSet m_KeepOption;
-
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// The manager's trim option; SetTrimOptionCommand sets it by name.
         /// </summary>
-        public ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.SurfaceSet KeepOption
+        public unsafe ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.SurfaceSet TrimOption
         {
             get
             {
-                return m_KeepOption;
+                return (SurfaceSet)RawNativeModel->GetTrimOption()->GetValue();
             }
             set
             {
-                if (m_KeepOption != value)
-                {
-                    m_KeepOption = value;
-                    RaisePropertyChanged("KeepOption");
-                }
+                RawNativeModel->GetTrimOption()->SetValue((int)value);
+                RaisePropertyChanged("TrimOption");
+            }
+        }
+
+        /// <summary>
+        /// The manager's keep option; SetKeepOptionCommand sets it by name.
+        /// </summary>
+        public unsafe ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.SurfaceSet KeepOption
+        {
+            get
+            {
+                return (SurfaceSet)RawNativeModel->GetKeepOption()->GetValue();
+            }
+            set
+            {
+                RawNativeModel->GetKeepOption()->SetValue((int)value);
+                RaisePropertyChanged("KeepOption");
             }
         }
     }

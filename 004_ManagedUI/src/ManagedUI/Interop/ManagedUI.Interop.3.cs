@@ -19,6 +19,18 @@ namespace ManagedUI.Interop
 public abstract class EditableValueBase : BlendTwoSurfacesGeometryTypeViewModelBase, IDisposable
 {
     
+    /// <summary>
+    /// The standard and recent values start empty, their observers holding none.
+    /// </summary>
+    protected unsafe EditableValueBase(ISurfaceBlendTwoSurfacesManager.IEditableGeometryType* value)
+        : base(value)
+    {
+        this.m_spStandardValuesObserver = new InteropModelHandle();
+        this.m_spRecentValuesObserver = new InteropModelHandle();
+        this.StandardValues = new ObservableCollection<ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType>();
+        this.RecentValues = new ObservableCollection<ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType>();
+    }
+    
     #region Internal Dispose mechanism
 	private bool m_IsDisposed;
 	private unsafe void ReleaseManaged()
@@ -304,13 +316,19 @@ public partial class EditableEnumValue : EditableValueBase
     
     #region Value Property
     /// <summary>
-    /// This auto-property hides the base backing field, so this class and its subclasses never read
-    /// or write m_Value.
+    /// Read and set on the host's value, so this class and its subclasses never read or write
+    /// m_Value; its change comes back through the observer.
     /// </summary>
-    public override ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType Value
+    public override unsafe ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType Value
     {
-        get;
-        set;
+        get
+        {
+            return (ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel.GeometryType)this.RawNativeModel->Value.GetValue();
+        }
+        set
+        {
+            this.RawNativeModel->Value.SetValue((int)value);
+        }
     }
     #endregion
 
@@ -507,6 +525,11 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         public class EditableGeometryTypeViewModel : ManagedUI.Interop.EditableEnumValue
         {
+            public unsafe EditableGeometryTypeViewModel(ISurfaceBlendTwoSurfacesManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
+
     
             #region Internal Dispose mechanism
 	private bool m_IsDisposed;

@@ -3,6 +3,24 @@ namespace ManagedUI.Interop
     partial class SurfaceBlendSplineParametersModelViewModel
     {
         /// <summary>
+        /// Holds the host's surface parameters for the life of the view model, with an observer of
+        /// their model that reports its changes here.
+        /// </summary>
+        protected unsafe SurfaceBlendSplineParametersModelViewModel(ISurfaceBlendSplineParameters* value)
+        {
+            m_spNativeModel = new global::SurfaceBlendSplineParametersHandle(value);
+            m_spModelObserver = new global::SurfaceBlendSplineParametersObserverHandle(global::Module1.NewObserver(&value->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the surface parameters themselves may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SurfaceBlendSplineParametersModelViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>

@@ -3,6 +3,24 @@ namespace ManagedUI.Interop
     partial class TwoSurfacesViewModelBase
     {
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected unsafe TwoSurfacesViewModelBase(ISurfaceBlendTwoSurfacesManager* manager)
+        {
+            m_spNativeModel = new global::TwoSurfacesModelHandle(manager);
+            m_spModelObserver = new global::TwoSurfacesObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((TwoSurfacesViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>

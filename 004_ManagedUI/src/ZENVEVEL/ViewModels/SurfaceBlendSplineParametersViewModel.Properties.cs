@@ -9,24 +9,51 @@ namespace ZENVEVEL.ViewModels
 {
     partial class SurfaceBlendSplineParametersViewModel
     {
-        private BlendDirection m_Direction;
-
         /// <summary>
-        /// Raises PropertyChanged when the value changes.
+        /// The surface's parameters are the manager's own: each editable view model reads and sets
+        /// one, and the direction is set by name. Each registers the destroyer that releases it at
+        /// Dispose.
         /// </summary>
-        public BlendDirection Direction
+        public unsafe SurfaceBlendSplineParametersViewModel(ISurfaceBlendSplineParameters* parameters)
+            : base(parameters)
+        {
+            m_SetDirectionCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetDirectionCommand);
+            RegisterPropertyDestroyer(DestroySetDirectionCommandProperty);
+            m_MagnitudeStart = new global::ManagedUI.Interop.EditableDoubleViewModel(parameters->GetMagnitudeStart());
+            RegisterPropertyDestroyer(DestroyMagnitudeStartProperty);
+            m_MagnitudeEnd = new global::ManagedUI.Interop.EditableDoubleViewModel(parameters->GetMagnitudeEnd());
+            RegisterPropertyDestroyer(DestroyMagnitudeEndProperty);
+        }
+
+        public global::ManagedUI.Interop.EditableDoubleViewModel MagnitudeStart
         {
             get
             {
-                return m_Direction;
+                return m_MagnitudeStart;
+            }
+        }
+
+        public global::ManagedUI.Interop.EditableDoubleViewModel MagnitudeEnd
+        {
+            get
+            {
+                return m_MagnitudeEnd;
+            }
+        }
+
+        /// <summary>
+        /// The surface's blend direction, on the manager; SetDirectionCommand sets it by name.
+        /// </summary>
+        public unsafe BlendDirection Direction
+        {
+            get
+            {
+                return (BlendDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
+                RaisePropertyChanged("Direction");
             }
         }
     }

@@ -11,6 +11,11 @@ namespace ZENVEVEL.ViewModels
     /// </summary>
     public class SurfaceBlendDialogViewModel : TwoSurfacesViewModelBase, IDisposable
     {
+        protected unsafe SurfaceBlendDialogViewModel(ISurfaceBlendTwoSurfacesManager* manager)
+            : base(manager)
+        {
+        }
+
         #region Fields
         private bool m_IsDisposed;
         private System.Windows.Input.ICommand m_OKCommand;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.ViewModels
 {
@@ -24,6 +25,33 @@ namespace ZENVEVEL.ViewModels
         private SurfaceBlendSplineParametersViewModel m_Surface2Parameters;
 		#endregion
 
+
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// each surface's parameters are a view model of the manager's, and each command asks the
+		/// manager for a selection or an action. Each registers the destroyer that releases it at
+		/// Dispose.
+		/// </summary>
+		protected unsafe SurfaceBlendTwoSurfacesManagerViewModel2(ISurfaceBlendTwoSurfacesManager* manager)
+			: base(manager)
+		{
+			m_ReselectSurface1Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface1());
+			RegisterPropertyDestroyer(DestroyReselectSurface1CommandProperty);
+			m_ReselectSurface2Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface2());
+			RegisterPropertyDestroyer(DestroyReselectSurface2CommandProperty);
+			m_ModifyEndpointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ModifyEndpoints());
+			RegisterPropertyDestroyer(DestroyModifyEndpointsCommandProperty);
+			m_TwistEndpointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->TwistEndpoints());
+			RegisterPropertyDestroyer(DestroyTwistEndpointsCommandProperty);
+			m_TrimSurfaces = new EditableBoolViewModel(manager->GetTrimSurfaces());
+			RegisterPropertyDestroyer(DestroyTrimSurfacesProperty);
+			m_KeepCurves = new EditableBoolViewModel(manager->GetKeepCurves());
+			RegisterPropertyDestroyer(DestroyKeepCurvesProperty);
+			m_Surface1Parameters = new SurfaceBlendSplineParametersViewModel(manager->GetSurface1Parameters());
+			RegisterPropertyDestroyer(DestroySurface1ParametersProperty);
+			m_Surface2Parameters = new SurfaceBlendSplineParametersViewModel(manager->GetSurface2Parameters());
+			RegisterPropertyDestroyer(DestroySurface2ParametersProperty);
+		}
 
 		#region Properties
 		[DisplayName("ReselectSurface1Command")]
@@ -47,6 +75,26 @@ namespace ZENVEVEL.ViewModels
 		public System.Windows.Input.ICommand TwistEndpointsCommand
 		{
 			get { return this.m_TwistEndpointsCommand; }
+		}
+
+		public EditableBoolViewModel TrimSurfaces
+		{
+			get { return this.m_TrimSurfaces; }
+		}
+
+		public EditableBoolViewModel KeepCurves
+		{
+			get { return this.m_KeepCurves; }
+		}
+
+		public SurfaceBlendSplineParametersViewModel Surface1Parameters
+		{
+			get { return this.m_Surface1Parameters; }
+		}
+
+		public SurfaceBlendSplineParametersViewModel Surface2Parameters
+		{
+			get { return this.m_Surface2Parameters; }
 		}
 		#endregion
 
