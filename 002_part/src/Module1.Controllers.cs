@@ -395,7 +395,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle75Controller()
 	{
-		return OpenController(() => CreateSurfaceBlendThreeSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceBlendThreeSurfacesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel((ISurfaceBlendThreeSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle76Controller()

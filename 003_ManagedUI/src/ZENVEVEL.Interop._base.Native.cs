@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeGeometryHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeGeometryHandle(ISurfaceBlendThreeSurfacesManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob062*)Module1.@new((ulong)sizeof(NativeBlob062));
+		*(ISurfaceBlendThreeSurfacesManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -26,6 +35,16 @@ partial class NativeGeometryHandle
 
 partial class NativeObserverHandle2
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeObserverHandle2(OpaqueBlock041* ptr)
+	{
+		pPtr = (NativeRecord103*)Module1.@new((ulong)sizeof(NativeRecord103));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

@@ -122,6 +122,125 @@ public unsafe struct ISurfaceBlendThreeFilletsManager
 public unsafe struct ISurfaceBlendThreeSurfacesManager
 {
     public IObservableModel Model;
+    private IEditableBool trimSurfaces;
+    private IEditableBool keepCurves;
+    private IEditableGeometryType geometryType;
+    private ISurfaceBlendSplineParameters surface1Parameters;
+    private ISurfaceBlendSplineParameters surface2Parameters;
+    private ISurfaceBlendSplineParameters surface3Parameters;
+    public Selection LastSelection;
+
+    public static ISurfaceBlendThreeSurfacesManager* Create()
+    {
+        ISurfaceBlendThreeSurfacesManager* self = (ISurfaceBlendThreeSurfacesManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceBlendThreeSurfacesManager));
+        self->trimSurfaces.SetIsEnabled(true);
+        self->keepCurves.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        self->surface1Parameters.Enable();
+        self->surface2Parameters.Enable();
+        self->surface3Parameters.Enable();
+        return self;
+    }
+
+    public static void Destroy(ISurfaceBlendThreeSurfacesManager* self)
+    {
+        self->trimSurfaces.Model.ReleaseObservers();
+        self->keepCurves.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->surface1Parameters.Release();
+        self->surface2Parameters.Release();
+        self->surface3Parameters.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetTrimSurfaces()
+    {
+        fixed (IEditableBool* value = &trimSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetKeepCurves()
+    {
+        fixed (IEditableBool* value = &keepCurves)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
+
+    public ISurfaceBlendSplineParameters* GetSurface1Parameters()
+    {
+        fixed (ISurfaceBlendSplineParameters* value = &surface1Parameters)
+        {
+            return value;
+        }
+    }
+
+    public ISurfaceBlendSplineParameters* GetSurface2Parameters()
+    {
+        fixed (ISurfaceBlendSplineParameters* value = &surface2Parameters)
+        {
+            return value;
+        }
+    }
+
+    public ISurfaceBlendSplineParameters* GetSurface3Parameters()
+    {
+        fixed (ISurfaceBlendSplineParameters* value = &surface3Parameters)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectSurface1()
+    {
+        LastSelection = Selection.ReselectSurface1;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurface2()
+    {
+        LastSelection = Selection.ReselectSurface2;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectSurface3()
+    {
+        LastSelection = Selection.ReselectSurface3;
+        Model.NotifyChanged();
+    }
+
+    public void ModifyEndpoints()
+    {
+        LastSelection = Selection.ModifyEndpoints;
+        Model.NotifyChanged();
+    }
+
+    public void TwistEndpoints()
+    {
+        LastSelection = Selection.TwistEndpoints;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectSurface1,
+        ReselectSurface2,
+        ReselectSurface3,
+        ModifyEndpoints,
+        TwistEndpoints,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -41,6 +41,22 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private readonly List<Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of its model
+		/// that reports its changes here.
+		/// </summary>
+		protected unsafe NativeBoundViewModel(global::ISurfaceBlendThreeSurfacesManager* manager)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::NativeSurfacesManagerHandle(manager);
+			m_spModelObserverImpl = new global::SurfacesObserverHandle((OpaqueBlock042*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((NativeBoundViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		#region Methods
 
 		/// <summary>

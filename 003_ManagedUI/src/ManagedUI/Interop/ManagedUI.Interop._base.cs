@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ManagedUI.Interop
 {
@@ -32,6 +33,22 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private Action<ICommand> m_CommandDestroyer;
 		private readonly List<Delegate> m_PropertyDestroyers;
+
+		/// <summary>
+		/// Holds the host's geometry type value for the life of the view model, with an observer of
+		/// its model that reports its changes here.
+		/// </summary>
+		protected unsafe ObservableViewModelBase(global::ISurfaceBlendThreeSurfacesManager.IEditableGeometryType* value)
+		{
+			m_PropertyDestroyers = new List<Delegate>();
+			m_spNativeModel = new global::NativeGeometryHandle(value);
+			m_spModelObserverImpl = new global::NativeObserverHandle2((OpaqueBlock041*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((ObservableViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
 
 		#region Methods
 
@@ -247,6 +264,11 @@ namespace ManagedUI.Interop
 		private ICommand m_EnterKeyCommand;
 		private ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType m_Value;
 
+		protected unsafe BlendThreeSurfacesGeometryTypeValueBase(global::ISurfaceBlendThreeSurfacesManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
+
 		#region Methods
 
 		private void InternalDisposeManaged()
@@ -353,6 +375,12 @@ namespace ManagedUI.Interop
 	{
 		private ICommand m_AssignValueCommand;
 
+		protected unsafe BlendThreeSurfacesGeometryTypeValue(global::ISurfaceBlendThreeSurfacesManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+		}
+
 		#region Methods
 
 		private void InternalDisposeManaged()
@@ -400,9 +428,14 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
-		/// This auto property keeps its own storage, separate from the base class's m_Value field.
+		/// Read and set on the host's value, separate from the base class's m_Value field; its
+		/// change comes back through the observer.
 		/// </summary>
-		public override ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType Value { get; set; }
+		public override unsafe ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType Value
+		{
+			get { return (ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel.GeometryType)RawNativeModel->Value.GetValue(); }
+			set { RawNativeModel->Value.SetValue((int)value); }
+		}
 
 		#endregion
 

@@ -9,6 +9,15 @@ using ManagedUI.Interop;
 partial class SurfaceBlendParametersHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe SurfaceBlendParametersHandle(ISurfaceBlendSplineParameters* value)
+	{
+		pPtr = (NativeBlob059*)Module1.@new((ulong)sizeof(NativeBlob059));
+		*(ISurfaceBlendSplineParameters**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -27,6 +36,16 @@ partial class SurfaceBlendParametersHandle
 
 partial class SurfaceBlendObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe SurfaceBlendObserverHandle(OpaqueBlock038* ptr)
+	{
+		pPtr = (NativeRecord100*)Module1.@new((ulong)sizeof(NativeRecord100));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

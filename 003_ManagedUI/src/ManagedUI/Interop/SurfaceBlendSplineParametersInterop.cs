@@ -111,6 +111,22 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's surface parameters for the life of the view model, with an observer of
+        /// their model that reports its changes here.
+        /// </summary>
+        protected unsafe SurfaceBlendParametersModelBase(global::ISurfaceBlendSplineParameters* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::SurfaceBlendParametersHandle(value);
+            m_spModelObserverImpl = new global::SurfaceBlendObserverHandle((OpaqueBlock038*)Module1.NewObserver(&value->Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SurfaceBlendParametersModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Managed wrappers are cleared first, then the native model is reset.
         /// </summary>
         private void ReleaseModel()

@@ -11,6 +11,15 @@ using ManagedUI.Interop;
 partial class NativeSurfacesManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeSurfacesManagerHandle(ISurfaceBlendThreeSurfacesManager* manager)
+	{
+		pPtr = (NativeBlob063*)Module1.@new((ulong)sizeof(NativeBlob063));
+		*(ISurfaceBlendThreeSurfacesManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
@@ -29,6 +38,16 @@ partial class NativeSurfacesManagerHandle
 
 partial class SurfacesObserverHandle
 {
+	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe SurfacesObserverHandle(OpaqueBlock042* ptr)
+	{
+		pPtr = (NativeRecord104*)Module1.@new((ulong)sizeof(NativeRecord104));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
 	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.

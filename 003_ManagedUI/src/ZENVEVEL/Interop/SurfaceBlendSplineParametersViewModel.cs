@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using ZENVEVEL.Interop;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -12,6 +13,18 @@ namespace ZENVEVEL.Interop
         private ICommand m_SetDirectionCommand;
         private EditableDoubleViewModel m_MagnitudeStart;
         private EditableDoubleViewModel m_MagnitudeEnd;
+
+        /// <summary>
+        /// The surface's parameters are the manager's own: each editable view model reads and sets
+        /// one, and the direction is set by name.
+        /// </summary>
+        public unsafe SurfaceBlendSplineParametersViewModel(ISurfaceBlendSplineParameters* parameters)
+            : base(parameters)
+        {
+            SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
+            MagnitudeStart = new EditableDoubleViewModel(parameters->GetMagnitudeStart());
+            MagnitudeEnd = new EditableDoubleViewModel(parameters->GetMagnitudeEnd());
+        }
 
         public enum BlendDirection
         {
@@ -140,21 +153,19 @@ namespace ZENVEVEL.Interop
         }
         #endregion
 
-        private BlendDirection m_Direction;
-
-        public BlendDirection Direction
+        /// <summary>
+        /// The surface's blend direction, on the manager; SetDirectionCommand sets it by name.
+        /// </summary>
+        public unsafe BlendDirection Direction
         {
             get
             {
-                return m_Direction;
+                return (BlendDirection)RawNativeModel->GetDirection()->GetValue();
             }
             set
             {
-                if (m_Direction != value)
-                {
-                    m_Direction = value;
-                    RaisePropertyChanged("Direction");
-                }
+                RawNativeModel->GetDirection()->SetValue((int)value);
+                RaisePropertyChanged("Direction");
             }
         }
     }

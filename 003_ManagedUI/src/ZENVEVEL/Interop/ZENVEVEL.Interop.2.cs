@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.Interop
 {
@@ -17,6 +18,11 @@ namespace ZENVEVEL.Interop
 		private ICommand m_ApplyCommand;
 		private ICommand m_CancelCommand;
 		private ICommand m_HelpCommand;
+
+		protected unsafe DialogViewModel3(ISurfaceBlendThreeSurfacesManager* manager)
+			: base(manager)
+		{
+		}
 
 		#region Methods
 
@@ -118,6 +124,24 @@ namespace ZENVEVEL.Interop
 		private ManagedUI.Interop.EditableBoolViewModel m_TrimSurfaces;
 		private ManagedUI.Interop.EditableBoolViewModel m_KeepCurves;
 
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// each surface's parameters are a view model of the manager's, and each command asks the
+		/// manager for a selection or an action.
+		/// </summary>
+		protected unsafe SurfaceBlendTwoSurfacesViewModel(ISurfaceBlendThreeSurfacesManager* manager)
+			: base(manager)
+		{
+			ReselectSurface1Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface1());
+			ReselectSurface2Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface2());
+			ModifyEndpointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ModifyEndpoints());
+			TwistEndpointsCommand = new DelegateCommand<object>(parameter => RawNativeModel->TwistEndpoints());
+			Surface1Parameters = new SurfaceBlendSplineParametersViewModel(manager->GetSurface1Parameters());
+			Surface2Parameters = new SurfaceBlendSplineParametersViewModel(manager->GetSurface2Parameters());
+			TrimSurfaces = new ManagedUI.Interop.EditableBoolViewModel(manager->GetTrimSurfaces());
+			KeepCurves = new ManagedUI.Interop.EditableBoolViewModel(manager->GetKeepCurves());
+		}
+
 		#region Methods
 
 		private void InternalDisposeManaged()
@@ -125,6 +149,9 @@ namespace ZENVEVEL.Interop
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;
+				// The surfaces' parameters were made with the dialog and go with it.
+				m_Surface1Parameters?.Dispose();
+				m_Surface2Parameters?.Dispose();
 			}
 		}
 
@@ -225,7 +252,7 @@ namespace ZENVEVEL.Interop
 
 		/// <summary>
 		/// Unlike the commands and bool options, this setter registers no destroyer and never
-		/// disposes the old value. Its lifetime is managed elsewhere.
+		/// disposes the old value; the dialog disposes the one it made with itself.
 		/// </summary>
 		public SurfaceBlendSplineParametersViewModel Surface1Parameters
 		{
@@ -349,6 +376,18 @@ namespace ZENVEVEL.Interop
 		private ICommand m_ReselectSurface3Command;
 		private SurfaceBlendSplineParametersViewModel m_Surface3Parameters;
 
+		/// <summary>
+		/// The third surface's values are the manager's own as well, with the geometry type's view
+		/// model.
+		/// </summary>
+		public unsafe SurfaceBlendThreeSurfacesManagerViewModel(ISurfaceBlendThreeSurfacesManager* manager)
+			: base(manager)
+		{
+			GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryType());
+			ReselectSurface3Command = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface3());
+			Surface3Parameters = new SurfaceBlendSplineParametersViewModel(manager->GetSurface3Parameters());
+		}
+
 		#region Methods
 
 		private void InternalDisposeManaged()
@@ -356,6 +395,7 @@ namespace ZENVEVEL.Interop
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;
+				m_Surface3Parameters?.Dispose();
 			}
 		}
 
@@ -474,6 +514,11 @@ namespace ZENVEVEL.Interop
 		public class EditableGeometryTypeViewModel : ManagedUI.Interop.BlendThreeSurfacesGeometryTypeValue
 		{
 			private bool m_IsDisposed;
+
+			public unsafe EditableGeometryTypeViewModel(ISurfaceBlendThreeSurfacesManager.IEditableGeometryType* value)
+				: base(value)
+			{
+			}
 
 			#region Methods
 
