@@ -400,7 +400,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle76Controller()
 	{
-		return OpenController(() => CreateSurfaceEditManagerView(null), null);
+		return OpenController(() => CreateSurfaceEditManagerView(null), manager => new ZENVEVEL.Interop.SurfaceEditManagerViewModel((ISurfaceEditManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle77Controller()

@@ -534,6 +534,230 @@ public unsafe struct ISurfaceDraftManager
 public unsafe struct ISurfaceEditManager
 {
     public IObservableModel Model;
+    private IEditableString targetSurfaceName;
+    private IEditableBool lockTangents;
+    private IEditableInt degreeInU;
+    private IEditableInt degreeInV;
+    private IEditableBool displayUFlowlines;
+    private IEditableBool displayVFlowlines;
+    private IEditableInt uFlowlines;
+    private IEditableInt vFlowlines;
+    private IEditableBool displayUCurvatureComb;
+    private IEditableBool displayVCurvatureComb;
+    private IEditableDouble curvatureCombScale;
+    private IEditableDouble chordHeightTol;
+    private IEditableInt numberOfTeeth;
+    private IEditableEnum createResultBy;
+    private IEditableEnum displayControlGeometryAs;
+    private IEditableEnum modifyPointsBy;
+    private IEditableEnum alignGnomonTo;
+    private IEditableEnum spaceCurvatureCombTeethBy;
+    public Selection LastSelection;
+
+    public static ISurfaceEditManager* Create()
+    {
+        ISurfaceEditManager* self = (ISurfaceEditManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceEditManager));
+        self->targetSurfaceName.SetIsEnabled(true);
+        self->lockTangents.SetIsEnabled(true);
+        self->degreeInU.SetIsEnabled(true);
+        self->degreeInV.SetIsEnabled(true);
+        self->displayUFlowlines.SetIsEnabled(true);
+        self->displayVFlowlines.SetIsEnabled(true);
+        self->uFlowlines.SetIsEnabled(true);
+        self->vFlowlines.SetIsEnabled(true);
+        self->displayUCurvatureComb.SetIsEnabled(true);
+        self->displayVCurvatureComb.SetIsEnabled(true);
+        self->curvatureCombScale.SetIsEnabled(true);
+        self->chordHeightTol.SetIsEnabled(true);
+        self->numberOfTeeth.SetIsEnabled(true);
+        self->createResultBy.SetIsEnabled(true);
+        self->displayControlGeometryAs.SetIsEnabled(true);
+        self->modifyPointsBy.SetIsEnabled(true);
+        self->alignGnomonTo.SetIsEnabled(true);
+        self->spaceCurvatureCombTeethBy.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceEditManager* self)
+    {
+        self->targetSurfaceName.Release();
+        self->targetSurfaceName.Model.ReleaseObservers();
+        self->lockTangents.Model.ReleaseObservers();
+        self->degreeInU.Model.ReleaseObservers();
+        self->degreeInV.Model.ReleaseObservers();
+        self->displayUFlowlines.Model.ReleaseObservers();
+        self->displayVFlowlines.Model.ReleaseObservers();
+        self->uFlowlines.Model.ReleaseObservers();
+        self->vFlowlines.Model.ReleaseObservers();
+        self->displayUCurvatureComb.Model.ReleaseObservers();
+        self->displayVCurvatureComb.Model.ReleaseObservers();
+        self->curvatureCombScale.Model.ReleaseObservers();
+        self->chordHeightTol.Model.ReleaseObservers();
+        self->numberOfTeeth.Model.ReleaseObservers();
+        self->createResultBy.Model.ReleaseObservers();
+        self->displayControlGeometryAs.Model.ReleaseObservers();
+        self->modifyPointsBy.Model.ReleaseObservers();
+        self->alignGnomonTo.Model.ReleaseObservers();
+        self->spaceCurvatureCombTeethBy.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableString* GetTargetSurfaceName()
+    {
+        fixed (IEditableString* value = &targetSurfaceName)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetLockTangents()
+    {
+        fixed (IEditableBool* value = &lockTangents)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetDegreeInU()
+    {
+        fixed (IEditableInt* value = &degreeInU)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetDegreeInV()
+    {
+        fixed (IEditableInt* value = &degreeInV)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayUFlowlines()
+    {
+        fixed (IEditableBool* value = &displayUFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayVFlowlines()
+    {
+        fixed (IEditableBool* value = &displayVFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetUFlowlines()
+    {
+        fixed (IEditableInt* value = &uFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetVFlowlines()
+    {
+        fixed (IEditableInt* value = &vFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayUCurvatureComb()
+    {
+        fixed (IEditableBool* value = &displayUCurvatureComb)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayVCurvatureComb()
+    {
+        fixed (IEditableBool* value = &displayVCurvatureComb)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCurvatureCombScale()
+    {
+        fixed (IEditableDouble* value = &curvatureCombScale)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetChordHeightTol()
+    {
+        fixed (IEditableDouble* value = &chordHeightTol)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetNumberOfTeeth()
+    {
+        fixed (IEditableInt* value = &numberOfTeeth)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateResultBy()
+    {
+        fixed (IEditableEnum* value = &createResultBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetDisplayControlGeometryAs()
+    {
+        fixed (IEditableEnum* value = &displayControlGeometryAs)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetModifyPointsBy()
+    {
+        fixed (IEditableEnum* value = &modifyPointsBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetAlignGnomonTo()
+    {
+        fixed (IEditableEnum* value = &alignGnomonTo)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetSpaceCurvatureCombTeethBy()
+    {
+        fixed (IEditableEnum* value = &spaceCurvatureCombTeethBy)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectSurface()
+    {
+        LastSelection = Selection.ReselectSurface;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectSurface,
+    }
 }
 
 public unsafe struct ISurfaceEditUVManager

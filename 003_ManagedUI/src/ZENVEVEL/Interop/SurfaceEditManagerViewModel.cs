@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 
 // *****************************************************************************
 //                                                                Public Members
@@ -11,9 +12,32 @@ namespace ZENVEVEL.Interop
 {
   public partial class SurfaceEditManagerViewModel : DialogViewModelBase2
   {
+    /// <summary>
+    /// The dialog's values are the manager's own: each editable view model reads and sets one, each
+    /// enum command sets an enum value of the manager's by name, and reselecting asks the manager.
+    /// </summary>
     public unsafe SurfaceEditManagerViewModel(ISurfaceEditManager* manager)
       : base(manager)
     {
+      EnumCreateResultByCommand = new DelegateCommand<string>(OnEnumCreateResultByCommand);
+      EnumDisplayControlGeometryAsCommand = new DelegateCommand<string>(OnEnumDisplayControlGeometryAsCommand);
+      ReselectSurfaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface());
+      EnumModifyPointsByCommand = new DelegateCommand<string>(OnEnumModifyPointsByCommand);
+      EnumAlignGnomonToCommand = new DelegateCommand<string>(OnEnumAlignGnomonToCommand);
+      EnumSpaceCurvatureCombTeethByCommand = new DelegateCommand<string>(OnEnumSpaceCurvatureCombTeethByCommand);
+      TargetSurfaceName = new ManagedUI.Interop.EditableStringViewModel(manager->GetTargetSurfaceName());
+      LockTangents = new ManagedUI.Interop.EditableBoolViewModel(manager->GetLockTangents());
+      DegreeInU = new ManagedUI.Interop.EditableIntViewModel(manager->GetDegreeInU());
+      DegreeInV = new ManagedUI.Interop.EditableIntViewModel(manager->GetDegreeInV());
+      DisplayUFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayUFlowlines());
+      DisplayVFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayVFlowlines());
+      UFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->GetUFlowlines());
+      VFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->GetVFlowlines());
+      DisplayUCurvatureComb = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayUCurvatureComb());
+      DisplayVCurvatureComb = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayVCurvatureComb());
+      CurvatureCombScale = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetCurvatureCombScale());
+      ChordHeightTol = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetChordHeightTol());
+      NumberOfTeeth = new ManagedUI.Interop.EditableIntViewModel(manager->GetNumberOfTeeth());
     }
 
     #region Enums
@@ -592,93 +616,68 @@ namespace ZENVEVEL.Interop
 
     #endregion
 
-      private ResultMethod m_CreateResultBy;
-
-      public ResultMethod CreateResultBy
+      public unsafe ResultMethod CreateResultBy
       {
           get
           {
-              return m_CreateResultBy;
+              return (ResultMethod)RawNativeModel->GetCreateResultBy()->GetValue();
           }
           set
           {
-              if (m_CreateResultBy != value)
-              {
-                  m_CreateResultBy = value;
-                  RaisePropertyChanged("CreateResultBy");
-              }
+              RawNativeModel->GetCreateResultBy()->SetValue((int)value);
+              RaisePropertyChanged("CreateResultBy");
           }
       }
 
-      private DisplayMode m_DisplayControlGeometryAs;
-
-      public DisplayMode DisplayControlGeometryAs
+      public unsafe DisplayMode DisplayControlGeometryAs
       {
           get
           {
-              return m_DisplayControlGeometryAs;
+              return (DisplayMode)RawNativeModel->GetDisplayControlGeometryAs()->GetValue();
           }
           set
           {
-              if (m_DisplayControlGeometryAs != value)
-              {
-                  m_DisplayControlGeometryAs = value;
-                  RaisePropertyChanged("DisplayControlGeometryAs");
-              }
+              RawNativeModel->GetDisplayControlGeometryAs()->SetValue((int)value);
+              RaisePropertyChanged("DisplayControlGeometryAs");
           }
       }
 
-      private ModifyMethod m_ModifyPointsBy;
-
-      public ModifyMethod ModifyPointsBy
+      public unsafe ModifyMethod ModifyPointsBy
       {
           get
           {
-              return m_ModifyPointsBy;
+              return (ModifyMethod)RawNativeModel->GetModifyPointsBy()->GetValue();
           }
           set
           {
-              if (m_ModifyPointsBy != value)
-              {
-                  m_ModifyPointsBy = value;
-                  RaisePropertyChanged("ModifyPointsBy");
-              }
+              RawNativeModel->GetModifyPointsBy()->SetValue((int)value);
+              RaisePropertyChanged("ModifyPointsBy");
           }
       }
 
-      private AlignmentOption m_AlignGnomonTo;
-
-      public AlignmentOption AlignGnomonTo
+      public unsafe AlignmentOption AlignGnomonTo
       {
           get
           {
-              return m_AlignGnomonTo;
+              return (AlignmentOption)RawNativeModel->GetAlignGnomonTo()->GetValue();
           }
           set
           {
-              if (m_AlignGnomonTo != value)
-              {
-                  m_AlignGnomonTo = value;
-                  RaisePropertyChanged("AlignGnomonTo");
-              }
+              RawNativeModel->GetAlignGnomonTo()->SetValue((int)value);
+              RaisePropertyChanged("AlignGnomonTo");
           }
       }
 
-      private CurvatureCombTeethSpacingOption m_SpaceCurvatureCombTeethBy;
-
-      public CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
+      public unsafe CurvatureCombTeethSpacingOption SpaceCurvatureCombTeethBy
       {
           get
           {
-              return m_SpaceCurvatureCombTeethBy;
+              return (CurvatureCombTeethSpacingOption)RawNativeModel->GetSpaceCurvatureCombTeethBy()->GetValue();
           }
           set
           {
-              if (m_SpaceCurvatureCombTeethBy != value)
-              {
-                  m_SpaceCurvatureCombTeethBy = value;
-                  RaisePropertyChanged("SpaceCurvatureCombTeethBy");
-              }
+              RawNativeModel->GetSpaceCurvatureCombTeethBy()->SetValue((int)value);
+              RaisePropertyChanged("SpaceCurvatureCombTeethBy");
           }
       }
   }
