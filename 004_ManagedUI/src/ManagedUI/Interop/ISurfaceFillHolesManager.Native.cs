@@ -56,6 +56,15 @@ partial class NativeObserverHandle10
 partial class NativeGeometryObserverHandle
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeGeometryObserverHandle(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock0313*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock0313));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
