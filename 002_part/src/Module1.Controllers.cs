@@ -405,7 +405,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle77Controller()
 	{
-		return OpenController(() => CreateSurfaceOverflowUVManagerView(null), null);
+		return OpenController(() => CreateSurfaceOverflowUVManagerView(null), manager => new ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel((ISurfaceOverflowUVManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle78Controller()

@@ -10,6 +10,15 @@ using ManagedUI.Interop;
 partial class NativeEditableGeometryHandle3
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeEditableGeometryHandle3(ISurfaceOverflowUVManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob096*)Module1.@new((ulong)sizeof(NativeBlob096));
+		*(ISurfaceOverflowUVManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -10,6 +10,15 @@ using ManagedUI.Interop;
 partial class NativeSurfaceModelHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeSurfaceModelHandle(ISurfaceOverflowUVManager* manager)
+	{
+		pPtr = (NativeBlob097*)Module1.@new((ulong)sizeof(NativeBlob097));
+		*(ISurfaceOverflowUVManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -10,6 +10,16 @@ using ManagedUI.Interop;
 partial class NativeSurfaceObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeSurfaceObserverHandle(OpaqueBlock076* ptr)
+	{
+		pPtr = (Block16Part04*)Module1.@new((ulong)sizeof(Block16Part04));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

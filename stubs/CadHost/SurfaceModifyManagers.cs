@@ -1625,6 +1625,211 @@ public unsafe struct ISurfaceFilletToSurfacesManager
 public unsafe struct ISurfaceOverflowUVManager
 {
     public IObservableModel Model;
+    private IEditableBool trimTargetSurfaces;
+    private IEditableBool displayUFlowlines;
+    private IEditableBool displayVFlowlines;
+    private IEditableInt uFlowlines;
+    private IEditableInt vFlowlines;
+    private IEditableDouble maximumDeviationTolerance;
+    private IEditableDouble largestDeviationFound;
+    private IEditableDouble averageDeviationFound;
+    private IEditableGeometryType geometryType;
+    private IEditableEnum projectionBy;
+    public Selection LastSelection;
+
+    public static ISurfaceOverflowUVManager* Create()
+    {
+        ISurfaceOverflowUVManager* self = (ISurfaceOverflowUVManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceOverflowUVManager));
+        self->trimTargetSurfaces.SetIsEnabled(true);
+        self->displayUFlowlines.SetIsEnabled(true);
+        self->displayVFlowlines.SetIsEnabled(true);
+        self->uFlowlines.SetIsEnabled(true);
+        self->vFlowlines.SetIsEnabled(true);
+        self->maximumDeviationTolerance.SetIsEnabled(true);
+        self->largestDeviationFound.SetIsEnabled(true);
+        self->averageDeviationFound.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        self->projectionBy.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceOverflowUVManager* self)
+    {
+        self->trimTargetSurfaces.Model.ReleaseObservers();
+        self->displayUFlowlines.Model.ReleaseObservers();
+        self->displayVFlowlines.Model.ReleaseObservers();
+        self->uFlowlines.Model.ReleaseObservers();
+        self->vFlowlines.Model.ReleaseObservers();
+        self->maximumDeviationTolerance.Model.ReleaseObservers();
+        self->largestDeviationFound.Model.ReleaseObservers();
+        self->averageDeviationFound.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->projectionBy.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableBool* GetTrimTargetSurfaces()
+    {
+        fixed (IEditableBool* value = &trimTargetSurfaces)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayUFlowlines()
+    {
+        fixed (IEditableBool* value = &displayUFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayVFlowlines()
+    {
+        fixed (IEditableBool* value = &displayVFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetUFlowlines()
+    {
+        fixed (IEditableInt* value = &uFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetVFlowlines()
+    {
+        fixed (IEditableInt* value = &vFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetMaximumDeviationTolerance()
+    {
+        fixed (IEditableDouble* value = &maximumDeviationTolerance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetLargestDeviationFound()
+    {
+        fixed (IEditableDouble* value = &largestDeviationFound)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetAverageDeviationFound()
+    {
+        fixed (IEditableDouble* value = &averageDeviationFound)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetProjectionBy()
+    {
+        fixed (IEditableEnum* value = &projectionBy)
+        {
+            return value;
+        }
+    }
+
+    public void AddFlowSurface()
+    {
+        LastSelection = Selection.AddFlowSurface;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveFlowSurface()
+    {
+        LastSelection = Selection.RemoveFlowSurface;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectAllFlowSurfaces()
+    {
+        LastSelection = Selection.ReselectAllFlowSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void FlowSurfacesListGotFocus()
+    {
+        LastSelection = Selection.FlowSurfacesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void FlowSurfacesListLostFocus()
+    {
+        LastSelection = Selection.FlowSurfacesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void AddTargetSurface()
+    {
+        LastSelection = Selection.AddTargetSurface;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveTargetSurface()
+    {
+        LastSelection = Selection.RemoveTargetSurface;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectAllTargetSurfaces()
+    {
+        LastSelection = Selection.ReselectAllTargetSurfaces;
+        Model.NotifyChanged();
+    }
+
+    public void TargetSurfacesListGotFocus()
+    {
+        LastSelection = Selection.TargetSurfacesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void TargetSurfacesListLostFocus()
+    {
+        LastSelection = Selection.TargetSurfacesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void Preview()
+    {
+        LastSelection = Selection.Preview;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        AddFlowSurface,
+        RemoveFlowSurface,
+        ReselectAllFlowSurfaces,
+        FlowSurfacesListGotFocus,
+        FlowSurfacesListLostFocus,
+        AddTargetSurface,
+        RemoveTargetSurface,
+        ReselectAllTargetSurfaces,
+        TargetSurfacesListGotFocus,
+        TargetSurfacesListLostFocus,
+        Preview,
+    }
 
     public unsafe struct IEditableGeometryType
     {

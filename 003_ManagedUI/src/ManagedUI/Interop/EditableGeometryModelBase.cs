@@ -28,6 +28,22 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's geometry type value for the life of the view model, with an observer of
+        /// its model that reports its changes here.
+        /// </summary>
+        protected unsafe EditableGeometryModelBase(ISurfaceOverflowUVManager.IEditableGeometryType* value)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativeEditableGeometryHandle3(value);
+            m_spModelObserverImpl = new NativeGeometryObserverHandle(Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((EditableGeometryModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Bindings are cleared first, then the native geometry is reset, so no setter can reach a
         /// released target.
         /// </summary>

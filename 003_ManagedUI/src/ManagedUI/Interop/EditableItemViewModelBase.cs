@@ -18,6 +18,11 @@ namespace ManagedUI.Interop
 
         private ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType m_Value;
 
+        protected unsafe EditableItemViewModelBase(ISurfaceOverflowUVManager.IEditableGeometryType* value)
+            : base(value)
+        {
+        }
+
         [DisplayName("EnterKey")]
         public ICommand EnterKeyCommand
         {

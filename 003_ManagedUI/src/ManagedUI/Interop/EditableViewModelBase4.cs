@@ -3,6 +3,7 @@ using ZENVEVEL.Interop;
 using ManagedUI.Interop;
 using System.ComponentModel;
 using System.Windows.Input;
+using CNCSoftware.MVVM.Commands;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -14,6 +15,12 @@ namespace ManagedUI.Interop
     public class EditableViewModelBase4 : ManagedUI.Interop.EditableItemViewModelBase
     {
         private ICommand m_AssignValueCommand;
+
+        protected unsafe EditableViewModelBase4(ISurfaceOverflowUVManager.IEditableGeometryType* value)
+            : base(value)
+        {
+            AssignValueCommand = new DelegateCommand<string>(OnAssignValueCommand);
+        }
 
         [DisplayName("AssignValue")]
         public ICommand AssignValueCommand
@@ -51,10 +58,20 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// Replaces the base storage with its own backing field, so the base field m_Value is no
-        /// longer read or written through Value.
+        /// Reads and sets the host's value instead of the base storage, so the base field m_Value
+        /// is no longer read or written through Value; its change comes back through the observer.
         /// </summary>
-        public override ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType Value { get; set; }
+        public override unsafe ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType Value
+        {
+            get
+            {
+                return (ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel.GeometryType)RawNativeModel->Value.GetValue();
+            }
+            set
+            {
+                RawNativeModel->Value.SetValue((int)value);
+            }
+        }
 
         private void OnAssignValueCommand(string value)
         {

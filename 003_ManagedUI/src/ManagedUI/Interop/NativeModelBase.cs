@@ -31,6 +31,22 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of its model
+        /// that reports its changes here.
+        /// </summary>
+        protected unsafe NativeModelBase(ISurfaceOverflowUVManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new NativeSurfaceModelHandle(manager);
+            m_spModelObserverImpl = new NativeSurfaceObserverHandle((OpaqueBlock076*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NativeModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Order matters: bindings are cleared before the native model is reset, so setters never
         /// touch a released model.
         /// </summary>

@@ -7,6 +7,7 @@ namespace ZENVEVEL.Interop
     using System.Runtime.ExceptionServices;
     using System.Security;
     using System.Windows.Input;
+    using CNCSoftware.MVVM.Commands;
     using MCCoreBase.ViewModels.Entity;
 
     public partial class SurfaceOverflowUVManagerViewModel : ZENVEVEL.ViewModels.CommandDialogViewModel2
@@ -38,6 +39,39 @@ namespace ZENVEVEL.Interop
         private EntityReferenceViewModelCollection m_FlowSurfaces;
         private EntityReferenceViewModelCollection m_TargetSurfaces;
         private EditableGeometryTypeViewModel m_GeometryTypeAs;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each command asks the manager for a selection or an action, or sets the projection
+        /// by name; the surface lists start empty.
+        /// </summary>
+        public unsafe SurfaceOverflowUVManagerViewModel(ISurfaceOverflowUVManager* manager)
+            : base(manager)
+        {
+            this.AddFlowSurfaceCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AddFlowSurface());
+            this.RemoveFlowSurfaceCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->RemoveFlowSurface());
+            this.ReselectAllFlowSurfacesCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectAllFlowSurfaces());
+            this.FlowSurfacesListGotFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->FlowSurfacesListGotFocus());
+            this.FlowSurfacesListLostFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->FlowSurfacesListLostFocus());
+            this.AddTargetSurfaceCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AddTargetSurface());
+            this.RemoveTargetSurfaceCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->RemoveTargetSurface());
+            this.ReselectAllTargetSurfacesCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectAllTargetSurfaces());
+            this.TargetSurfacesListGotFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->TargetSurfacesListGotFocus());
+            this.TargetSurfacesListLostFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->TargetSurfacesListLostFocus());
+            this.EnumProjectionByCommand = new DelegateCommand<string>(this.OnEnumProjectionByCommand);
+            this.PreviewCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Preview());
+            this.TrimTargetSurfaces = new EditableBoolViewModel(manager->GetTrimTargetSurfaces());
+            this.DisplayUFlowlines = new EditableBoolViewModel(manager->GetDisplayUFlowlines());
+            this.DisplayVFlowlines = new EditableBoolViewModel(manager->GetDisplayVFlowlines());
+            this.UFlowlines = new EditableIntViewModel(manager->GetUFlowlines());
+            this.VFlowlines = new EditableIntViewModel(manager->GetVFlowlines());
+            this.MaximumDeviationTolerance = new EditableDoubleViewModel(manager->GetMaximumDeviationTolerance());
+            this.LargestDeviationFound = new EditableDoubleViewModel(manager->GetLargestDeviationFound());
+            this.AverageDeviationFound = new EditableDoubleViewModel(manager->GetAverageDeviationFound());
+            this.FlowSurfaces = new EntityReferenceViewModelCollection();
+            this.TargetSurfaces = new EntityReferenceViewModelCollection();
+            this.GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryType());
+        }
 
         /// <summary>
         /// Releases nothing of its own. Owned commands and child view models are cleared by the
@@ -686,21 +720,19 @@ namespace ZENVEVEL.Interop
             }
         }
 
-        private ProjectionMode m_ProjectionBy;
-
-        public ProjectionMode ProjectionBy
+        /// <summary>
+        /// The manager's projection; EnumProjectionByCommand sets it by name.
+        /// </summary>
+        public unsafe ProjectionMode ProjectionBy
         {
             get
             {
-                return this.m_ProjectionBy;
+                return (ProjectionMode)this.RawNativeModel->GetProjectionBy()->GetValue();
             }
             set
             {
-                if (this.m_ProjectionBy != value)
-                {
-                    this.m_ProjectionBy = value;
-                    this.RaisePropertyChanged("ProjectionBy");
-                }
+                this.RawNativeModel->GetProjectionBy()->SetValue((int)value);
+                this.RaisePropertyChanged("ProjectionBy");
             }
         }
 
@@ -755,6 +787,11 @@ namespace ZENVEVEL.Interop
         public class EditableGeometryTypeViewModel : EditableViewModelBase4
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableGeometryTypeViewModel(ISurfaceOverflowUVManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
 
             private unsafe void __dtor()
             {

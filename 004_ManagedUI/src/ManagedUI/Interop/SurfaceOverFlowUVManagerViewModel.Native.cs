@@ -2,6 +2,11 @@ namespace ZENVEVEL.ViewModels
 {
     partial class CommandDialogViewModel2
     {
+        protected unsafe CommandDialogViewModel2(ISurfaceOverflowUVManager* manager)
+            : base(manager)
+        {
+        }
+
         /// <summary>
         /// The destructor of this class: it records, once, that it has been disposed.
         /// </summary>
