@@ -1,6 +1,15 @@
 partial class ModelObserverHandle6
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe ModelObserverHandle6(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock0542*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock0542));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
