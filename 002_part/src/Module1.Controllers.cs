@@ -410,7 +410,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle78Controller()
 	{
-		return OpenController(() => CreateSurfaceReflowUVManagerView(null), null);
+		return OpenController(() => CreateSurfaceReflowUVManagerView(null), manager => new ZENVEVEL.Interop.SurfaceReflowUVManagerViewModel((ISurfaceReflowUVManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle79Controller()

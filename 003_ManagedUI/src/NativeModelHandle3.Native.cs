@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class ReflowUVManagerHandle
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe ReflowUVManagerHandle(ISurfaceReflowUVManager* manager)
+	{
+		pPtr = (NativeBlob101*)Module1.@new((ulong)sizeof(NativeBlob101));
+		*(ISurfaceReflowUVManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

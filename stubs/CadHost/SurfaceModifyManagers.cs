@@ -1855,6 +1855,190 @@ public unsafe struct ISurfacePowerSurfaceManager
 public unsafe struct ISurfaceReflowUVManager
 {
     public IObservableModel Model;
+    private IEditableString targetSurfaceName;
+    private IEditableBool displayUFlowlines;
+    private IEditableBool displayVFlowlines;
+    private IEditableInt uFlowlines;
+    private IEditableInt vFlowlines;
+    private IEditableDouble rotationAngle;
+    private IEditableEnum createResultBy;
+    private IEditableEnum reflowBy;
+    public Selection LastSelection;
+
+    public static ISurfaceReflowUVManager* Create()
+    {
+        ISurfaceReflowUVManager* self = (ISurfaceReflowUVManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceReflowUVManager));
+        self->targetSurfaceName.SetIsEnabled(true);
+        self->displayUFlowlines.SetIsEnabled(true);
+        self->displayVFlowlines.SetIsEnabled(true);
+        self->uFlowlines.SetIsEnabled(true);
+        self->vFlowlines.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->createResultBy.SetIsEnabled(true);
+        self->reflowBy.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfaceReflowUVManager* self)
+    {
+        self->targetSurfaceName.Release();
+        self->targetSurfaceName.Model.ReleaseObservers();
+        self->displayUFlowlines.Model.ReleaseObservers();
+        self->displayVFlowlines.Model.ReleaseObservers();
+        self->uFlowlines.Model.ReleaseObservers();
+        self->vFlowlines.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->createResultBy.Model.ReleaseObservers();
+        self->reflowBy.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableString* GetTargetSurfaceName()
+    {
+        fixed (IEditableString* value = &targetSurfaceName)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayUFlowlines()
+    {
+        fixed (IEditableBool* value = &displayUFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayVFlowlines()
+    {
+        fixed (IEditableBool* value = &displayVFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetUFlowlines()
+    {
+        fixed (IEditableInt* value = &uFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetVFlowlines()
+    {
+        fixed (IEditableInt* value = &vFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetCreateResultBy()
+    {
+        fixed (IEditableEnum* value = &createResultBy)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetReflowBy()
+    {
+        fixed (IEditableEnum* value = &reflowBy)
+        {
+            return value;
+        }
+    }
+
+    public void ReselectTargetSurface()
+    {
+        LastSelection = Selection.ReselectTargetSurface;
+        Model.NotifyChanged();
+    }
+
+    public void AdjacentSurfacesRemove()
+    {
+        LastSelection = Selection.AdjacentSurfacesRemove;
+        Model.NotifyChanged();
+    }
+
+    public void AdjacentSurfacesAddSelection()
+    {
+        LastSelection = Selection.AdjacentSurfacesAddSelection;
+        Model.NotifyChanged();
+    }
+
+    public void AdjacentSurfacesReselectAll()
+    {
+        LastSelection = Selection.AdjacentSurfacesReselectAll;
+        Model.NotifyChanged();
+    }
+
+    public void BoundaryCurvesRemove()
+    {
+        LastSelection = Selection.BoundaryCurvesRemove;
+        Model.NotifyChanged();
+    }
+
+    public void BoundaryCurvesAddChain()
+    {
+        LastSelection = Selection.BoundaryCurvesAddChain;
+        Model.NotifyChanged();
+    }
+
+    public void BoundaryCurvesRechainAll()
+    {
+        LastSelection = Selection.BoundaryCurvesRechainAll;
+        Model.NotifyChanged();
+    }
+
+    public void AdjacentSurfacesListGotFocus()
+    {
+        LastSelection = Selection.AdjacentSurfacesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void AdjacentSurfacesListLostFocus()
+    {
+        LastSelection = Selection.AdjacentSurfacesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void BoundaryCurvesListGotFocus()
+    {
+        LastSelection = Selection.BoundaryCurvesListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void BoundaryCurvesListLostFocus()
+    {
+        LastSelection = Selection.BoundaryCurvesListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        ReselectTargetSurface,
+        AdjacentSurfacesRemove,
+        AdjacentSurfacesAddSelection,
+        AdjacentSurfacesReselectAll,
+        BoundaryCurvesRemove,
+        BoundaryCurvesAddChain,
+        BoundaryCurvesRechainAll,
+        AdjacentSurfacesListGotFocus,
+        AdjacentSurfacesListLostFocus,
+        BoundaryCurvesListGotFocus,
+        BoundaryCurvesListLostFocus,
+    }
 }
 
 public unsafe struct ISurfaceUntrimManager

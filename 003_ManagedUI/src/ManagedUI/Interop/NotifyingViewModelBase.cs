@@ -24,6 +24,25 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe NotifyingViewModelBase(ISurfaceReflowUVManager* manager)
+        {
+            m_PropertyDestroyers = new List<Delegate>();
+            m_spNativeModel = new global::ReflowUVManagerHandle(manager);
+            m_spModelObserverImpl = new global::ModelObserverHandle6(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NotifyingViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// Teardown order: first commands, then child properties, then the native model reference.
         /// </summary>
         private unsafe void __dtor()

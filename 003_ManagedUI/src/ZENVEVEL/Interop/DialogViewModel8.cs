@@ -17,7 +17,8 @@ namespace ZENVEVEL.Interop
         private ICommand m_CancelCommand;
         private ICommand m_HelpCommand;
 
-        public DialogViewModel8()
+        protected unsafe DialogViewModel8(ISurfaceReflowUVManager* manager)
+            : base(manager)
         {
         }
 

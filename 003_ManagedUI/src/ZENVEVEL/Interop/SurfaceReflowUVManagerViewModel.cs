@@ -6,12 +6,44 @@ using System.Runtime;
 using System.Runtime.ExceptionServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
+using CNCSoftware.MVVM.Commands;
 using MCCoreBase.ViewModels.Entity;
 
 namespace ZENVEVEL.Interop
 {
 	public partial class SurfaceReflowUVManagerViewModel : global::ZENVEVEL.Interop.DialogViewModel8
 	{
+		/// <summary>
+		/// The dialog's values are the manager's own: each editable view model reads and sets one,
+		/// and each command asks the manager for a selection or an action, or sets an enum value by
+		/// name; the surface and curve lists start empty.
+		/// </summary>
+		public unsafe SurfaceReflowUVManagerViewModel(ISurfaceReflowUVManager* manager)
+			: base(manager)
+		{
+			this.EnumCreateResultByCommand = new DelegateCommand<string>(this.OnEnumCreateResultByCommand);
+			this.ReselectTargetSurfaceCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectTargetSurface());
+			this.AdjacentSurfacesRemoveCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AdjacentSurfacesRemove());
+			this.AdjacentSurfacesAddSelectionCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AdjacentSurfacesAddSelection());
+			this.AdjacentSurfacesReselectAllCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AdjacentSurfacesReselectAll());
+			this.BoundaryCurvesRemoveCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->BoundaryCurvesRemove());
+			this.BoundaryCurvesAddChainCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->BoundaryCurvesAddChain());
+			this.BoundaryCurvesRechainAllCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->BoundaryCurvesRechainAll());
+			this.AdjacentSurfacesListGotFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AdjacentSurfacesListGotFocus());
+			this.AdjacentSurfacesListLostFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->AdjacentSurfacesListLostFocus());
+			this.BoundaryCurvesListGotFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->BoundaryCurvesListGotFocus());
+			this.BoundaryCurvesListLostFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->BoundaryCurvesListLostFocus());
+			this.EnumReflowByCommand = new DelegateCommand<string>(this.OnEnumReflowByCommand);
+			this.TargetSurfaceName = new EditableStringViewModel(manager->GetTargetSurfaceName());
+			this.DisplayUFlowlines = new EditableBoolViewModel(manager->GetDisplayUFlowlines());
+			this.DisplayVFlowlines = new EditableBoolViewModel(manager->GetDisplayVFlowlines());
+			this.UFlowlines = new EditableIntViewModel(manager->GetUFlowlines());
+			this.VFlowlines = new EditableIntViewModel(manager->GetVFlowlines());
+			this.RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
+			this.AdjacentSurfaces = new EntityReferenceViewModelCollection();
+			this.BoundaryCurves = new EntityReferenceViewModelCollection();
+		}
+
 		#region Methods
 
 		/// <summary>
@@ -870,39 +902,29 @@ namespace ZENVEVEL.Interop
 		}
 		#endregion
 
-		private ResultMethod m_CreateResultBy;
-
-		public ResultMethod CreateResultBy
+		public unsafe ResultMethod CreateResultBy
 		{
 			get
 			{
-				return m_CreateResultBy;
+				return (ResultMethod)RawNativeModel->GetCreateResultBy()->GetValue();
 			}
 			set
 			{
-				if (m_CreateResultBy != value)
-				{
-					m_CreateResultBy = value;
-					RaisePropertyChanged("CreateResultBy");
-				}
+				RawNativeModel->GetCreateResultBy()->SetValue((int)value);
+				RaisePropertyChanged("CreateResultBy");
 			}
 		}
 
-		private ReflowMethod m_ReflowBy;
-
-		public ReflowMethod ReflowBy
+		public unsafe ReflowMethod ReflowBy
 		{
 			get
 			{
-				return m_ReflowBy;
+				return (ReflowMethod)RawNativeModel->GetReflowBy()->GetValue();
 			}
 			set
 			{
-				if (m_ReflowBy != value)
-				{
-					m_ReflowBy = value;
-					RaisePropertyChanged("ReflowBy");
-				}
+				RawNativeModel->GetReflowBy()->SetValue((int)value);
+				RaisePropertyChanged("ReflowBy");
 			}
 		}
 	}
