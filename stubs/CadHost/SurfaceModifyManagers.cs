@@ -531,17 +531,72 @@ public unsafe struct ISurfaceDraftManager
     }
 }
 
-public unsafe struct ISurfaceEditManager
+// The flowline display the UV managers and the surface edit manager share; each holds one as its
+// Flowlines.
+public unsafe struct SurfaceFlowlineOptions
 {
-    public IObservableModel Model;
-    private IEditableString targetSurfaceName;
-    private IEditableBool lockTangents;
-    private IEditableInt degreeInU;
-    private IEditableInt degreeInV;
     private IEditableBool displayUFlowlines;
     private IEditableBool displayVFlowlines;
     private IEditableInt uFlowlines;
     private IEditableInt vFlowlines;
+
+    public void Enable()
+    {
+        displayUFlowlines.SetIsEnabled(true);
+        displayVFlowlines.SetIsEnabled(true);
+        uFlowlines.SetIsEnabled(true);
+        vFlowlines.SetIsEnabled(true);
+    }
+
+    public void Release()
+    {
+        displayUFlowlines.Model.ReleaseObservers();
+        displayVFlowlines.Model.ReleaseObservers();
+        uFlowlines.Model.ReleaseObservers();
+        vFlowlines.Model.ReleaseObservers();
+    }
+
+    public IEditableBool* GetDisplayUFlowlines()
+    {
+        fixed (IEditableBool* value = &displayUFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetDisplayVFlowlines()
+    {
+        fixed (IEditableBool* value = &displayVFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetUFlowlines()
+    {
+        fixed (IEditableInt* value = &uFlowlines)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetVFlowlines()
+    {
+        fixed (IEditableInt* value = &vFlowlines)
+        {
+            return value;
+        }
+    }
+}
+
+public unsafe struct ISurfaceEditManager
+{
+    public IObservableModel Model;
+    public SurfaceFlowlineOptions Flowlines;
+    private IEditableString targetSurfaceName;
+    private IEditableBool lockTangents;
+    private IEditableInt degreeInU;
+    private IEditableInt degreeInV;
     private IEditableBool displayUCurvatureComb;
     private IEditableBool displayVCurvatureComb;
     private IEditableDouble curvatureCombScale;
@@ -561,10 +616,6 @@ public unsafe struct ISurfaceEditManager
         self->lockTangents.SetIsEnabled(true);
         self->degreeInU.SetIsEnabled(true);
         self->degreeInV.SetIsEnabled(true);
-        self->displayUFlowlines.SetIsEnabled(true);
-        self->displayVFlowlines.SetIsEnabled(true);
-        self->uFlowlines.SetIsEnabled(true);
-        self->vFlowlines.SetIsEnabled(true);
         self->displayUCurvatureComb.SetIsEnabled(true);
         self->displayVCurvatureComb.SetIsEnabled(true);
         self->curvatureCombScale.SetIsEnabled(true);
@@ -575,6 +626,7 @@ public unsafe struct ISurfaceEditManager
         self->modifyPointsBy.SetIsEnabled(true);
         self->alignGnomonTo.SetIsEnabled(true);
         self->spaceCurvatureCombTeethBy.SetIsEnabled(true);
+        self->Flowlines.Enable();
         return self;
     }
 
@@ -585,10 +637,6 @@ public unsafe struct ISurfaceEditManager
         self->lockTangents.Model.ReleaseObservers();
         self->degreeInU.Model.ReleaseObservers();
         self->degreeInV.Model.ReleaseObservers();
-        self->displayUFlowlines.Model.ReleaseObservers();
-        self->displayVFlowlines.Model.ReleaseObservers();
-        self->uFlowlines.Model.ReleaseObservers();
-        self->vFlowlines.Model.ReleaseObservers();
         self->displayUCurvatureComb.Model.ReleaseObservers();
         self->displayVCurvatureComb.Model.ReleaseObservers();
         self->curvatureCombScale.Model.ReleaseObservers();
@@ -599,6 +647,7 @@ public unsafe struct ISurfaceEditManager
         self->modifyPointsBy.Model.ReleaseObservers();
         self->alignGnomonTo.Model.ReleaseObservers();
         self->spaceCurvatureCombTeethBy.Model.ReleaseObservers();
+        self->Flowlines.Release();
         self->Model.ReleaseObservers();
         NativeMemory.Free(self);
     }
@@ -630,38 +679,6 @@ public unsafe struct ISurfaceEditManager
     public IEditableInt* GetDegreeInV()
     {
         fixed (IEditableInt* value = &degreeInV)
-        {
-            return value;
-        }
-    }
-
-    public IEditableBool* GetDisplayUFlowlines()
-    {
-        fixed (IEditableBool* value = &displayUFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableBool* GetDisplayVFlowlines()
-    {
-        fixed (IEditableBool* value = &displayVFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableInt* GetUFlowlines()
-    {
-        fixed (IEditableInt* value = &uFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableInt* GetVFlowlines()
-    {
-        fixed (IEditableInt* value = &vFlowlines)
         {
             return value;
         }
@@ -1625,11 +1642,8 @@ public unsafe struct ISurfaceFilletToSurfacesManager
 public unsafe struct ISurfaceOverflowUVManager
 {
     public IObservableModel Model;
+    public SurfaceFlowlineOptions Flowlines;
     private IEditableBool trimTargetSurfaces;
-    private IEditableBool displayUFlowlines;
-    private IEditableBool displayVFlowlines;
-    private IEditableInt uFlowlines;
-    private IEditableInt vFlowlines;
     private IEditableDouble maximumDeviationTolerance;
     private IEditableDouble largestDeviationFound;
     private IEditableDouble averageDeviationFound;
@@ -1641,30 +1655,24 @@ public unsafe struct ISurfaceOverflowUVManager
     {
         ISurfaceOverflowUVManager* self = (ISurfaceOverflowUVManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceOverflowUVManager));
         self->trimTargetSurfaces.SetIsEnabled(true);
-        self->displayUFlowlines.SetIsEnabled(true);
-        self->displayVFlowlines.SetIsEnabled(true);
-        self->uFlowlines.SetIsEnabled(true);
-        self->vFlowlines.SetIsEnabled(true);
         self->maximumDeviationTolerance.SetIsEnabled(true);
         self->largestDeviationFound.SetIsEnabled(true);
         self->averageDeviationFound.SetIsEnabled(true);
         self->geometryType.Value.SetIsEnabled(true);
         self->projectionBy.SetIsEnabled(true);
+        self->Flowlines.Enable();
         return self;
     }
 
     public static void Destroy(ISurfaceOverflowUVManager* self)
     {
         self->trimTargetSurfaces.Model.ReleaseObservers();
-        self->displayUFlowlines.Model.ReleaseObservers();
-        self->displayVFlowlines.Model.ReleaseObservers();
-        self->uFlowlines.Model.ReleaseObservers();
-        self->vFlowlines.Model.ReleaseObservers();
         self->maximumDeviationTolerance.Model.ReleaseObservers();
         self->largestDeviationFound.Model.ReleaseObservers();
         self->averageDeviationFound.Model.ReleaseObservers();
         self->geometryType.Value.Model.ReleaseObservers();
         self->projectionBy.Model.ReleaseObservers();
+        self->Flowlines.Release();
         self->Model.ReleaseObservers();
         NativeMemory.Free(self);
     }
@@ -1672,38 +1680,6 @@ public unsafe struct ISurfaceOverflowUVManager
     public IEditableBool* GetTrimTargetSurfaces()
     {
         fixed (IEditableBool* value = &trimTargetSurfaces)
-        {
-            return value;
-        }
-    }
-
-    public IEditableBool* GetDisplayUFlowlines()
-    {
-        fixed (IEditableBool* value = &displayUFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableBool* GetDisplayVFlowlines()
-    {
-        fixed (IEditableBool* value = &displayVFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableInt* GetUFlowlines()
-    {
-        fixed (IEditableInt* value = &uFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableInt* GetVFlowlines()
-    {
-        fixed (IEditableInt* value = &vFlowlines)
         {
             return value;
         }
@@ -1855,11 +1831,8 @@ public unsafe struct ISurfacePowerSurfaceManager
 public unsafe struct ISurfaceReflowUVManager
 {
     public IObservableModel Model;
+    public SurfaceFlowlineOptions Flowlines;
     private IEditableString targetSurfaceName;
-    private IEditableBool displayUFlowlines;
-    private IEditableBool displayVFlowlines;
-    private IEditableInt uFlowlines;
-    private IEditableInt vFlowlines;
     private IEditableDouble rotationAngle;
     private IEditableEnum createResultBy;
     private IEditableEnum reflowBy;
@@ -1869,13 +1842,10 @@ public unsafe struct ISurfaceReflowUVManager
     {
         ISurfaceReflowUVManager* self = (ISurfaceReflowUVManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceReflowUVManager));
         self->targetSurfaceName.SetIsEnabled(true);
-        self->displayUFlowlines.SetIsEnabled(true);
-        self->displayVFlowlines.SetIsEnabled(true);
-        self->uFlowlines.SetIsEnabled(true);
-        self->vFlowlines.SetIsEnabled(true);
         self->rotationAngle.SetIsEnabled(true);
         self->createResultBy.SetIsEnabled(true);
         self->reflowBy.SetIsEnabled(true);
+        self->Flowlines.Enable();
         return self;
     }
 
@@ -1883,13 +1853,10 @@ public unsafe struct ISurfaceReflowUVManager
     {
         self->targetSurfaceName.Release();
         self->targetSurfaceName.Model.ReleaseObservers();
-        self->displayUFlowlines.Model.ReleaseObservers();
-        self->displayVFlowlines.Model.ReleaseObservers();
-        self->uFlowlines.Model.ReleaseObservers();
-        self->vFlowlines.Model.ReleaseObservers();
         self->rotationAngle.Model.ReleaseObservers();
         self->createResultBy.Model.ReleaseObservers();
         self->reflowBy.Model.ReleaseObservers();
+        self->Flowlines.Release();
         self->Model.ReleaseObservers();
         NativeMemory.Free(self);
     }
@@ -1897,38 +1864,6 @@ public unsafe struct ISurfaceReflowUVManager
     public IEditableString* GetTargetSurfaceName()
     {
         fixed (IEditableString* value = &targetSurfaceName)
-        {
-            return value;
-        }
-    }
-
-    public IEditableBool* GetDisplayUFlowlines()
-    {
-        fixed (IEditableBool* value = &displayUFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableBool* GetDisplayVFlowlines()
-    {
-        fixed (IEditableBool* value = &displayVFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableInt* GetUFlowlines()
-    {
-        fixed (IEditableInt* value = &uFlowlines)
-        {
-            return value;
-        }
-    }
-
-    public IEditableInt* GetVFlowlines()
-    {
-        fixed (IEditableInt* value = &vFlowlines)
         {
             return value;
         }

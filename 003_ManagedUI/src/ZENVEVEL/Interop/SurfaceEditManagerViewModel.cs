@@ -29,10 +29,10 @@ namespace ZENVEVEL.Interop
       LockTangents = new ManagedUI.Interop.EditableBoolViewModel(manager->GetLockTangents());
       DegreeInU = new ManagedUI.Interop.EditableIntViewModel(manager->GetDegreeInU());
       DegreeInV = new ManagedUI.Interop.EditableIntViewModel(manager->GetDegreeInV());
-      DisplayUFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayUFlowlines());
-      DisplayVFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayVFlowlines());
-      UFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->GetUFlowlines());
-      VFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->GetVFlowlines());
+      DisplayUFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->Flowlines.GetDisplayUFlowlines());
+      DisplayVFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->Flowlines.GetDisplayVFlowlines());
+      UFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->Flowlines.GetUFlowlines());
+      VFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->Flowlines.GetVFlowlines());
       DisplayUCurvatureComb = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayUCurvatureComb());
       DisplayVCurvatureComb = new ManagedUI.Interop.EditableBoolViewModel(manager->GetDisplayVCurvatureComb());
       CurvatureCombScale = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetCurvatureCombScale());

@@ -61,10 +61,10 @@ namespace ZENVEVEL.Interop
             this.EnumProjectionByCommand = new DelegateCommand<string>(this.OnEnumProjectionByCommand);
             this.PreviewCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->Preview());
             this.TrimTargetSurfaces = new EditableBoolViewModel(manager->GetTrimTargetSurfaces());
-            this.DisplayUFlowlines = new EditableBoolViewModel(manager->GetDisplayUFlowlines());
-            this.DisplayVFlowlines = new EditableBoolViewModel(manager->GetDisplayVFlowlines());
-            this.UFlowlines = new EditableIntViewModel(manager->GetUFlowlines());
-            this.VFlowlines = new EditableIntViewModel(manager->GetVFlowlines());
+            this.DisplayUFlowlines = new EditableBoolViewModel(manager->Flowlines.GetDisplayUFlowlines());
+            this.DisplayVFlowlines = new EditableBoolViewModel(manager->Flowlines.GetDisplayVFlowlines());
+            this.UFlowlines = new EditableIntViewModel(manager->Flowlines.GetUFlowlines());
+            this.VFlowlines = new EditableIntViewModel(manager->Flowlines.GetVFlowlines());
             this.MaximumDeviationTolerance = new EditableDoubleViewModel(manager->GetMaximumDeviationTolerance());
             this.LargestDeviationFound = new EditableDoubleViewModel(manager->GetLargestDeviationFound());
             this.AverageDeviationFound = new EditableDoubleViewModel(manager->GetAverageDeviationFound());

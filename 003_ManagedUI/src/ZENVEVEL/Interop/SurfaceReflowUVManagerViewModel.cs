@@ -35,10 +35,10 @@ namespace ZENVEVEL.Interop
 			this.BoundaryCurvesListLostFocusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->BoundaryCurvesListLostFocus());
 			this.EnumReflowByCommand = new DelegateCommand<string>(this.OnEnumReflowByCommand);
 			this.TargetSurfaceName = new EditableStringViewModel(manager->GetTargetSurfaceName());
-			this.DisplayUFlowlines = new EditableBoolViewModel(manager->GetDisplayUFlowlines());
-			this.DisplayVFlowlines = new EditableBoolViewModel(manager->GetDisplayVFlowlines());
-			this.UFlowlines = new EditableIntViewModel(manager->GetUFlowlines());
-			this.VFlowlines = new EditableIntViewModel(manager->GetVFlowlines());
+			this.DisplayUFlowlines = new EditableBoolViewModel(manager->Flowlines.GetDisplayUFlowlines());
+			this.DisplayVFlowlines = new EditableBoolViewModel(manager->Flowlines.GetDisplayVFlowlines());
+			this.UFlowlines = new EditableIntViewModel(manager->Flowlines.GetUFlowlines());
+			this.VFlowlines = new EditableIntViewModel(manager->Flowlines.GetVFlowlines());
 			this.RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
 			this.AdjacentSurfaces = new EntityReferenceViewModelCollection();
 			this.BoundaryCurves = new EntityReferenceViewModelCollection();
