@@ -415,7 +415,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle79Controller()
 	{
-		return OpenController(() => CreateSurfaceEditUVManagerView(null), null);
+		return OpenController(() => CreateSurfaceEditUVManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceEditUVManagerViewModel((ISurfaceEditUVManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle80Controller()

@@ -1,6 +1,15 @@
 partial class NativeUVObserverHandle
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeUVObserverHandle(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (global::NativeBlock025*)global::Module1.@new((ulong)sizeof(global::NativeBlock025));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>

@@ -780,6 +780,90 @@ public unsafe struct ISurfaceEditManager
 public unsafe struct ISurfaceEditUVManager
 {
     public IObservableModel Model;
+    public SurfaceFlowlineOptions Flowlines;
+    public Selection LastSelection;
+
+    public static ISurfaceEditUVManager* Create()
+    {
+        ISurfaceEditUVManager* self = (ISurfaceEditUVManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfaceEditUVManager));
+        self->Flowlines.Enable();
+        return self;
+    }
+
+    public static void Destroy(ISurfaceEditUVManager* self)
+    {
+        self->Flowlines.Release();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public void AddSurface()
+    {
+        LastSelection = Selection.AddSurface;
+        Model.NotifyChanged();
+    }
+
+    public void RemoveSurface()
+    {
+        LastSelection = Selection.RemoveSurface;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectAll()
+    {
+        LastSelection = Selection.ReselectAll;
+        Model.NotifyChanged();
+    }
+
+    public void TargetsListGotFocus()
+    {
+        LastSelection = Selection.TargetsListGotFocus;
+        Model.NotifyChanged();
+    }
+
+    public void TargetsListLostFocus()
+    {
+        LastSelection = Selection.TargetsListLostFocus;
+        Model.NotifyChanged();
+    }
+
+    public void SwitchUV()
+    {
+        LastSelection = Selection.SwitchUV;
+        Model.NotifyChanged();
+    }
+
+    public void ReverseU()
+    {
+        LastSelection = Selection.ReverseU;
+        Model.NotifyChanged();
+    }
+
+    public void ReverseV()
+    {
+        LastSelection = Selection.ReverseV;
+        Model.NotifyChanged();
+    }
+
+    public void PropagateFlow()
+    {
+        LastSelection = Selection.PropagateFlow;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        AddSurface,
+        RemoveSurface,
+        ReselectAll,
+        TargetsListGotFocus,
+        TargetsListLostFocus,
+        SwitchUV,
+        ReverseU,
+        ReverseV,
+        PropagateFlow,
+    }
 }
 
 public unsafe struct ISurfaceExtrudeManager

@@ -3,6 +3,24 @@ namespace ManagedUI.Interop
     partial class SurfaceEditUVViewModelBase
     {
         /// <summary>
+        /// Holds the host's manager for the life of the view model, with an observer of the
+        /// manager's model that reports its changes here.
+        /// </summary>
+        protected unsafe SurfaceEditUVViewModelBase(ISurfaceEditUVManager* manager)
+        {
+            m_spNativeModel = new global::NativeUVManagerHandle(manager);
+            m_spModelObserver = new global::NativeUVObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+        }
+
+        /// <summary>
+        /// A change of the manager itself (a selection) may touch any value the view shows.
+        /// </summary>
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((SurfaceEditUVViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>

@@ -13,6 +13,11 @@ namespace ZENVEVEL.ViewModels
     /// </summary>
     public class DialogViewModel4 : ManagedUI.Interop.SurfaceEditUVViewModelBase
     {
+        protected unsafe DialogViewModel4(ISurfaceEditUVManager* manager)
+            : base(manager)
+        {
+        }
+
         //-----------------------------------------------------------------------
         // Properties:
         //

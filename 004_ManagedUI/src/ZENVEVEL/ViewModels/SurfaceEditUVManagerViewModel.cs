@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Input;
 using ManagedUI.Interop;
 using MCCoreBase.ViewModels.Entity;
+using CNCSoftware.MVVM.Commands;
 
 namespace ZENVEVEL.ViewModels
 {
@@ -13,6 +14,44 @@ namespace ZENVEVEL.ViewModels
     /// </summary>
     public class SurfaceEditUVManagerViewModel : DialogViewModel4
     {
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each command asks the manager for a selection or an action. Each registers the
+        /// destroyer that releases it at Dispose; the surface list starts empty.
+        /// </summary>
+        public unsafe SurfaceEditUVManagerViewModel(ISurfaceEditUVManager* manager)
+            : base(manager)
+        {
+            m_AddSurfaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->AddSurface());
+            RegisterPropertyDestroyer(DestroyAddSurfaceCommandProperty);
+            m_RemoveSurfaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->RemoveSurface());
+            RegisterPropertyDestroyer(DestroyRemoveSurfaceCommandProperty);
+            m_ReselectAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAll());
+            RegisterPropertyDestroyer(DestroyReselectAllCommandProperty);
+            m_TargetsListGotFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->TargetsListGotFocus());
+            RegisterPropertyDestroyer(DestroyTargetsListGotFocusCommandProperty);
+            m_TargetsListLostFocusCommand = new DelegateCommand<object>(parameter => RawNativeModel->TargetsListLostFocus());
+            RegisterPropertyDestroyer(DestroyTargetsListLostFocusCommandProperty);
+            m_SwitchUVCommand = new DelegateCommand<object>(parameter => RawNativeModel->SwitchUV());
+            RegisterPropertyDestroyer(DestroySwitchUVCommandProperty);
+            m_ReverseUCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReverseU());
+            RegisterPropertyDestroyer(DestroyReverseUCommandProperty);
+            m_ReverseVCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReverseV());
+            RegisterPropertyDestroyer(DestroyReverseVCommandProperty);
+            m_PropagateFlowCommand = new DelegateCommand<object>(parameter => RawNativeModel->PropagateFlow());
+            RegisterPropertyDestroyer(DestroyPropagateFlowCommandProperty);
+            m_DisplayUFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->Flowlines.GetDisplayUFlowlines());
+            RegisterPropertyDestroyer(DestroyDisplayUFlowlinesProperty);
+            m_DisplayVFlowlines = new ManagedUI.Interop.EditableBoolViewModel(manager->Flowlines.GetDisplayVFlowlines());
+            RegisterPropertyDestroyer(DestroyDisplayVFlowlinesProperty);
+            m_UFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->Flowlines.GetUFlowlines());
+            RegisterPropertyDestroyer(DestroyUFlowlinesProperty);
+            m_VFlowlines = new ManagedUI.Interop.EditableIntViewModel(manager->Flowlines.GetVFlowlines());
+            RegisterPropertyDestroyer(DestroyVFlowlinesProperty);
+            m_Surfaces = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
+            RegisterPropertyDestroyer(DestroySurfacesProperty);
+        }
+
         //-----------------------------------------------------------------------
         // Properties:
         //
@@ -107,6 +146,38 @@ namespace ZENVEVEL.ViewModels
             get
             {
                 return m_Surfaces;
+            }
+        }
+
+        public ManagedUI.Interop.EditableBoolViewModel DisplayUFlowlines
+        {
+            get
+            {
+                return m_DisplayUFlowlines;
+            }
+        }
+
+        public ManagedUI.Interop.EditableBoolViewModel DisplayVFlowlines
+        {
+            get
+            {
+                return m_DisplayVFlowlines;
+            }
+        }
+
+        public ManagedUI.Interop.EditableIntViewModel UFlowlines
+        {
+            get
+            {
+                return m_UFlowlines;
+            }
+        }
+
+        public ManagedUI.Interop.EditableIntViewModel VFlowlines
+        {
+            get
+            {
+                return m_VFlowlines;
             }
         }
 
