@@ -420,7 +420,7 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle80Controller()
 	{
-		return OpenController(() => CreateSurfacePowerSurfaceManagerView(null), null);
+		return OpenController(() => CreateSurfacePowerSurfaceManagerView(null), manager => new ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel((ISurfacePowerSurfaceManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle81Controller()

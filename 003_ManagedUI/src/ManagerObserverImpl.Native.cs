@@ -6,6 +6,16 @@ using ManagedUI.Interop;
 partial class ManagerObserverImpl
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe ManagerObserverImpl(OpaqueBlock079* ptr)
+	{
+		pPtr = (Block16Part07*)Module1.@new((ulong)sizeof(Block16Part07));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -6,6 +6,15 @@ using ManagedUI.Interop;
 partial class NativeManagerModel
 {
 	/// <summary>
+	/// Holds the host's manager: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeManagerModel(ISurfacePowerSurfaceManager* manager)
+	{
+		pPtr = (NativeBlob100*)Module1.@new((ulong)sizeof(NativeBlob100));
+		*(ISurfacePowerSurfaceManager**)pPtr = manager;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -8,6 +8,15 @@ using ManagedUI.Interop;
 partial class NativeTangencyModelHandle
 {
 	/// <summary>
+	/// Holds the host's value: a new block whose first field is its pointer.
+	/// </summary>
+	public unsafe NativeTangencyModelHandle(ISurfacePowerSurfaceManager.IEditableGeometryType* value)
+	{
+		pPtr = (NativeBlob098*)Module1.@new((ulong)sizeof(NativeBlob098));
+		*(ISurfacePowerSurfaceManager.IEditableGeometryType**)pPtr = value;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -7,6 +7,16 @@ using ManagedUI.Interop;
 partial class NativeTangencyObserverHandle
 {
 	/// <summary>
+	/// Owns the given observer: a new block whose first field is the observer pointer.
+	/// </summary>
+	public unsafe NativeTangencyObserverHandle(OpaqueBlock077* ptr)
+	{
+		pPtr = (Block16Part05*)Module1.@new((ulong)sizeof(Block16Part05));
+		*(void**)pPtr = null;
+		reset(ptr);
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>

@@ -1,6 +1,15 @@
 partial class NativeTangencyHandle
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeTangencyHandle(NativeLayouts.ManagedObserver* observer)
+    {
+        pPtr = (NativeInterop.NativeBlock0532*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeBlock0532));
+        *(NativeLayouts.ManagedObserver**)pPtr = observer;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void ReleaseOnDispose()

@@ -19,6 +19,15 @@ partial class NativeModelHandle7
 partial class EditableTangencyHandle
 {
     /// <summary>
+    /// Holds the host's value: a new block whose first field is its pointer.
+    /// </summary>
+    public unsafe EditableTangencyHandle(ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
+    {
+        pPtr = (NativeInterop.NativeSpanSable*)global::Module1.@new((ulong)sizeof(NativeInterop.NativeSpanSable));
+        *(ISurfacePowerSurfaceManager.IEditableNormalTangency**)pPtr = value;
+    }
+
+    /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
     private unsafe void ReleaseOnDispose()

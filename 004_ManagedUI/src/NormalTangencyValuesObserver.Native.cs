@@ -1,6 +1,14 @@
 partial class NormalTangencyValuesObserver
 {
     /// <summary>
+    /// Allocates the handle's block with no observer in it; Dispose frees it.
+    /// </summary>
+    public unsafe NormalTangencyValuesObserver()
+    {
+        pPtr = (NativeInterop.NativeRecord076*)System.Runtime.InteropServices.NativeMemory.AllocZeroed((nuint)sizeof(NativeInterop.NativeRecord076));
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>

@@ -1900,6 +1900,323 @@ public unsafe struct ISurfaceOverflowUVManager
 public unsafe struct ISurfacePowerSurfaceManager
 {
     public IObservableModel Model;
+    private IEditableInt uPointCount;
+    private IEditableInt vPointCount;
+    private IEditableDouble curveWeight;
+    private IEditableDouble pointWeight;
+    private IEditableNormalTangency normalTangency;
+    private IEditableGeometryType geometryType;
+    private IEditableBool trimOuter;
+    private IEditableBool trimInner;
+    private IEditableDouble offset;
+    private IEditableInt stretchEffect;
+    private IEditableInt bendEffect;
+    private IEditableDouble extensionPercentage;
+    private IEditableDouble rotationAngle;
+    private IEditableBool previewOn;
+    private IEditableInt density;
+    private IEditableBool visualizePoints;
+    private IEditableBool visualizeVectors;
+    private IEditableDouble vectorLength;
+    private IEditableDouble chainingMaxSpacing;
+    private IEditableInt chainingMaxPointCount;
+    private IEditableDouble chainingMaxChordHeight;
+    private IEditableDouble chainingProjectionDistance;
+    private IEditableBool chainingOrientPlane;
+    private IEditableBool calculateResults;
+    public Selection LastSelection;
+
+    public static ISurfacePowerSurfaceManager* Create()
+    {
+        ISurfacePowerSurfaceManager* self = (ISurfacePowerSurfaceManager*)NativeMemory.AllocZeroed((nuint)sizeof(ISurfacePowerSurfaceManager));
+        self->uPointCount.SetIsEnabled(true);
+        self->vPointCount.SetIsEnabled(true);
+        self->curveWeight.SetIsEnabled(true);
+        self->pointWeight.SetIsEnabled(true);
+        self->normalTangency.Value.SetIsEnabled(true);
+        self->geometryType.Value.SetIsEnabled(true);
+        self->trimOuter.SetIsEnabled(true);
+        self->trimInner.SetIsEnabled(true);
+        self->offset.SetIsEnabled(true);
+        self->stretchEffect.SetIsEnabled(true);
+        self->bendEffect.SetIsEnabled(true);
+        self->extensionPercentage.SetIsEnabled(true);
+        self->rotationAngle.SetIsEnabled(true);
+        self->previewOn.SetIsEnabled(true);
+        self->density.SetIsEnabled(true);
+        self->visualizePoints.SetIsEnabled(true);
+        self->visualizeVectors.SetIsEnabled(true);
+        self->vectorLength.SetIsEnabled(true);
+        self->chainingMaxSpacing.SetIsEnabled(true);
+        self->chainingMaxPointCount.SetIsEnabled(true);
+        self->chainingMaxChordHeight.SetIsEnabled(true);
+        self->chainingProjectionDistance.SetIsEnabled(true);
+        self->chainingOrientPlane.SetIsEnabled(true);
+        self->calculateResults.SetIsEnabled(true);
+        return self;
+    }
+
+    public static void Destroy(ISurfacePowerSurfaceManager* self)
+    {
+        self->uPointCount.Model.ReleaseObservers();
+        self->vPointCount.Model.ReleaseObservers();
+        self->curveWeight.Model.ReleaseObservers();
+        self->pointWeight.Model.ReleaseObservers();
+        self->normalTangency.Value.Model.ReleaseObservers();
+        self->geometryType.Value.Model.ReleaseObservers();
+        self->trimOuter.Model.ReleaseObservers();
+        self->trimInner.Model.ReleaseObservers();
+        self->offset.Model.ReleaseObservers();
+        self->stretchEffect.Model.ReleaseObservers();
+        self->bendEffect.Model.ReleaseObservers();
+        self->extensionPercentage.Model.ReleaseObservers();
+        self->rotationAngle.Model.ReleaseObservers();
+        self->previewOn.Model.ReleaseObservers();
+        self->density.Model.ReleaseObservers();
+        self->visualizePoints.Model.ReleaseObservers();
+        self->visualizeVectors.Model.ReleaseObservers();
+        self->vectorLength.Model.ReleaseObservers();
+        self->chainingMaxSpacing.Model.ReleaseObservers();
+        self->chainingMaxPointCount.Model.ReleaseObservers();
+        self->chainingMaxChordHeight.Model.ReleaseObservers();
+        self->chainingProjectionDistance.Model.ReleaseObservers();
+        self->chainingOrientPlane.Model.ReleaseObservers();
+        self->calculateResults.Model.ReleaseObservers();
+        self->Model.ReleaseObservers();
+        NativeMemory.Free(self);
+    }
+
+    public IEditableInt* GetUPointCount()
+    {
+        fixed (IEditableInt* value = &uPointCount)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetVPointCount()
+    {
+        fixed (IEditableInt* value = &vPointCount)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetCurveWeight()
+    {
+        fixed (IEditableDouble* value = &curveWeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetPointWeight()
+    {
+        fixed (IEditableDouble* value = &pointWeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableNormalTangency* GetNormalTangency()
+    {
+        fixed (IEditableNormalTangency* value = &normalTangency)
+        {
+            return value;
+        }
+    }
+
+    public IEditableGeometryType* GetGeometryType()
+    {
+        fixed (IEditableGeometryType* value = &geometryType)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetTrimOuter()
+    {
+        fixed (IEditableBool* value = &trimOuter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetTrimInner()
+    {
+        fixed (IEditableBool* value = &trimInner)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetOffset()
+    {
+        fixed (IEditableDouble* value = &offset)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetStretchEffect()
+    {
+        fixed (IEditableInt* value = &stretchEffect)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetBendEffect()
+    {
+        fixed (IEditableInt* value = &bendEffect)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetExtensionPercentage()
+    {
+        fixed (IEditableDouble* value = &extensionPercentage)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetRotationAngle()
+    {
+        fixed (IEditableDouble* value = &rotationAngle)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetPreviewOn()
+    {
+        fixed (IEditableBool* value = &previewOn)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetDensity()
+    {
+        fixed (IEditableInt* value = &density)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetVisualizePoints()
+    {
+        fixed (IEditableBool* value = &visualizePoints)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetVisualizeVectors()
+    {
+        fixed (IEditableBool* value = &visualizeVectors)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetVectorLength()
+    {
+        fixed (IEditableDouble* value = &vectorLength)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetChainingMaxSpacing()
+    {
+        fixed (IEditableDouble* value = &chainingMaxSpacing)
+        {
+            return value;
+        }
+    }
+
+    public IEditableInt* GetChainingMaxPointCount()
+    {
+        fixed (IEditableInt* value = &chainingMaxPointCount)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetChainingMaxChordHeight()
+    {
+        fixed (IEditableDouble* value = &chainingMaxChordHeight)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetChainingProjectionDistance()
+    {
+        fixed (IEditableDouble* value = &chainingProjectionDistance)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetChainingOrientPlane()
+    {
+        fixed (IEditableBool* value = &chainingOrientPlane)
+        {
+            return value;
+        }
+    }
+
+    public IEditableBool* GetCalculateResults()
+    {
+        fixed (IEditableBool* value = &calculateResults)
+        {
+            return value;
+        }
+    }
+
+    public void UDirectionPlus()
+    {
+        LastSelection = Selection.UDirectionPlus;
+        Model.NotifyChanged();
+    }
+
+    public void UDirectionMinus()
+    {
+        LastSelection = Selection.UDirectionMinus;
+        Model.NotifyChanged();
+    }
+
+    public void VDirectionPlus()
+    {
+        LastSelection = Selection.VDirectionPlus;
+        Model.NotifyChanged();
+    }
+
+    public void VDirectionMinus()
+    {
+        LastSelection = Selection.VDirectionMinus;
+        Model.NotifyChanged();
+    }
+
+    public void ReselectCurves()
+    {
+        LastSelection = Selection.ReselectCurves;
+        Model.NotifyChanged();
+    }
+
+    public enum Selection
+    {
+        None,
+        UDirectionPlus,
+        UDirectionMinus,
+        VDirectionPlus,
+        VDirectionMinus,
+        ReselectCurves,
+    }
 
     public unsafe struct IEditableGeometryType
     {

@@ -123,5 +123,10 @@ namespace ManagedUI.Interop
 		}
 		private global::System.Windows.Input.ICommand m_EnterKeyCommand;
 		private ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.GeometryType m_Value;
+
+		protected unsafe GeometryEditorBase(global::ISurfacePowerSurfaceManager.IEditableGeometryType* value)
+			: base(value)
+		{
+		}
 	}
 }

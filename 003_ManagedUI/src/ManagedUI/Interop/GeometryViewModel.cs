@@ -9,6 +9,12 @@ namespace ManagedUI.Interop
 	/// </summary>
 	public class GeometryViewModel : global::ManagedUI.Interop.GeometryEditorBase
 	{
+		protected unsafe GeometryViewModel(global::ISurfacePowerSurfaceManager.IEditableGeometryType* value)
+			: base(value)
+		{
+			this.AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+		}
+
 		[global::System.ComponentModel.DisplayName("AssignValue")]
 		public global::System.Windows.Input.ICommand AssignValueCommand
 		{
@@ -38,13 +44,19 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
-		/// Auto-property: overriding it leaves the base field unused, so base accessors see a
-		/// different value.
+		/// Read and set on the host's value: overriding it leaves the base field unused, so base
+		/// accessors see a different value; its change comes back through the observer.
 		/// </summary>
-		public override ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.GeometryType Value
+		public override unsafe ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.GeometryType Value
 		{
-			get;
-			set;
+			get
+			{
+				return (ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.GeometryType)this.RawNativeModel->Value.GetValue();
+			}
+			set
+			{
+				this.RawNativeModel->Value.SetValue((int)value);
+			}
 		}
 
 		private void OnAssignValueCommand(string value)

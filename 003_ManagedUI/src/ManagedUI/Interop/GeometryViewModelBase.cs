@@ -187,6 +187,22 @@ namespace ManagedUI.Interop
 		private global::System.Action<global::System.Windows.Input.ICommand> m_CommandDestroyer;
 		private readonly global::System.Collections.Generic.List<global::System.Delegate> m_PropertyDestroyers;
 
+		/// <summary>
+		/// Holds the host's geometry type value for the life of the view model, with an observer
+		/// of its model that reports its changes here.
+		/// </summary>
+		protected unsafe GeometryViewModelBase(global::ISurfacePowerSurfaceManager.IEditableGeometryType* value)
+		{
+			m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
+			m_spNativeModel = new global::NativeTangencyModelHandle(value);
+			m_spModelObserverImpl = new global::NativeTangencyObserverHandle((OpaqueBlock077*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+		}
+
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((GeometryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
 		public virtual System.Collections.IEnumerable GetErrors(string propertyName)
 		{
 			// No errors are recorded on this view model: HasErrors is always false.

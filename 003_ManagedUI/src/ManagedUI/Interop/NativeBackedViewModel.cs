@@ -148,6 +148,24 @@ namespace ManagedUI.Interop
 		private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
 
 		/// <summary>
+		/// Holds the host's manager for the life of the view model, with an observer of the
+		/// manager's model that reports its changes here.
+		/// </summary>
+		protected unsafe PowerSurfaceNativeViewModel(global::ISurfacePowerSurfaceManager* manager)
+		{
+			m_spNativeModel = new global::NativeManagerModel(manager);
+			m_spModelObserverImpl = new global::ManagerObserverImpl((OpaqueBlock079*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+		}
+
+		/// <summary>
+		/// A change of the manager itself (a selection) may touch any value the view shows.
+		/// </summary>
+		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+		{
+			((PowerSurfaceNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		}
+
+		/// <summary>
 		/// Teardown order: managed destroyers and model reset, then the observer, then the model
 		/// holder; the nested finally blocks make each later step run even if an earlier one
 		/// throws.

@@ -4,6 +4,12 @@ namespace ManagedUI.Interop
 {
 	partial class NormalTangencyViewModel
 	{
+		protected unsafe NormalTangencyViewModel(global::ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
+			: base(value)
+		{
+			this.AssignValueCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(this.OnAssignValueCommand);
+		}
+
 		/// <summary>
 		/// The collection holds the enumeration values of the native standard- or recent-values
 		/// collection; spValue is the native item being added or removed.

@@ -38,13 +38,19 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
-		/// Auto-property: overriding it leaves the base field unused, so the base getter and setter
-		/// no longer see this value.
+		/// Read and set on the host's value: overriding it leaves the base field unused, so the base
+		/// getter and setter no longer see this value; its change comes back through the observer.
 		/// </summary>
-		public override ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
+		public override unsafe ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency Value
 		{
-			get;
-			set;
+			get
+			{
+				return (ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency)this.RawNativeModel->Value.GetValue();
+			}
+			set
+			{
+				this.RawNativeModel->Value.SetValue((int)value);
+			}
 		}
 
 		private void OnAssignValueCommand(string value)

@@ -10,6 +10,11 @@ namespace ZENVEVEL.Interop
 	/// </summary>
 	public class DialogViewModel9 : ManagedUI.Interop.PowerSurfaceNativeViewModel, IDisposable
 	{
+		protected unsafe DialogViewModel9(ISurfacePowerSurfaceManager* manager)
+			: base(manager)
+		{
+		}
+
 		#region Commands
 
 		private ICommand m_OKCommand;

@@ -5,6 +5,7 @@ namespace ZENVEVEL.Interop
     using System;
     using System.Windows.Input;
     using System.Collections.Generic;
+    using CNCSoftware.MVVM.Commands;
     /// <summary>
     /// Dialog view model holding the editable settings of the surface-building dialog. Every child
     /// view model it exposes is owned here: replacing one disposes the previous instance, and each
@@ -47,6 +48,12 @@ namespace ZENVEVEL.Interop
         public class EditableNormalTangencyViewModel : NormalTangencyViewModel
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableNormalTangencyViewModel(ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
+                : base(value)
+            {
+            }
+
             /// <summary>
             /// The base call sits in finally, so base cleanup runs even if the local bookkeeping
             /// throws. It is passed the same flag this method received.
@@ -80,6 +87,12 @@ namespace ZENVEVEL.Interop
         public class EditableGeometryTypeViewModel : GeometryViewModel
         {
             private bool m_IsDisposed;
+
+            public unsafe EditableGeometryTypeViewModel(ISurfacePowerSurfaceManager.IEditableGeometryType* value)
+                : base(value)
+            {
+            }
+
             protected override void Dispose(bool explicitDisposing)
             {
                 if (explicitDisposing)
@@ -171,6 +184,48 @@ namespace ZENVEVEL.Interop
         private System.Windows.Input.ICommand m_VDirectionPlusCommand;
         private System.Windows.Input.ICommand m_VDirectionMinusCommand;
         private System.Windows.Input.ICommand m_ReselectCurvesCommand;
+
+        /// <summary>
+        /// The dialog's values are the manager's own: each editable view model reads and sets one,
+        /// and each command asks the manager for a selection or an action; the point count and
+        /// density lists start empty.
+        /// </summary>
+        public unsafe SurfacePowerSurfaceManagerViewModel(ISurfacePowerSurfaceManager* manager)
+            : base(manager)
+        {
+            UDirectionPlusCommand = new DelegateCommand<object>(parameter => RawNativeModel->UDirectionPlus());
+            UDirectionMinusCommand = new DelegateCommand<object>(parameter => RawNativeModel->UDirectionMinus());
+            VDirectionPlusCommand = new DelegateCommand<object>(parameter => RawNativeModel->VDirectionPlus());
+            VDirectionMinusCommand = new DelegateCommand<object>(parameter => RawNativeModel->VDirectionMinus());
+            ReselectCurvesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectCurves());
+            PointCounts = new ModelProxyCollection((EntityCollectionNativeBase*)null);
+            UPointCount = new EditableIntViewModel(manager->GetUPointCount());
+            VPointCount = new EditableIntViewModel(manager->GetVPointCount());
+            CurveWeight = new EditableDoubleViewModel(manager->GetCurveWeight());
+            PointWeight = new EditableDoubleViewModel(manager->GetPointWeight());
+            NormalsTangentTo = new EditableNormalTangencyViewModel(manager->GetNormalTangency());
+            GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryType());
+            TrimOuter = new EditableBoolViewModel(manager->GetTrimOuter());
+            TrimInner = new EditableBoolViewModel(manager->GetTrimInner());
+            Offset = new EditableDoubleViewModel(manager->GetOffset());
+            StretchEffect = new EditableIntViewModel(manager->GetStretchEffect());
+            BendEffect = new EditableIntViewModel(manager->GetBendEffect());
+            ExtensionPercentage = new EditableDoubleViewModel(manager->GetExtensionPercentage());
+            RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
+            PreviewOn = new EditableBoolViewModel(manager->GetPreviewOn());
+            Densities = new ModelProxyCollection((EntityCollectionNativeBase*)null);
+            Density = new EditableIntViewModel(manager->GetDensity());
+            VisualizePoints = new EditableBoolViewModel(manager->GetVisualizePoints());
+            VisualizeVectors = new EditableBoolViewModel(manager->GetVisualizeVectors());
+            VectorLength = new EditableDoubleViewModel(manager->GetVectorLength());
+            ChainingMaxSpacing = new EditableDoubleViewModel(manager->GetChainingMaxSpacing());
+            ChainingMaxPointCount = new EditableIntViewModel(manager->GetChainingMaxPointCount());
+            ChainingMaxChordHeight = new EditableDoubleViewModel(manager->GetChainingMaxChordHeight());
+            ChainingProjectionDistance = new EditableDoubleViewModel(manager->GetChainingProjectionDistance());
+            ChainingOrientPlane = new EditableBoolViewModel(manager->GetChainingOrientPlane());
+            CalculateResults = new EditableBoolViewModel(manager->GetCalculateResults());
+        }
+
         /// <summary>
         /// The display name drops the "Command" suffix; the property name raised in change
         /// notification keeps it.

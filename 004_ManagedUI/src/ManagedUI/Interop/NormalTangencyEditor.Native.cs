@@ -12,6 +12,11 @@ namespace ManagedUI.Interop
 {
     partial class NormalTangencyEditor
     {
+        protected unsafe NormalTangencyEditor(global::ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
+            : base(value)
+        {
+        }
+
         /// <summary>
         /// The collection holds the enumeration values of the native standard- or recent-values
         /// collection; spValue is the native item being added or removed.

@@ -17,6 +17,18 @@ namespace ManagedUI.Interop
     [global::System.Diagnostics.DebuggerDisplayAttribute("{DebuggerDisplay,nq}")]
     public abstract class NormalTangencyEditorBase : NormalTangencyViewModelBase, IDisposable
     {
+        /// <summary>
+        /// The standard and recent values start empty, their observers holding none.
+        /// </summary>
+        protected unsafe NormalTangencyEditorBase(global::ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
+            : base(value)
+        {
+            m_spStandardValuesObserver = new global::NormalTangencyValuesObserver();
+            m_spRecentValuesObserver = new global::NormalTangencyValuesObserver();
+            StandardValues = new ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency>();
+            RecentValues = new ObservableCollection<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.NormalTangency>();
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
         {

@@ -3,6 +3,21 @@ namespace ManagedUI.Interop
     partial class NormalTangencyViewModelBase
     {
         /// <summary>
+        /// Holds the host's normal tangency value for the life of the view model, with an observer
+        /// of its model that reports its changes here.
+        /// </summary>
+        protected unsafe NormalTangencyViewModelBase(global::ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
+        {
+            m_spNativeModel = new global::EditableTangencyHandle(value);
+            m_spModelObserver = new global::NativeTangencyHandle(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        }
+
+        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
+        {
+            ((NormalTangencyViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        }
+
+        /// <summary>
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
