@@ -10,17 +10,18 @@ partial class NativeTangencyHandle
     }
 
     /// <summary>
-    /// Frees the block. The host object it points to belongs to the host and stays.
+    /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
+    /// the view model freed), then frees the block.
     /// </summary>
     private unsafe void ReleaseOnDispose()
     {
-        global::Module1.DeleteBlock(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
     private unsafe void ReleaseOnFinalize()
     {
-        global::Module1.DeleteBlock(pPtr);
+        global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 }
@@ -29,6 +30,6 @@ internal partial class Module1
 {
     internal static unsafe void axlv(global::NativeInterop.NativeBlock0532* cell)
     {
-        ClearSlot(cell);
+        ResetObserverSlot(cell, null);
     }
 }
