@@ -355,72 +355,72 @@ internal partial class Module1
 
 	internal unsafe static IManagedViewController* CreateViewHandle67Controller()
 	{
-		return OpenController(() => CreateSurfaceUntrimManagerView(null), null);
+		return OpenController(() => CreateSurfaceUntrimManagerView(null), manager => new ZENVEVEL.Interop.SurfaceUntrimManagerViewModel((ISurfaceUntrimManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle68Controller()
 	{
-		return OpenController(() => CreateSurfaceDraftManagerView(null), null);
+		return OpenController(() => CreateSurfaceDraftManagerView(null), manager => new ZENVEVEL.Interop.SurfaceDraftManagerViewModel((ISurfaceDraftManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle69Controller()
 	{
-		return OpenController(() => CreateSurfaceExtrudeManagerView(null), null);
+		return OpenController(() => CreateSurfaceExtrudeManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceExtrudeManagerViewModel((ISurfaceExtrudeManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle70Controller()
 	{
-		return OpenController(() => CreateSurfaceFilletToCurvesManagerView(null), null);
+		return OpenController(() => CreateSurfaceFilletToCurvesManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceFilletToCurvesManagerViewModel((ISurfaceFilletToCurvesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle71Controller()
 	{
-		return OpenController(() => CreateSurfaceFilletToPlaneManagerView(null), null);
+		return OpenController(() => CreateSurfaceFilletToPlaneManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFilletToPlaneManagerViewModel((ISurfaceFilletToPlaneManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle72Controller()
 	{
-		return OpenController(() => CreateSurfaceFilletToSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceFilletToSurfacesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceFilletToSurfacesManagerViewModel((ISurfaceFilletToSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle73Controller()
 	{
-		return OpenController(() => CreateSurfaceBlendThreeFilletsManagerView(null), null);
+		return OpenController(() => CreateSurfaceBlendThreeFilletsManagerView(null), manager => new ZENVEVEL.Interop.SurfaceBlendThreeFilletsManagerViewModel((ISurfaceBlendThreeFilletsManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle74Controller()
 	{
-		return OpenController(() => CreateSurfaceBlendTwoSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceBlendTwoSurfacesManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceBlendTwoSurfacesManagerViewModel((ISurfaceBlendTwoSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle75Controller()
 	{
-		return OpenController(() => CreateSurfaceBlendThreeSurfacesManagerView(null), null);
+		return OpenController(() => CreateSurfaceBlendThreeSurfacesManagerView(null), manager => new ZENVEVEL.Interop.SurfaceBlendThreeSurfacesManagerViewModel((ISurfaceBlendThreeSurfacesManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle76Controller()
 	{
-		return OpenController(() => CreateSurfaceEditManagerView(null), null);
+		return OpenController(() => CreateSurfaceEditManagerView(null), manager => new ZENVEVEL.Interop.SurfaceEditManagerViewModel((ISurfaceEditManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle77Controller()
 	{
-		return OpenController(() => CreateSurfaceOverflowUVManagerView(null), null);
+		return OpenController(() => CreateSurfaceOverflowUVManagerView(null), manager => new ZENVEVEL.Interop.SurfaceOverflowUVManagerViewModel((ISurfaceOverflowUVManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle78Controller()
 	{
-		return OpenController(() => CreateSurfaceReflowUVManagerView(null), null);
+		return OpenController(() => CreateSurfaceReflowUVManagerView(null), manager => new ZENVEVEL.Interop.SurfaceReflowUVManagerViewModel((ISurfaceReflowUVManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle79Controller()
 	{
-		return OpenController(() => CreateSurfaceEditUVManagerView(null), null);
+		return OpenController(() => CreateSurfaceEditUVManagerView(null), manager => new ZENVEVEL.ViewModels.SurfaceEditUVManagerViewModel((ISurfaceEditUVManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle80Controller()
 	{
-		return OpenController(() => CreateSurfacePowerSurfaceManagerView(null), null);
+		return OpenController(() => CreateSurfacePowerSurfaceManagerView(null), manager => new ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel((ISurfacePowerSurfaceManager*)manager));
 	}
 
 	internal unsafe static IManagedViewController* CreateViewHandle81Controller()
