@@ -1,80 +1,14 @@
-using System;
-using System.ComponentModel;
-
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of the circle-edge-point dialog's editor of its geometry type: Value and IsEnabled as
-    /// the view binds them, read and set on the host's enum value; a change the host makes is
-    /// raised as PropertyChanged of both through an observer of the value until Dispose.
+    /// Base of the circle-edge-point dialog's editor of its geometry type: Value and IsEnabled read and set on the
+    /// host's enum value, as every host enum editor.
     /// </summary>
-    public abstract class DisposableViewModelBase2 : INotifyPropertyChanged, IDisposable
+    public abstract class DisposableViewModelBase2 : HostEnumViewModel<ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType>
     {
-        private unsafe IEditableEnum* m_pValue;
-
-        private unsafe NativeLayouts.ManagedObserver* m_pObserver;
-
         protected unsafe DisposableViewModelBase2(IEditableEnum* value)
+            : base(value)
         {
-            m_pValue = value;
-            m_pObserver = Module1.ObserveModel(&value->Model, () =>
-            {
-                RaisePropertyChanged("Value");
-                RaisePropertyChanged("IsEnabled");
-            });
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-
-        public virtual unsafe ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
-        {
-            get
-            {
-                return (ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType)m_pValue->GetValue();
-            }
-            set
-            {
-                m_pValue->SetValue((int)value);
-            }
-        }
-
-        public unsafe bool IsEnabled
-        {
-            get
-            {
-                return m_pValue->GetIsEnabled();
-            }
-            set
-            {
-                m_pValue->SetIsEnabled(value);
-            }
-        }
-
-        /// <summary>
-        /// Detaches and frees the observer; the host's value itself belongs to its manager.
-        /// </summary>
-        protected virtual unsafe void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Module1.DeleteObserver(m_pObserver);
-                m_pObserver = null;
-            }
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
         }
     }
 }

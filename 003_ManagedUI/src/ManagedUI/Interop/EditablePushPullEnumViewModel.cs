@@ -1,106 +1,14 @@
-using System;
-using System.ComponentModel;
-
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of the cylinder dialog's editor of its push/pull method (PushPullBy): Value and IsEnabled as
-    /// the view binds them, read and set on the host's enum value; a change the host makes is
-    /// raised as PropertyChanged through an observer of the value until Dispose.
+    /// Base of the cylinder dialog's editor of its push/pull method (PushPullBy): Value and IsEnabled read and set
+    /// on the host's enum value, as every host enum editor.
     /// </summary>
-    public abstract class EditablePushPullEnumViewModel : INotifyPropertyChanged, IDisposable
+    public abstract class EditablePushPullEnumViewModel : HostEnumViewModel<ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod>
     {
-        private unsafe IEditableEnum* m_pValue;
-
-        private unsafe NativeLayouts.ManagedObserver* m_pObserver;
-
-        /// <summary>
-        /// The value and enabled state last raised, to tell which of them a host change touched.
-        /// </summary>
-        private ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod m_Value;
-
-        private bool m_IsEnabled;
-
         protected unsafe EditablePushPullEnumViewModel(IEditableEnum* value)
+            : base(value)
         {
-            m_pValue = value;
-            m_Value = (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)value->GetValue();
-            m_IsEnabled = value->GetIsEnabled();
-            m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditablePushPullEnumViewModel)Module1.ReadObserverOwner(observer)).OnValueChanged();
-        }
-
-        private unsafe void OnValueChanged()
-        {
-            ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod value = (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)m_pValue->GetValue();
-            if (m_Value != value)
-            {
-                m_Value = value;
-                RaisePropertyChanged("Value");
-            }
-            bool isEnabled = m_pValue->GetIsEnabled();
-            if (m_IsEnabled != isEnabled)
-            {
-                m_IsEnabled = isEnabled;
-                RaisePropertyChanged("IsEnabled");
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-
-        public virtual unsafe ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod Value
-        {
-            get
-            {
-                return (ZENVEVEL.Interop.PrimitiveCylinderManagerViewModel.PushPullMethod)m_pValue->GetValue();
-            }
-            set
-            {
-                m_pValue->SetValue((int)value);
-            }
-        }
-
-        public unsafe bool IsEnabled
-        {
-            get
-            {
-                return m_pValue->GetIsEnabled();
-            }
-            set
-            {
-                m_pValue->SetIsEnabled(value);
-            }
-        }
-
-        /// <summary>
-        /// Detaches and frees the observer; the host's value itself belongs to its manager.
-        /// </summary>
-        protected virtual unsafe void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Module1.DeleteObserver(m_pObserver);
-                m_pObserver = null;
-            }
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
         }
     }
 }
