@@ -50,6 +50,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// Makes one of ManagedUI's own observers (released by DeleteObserver) attached to model, that
+	/// runs changed at each change: how the view models raise a change of the host's values as
+	/// PropertyChanged.
+	/// </summary>
+	internal static unsafe ManagedObserver* ObserveModel(IObservableModel* model, Action changed)
+	{
+		return NewObserver(model, changed, &RunObserverAction);
+	}
+
+	private static unsafe void RunObserverAction(IModelObserver* observer, IObservableModel* model)
+	{
+		((Action)ReadObserverOwner(observer))();
+	}
+
+	/// <summary>
 	/// The view model an observer made by NewObserver reports to, as the host hands the observer
 	/// back.
 	/// </summary>

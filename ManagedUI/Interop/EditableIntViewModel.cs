@@ -26,7 +26,7 @@ namespace ManagedUI.Interop
             m_pValue = value;
             m_LastValue = value->GetValue();
             m_LastIsEnabled = value->GetIsEnabled();
-            m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
+            m_pObserver = Module1.ObserveModel(&value->Model, () => OnValueChanged());
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -55,11 +55,6 @@ namespace ManagedUI.Interop
             {
                 m_pValue->SetIsEnabled(value);
             }
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableIntViewModel)Module1.ReadObserverOwner(observer)).OnValueChanged();
         }
 
         private unsafe void OnValueChanged()

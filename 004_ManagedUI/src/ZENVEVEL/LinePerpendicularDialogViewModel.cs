@@ -12,15 +12,7 @@ public class LinePerpendicularDialogViewModel : ObservableValueBase
     protected unsafe LinePerpendicularDialogViewModel(IWireframeLinePerpendicularManager* manager)
     {
         m_pNativeModel = manager;
-        m_pModelObserver = Module1.NewObserver(&manager->Model, this, &OnModelChanged);
-    }
-
-    /// <summary>
-    /// A change of the manager itself may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-        ((LinePerpendicularDialogViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        m_pModelObserver = Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty));
     }
 
     public unsafe IWireframeLinePerpendicularManager* RawNativeModel

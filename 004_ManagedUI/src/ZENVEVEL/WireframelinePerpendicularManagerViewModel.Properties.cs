@@ -27,11 +27,6 @@ namespace ZENVEVEL.ViewModels
             }
         }
 
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLinePerpendicularManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
-        }
-
         private unsafe NativeLayouts.ManagedObserver* m_pDirectionObserver;
 
         /// <summary>
@@ -54,8 +49,8 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         private unsafe void ObserveEnumValues(IWireframeLinePerpendicularManager* manager)
         {
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
-            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+            m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
         }
 
         private unsafe void DestroyEnumValueObservers()
@@ -66,9 +61,5 @@ namespace ZENVEVEL.ViewModels
             m_pDirectionObserver = null;
         }
 
-        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLinePerpendicularManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
-        }
     }
 }

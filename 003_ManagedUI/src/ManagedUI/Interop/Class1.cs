@@ -59,12 +59,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeModelBase2(IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* value)
         {
             m_spNativeModel = new global::NativeSpacingMethodHandle(value);
-            m_spModelObserverImpl = new global::NativeSpacingObserverHandle((OpaqueBlock119*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new global::NativeSpacingObserverHandle((OpaqueBlock119*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         public unsafe IWireframeCurveSliceAlongCurveManager.IEditableSpacingMethod* RawNativeModel => m_spNativeModel.GetSpacingMethod();

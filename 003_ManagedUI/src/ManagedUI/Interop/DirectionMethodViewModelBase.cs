@@ -28,12 +28,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativeDirectionMethodHolder(value);
-            m_spModelObserverImpl = new global::NativeDirectionModelHolder((OpaqueBlock091*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DirectionMethodViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::NativeDirectionModelHolder((OpaqueBlock091*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -26,12 +26,7 @@ namespace ManagedUI.Interop
         protected unsafe DirectionMethodViewModelBase3(global::IWireframeLineParallelManager.IEditableDirectionMethod* value)
         {
             m_spNativeModel = new DirectionMethodNativeHandle(value);
-            m_spModelObserverImpl = new NativeDirectionObserverHandle((OpaqueBlock135*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DirectionMethodViewModelBase3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new NativeDirectionObserverHandle((OpaqueBlock135*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         #region PropertyChanged

@@ -199,15 +199,7 @@ namespace ManagedUI.Interop
 		protected unsafe NativeArrowheadStyleViewModelBase(global::IDraftingNoteManager.IEditableArrowheadStyle* value)
 		{
 			m_spNativeModel = new NativeArrowheadStyleHandle(value);
-			m_spModelObserverImpl = new NativeArrowheadStyleObserver((OpaqueBlock001*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the host's value raises Value, as the view binds it.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeArrowheadStyleViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+			m_spModelObserverImpl = new NativeArrowheadStyleObserver((OpaqueBlock001*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
 		}
 
 		protected void RegisterCommandDestroyer(Action<System.Windows.Input.ICommand> setter)

@@ -148,15 +148,7 @@ namespace ManagedUI.Interop
 		protected unsafe NativeLeaderTypeViewModelBase(global::IDraftingNoteManager.IEditableLeaderType* value)
 		{
 			m_spNativeModel = new NativeLeaderTypeHandle(value);
-			m_spModelObserverImpl = new NativeLeaderTypeObserver((OpaqueBlock004*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the host's value raises Value, as the view binds it.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeLeaderTypeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+			m_spModelObserverImpl = new NativeLeaderTypeObserver((OpaqueBlock004*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
 		}
 
 		protected void RegisterCommandDestroyer(Action<System.Windows.Input.ICommand> setter)

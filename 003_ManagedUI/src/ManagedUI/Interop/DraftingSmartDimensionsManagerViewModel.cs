@@ -31,15 +31,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new TextOrientationHandle(value);
-            m_spModelObserverImpl = new TextOrientationObserverHandle((OpaqueBlock019*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the host's value raises Value, as the view binds it.
-        /// </summary>
-        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeOrientationModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new TextOrientationObserverHandle((OpaqueBlock019*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>

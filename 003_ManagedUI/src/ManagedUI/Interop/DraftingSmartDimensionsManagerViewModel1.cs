@@ -122,15 +122,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new SmartDimensionsTextDirectionHandle(value);
-            m_spModelObserverImpl = new DirectionModelObserver((OpaqueBlock018*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the host's value raises Value, as the view binds it.
-        /// </summary>
-        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeDirectionModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new DirectionModelObserver((OpaqueBlock018*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>

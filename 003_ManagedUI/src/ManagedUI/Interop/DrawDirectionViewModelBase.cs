@@ -42,15 +42,7 @@
         {
             m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
             m_spNativeModel = new global::DrawDirectionNativeHandle(value);
-            m_spModelObserverImpl = new global::DrawDirectionObserver((OpaqueBlock002*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the host's value raises Value, as the view binds it.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DrawDirectionViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new global::DrawDirectionObserver((OpaqueBlock002*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>

@@ -35,12 +35,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new NativeEditableGeometryHandle3(value);
-            m_spModelObserverImpl = new NativeGeometryObserverHandle(Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableGeometryModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new NativeGeometryObserverHandle(Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -112,12 +112,7 @@ namespace ManagedUI.Interop
         protected unsafe EditableGeometryTypeBase(ISurfaceFenceManager.IEditableGeometryType* value)
         {
             m_spNativeModel = new EditableGeometryTypeHandle2(value);
-            m_spModelObserverImpl = new EditableGeometryObserverHandle3((OpaqueBlock054*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableGeometryTypeBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new EditableGeometryObserverHandle3((OpaqueBlock054*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -32,12 +32,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new NativeEditableGeometryHandle2(value);
-			m_spModelObserverImpl = new EditableGeometryObserverHandle((OpaqueBlock052*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((EditableGeometryViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new EditableGeometryObserverHandle((OpaqueBlock052*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		public virtual event PropertyChangedEventHandler PropertyChanged;

@@ -40,12 +40,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new EditableGeometryTypeHandle3(value);
-			m_spModelObserverImpl = new EditableModelObserverHandle((OpaqueBlock067*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((EditableGeometryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new EditableModelObserverHandle((OpaqueBlock067*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		/// <summary>

@@ -97,13 +97,9 @@ public partial class OffsetGeometryTypeViewModelBase : System.ComponentModel.INo
     protected unsafe OffsetGeometryTypeViewModelBase(global::ISurfaceOffsetManager.IEditableGeometryType* value) {
         this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
         this.m_spNativeModel = new global::NativeEditableGeometryHandle5(value);
-        this.m_spModelObserverImpl = new global::NativeEditableGeometryObserverHandle((OpaqueBlock073*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
+        this.m_spModelObserverImpl = new global::NativeEditableGeometryObserverHandle((OpaqueBlock073*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
     }
 
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-        ((OffsetGeometryTypeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
-    }
-    
     /// <summary>
     /// Commands and registered properties are cleared while the native model still exists, and only
     /// then is it reset.

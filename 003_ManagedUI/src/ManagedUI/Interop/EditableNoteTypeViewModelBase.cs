@@ -29,15 +29,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativeEditableNoteTypeHandle(value);
-            m_spModelObserverImpl = new global::NativeEditableNoteTypeObserver((OpaqueBlock006*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the host's value raises Value, as the view binds it.
-        /// </summary>
-        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableNoteTypeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new global::NativeEditableNoteTypeObserver((OpaqueBlock006*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>

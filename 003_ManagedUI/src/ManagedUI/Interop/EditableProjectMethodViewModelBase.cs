@@ -34,12 +34,7 @@ namespace ManagedUI.Interop
     {
       this.m_PropertyDestroyers = new List<Delegate>();
       this.m_spNativeModel = new global::EditableProjectMethodHandle(value);
-      this.m_spModelObserverImpl = new global::EditableMethodObserverHandle((OpaqueBlock089*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-    }
-
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((EditableProjectMethodViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      this.m_spModelObserverImpl = new global::EditableMethodObserverHandle((OpaqueBlock089*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     /// <summary>

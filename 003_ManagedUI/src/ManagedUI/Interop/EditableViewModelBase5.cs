@@ -30,14 +30,7 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   protected unsafe EditableViewModelBase5(IWireframePolygonManager.IEditableGeometryType* value) {
     this.m_PropertyDestroyers = new List<Delegate>();
     this.m_spNativeModel = new NativeWireframeModelHandle(value);
-    this.m_spModelObserverImpl = new NativeModelObserverHandle7(Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-  }
-
-  /// <summary>
-  /// A change the host makes to the value is raised as a change of Value.
-  /// </summary>
-  private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-    ((EditableViewModelBase5) Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+    this.m_spModelObserverImpl = new NativeModelObserverHandle7(Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
   }
 
   public virtual event PropertyChangedEventHandler PropertyChanged {

@@ -87,15 +87,7 @@ namespace ManagedUI.Interop
         protected unsafe WireframeLineEndpointsViewModelBase(global::IWireframeLineEndpointsManager* manager)
         {
             m_spNativeModel = new LineEndpointsManagerHandle(manager);
-            m_spModelObserverImpl = new ModelObserverHandle14((OpaqueBlock128*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineEndpointsViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new ModelObserverHandle14((OpaqueBlock128*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         private bool m_IsDisposed;
@@ -252,27 +244,12 @@ namespace ZENVEVEL.Interop
             Length = new EditableDoubleViewModel(manager->GetLength());
             Angle = new EditableDoubleViewModel(manager->GetAngle());
             AxisOffset = new EditableDoubleViewModel(manager->GetAxisOffset());
-            m_pEntityModeObserver = Module1.NewObserver(&manager->GetEntityMode()->Model, this, &OnEntityModeChanged);
-            m_pEntityTypeObserver = Module1.NewObserver(&manager->GetEntityType()->Model, this, &OnEntityTypeChanged);
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pEntityModeObserver = Module1.ObserveModel(&manager->GetEntityMode()->Model, () => RaisePropertyChanged("EntityMode"));
+            m_pEntityTypeObserver = Module1.ObserveModel(&manager->GetEntityType()->Model, () => RaisePropertyChanged("EntityType"));
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
             EnumEntityTypeCommand = new DelegateCommand<string>(OnEnumEntityTypeCommand);
             EnumEntityModeCommand = new DelegateCommand<string>(OnEnumEntityModeCommand);
             EnumCurrentlyEditingCommand = new DelegateCommand<string>(OnEnumCurrentlyEditingCommand);
-        }
-
-        private static unsafe void OnEntityModeChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineEndpointsManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("EntityMode");
-        }
-
-        private static unsafe void OnEntityTypeChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineEndpointsManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("EntityType");
-        }
-
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineEndpointsManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
         }
 
         /// <summary>

@@ -195,12 +195,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
 			m_spNativeModel = new global::NativeTangencyModelHandle(value);
-			m_spModelObserverImpl = new global::NativeTangencyObserverHandle((OpaqueBlock077*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((GeometryViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::NativeTangencyObserverHandle((OpaqueBlock077*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		public virtual System.Collections.IEnumerable GetErrors(string propertyName)

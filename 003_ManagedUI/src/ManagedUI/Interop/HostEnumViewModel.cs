@@ -27,12 +27,7 @@ namespace ManagedUI.Interop
             m_pValue = value;
             m_Value = value->GetValue();
             m_IsEnabled = value->GetIsEnabled();
-            m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((HostEnumViewModel<TEnum>)Module1.ReadObserverOwner(observer)).OnValueChanged();
+            m_pObserver = Module1.ObserveModel(&value->Model, OnValueChanged);
         }
 
         private unsafe void OnValueChanged()

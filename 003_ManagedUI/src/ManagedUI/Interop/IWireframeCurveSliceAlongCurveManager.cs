@@ -86,15 +86,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativeSliceAlongCurveManagerHandle(manager);
-            m_spModelObserverImpl = new global::SliceAlongCurveObserverHandle((OpaqueBlock120*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((CurveSliceAlongCurveNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::SliceAlongCurveObserverHandle((OpaqueBlock120*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         public virtual bool HasErrors

@@ -26,12 +26,7 @@ namespace ManagedUI.Interop
         protected unsafe LinePlacementMethodViewModelBase(global::IWireframeLineParallelManager.IEditableLinePlacementMethod* value)
         {
             m_spNativeModel = new LinePlacementMethodNativeHandle(value);
-            m_spModelObserverImpl = new NativeModelObserverHandle15((LinePlacementObserverBlock*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((LinePlacementMethodViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new NativeModelObserverHandle15((LinePlacementObserverBlock*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         #region PropertyChanged

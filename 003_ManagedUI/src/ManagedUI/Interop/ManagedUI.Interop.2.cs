@@ -49,12 +49,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::NativeSurfacesManagerHandle(manager);
-			m_spModelObserverImpl = new global::SurfacesObserverHandle((OpaqueBlock042*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeBoundViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::SurfacesObserverHandle((OpaqueBlock042*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		#region Methods

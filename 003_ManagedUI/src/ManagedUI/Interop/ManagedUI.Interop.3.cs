@@ -82,10 +82,7 @@ public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INot
 	/// </summary>
 	protected unsafe FilletToPlaneNativeViewModel(global::ISurfaceFilletToPlaneManager* manager) {
 		m_spNativeModel = new global::SurfaceFilletToPlaneHandle(manager);
-		m_spModelObserverImpl = new global::ManagedPointerHandle((OpaqueBlock063*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-	}
-	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-		((FilletToPlaneNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		m_spModelObserverImpl = new global::ManagedPointerHandle((OpaqueBlock063*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 	}
 	private bool m_IsDisposed;
 	/// <summary>
@@ -249,10 +246,7 @@ public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, IN
 	/// </summary>
 	protected unsafe EditableDirectionViewModelBase(global::ISurfaceFilletToPlaneManager.IEditableDirectionMethod* value) {
 		m_spNativeModel = new global::EditableDirectionMethodHandle(value);
-		m_spModelObserverImpl = new global::ModelObserverHandle21((OpaqueBlock061*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-	}
-	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-		((EditableDirectionViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		m_spModelObserverImpl = new global::ModelObserverHandle21((OpaqueBlock061*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 	}
 	private bool m_IsDisposed;
 	public unsafe global::ISurfaceFilletToPlaneManager.IEditableDirectionMethod* RawNativeModel {
@@ -371,10 +365,7 @@ public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INo
 	/// </summary>
 	protected unsafe OriginalSurfaceViewModelBase2(global::ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* value) {
 		m_spNativeModel = new global::EditableOriginalSurfaceHandle(value);
-		m_spModelObserverImpl = new global::OriginalSurfaceObserverHandle((OpaqueBlock062*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-	}
-	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-		((OriginalSurfaceViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		m_spModelObserverImpl = new global::OriginalSurfaceObserverHandle((OpaqueBlock062*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 	}
 	private bool m_IsDisposed;
 	public unsafe global::ISurfaceFilletToPlaneManager.IEditableOriginalSurfaceMethod* RawNativeModel {

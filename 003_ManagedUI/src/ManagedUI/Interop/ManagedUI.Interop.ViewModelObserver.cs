@@ -37,15 +37,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::NativeCurveModelHandle(manager);
-			m_spModelObserverImpl = new global::NativeModelObserverHandle3((OpaqueBlock115*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself (a selection) may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((WireframeCurveViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::NativeModelObserverHandle3((OpaqueBlock115*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		[HandleProcessCorruptedStateExceptions()]

@@ -42,12 +42,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::NativeGeometryHandle(value);
-			m_spModelObserverImpl = new global::NativeObserverHandle2((OpaqueBlock041*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((ObservableViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::NativeObserverHandle2((OpaqueBlock041*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		#region Methods

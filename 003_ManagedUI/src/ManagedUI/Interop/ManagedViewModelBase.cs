@@ -30,15 +30,7 @@ namespace ManagedUI.Interop
         protected unsafe ManagedViewModelBase(ISurfaceEditManager* manager, IObservableModel* model)
         {
             m_spNativeModel = new NativeSurfaceEditModelHandle(manager);
-            m_spModelObserverImpl = new NativeModelObserverHandle2((OpaqueBlock049*)Module1.NewObserver(model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((ManagedViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new NativeModelObserverHandle2((OpaqueBlock049*)Module1.ObserveModel(model, () => RaisePropertyChanged(string.Empty)));
         }
 
         System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;

@@ -154,15 +154,7 @@ namespace ManagedUI.Interop
 		protected unsafe PowerSurfaceNativeViewModel(global::ISurfacePowerSurfaceManager* manager)
 		{
 			m_spNativeModel = new global::NativeManagerModel(manager);
-			m_spModelObserverImpl = new global::ManagerObserverImpl((OpaqueBlock079*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself (a selection) may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((PowerSurfaceNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::ManagerObserverImpl((OpaqueBlock079*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		/// <summary>

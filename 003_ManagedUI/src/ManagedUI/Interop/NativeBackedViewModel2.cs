@@ -36,15 +36,7 @@ namespace ManagedUI.Interop
     {
       this.m_PropertyDestroyers = new List<Delegate>();
       this.m_spNativeModel = new global::TrimManagerHandle(manager);
-      this.m_spModelObserverImpl = new global::ModelObserverHandle7(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-
-    /// <summary>
-    /// A change of the manager itself (a selection) may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((NativeBackedViewModel2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      this.m_spModelObserverImpl = new global::ModelObserverHandle7(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     /// <summary>

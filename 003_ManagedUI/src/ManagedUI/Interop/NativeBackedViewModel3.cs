@@ -22,15 +22,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::WireframeCurveOnOneEdgeNativeHandle(manager);
-			m_spModelObserverImpl = new global::WireframeCurveOnOneEdgeObserverHandle((OpaqueBlock116*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself may touch any value the view shows.
-		/// </summary>
-		private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeBackedViewModel3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::WireframeCurveOnOneEdgeObserverHandle((OpaqueBlock116*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		/// <summary>

@@ -197,12 +197,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new NativeEditableGeometryHandle6(value);
-			m_spModelObserverImpl = new NativeModelObserverHandle11((OpaqueBlock081*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeBackedViewModel6)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new NativeModelObserverHandle11((OpaqueBlock081*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		public virtual System.Collections.IEnumerable GetErrors(string propertyName)

@@ -25,15 +25,7 @@ namespace ManagedUI.Interop
 		{
 			this.m_PropertyDestroyers = new List<System.Delegate>();
 			this.m_spNativeModel = new global::NativeBlockManagerHandle(manager);
-			this.m_spModelObserverImpl = new global::NativeModelObserverHandle14((OpaqueBlock029*)global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself (a selection) may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeBackedViewModel8)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			this.m_spModelObserverImpl = new global::NativeModelObserverHandle14((OpaqueBlock029*)global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		/// <summary>

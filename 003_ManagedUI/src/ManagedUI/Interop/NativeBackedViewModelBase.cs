@@ -46,15 +46,7 @@ namespace ManagedUI.Interop
     {
       m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
       m_spNativeModel = new global::NativeSphereManagerHandle(manager);
-      m_spModelObserverImpl = new global::NativeObserverHandle((OpaqueBlock034*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-
-    /// <summary>
-    /// A change of the manager itself (a selection) may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((NativeBackedViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      m_spModelObserverImpl = new global::NativeObserverHandle((OpaqueBlock034*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged

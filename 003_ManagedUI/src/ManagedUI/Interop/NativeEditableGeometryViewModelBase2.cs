@@ -147,12 +147,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new NativeEditableGeometryHandle7(value);
-			m_spModelObserverImpl = new NativeEditableGeometryObserver((OpaqueBlock087*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeEditableGeometryViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new NativeEditableGeometryObserver((OpaqueBlock087*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 				public virtual System.Collections.IEnumerable GetErrors(string propertyName)

@@ -102,15 +102,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeEditableGeometryViewModel(global::IWireframeEllipseManager.IEditableGeometryType* value)
         {
             m_spNativeModel = new global::NativeEditableGeometryHandle4(value);
-            m_spModelObserverImpl = new global::EditableGeometryObserverHandle2((OpaqueBlock122*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change the host makes to the value is raised as a change of Value.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeEditableGeometryViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new global::EditableGeometryObserverHandle2((OpaqueBlock122*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>

@@ -38,12 +38,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new NativeSurfaceModelHandle(manager);
-            m_spModelObserverImpl = new NativeSurfaceObserverHandle((OpaqueBlock076*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new NativeSurfaceObserverHandle((OpaqueBlock076*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

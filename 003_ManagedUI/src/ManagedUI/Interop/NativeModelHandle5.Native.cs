@@ -36,21 +36,6 @@ partial class ArcEndpointsManagerHandle
 
 internal partial class Module1
 {
-	/// <summary>
-	/// Makes one of ManagedUI's own observers (released by DeleteObserver) attached to model, that
-	/// runs changed at each change: the arc, circle, chamfer and fillet dialogs raise their
-	/// PropertyChanged through it.
-	/// </summary>
-	internal static unsafe ManagedObserver* ObserveModel(IObservableModel* model, Action changed)
-	{
-		return NewObserver(model, changed, &RunObserverAction);
-	}
-
-	private static unsafe void RunObserverAction(IModelObserver* observer, IObservableModel* model)
-	{
-		((Action)ReadObserverOwner(observer))();
-	}
-
 	internal static unsafe void afms(global::NativeLayouts.NativeBlob118* slot)
 	{
 		ClearSlot(slot);

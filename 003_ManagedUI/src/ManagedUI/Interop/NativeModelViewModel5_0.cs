@@ -104,15 +104,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeModelViewModel5(global::IWireframeEllipseManager* manager)
         {
             m_spNativeModel = new global::EllipseManagerHandle(manager);
-            m_spModelObserverImpl = new global::ModelObserverHandle12(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeModelViewModel5)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::ModelObserverHandle12(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         protected readonly global::EllipseManagerHandle m_spNativeModel;

@@ -77,15 +77,7 @@ public partial class NativeModelViewModel6 : System.ComponentModel.INotifyProper
   {
     m_PropertyDestroyers = new List<Delegate> ();
     m_spNativeModel = new global::WireframeGridManagerHandle (manager);
-    m_spModelObserverImpl = new global::NativeReferenceHandle ((OpaqueBlock133*)Module1.NewObserver (&manager->Model, this, &OnModelChanged));
-  }
-
-  /// <summary>
-  /// A change of the manager itself may touch any value the view shows.
-  /// </summary>
-  private static unsafe void OnModelChanged (IModelObserver* observer, IObservableModel* model)
-  {
-    ((NativeModelViewModel6)Module1.ReadObserverOwner (observer)).RaisePropertyChanged (string.Empty);
+    m_spModelObserverImpl = new global::NativeReferenceHandle ((OpaqueBlock133*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged (string.Empty)));
   }
 
   /// <summary>

@@ -29,17 +29,9 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new NativeSurfaceFromSolidsHandle(manager);
-            m_spModelObserverImpl = new NativeModelObserverHandle9((OpaqueBlock070*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+            m_spModelObserverImpl = new NativeModelObserverHandle9((OpaqueBlock070*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((FromSolidsNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
-        }
-        
         /// <summary>
         /// Order matters: commands and properties are set to null first so their setters dispose
         /// them while the native model still exists, and only then is the model reset.

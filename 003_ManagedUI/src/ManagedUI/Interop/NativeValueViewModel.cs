@@ -63,12 +63,7 @@ public partial class NativeValueViewModel : System.ComponentModel.INotifyPropert
   {
     m_PropertyDestroyers = new List<Delegate> ();
     m_spNativeModel = new global::NativeModelReference (value);
-    m_spModelObserverImpl = new global::NativeObserverReference ((OpaqueBlock132*)Module1.NewObserver (&value->Value.Model, this, &OnModelChanged));
-  }
-
-  private static unsafe void OnModelChanged (IModelObserver* observer, IObservableModel* model)
-  {
-    ((NativeValueViewModel)Module1.ReadObserverOwner (observer)).RaisePropertyChanged ("Value");
+    m_spModelObserverImpl = new global::NativeObserverReference ((OpaqueBlock132*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged ("Value")));
   }
 
   /// <summary>

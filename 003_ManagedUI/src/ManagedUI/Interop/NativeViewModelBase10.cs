@@ -25,14 +25,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeViewModelBase10(global::IPrimitiveBlockManager.IEditablePushPullMethod* value) {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativePushPullHandle(value);
-            m_spModelObserverImpl = new global::NativePushPullObserverHandle((OpaqueBlock028*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the host's value may touch any property the view shows.
-        /// </summary>
-        static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-            ((NativeViewModelBase10)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::NativePushPullObserverHandle((OpaqueBlock028*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -30,15 +30,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeViewModelBase12(global::IWireframeLineParallelManager* manager)
         {
             m_spNativeModel = new ParallelLineManagerHandle(manager);
-            m_spModelObserverImpl = new ParallelModelObserverHandle(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeViewModelBase12)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new ParallelModelObserverHandle(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
 

@@ -102,15 +102,7 @@ namespace ManagedUI.Interop
         {
             this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
             this.m_spNativeModel = new global::NativeLineChainManagerHandle(manager);
-            this.m_spModelObserverImpl = new global::ModelObserver((OpaqueBlock131*)global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((LineNormalChainNativeViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            this.m_spModelObserverImpl = new global::ModelObserver((OpaqueBlock131*)global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         public unsafe global::IWireframeLineNormalChainManager* RawNativeModel

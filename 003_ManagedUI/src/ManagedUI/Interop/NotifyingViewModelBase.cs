@@ -31,15 +31,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::ReflowUVManagerHandle(manager);
-            m_spModelObserverImpl = new global::ModelObserverHandle6(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NotifyingViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::ModelObserverHandle6(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -32,14 +32,7 @@ namespace ManagedUI.Interop {
     protected NotifyingViewModelBase3(IDraftingSmartDimensionsManager* manager) {
       m_PropertyDestroyers = new List<Delegate>();
       m_spNativeModel = new DraftingSmartDimensionsManagerHandle(manager);
-      m_spModelObserverImpl = new NativeModelObserverHandle5((OpaqueBlock022*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-
-    /// <summary>
-    /// A change of the manager itself (a selection) may touch any value the view shows.
-    /// </summary>
-    static void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-      ((NotifyingViewModelBase3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      m_spModelObserverImpl = new NativeModelObserverHandle5((OpaqueBlock022*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     /// <summary>

@@ -107,14 +107,7 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   protected unsafe RectangularShapesViewModelBase(IWireframeRectangularShapesManager* manager) {
     this.m_PropertyDestroyers = new List<Delegate>();
     this.m_spNativeModel = new NativeRectangularModelHandle(manager);
-    this.m_spModelObserverImpl = new NativeRectangularObserverHandle((RectangularObserverImpl*) Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-  }
-
-  /// <summary>
-  /// A change of the manager itself (a selection) may touch any value the view shows.
-  /// </summary>
-  private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-    ((RectangularShapesViewModelBase) Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+    this.m_spModelObserverImpl = new NativeRectangularObserverHandle((RectangularObserverImpl*) Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
   }
 
   /// <summary>

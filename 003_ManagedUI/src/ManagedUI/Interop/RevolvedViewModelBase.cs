@@ -30,15 +30,7 @@ namespace ManagedUI.Interop
         protected unsafe RevolvedViewModelBase(ISurfaceRevolvedManager* manager)
         {
             m_spNativeModel = new global::NativeRevolvedModelHandle(manager);
-            m_spModelObserverImpl = new global::NativeRevolvedObserver(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((RevolvedViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::NativeRevolvedObserver(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         public unsafe ISurfaceRevolvedManager* RawNativeModel

@@ -105,12 +105,7 @@ namespace ManagedUI.Interop
         {
             this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
             this.m_spNativeModel = new global::SpacingMethodHandle(value);
-            this.m_spModelObserverImpl = new global::SpacingMethodObserver((OpaqueBlock130*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SpacingMethodViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            this.m_spModelObserverImpl = new global::SpacingMethodObserver((OpaqueBlock130*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         public unsafe global::IWireframeLineNormalChainManager.IEditableSpacingMethod* RawNativeModel

@@ -37,15 +37,7 @@ public class SplineEditViewModelBase : INotifyPropertyChanged, INotifyDataErrorI
 	{
 		m_PropertyDestroyers = new List<Delegate>();
 		m_spNativeModel = new SplineEditHandle(manager);
-		m_spModelObserverImpl = new SplineEditObserverHandle((NativeSplineEditObserverCallback*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-	}
-
-	/// <summary>
-	/// A change of the manager itself (a selection) may touch any value the view shows.
-	/// </summary>
-	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((SplineEditViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		m_spModelObserverImpl = new SplineEditObserverHandle((NativeSplineEditObserverCallback*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 	}
 
 	private void OnDestroy()

@@ -118,12 +118,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::SurfaceBlendParametersHandle(value);
-            m_spModelObserverImpl = new global::SurfaceBlendObserverHandle((OpaqueBlock038*)Module1.NewObserver(&value->Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SurfaceBlendParametersModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::SurfaceBlendObserverHandle((OpaqueBlock038*)Module1.ObserveModel(&value->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

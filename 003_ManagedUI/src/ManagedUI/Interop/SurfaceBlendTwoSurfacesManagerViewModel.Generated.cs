@@ -147,14 +147,7 @@ namespace ManagedUI.Interop {
     /// </summary>
     protected unsafe NativeViewModelBase2(global::ISurfaceDraftManager* manager) {
       m_spNativeModel = new NativeSurfaceDraftManagerHandle(manager);
-      m_spModelObserverImpl = new NativeModelObserverHandle((OpaqueBlock048*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-
-    /// <summary>
-    /// A change of the manager itself (a selection) may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-      ((NativeViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      m_spModelObserverImpl = new NativeModelObserverHandle((OpaqueBlock048*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     private bool m_IsDisposed = false;
@@ -493,11 +486,7 @@ namespace ManagedUI.Interop {
     /// </summary>
     protected unsafe ValidatingViewModelBase(global::ISurfaceDraftManager.IEditableDraftMethod* value) {
       m_spNativeModel = new NativeDraftMethodHandle(value);
-      m_spModelObserverImpl = new DraftMethodObserverHandle((OpaqueBlock046*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-    }
-
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-      ((ValidatingViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      m_spModelObserverImpl = new DraftMethodObserverHandle((OpaqueBlock046*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     private bool m_IsDisposed = false;

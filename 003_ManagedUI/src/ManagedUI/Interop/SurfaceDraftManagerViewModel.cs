@@ -29,12 +29,7 @@ public partial class NativeModelViewModel3 : INotifyPropertyChanged, INotifyData
     {
         m_PropertyDestroyers = new List<Delegate>();
         m_spNativeModel = new NativeDraftDirectionHandle(value);
-        m_spModelObserverImpl = new DraftDirectionObserverHandle((OpaqueBlock045*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-    }
-
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-        ((NativeModelViewModel3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        m_spModelObserverImpl = new DraftDirectionObserverHandle((OpaqueBlock045*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     private void CleanUp()

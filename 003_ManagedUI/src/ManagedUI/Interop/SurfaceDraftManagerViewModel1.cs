@@ -30,12 +30,7 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     {
         m_PropertyDestroyers = new List<Delegate>();
         m_spNativeModel = new DraftGeometryTypeHandle(value);
-        m_spModelObserverImpl = new DraftGeometryTypeObserverHandle((OpaqueBlock047*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-    }
-
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-        ((NativeGeometryModelViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        m_spModelObserverImpl = new DraftGeometryTypeObserverHandle((OpaqueBlock047*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     private void CleanUp()

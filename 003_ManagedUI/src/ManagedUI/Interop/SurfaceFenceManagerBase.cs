@@ -102,16 +102,9 @@ namespace ManagedUI.Interop
         protected unsafe SurfaceFenceManagerBase(ISurfaceFenceManager* manager)
         {
             m_spNativeModel = new SurfaceFenceManagerHandle(manager);
-            m_spModelObserverImpl = new SurfaceFenceObserverHandle((OpaqueBlock055*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+            m_spModelObserverImpl = new SurfaceFenceObserverHandle((OpaqueBlock055*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SurfaceFenceManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
-        }
         protected bool m_InPropertyDestroyer;
 
         /// <summary>

@@ -122,14 +122,7 @@ public partial class SurfaceOffsetViewModelBase : System.ComponentModel.INotifyP
     protected unsafe SurfaceOffsetViewModelBase(global::ISurfaceOffsetManager* manager) {
         this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
         this.m_spNativeModel = new global::NativeSurfaceOffsetManagerHandle(manager);
-        this.m_spModelObserverImpl = new global::NativeModelObserverHandle10((OpaqueBlock074*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-    
-    /// <summary>
-    /// A change of the manager itself (a selection) may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-        ((SurfaceOffsetViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        this.m_spModelObserverImpl = new global::NativeModelObserverHandle10((OpaqueBlock074*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
     
     /// <summary>

@@ -126,16 +126,8 @@ namespace ManagedUI.Interop
         protected unsafe CurveSliceNativeViewModel(IWireframeCurveSliceManager* manager)
         {
             m_spNativeModel = new global::CurveSliceManagerHandle(manager);
-            m_spModelObserverImpl = new global::ModelObserverHandle11((OpaqueBlock121*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+            m_spModelObserverImpl = new global::ModelObserverHandle11((OpaqueBlock121*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(String.Empty)));
         }//CurveSliceNativeViewModel
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((CurveSliceNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(String.Empty);
-        }//OnModelChanged
 
         #endregion
 

@@ -133,15 +133,7 @@ public class ViewModelBase5 : INotifyPropertyChanged, INotifyDataErrorInfo, IDis
 	{
 		m_PropertyDestroyers = new List<Delegate>();
 		m_spNativeModel = new SpiralManagerHandle(manager);
-		m_spModelObserverImpl = new SpiralManagerObserverHandle((NativeSpiralObserverCallback*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-	}
-
-	/// <summary>
-	/// A change of the manager itself (a selection) may touch any value the view shows.
-	/// </summary>
-	private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((ViewModelBase5)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+		m_spModelObserverImpl = new SpiralManagerObserverHandle((NativeSpiralObserverCallback*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 	}
 
 	public unsafe global::IWireframeSpiralManager* RawNativeModel

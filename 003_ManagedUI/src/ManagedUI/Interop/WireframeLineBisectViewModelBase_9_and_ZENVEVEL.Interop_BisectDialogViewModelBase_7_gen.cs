@@ -92,15 +92,7 @@ namespace ManagedUI.Interop
         protected unsafe WireframeLineBisectViewModelBase(global::IWireframeLineBisectManager* manager)
         {
             m_spNativeModel = new NativeLineBisectHandle(manager);
-            m_spModelObserverImpl = new LineBisectObserverHandle((OpaqueBlock127*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineBisectViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new LineBisectObserverHandle((OpaqueBlock127*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         private bool m_IsDisposed;

@@ -52,7 +52,7 @@ namespace ManagedUI.Interop
     protected unsafe WireframeLineNormalPointManagerBase(global::IWireframeLineNormalPointManager* manager)
     {
       m_spNativeModel = new NativeLineNormalPointModelHandle(manager);
-      m_spModelObserverImpl = new NativeLineNormalPointObserverHandle((OpaqueBlock134*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+      m_spModelObserverImpl = new NativeLineNormalPointObserverHandle((OpaqueBlock134*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     /// <summary>
@@ -60,14 +60,6 @@ namespace ManagedUI.Interop
     /// </summary>
     protected WireframeLineNormalPointManagerBase()
     {
-    }
-
-    /// <summary>
-    /// A change of the manager itself may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((WireframeLineNormalPointManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
     }
 
     #region Implementation of IDisposable

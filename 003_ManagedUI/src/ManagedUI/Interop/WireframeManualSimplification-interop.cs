@@ -25,14 +25,7 @@ namespace ManagedUI.Interop {
         protected unsafe ManualViewModelBase(global::IWireframeSplineManualManager *manager) {
             m_PropertyDestroyers = new List<System.Delegate>();
             m_spNativeModel = new global::NativeManualHandle(manager);
-            m_spModelObserverImpl = new global::NativeManualObserver((NativeManualObserverCallbacks *)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver *observer, IObservableModel *model) {
-            ((ManualViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::NativeManualObserver((NativeManualObserverCallbacks *)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace ManagedUI.Interop
     protected unsafe WireframePointDynamicManagerBase(global::IWireframePointDynamicManager* manager)
     {
       m_spNativeModel = new NativePointDynamicModelHandle(manager);
-      m_spModelObserverImpl = new NativePointDynamicObserverHandle((NativePointDynamicObserverImpl*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+      m_spModelObserverImpl = new NativePointDynamicObserverHandle((NativePointDynamicObserverImpl*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     /// <summary>
@@ -56,14 +56,6 @@ namespace ManagedUI.Interop
     /// </summary>
     protected WireframePointDynamicManagerBase()
     {
-    }
-
-    /// <summary>
-    /// A change of the manager itself may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((WireframePointDynamicManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
     }
 
     #region Implementation of IDisposable

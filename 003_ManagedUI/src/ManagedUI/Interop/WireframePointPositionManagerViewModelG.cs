@@ -109,7 +109,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new NativePointPositionManagerHandle(manager);
-            m_spModelObserverImpl = new NativePointPositionObserverHandle((PointPositionHandleType*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+            m_spModelObserverImpl = new NativePointPositionObserverHandle((PointPositionHandleType*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>
@@ -117,14 +117,6 @@ namespace ManagedUI.Interop
         /// </summary>
         protected WireframePointPositionManagerModel()
         {
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframePointPositionManagerModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
         }
 
         /// <summary>
@@ -333,20 +325,10 @@ namespace ZENVEVEL.Interop
         public unsafe WireframePointPositionManagerViewModel(IWireframePointPositionManager* manager)
             : base(manager)
         {
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
-            m_pModeObserver = Module1.NewObserver(&manager->GetMode()->Model, this, &OnModeChanged);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+            m_pModeObserver = Module1.ObserveModel(&manager->GetMode()->Model, () => RaisePropertyChanged("Mode"));
             SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
             SetModeCommand = new DelegateCommand<string>(OnSetModeCommand);
-        }
-
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframePointPositionManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
-        }
-
-        private static unsafe void OnModeChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframePointPositionManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Mode");
         }
 
         protected override void Dispose(bool disposing)

@@ -106,15 +106,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new NativePointSegmentManagerHandle(manager);
-            m_spModelObserverImpl = new NativePointSegmentObserverHandle((PointSegmentValue*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframePointSegmentManagerModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new NativePointSegmentObserverHandle((PointSegmentValue*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -64,15 +64,7 @@ namespace ManagedUI.Interop
     protected unsafe WireframePolygonManagerBase(global::IWireframePolygonManager* manager)
     {
       m_spNativeModel = new NativePolygonModelHandle(manager);
-      m_spModelObserverImpl = new NativePolygonObserverHandle((NativePolygonObserverImpl*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-
-    /// <summary>
-    /// A change of the manager itself (a selection) may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((WireframePolygonManagerBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+      m_spModelObserverImpl = new NativePolygonObserverHandle((NativePolygonObserverImpl*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     public unsafe global::IWireframePolygonManager* RawNativeModel

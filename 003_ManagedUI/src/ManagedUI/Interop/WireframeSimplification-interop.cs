@@ -31,14 +31,7 @@ namespace ManagedUI.Interop {
         protected unsafe NativeCurvesViewModelBase(global::IWireframeSplineCurvesManager *manager) {
             m_PropertyDestroyers = new List<System.Delegate>();
             m_spNativeModel = new global::NativeSplineCurvesHandle(manager);
-            m_spModelObserverImpl = new global::NativeCurvesObserver((NativeCurvesObserverCallbacks *)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver *observer, IObservableModel *model) {
-            ((NativeCurvesViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::NativeCurvesObserver((NativeCurvesObserverCallbacks *)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>
@@ -273,14 +266,10 @@ namespace ZENVEVEL.Interop {
             UseSharpCornerSmoothing = new ManagedUI.Interop.EditableBoolViewModel(manager->GetUseSharpCornerSmoothing());
             SharpCornerDetectionAngle = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetSharpCornerDetectionAngle());
             BlendDistance = new ManagedUI.Interop.EditableDoubleViewModel(manager->GetBlendDistance());
-            m_pConversionActionObserver = Module1.NewObserver(&manager->GetConversionAction()->Model, this, &OnConversionActionChanged);
+            m_pConversionActionObserver = Module1.ObserveModel(&manager->GetConversionAction()->Model, () => RaisePropertyChanged("ConversionAction"));
             ReselectAllChainsCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAllChains());
             SetConversionActionCommand = new DelegateCommand<string>(OnSetConversionActionCommand);
             SelectLevelCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectLevel());
-        }
-
-        private static unsafe void OnConversionActionChanged(IModelObserver *observer, IObservableModel *model) {
-            ((WireframeSplineCurvesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ConversionAction");
         }
 
         /// <summary>

@@ -115,15 +115,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::WireframeBlendedParametersHandle(parameters);
-            m_spModelObserverImpl = new global::WireframeBlendedObserverHandle((NativeBlendedInput*)Module1.NewObserver(&parameters->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the parameters themselves (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeBlendedParametersModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::WireframeBlendedObserverHandle((NativeBlendedInput*)Module1.ObserveModel(&parameters->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -83,16 +83,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::NativeEndpointConditionModel(condition);
-            m_spModelObserverImpl = new global::NativeObserverHandle7((NativeEndpointConditionInput*)Module1.NewObserver(&condition->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the condition itself (a flip or a selection) may touch any value the view
-        /// shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EndpointConditionModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::NativeObserverHandle7((NativeEndpointConditionInput*)Module1.ObserveModel(&condition->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -30,15 +30,7 @@ namespace ManagedUI.Interop
         protected unsafe WireframeViewModelBase(IWireframeBoltCircleManager* manager)
         {
             m_pNativeModel = manager;
-            m_pModelObserver = Module1.NewObserver(&manager->Model, this, &OnModelChanged);
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_pModelObserver = Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty));
         }
 
         public unsafe IWireframeBoltCircleManager* RawNativeModel

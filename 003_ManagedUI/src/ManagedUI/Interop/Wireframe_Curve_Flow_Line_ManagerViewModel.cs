@@ -189,15 +189,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::WireframeFlowlineHandle(manager);
-            m_spModelObserverImpl = new global::FlowlineObserverHandle((OpaqueBlock113*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeModelViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::FlowlineObserverHandle((OpaqueBlock113*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>
@@ -364,21 +356,11 @@ namespace ZENVEVEL.Interop
             Distance = new EditableDoubleViewModel(manager->GetDistance());
             Number = new EditableIntViewModel(manager->GetNumber());
             SelectionName = new EditableStringViewModel(manager->GetSelectionName());
-            m_pMethodObserver = Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
-            m_pCreateCurvesInObserver = Module1.NewObserver(&manager->GetCreateCurvesIn()->Model, this, &OnCreateCurvesInChanged);
+            m_pMethodObserver = Module1.ObserveModel(&manager->GetMethod()->Model, () => RaisePropertyChanged("Method"));
+            m_pCreateCurvesInObserver = Module1.ObserveModel(&manager->GetCreateCurvesIn()->Model, () => RaisePropertyChanged("CreateCurvesIn"));
             EnumMethodCommand = new DelegateCommand<string>(OnEnumMethodCommand);
             EnumCreateCurvesInCommand = new DelegateCommand<string>(OnEnumCreateCurvesInCommand);
             ReselectCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reselect());
-        }
-
-        private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeCurveFlowlineManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
-        }
-
-        private static unsafe void OnCreateCurvesInChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeCurveFlowlineManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateCurvesIn");
         }
 
         /// <summary>

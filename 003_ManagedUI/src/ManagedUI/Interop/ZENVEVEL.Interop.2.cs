@@ -117,11 +117,7 @@ namespace ManagedUI.Interop {
         protected unsafe TrimMethodNativeViewModel(global::ISurfaceTrimToSurfacesManager.IEditableTrimMethod* value) {
             this.m_PropertyDestroyers = new System.Collections.Generic.List<System.Delegate>();
             this.m_spNativeModel = new TrimToSurfacesTrimMethodHandle(value);
-            this.m_spModelObserverImpl = new TrimMethodModelObserver((OpaqueBlock093*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-        
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model) {
-            ((TrimMethodNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            this.m_spModelObserverImpl = new TrimMethodModelObserver((OpaqueBlock093*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
         
         /// <summary>

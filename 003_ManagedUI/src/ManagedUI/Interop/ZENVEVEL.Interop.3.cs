@@ -136,15 +136,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::NativeAutomaticManagerHandle(manager);
-			m_spModelObserverImpl = new global::NativeAutomaticManagerObserverHandle((NativeObserverCallbacks2*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself (a selection) may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeModelViewModel8)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::NativeAutomaticManagerObserverHandle((NativeObserverCallbacks2*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		private void DestroyManagedState()
@@ -966,15 +958,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::NativeBlendedManagerHandle(manager);
-			m_spModelObserverImpl = new global::NativeBlendedManagerObserverHandle((NativeBlendedObserverCallbacks*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BlendedNativeModelViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::NativeBlendedManagerObserverHandle((NativeBlendedObserverCallbacks*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		private void DestroyManagedState()
@@ -1233,13 +1217,8 @@ namespace ZENVEVEL.Interop
 			Entity2Parameters = new WireframeSplineBlendedParametersViewModel(manager->GetEntity2Parameters());
 			UseTrimOption = new EditableBoolViewModel(manager->GetUseTrimOption());
 			Trim = new EditableBoolViewModel(manager->GetTrim());
-			m_pTrimOptionObserver = Module1.NewObserver(&manager->GetTrimOption()->Model, this, &OnTrimOptionChanged);
+			m_pTrimOptionObserver = Module1.ObserveModel(&manager->GetTrimOption()->Model, () => RaisePropertyChanged("TrimOption"));
 			SetTrimOptionCommand = new DelegateCommand<string>(OnSetTrimOptionCommand);
-		}
-
-		private static unsafe void OnTrimOptionChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((WireframeSplineBlendedManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("TrimOption");
 		}
 
 		/// <summary>

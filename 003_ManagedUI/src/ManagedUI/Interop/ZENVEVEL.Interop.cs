@@ -140,14 +140,7 @@ namespace ManagedUI.Interop {
         protected unsafe NativeModelViewModelBase5(global::IMeshFromEntitiesManager.IEditableOriginalEntityMethod* value) {
             this.m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
             this.m_spNativeModel = new global::NativeOriginalEntityMethodHandle(value);
-            this.m_spModelObserverImpl = new global::NativeOriginalEntityMethodObserverHandle((global::ManagedUI.Interop.ModelObserverImpl*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change the host makes to the value is raised as a change of Value.
-        /// </summary>
-        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model) {
-            ((NativeModelViewModelBase5)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            this.m_spModelObserverImpl = new global::NativeOriginalEntityMethodObserverHandle((global::ManagedUI.Interop.ModelObserverImpl*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>Get the internal native model instance.</summary>
@@ -611,14 +604,7 @@ namespace ManagedUI.Interop {
         protected unsafe SelectionViewModelBase(global::IMeshFromEntitiesManager.IEditableSelectionType* value) {
             this.m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
             this.m_spNativeModel = new global::NativeSelectionHandle(value);
-            this.m_spModelObserverImpl = new global::NativeModelObserverHandle13((global::ManagedUI.Interop.OpaqueBlock026*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change the host makes to the value is raised as a change of Value.
-        /// </summary>
-        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model) {
-            ((SelectionViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            this.m_spModelObserverImpl = new global::NativeModelObserverHandle13((global::ManagedUI.Interop.OpaqueBlock026*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>Get the internal native model instance.</summary>

@@ -118,15 +118,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
             m_spNativeModel = new global::NativeRectangularGeometryHandle(value);
-            m_spModelObserverImpl = new global::NativeRectangularGeometryObserverHandle((RectangularGeometryObserverImpl*)Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change the host makes to the value is raised as a change of Value.
-        /// </summary>
-        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((NativeModelViewModelBase2)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserverImpl = new global::NativeRectangularGeometryObserverHandle((RectangularGeometryObserverImpl*)Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         /// <summary>
@@ -487,9 +479,9 @@ namespace ZENVEVEL.Interop
             FilletRadius = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetFilletRadius());
             RotationAngle = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetRotationAngle());
             CreateCenterPoint = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetCreateCenterPoint());
-            m_pCreateShapeAsObserver = Module1.NewObserver(&manager->GetCreateShapeAs()->Model, this, &OnCreateShapeAsChanged);
-            m_pDefineOriginPointByObserver = Module1.NewObserver(&manager->GetDefineOriginPointBy()->Model, this, &OnDefineOriginPointByChanged);
-            m_pShapeOriginObserver = Module1.NewObserver(&manager->GetShapeOrigin()->Model, this, &OnShapeOriginChanged);
+            m_pCreateShapeAsObserver = Module1.ObserveModel(&manager->GetCreateShapeAs()->Model, () => RaisePropertyChanged("CreateShapeAs"));
+            m_pDefineOriginPointByObserver = Module1.ObserveModel(&manager->GetDefineOriginPointBy()->Model, () => RaisePropertyChanged("DefineOriginPointBy"));
+            m_pShapeOriginObserver = Module1.ObserveModel(&manager->GetShapeOrigin()->Model, () => RaisePropertyChanged("ShapeOrigin"));
             SetCreateShapeAsCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetCreateShapeAsCommand);
             SetDefineOriginPointByCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetDefineOriginPointByCommand);
             SetShapeOriginCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetShapeOriginCommand);
@@ -497,21 +489,6 @@ namespace ZENVEVEL.Interop
             ReselectPoint2Command = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->ReselectPoint2());
             SelectWidthCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->SelectWidth());
             SelectHeightCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
-        }
-
-        private static unsafe void OnCreateShapeAsChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((WireframeRectangularShapesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateShapeAs");
-        }
-
-        private static unsafe void OnDefineOriginPointByChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((WireframeRectangularShapesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineOriginPointBy");
-        }
-
-        private static unsafe void OnShapeOriginChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((WireframeRectangularShapesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ShapeOrigin");
         }
 
         /// <summary>

@@ -104,15 +104,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new global::System.Collections.Generic.List<global::System.Delegate>();
             m_spNativeModel = new NativeSilhouetteHandle(manager);
-            m_spModelObserverImpl = new NativeObserverHandle((NativeObserverPointer*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((SilhouetteModelViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new NativeObserverHandle((NativeObserverPointer*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -218,15 +218,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::DraftingCrossHatchManagerHandle(manager);
-            m_spModelObserverImpl = new global::ModelObserverHandle17((mz*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((CrossHatchNativeViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserverImpl = new global::ModelObserverHandle17((mz*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         private void CleanupMembers()

@@ -45,15 +45,7 @@ namespace ManagedUI.Interop
 		{
 			m_PropertyDestroyers = new List<Delegate>();
 			m_spNativeModel = new global::NativeTrimmedEdgeExtendHandle(manager);
-			m_spModelObserverImpl = new global::NativeModelObserverHandle12((OpaqueBlock095*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-		}
-
-		/// <summary>
-		/// A change of the manager itself may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeModelViewModelBase3)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			m_spModelObserverImpl = new global::NativeModelObserverHandle12((OpaqueBlock095*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
 		public unsafe ISurfaceTrimmedEdgeExtendManager* RawNativeModel

@@ -198,12 +198,12 @@ namespace ZENVEVEL.Interop
 			SetAsCurrentToolPlane = new EditableBoolViewModel(manager->GetSetAsCurrentToolPlane());
 			SetWCSFromNewToolPlane = new EditableBoolViewModel(manager->GetSetWCSFromNewToolPlane());
 			Volume = new EditableDoubleViewModel(manager->GetVolume());
-			m_pShapeObserver = Module1.NewObserver(&manager->GetShape()->Model, this, &OnShapeChanged);
-			m_pAxisObserver = Module1.NewObserver(&manager->GetAxis()->Model, this, &OnAxisChanged);
-			m_pRectangularOriginObserver = Module1.NewObserver(&manager->GetRectangularOrigin()->Model, this, &OnRectangularOriginChanged);
-			m_pCylindricalOriginObserver = Module1.NewObserver(&manager->GetCylindricalOrigin()->Model, this, &OnCylindricalOriginChanged);
-			m_pOrientationObserver = Module1.NewObserver(&manager->GetOrientation()->Model, this, &OnOrientationChanged);
-			m_pDefineWrapUsingObserver = Module1.NewObserver(&manager->GetDefineWrapUsing()->Model, this, &OnDefineWrapUsingChanged);
+			m_pShapeObserver = Module1.ObserveModel(&manager->GetShape()->Model, () => RaisePropertyChanged("Shape"));
+			m_pAxisObserver = Module1.ObserveModel(&manager->GetAxis()->Model, () => RaisePropertyChanged("Axis"));
+			m_pRectangularOriginObserver = Module1.ObserveModel(&manager->GetRectangularOrigin()->Model, () => RaisePropertyChanged("RectangularOrigin"));
+			m_pCylindricalOriginObserver = Module1.ObserveModel(&manager->GetCylindricalOrigin()->Model, () => RaisePropertyChanged("CylindricalOrigin"));
+			m_pOrientationObserver = Module1.ObserveModel(&manager->GetOrientation()->Model, () => RaisePropertyChanged("Orientation"));
+			m_pDefineWrapUsingObserver = Module1.ObserveModel(&manager->GetDefineWrapUsing()->Model, () => RaisePropertyChanged("DefineWrapUsing"));
 			SelectEntitiesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectEntities());
 			EnumShapeCommand = new DelegateCommand<string>(OnEnumShapeCommand);
 			EnumAxisCommand = new DelegateCommand<string>(OnEnumAxisCommand);
@@ -213,36 +213,6 @@ namespace ZENVEVEL.Interop
 			EnumOrientationCommand = new DelegateCommand<string>(OnEnumOrientationCommand);
 			SelectOrientationFaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectOrientationFace());
 			SelectOrientationManualCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectOrientationManual());
-		}
-
-		private static unsafe void OnShapeChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Shape");
-		}
-
-		private static unsafe void OnAxisChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Axis");
-		}
-
-		private static unsafe void OnRectangularOriginChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("RectangularOrigin");
-		}
-
-		private static unsafe void OnCylindricalOriginChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CylindricalOrigin");
-		}
-
-		private static unsafe void OnOrientationChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Orientation");
-		}
-
-		private static unsafe void OnDefineWrapUsingChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((BoundingBoxManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineWrapUsing");
 		}
 
 		/// <summary>

@@ -21,19 +21,9 @@ namespace ZENVEVEL.Interop {
 		protected unsafe GeometryResultViewModel2(global::IPrimitiveBlockManager* manager)
 			: base(manager)
 		{
-			this.m_pResultGeometryTypeObserver = global::Module1.NewObserver(&manager->GetResultGeometryType()->Model, this, &OnResultGeometryTypeChanged);
-			this.m_pResultAxisDirectionObserver = global::Module1.NewObserver(&manager->GetResultAxisDirection()->Model, this, &OnResultAxisDirectionChanged);
+			this.m_pResultGeometryTypeObserver = global::Module1.ObserveModel(&manager->GetResultGeometryType()->Model, () => RaisePropertyChanged("ResultGeometryType"));
+			this.m_pResultAxisDirectionObserver = global::Module1.ObserveModel(&manager->GetResultAxisDirection()->Model, () => RaisePropertyChanged("ResultAxisDirection"));
 			this.InitializeComponent();
-		}
-
-		private static unsafe void OnResultGeometryTypeChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((GeometryResultViewModel2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultGeometryType");
-		}
-
-		private static unsafe void OnResultAxisDirectionChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((GeometryResultViewModel2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultAxisDirection");
 		}
 
 		private unsafe void UninitializeComponent()

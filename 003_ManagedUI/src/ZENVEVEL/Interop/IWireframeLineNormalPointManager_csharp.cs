@@ -100,20 +100,10 @@ namespace ZENVEVEL.Interop
             EndPoint = new EditableBoolViewModel(manager->GetEndPoint());
             Modify = new EditableBoolViewModel(manager->GetModify());
             Length = new EditableDoubleViewModel(manager->GetLength());
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
-            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
+            m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
             SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
             FlipCommand = new DelegateCommand<string>(OnFlipCommand);
-        }
-
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineNormalPointManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
-        }
-
-        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineNormalPointManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
         }
 
         #region Implementation of IDisposable

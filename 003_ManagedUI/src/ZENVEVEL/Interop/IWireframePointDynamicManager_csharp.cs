@@ -91,13 +91,8 @@ namespace ZENVEVEL.Interop
             : base(manager)
         {
             AlongDistance = new EditableDoubleViewModel(manager->GetAlongDistance());
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
             SetCurrentlyEditingCommand = new DelegateCommand<string>(OnSetCurrentlyEditingCommand);
-        }
-
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframePointDynamicManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
         }
 
         #region Implementation of IDisposable

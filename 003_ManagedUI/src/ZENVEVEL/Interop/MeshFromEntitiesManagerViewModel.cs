@@ -69,7 +69,7 @@ namespace ZENVEVEL.Interop
         public unsafe MeshFromEntitiesManagerViewModel(global::IMeshFromEntitiesManager* manager)
         {
             this.m_pNativeModel = manager;
-            this.m_pModelObserver = global::Module1.NewObserver(&manager->Model, this, &OnModelChanged);
+            this.m_pModelObserver = global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty));
             this.OriginalEntity = new global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel(manager->GetOriginalEntity());
             this.CombineEntities = new global::ManagedUI.Interop.EditableBoolViewModel(manager->GetCombineEntities());
             this.MeshTolerance = new global::ManagedUI.Interop.EditableDoubleViewModel(manager->GetMeshTolerance());
@@ -86,14 +86,6 @@ namespace ZENVEVEL.Interop
             this.RemoveGeometryCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->RemoveGeometry());
             this.ListGotFocusCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ListGotFocus());
             this.ListLostFocusCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => this.RawNativeModel->ListLostFocus());
-        }
-        
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((MeshFromEntitiesManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
         }
         
         public unsafe global::IMeshFromEntitiesManager* RawNativeModel

@@ -62,19 +62,9 @@ namespace ZENVEVEL.Interop
 			SweepAngleStart = new EditableDoubleViewModel(manager->GetSweepAngleStart());
 			SweepAngleEnd = new EditableDoubleViewModel(manager->GetSweepAngleEnd());
 			DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
-			m_pDefineConeTopByObserver = Module1.NewObserver(&manager->GetDefineConeTopBy()->Model, this, &OnDefineConeTopByChanged);
-			m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+			m_pDefineConeTopByObserver = Module1.ObserveModel(&manager->GetDefineConeTopBy()->Model, () => RaisePropertyChanged("DefineConeTopBy"));
+			m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
 			AttachedCommandToProperties();
-		}
-
-		static unsafe void OnDefineConeTopByChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((PrimitiveConeManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineConeTopBy");
-		}
-
-		static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((PrimitiveConeManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
 		}
 
 		unsafe void AttachedCommandToProperties()

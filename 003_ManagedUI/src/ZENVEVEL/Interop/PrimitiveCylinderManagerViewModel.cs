@@ -199,13 +199,8 @@ namespace ZENVEVEL.Interop
             PushPullBy = new EditablePushPullMethodViewModel((IEditableEnum*)manager->GetPushPullBy());
             PointDefinitionBy = new EditablePointDefinitionMethodViewModel((IEditableEnum*)manager->GetPointDefinitionBy());
             ArcText = new EditableStringViewModel(manager->GetArcText());
-            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
             AttachedCommandToProperties();
-        }
-
-        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((PrimitiveCylinderManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
         }
 
         private unsafe void AttachedCommandToProperties()

@@ -21,19 +21,9 @@ namespace ZENVEVEL.Interop
 		protected unsafe PrimitiveCylinderResultViewModel(global::IPrimitiveCylinderManager* manager)
 			: base(manager)
 		{
-			m_pResultGeometryTypeObserver = Module1.NewObserver(&manager->GetResultGeometryType()->Model, this, &OnResultGeometryTypeChanged);
-			m_pResultAxisDirectionObserver = Module1.NewObserver(&manager->GetResultAxisDirection()->Model, this, &OnResultAxisDirectionChanged);
+			m_pResultGeometryTypeObserver = Module1.ObserveModel(&manager->GetResultGeometryType()->Model, () => RaisePropertyChanged("ResultGeometryType"));
+			m_pResultAxisDirectionObserver = Module1.ObserveModel(&manager->GetResultAxisDirection()->Model, () => RaisePropertyChanged("ResultAxisDirection"));
 			AttachedCommandToProperties();
-		}
-
-		private static unsafe void OnResultGeometryTypeChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((PrimitiveCylinderResultViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultGeometryType");
-		}
-
-		private static unsafe void OnResultAxisDirectionChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((PrimitiveCylinderResultViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("ResultAxisDirection");
 		}
 
 		private unsafe void AttachedCommandToProperties()

@@ -134,11 +134,11 @@ public partial class SafetyZoneManagerViewModel : DialogCommandsViewModel
 		OffsetY = new EditableDoubleViewModel(manager->GetOffsetY());
 		OffsetZ = new EditableDoubleViewModel(manager->GetOffsetZ());
 		AutomaticallyPreviewResults = new EditableBoolViewModel(manager->GetAutomaticallyPreviewResults());
-		m_pShapeObserver = Module1.NewObserver(&manager->GetShape()->Model, this, &OnShapeChanged);
-		m_pAxisObserver = Module1.NewObserver(&manager->GetAxis()->Model, this, &OnAxisChanged);
-		m_pDefineWrapUsingObserver = Module1.NewObserver(&manager->GetDefineWrapUsing()->Model, this, &OnDefineWrapUsingChanged);
-		m_pAdjustByObserver = Module1.NewObserver(&manager->GetAdjustBy()->Model, this, &OnAdjustByChanged);
-		m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+		m_pShapeObserver = Module1.ObserveModel(&manager->GetShape()->Model, () => RaisePropertyChanged("Shape"));
+		m_pAxisObserver = Module1.ObserveModel(&manager->GetAxis()->Model, () => RaisePropertyChanged("Axis"));
+		m_pDefineWrapUsingObserver = Module1.ObserveModel(&manager->GetDefineWrapUsing()->Model, () => RaisePropertyChanged("DefineWrapUsing"));
+		m_pAdjustByObserver = Module1.ObserveModel(&manager->GetAdjustBy()->Model, () => RaisePropertyChanged("AdjustBy"));
+		m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
 		SelectEntitiesCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectEntities());
 		SetShapeCommand = new DelegateCommand<string>(OnSetShapeCommand);
 		SetAxisCommand = new DelegateCommand<string>(OnSetAxisCommand);
@@ -146,31 +146,6 @@ public partial class SafetyZoneManagerViewModel : DialogCommandsViewModel
 		SetAdjustByCommand = new DelegateCommand<string>(OnSetAdjustByCommand);
 		SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
 		PreviewCommand = new DelegateCommand<object>(parameter => RawNativeModel->Preview());
-	}
-
-	private static unsafe void OnShapeChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Shape");
-	}
-
-	private static unsafe void OnAxisChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Axis");
-	}
-
-	private static unsafe void OnDefineWrapUsingChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineWrapUsing");
-	}
-
-	private static unsafe void OnAdjustByChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("AdjustBy");
-	}
-
-	private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((SafetyZoneManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
 	}
 
 	/// <summary>

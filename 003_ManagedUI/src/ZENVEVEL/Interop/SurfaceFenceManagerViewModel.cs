@@ -107,15 +107,10 @@ namespace ZENVEVEL.Interop
 			StartAngle = new EditableDoubleViewModel(manager->GetStartAngle());
 			EndAngle = new EditableDoubleViewModel(manager->GetEndAngle());
 			GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
-			m_pMethodObserver = Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
+			m_pMethodObserver = Module1.ObserveModel(&manager->GetMethod()->Model, () => RaisePropertyChanged("Method"));
 			RechainAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->RechainAll());
 			ReselectSurfaceCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSurface());
 			SetMethodCommand = new DelegateCommand<string>(OnSetMethodCommand);
-		}
-
-		private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((SurfaceFenceManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
 		}
 
 		[DisplayName("RechainAll")]

@@ -81,11 +81,11 @@ namespace ZENVEVEL.Interop
             CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
             CreateReferenceCircle = new EditableBoolViewModel(manager->GetCreateReferenceCircle());
             UseRotaryAxis.PropertyChanged += OnUseRotaryAxisValuePropertyChanged;
-            m_pCreateCircleAsObserver = Module1.NewObserver(&manager->GetCreateCircleAs()->Model, this, &OnCreateCircleAsChanged);
-            m_pDefineFullCircleByObserver = Module1.NewObserver(&manager->GetDefineFullCircleBy()->Model, this, &OnDefineFullCircleByChanged);
-            m_pCreateEntitiesAsObserver = Module1.NewObserver(&manager->GetCreateEntitiesAs()->Model, this, &OnCreateEntitiesAsChanged);
-            m_pDefineAxisByObserver = Module1.NewObserver(&manager->GetDefineAxisBy()->Model, this, &OnDefineAxisByChanged);
-            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            m_pCreateCircleAsObserver = Module1.ObserveModel(&manager->GetCreateCircleAs()->Model, () => RaisePropertyChanged("CreateCircleAs"));
+            m_pDefineFullCircleByObserver = Module1.ObserveModel(&manager->GetDefineFullCircleBy()->Model, () => RaisePropertyChanged("DefineFullCircleBy"));
+            m_pCreateEntitiesAsObserver = Module1.ObserveModel(&manager->GetCreateEntitiesAs()->Model, () => RaisePropertyChanged("CreateEntitiesAs"));
+            m_pDefineAxisByObserver = Module1.ObserveModel(&manager->GetDefineAxisBy()->Model, () => RaisePropertyChanged("DefineAxisBy"));
+            m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
             EnumCreateCircleAsCommand = new DelegateCommand<string>(OnEnumCreateCircleAsCommand);
             EnumDefineFullCircleByCommand = new DelegateCommand<string>(OnEnumDefineFullCircleByCommand);
             ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
@@ -97,30 +97,6 @@ namespace ZENVEVEL.Interop
             ResetCommand = new DelegateCommand<object>(parameter => RawNativeModel->Reset());
         }
 
-        private static unsafe void OnCreateCircleAsChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateCircleAs");
-        }
-
-        private static unsafe void OnDefineFullCircleByChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineFullCircleBy");
-        }
-
-        private static unsafe void OnCreateEntitiesAsChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateEntitiesAs");
-        }
-
-        private static unsafe void OnDefineAxisByChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DefineAxisBy");
-        }
-
-        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeBoltCircleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
-        }
         #endregion
 
         #region <<-    Private Methods    ->>

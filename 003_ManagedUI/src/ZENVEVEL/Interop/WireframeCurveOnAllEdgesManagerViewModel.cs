@@ -23,14 +23,9 @@ namespace ZENVEVEL.Interop
          BreakAngle = new EditableDoubleViewModel(manager->GetBreakAngle());
          EdgeAngleTolerance = new EditableDoubleViewModel(manager->GetEdgeAngleTolerance());
          FitArcsAndLines = new EditableBoolViewModel(manager->GetFitArcsAndLines());
-         m_pKeepLoopsOnObserver = Module1.NewObserver(&manager->GetKeepLoopsOn()->Model, this, &OnKeepLoopsOnChanged);
+         m_pKeepLoopsOnObserver = Module1.ObserveModel(&manager->GetKeepLoopsOn()->Model, () => RaisePropertyChanged(nameof(KeepLoopsOn)));
          ReselectAllCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectAll());
          EnumKeepLoopsOnCommand = new DelegateCommand<string>(OnEnumKeepLoopsOnCommand);
-      }
-
-      private static unsafe void OnKeepLoopsOnChanged (IModelObserver* observer, IObservableModel* model)
-      {
-         ((WireframeCurveOnAllEdgesManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(nameof(KeepLoopsOn));
       }
 
       /// <summary>

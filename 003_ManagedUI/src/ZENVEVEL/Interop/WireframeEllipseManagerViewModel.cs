@@ -65,16 +65,11 @@ namespace ZENVEVEL.Interop
 			RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
 			Tolerance = new EditableDoubleViewModel(manager->GetTolerance());
 			CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
-			m_pCreateEllipseWithObserver = Module1.NewObserver(&manager->GetCreateEllipseWith()->Model, this, &OnCreateEllipseWithChanged);
+			m_pCreateEllipseWithObserver = Module1.ObserveModel(&manager->GetCreateEllipseWith()->Model, () => RaisePropertyChanged("CreateEllipseWith"));
 			EnumCreateEllipseWithCommand = new DelegateCommand<string>(OnEnumCreateEllipseWithCommand);
 			ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
 			SelectRadiusACommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusA());
 			SelectRadiusBCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectRadiusB());
-		}
-
-		private static unsafe void OnCreateEllipseWithChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((WireframeEllipseManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateEllipseWith");
 		}
 
 		/// <summary>

@@ -45,15 +45,10 @@ namespace ZENVEVEL.Interop
 			Pitch = new EditableDoubleViewModel(manager->GetPitch());
 			TaperAngle = new EditableDoubleViewModel(manager->GetTaperAngle());
 			RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
-			m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+			m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
 			ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
 			SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
 			EnumDirectionCommand = new DelegateCommand<string>(OnEnumDirectionCommand);
-		}
-
-		private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((WireframeHelixManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
 		}
 
 		/// <summary>

@@ -37,15 +37,10 @@ namespace ZENVEVEL.Interop
       this.CornerFillet = new EditableDoubleViewModel(manager->GetCornerFillet());
       this.RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
       this.CreateCenterPoint = new EditableBoolViewModel(manager->GetCreateCenterPoint());
-      this.m_pCreateRadiusAsObserver = Module1.NewObserver(&manager->GetCreateRadiusAs()->Model, this, &OnCreateRadiusAsChanged);
+      this.m_pCreateRadiusAsObserver = Module1.ObserveModel(&manager->GetCreateRadiusAs()->Model, () => RaisePropertyChanged("CreateRadiusAs"));
       this.SelectRadiusCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->SelectRadius());
       this.ReselectBasePointCommand = new DelegateCommand<object>(parameter => this.RawNativeModel->ReselectBasePoint());
       this.SetCreateRadiusAsCommand = new DelegateCommand<string>(this.OnSetCreateRadiusAsCommand);
-    }
-
-    private static unsafe void OnCreateRadiusAsChanged(IModelObserver* observer, IObservableModel* model)
-    {
-      ((WireframePolygonManagerViewModel) Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CreateRadiusAs");
     }
 
     /// <summary>

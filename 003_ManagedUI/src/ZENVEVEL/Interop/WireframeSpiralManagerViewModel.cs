@@ -62,15 +62,10 @@ public partial class WireframeSpiralManagerViewModel : DialogViewModelBase11
 		VerticalPitchFinal = new EditableDoubleViewModel(manager->GetVerticalPitchFinal());
 		HorizontalPitchInitial = new EditableDoubleViewModel(manager->GetHorizontalPitchInitial());
 		HorizontalPitchFinal = new EditableDoubleViewModel(manager->GetHorizontalPitchFinal());
-		m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+		m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
 		ReselectBasePointCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectBasePoint());
 		SelectHeightCommand = new DelegateCommand<object>(parameter => RawNativeModel->SelectHeight());
 		SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
-	}
-
-	private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-	{
-		((WireframeSpiralManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
 	}
 
 	/// <summary>

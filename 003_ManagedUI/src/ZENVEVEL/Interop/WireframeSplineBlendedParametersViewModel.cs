@@ -21,14 +21,9 @@ namespace ZENVEVEL.Interop
             : base(parameters)
         {
             Magnitude = new EditableDoubleViewModel(parameters->GetMagnitude());
-            m_pDirectionObserver = Module1.NewObserver(&parameters->GetDirection()->Model, this, &OnDirectionChanged);
+            m_pDirectionObserver = Module1.ObserveModel(&parameters->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
             ReselectEntityCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectEntity());
             SetDirectionCommand = new DelegateCommand<string>(OnSetDirectionCommand);
-        }
-
-        private static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeSplineBlendedParametersViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
         }
 
         /// <summary>

@@ -70,12 +70,12 @@ namespace ZENVEVEL.Interop
             AlignEndTangents = new EditableBoolViewModel(manager->GetAlignEndTangents());
             m_pOptionObservers = new NativeLayouts.ManagedObserver*[]
             {
-                Module1.NewObserver(&manager->GetOriginalSplinesAction()->Model, Tuple.Create(this, "OriginalSplinesAction"), &OnOptionChanged),
-                Module1.NewObserver(&manager->GetDisplayControlGeometryAs()->Model, Tuple.Create(this, "DisplayControlGeometryAs"), &OnOptionChanged),
-                Module1.NewObserver(&manager->GetModifyPointsBy()->Model, Tuple.Create(this, "ModifyPointsBy"), &OnOptionChanged),
-                Module1.NewObserver(&manager->GetAlignGnomonTo()->Model, Tuple.Create(this, "AlignGnomonTo"), &OnOptionChanged),
-                Module1.NewObserver(&manager->GetSpaceCurvatureCombTeethBy()->Model, Tuple.Create(this, "SpaceCurvatureCombTeethBy"), &OnOptionChanged),
-                Module1.NewObserver(&manager->GetTangenciesBy()->Model, Tuple.Create(this, "TangenciesBy"), &OnOptionChanged),
+                Module1.ObserveModel(&manager->GetOriginalSplinesAction()->Model, () => RaisePropertyChanged("OriginalSplinesAction")),
+                Module1.ObserveModel(&manager->GetDisplayControlGeometryAs()->Model, () => RaisePropertyChanged("DisplayControlGeometryAs")),
+                Module1.ObserveModel(&manager->GetModifyPointsBy()->Model, () => RaisePropertyChanged("ModifyPointsBy")),
+                Module1.ObserveModel(&manager->GetAlignGnomonTo()->Model, () => RaisePropertyChanged("AlignGnomonTo")),
+                Module1.ObserveModel(&manager->GetSpaceCurvatureCombTeethBy()->Model, () => RaisePropertyChanged("SpaceCurvatureCombTeethBy")),
+                Module1.ObserveModel(&manager->GetTangenciesBy()->Model, () => RaisePropertyChanged("TangenciesBy")),
             };
             ReselectSplinesCommand = new DelegateCommand<object>(parameter => RawNativeModel->ReselectSplines());
             RelaxCommand = new DelegateCommand<object>(parameter => RawNativeModel->Relax());
@@ -85,12 +85,6 @@ namespace ZENVEVEL.Interop
             EnumAlignGnomonToCommand = new DelegateCommand<string>(OnEnumAlignGnomonToCommand);
             EnumSpaceCurvatureCombTeethByCommand = new DelegateCommand<string>(OnEnumSpaceCurvatureCombTeethByCommand);
             EnumTangenciesByCommand = new DelegateCommand<string>(OnEnumTangenciesByCommand);
-        }
-
-        private static unsafe void OnOptionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            Tuple<WireframeSplineEditManagerViewModel, string> option = (Tuple<WireframeSplineEditManagerViewModel, string>)Module1.ReadObserverOwner(observer);
-            option.Item1.RaisePropertyChanged(option.Item2);
         }
 
         #region METHOD

@@ -26,14 +26,9 @@ namespace ZENVEVEL.Interop
             IsDirection1 = new EditableBoolViewModel(condition->GetIsDirection1());
             EnableIsDirection1 = new EditableBoolViewModel(condition->GetEnableIsDirection1());
             Angle = new EditableDoubleViewModel(condition->GetAngle());
-            m_pEndpointConditionObserver = Module1.NewObserver(&condition->GetEndpointCondition()->Model, this, &OnEndpointConditionChanged);
+            m_pEndpointConditionObserver = Module1.ObserveModel(&condition->GetEndpointCondition()->Model, () => RaisePropertyChanged("EndpointCondition"));
             FlipCommand = new DelegateCommand<object>(parameter => RawNativeModel->Flip());
             SelectCommand = new DelegateCommand<object>(parameter => RawNativeModel->Select());
-        }
-
-        private static unsafe void OnEndpointConditionChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeSplineEndpointConditionViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("EndpointCondition");
         }
 
         /// <summary>

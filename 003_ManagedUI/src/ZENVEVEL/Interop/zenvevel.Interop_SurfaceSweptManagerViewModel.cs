@@ -32,14 +32,9 @@ namespace ZENVEVEL.Interop
 		{
 			UseCplane = new EditableBoolViewModel(manager->GetUseCplane());
 			GeometryTypeAs = new EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
-			m_pOrientationObserver = Module1.NewObserver(&manager->GetOrientation()->Model, this, &OnOrientationChanged);
+			m_pOrientationObserver = Module1.ObserveModel(&manager->GetOrientation()->Model, () => RaisePropertyChanged("Orientation"));
 			SetOrientationCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<string>(OnSetOrientationCommand);
 			RechainAllCommand = new CNCSoftware.MVVM.Commands.DelegateCommand<object>(parameter => RawNativeModel->RechainAll());
-		}
-
-		private static unsafe void OnOrientationChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((SurfaceSweptManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Orientation");
 		}
 
 		/// <summary>

@@ -34,17 +34,9 @@ namespace ZENVEVEL.Interop {
             RotationAngle = new EditableDoubleViewModel(manager->GetRotationAngle());
             DoNotCreateModelHistory = new EditableBoolViewModel(manager->GetDoNotCreateModelHistory());
             PushPullBy = new EditablePushPullMethodViewModel(manager->GetPushPullBy());
-            m_pBlockOriginObserver = Module1.NewObserver(&manager->GetBlockOrigin()->Model, this, &OnBlockOriginChanged);
-            m_pDirectionObserver = Module1.NewObserver(&manager->GetDirection()->Model, this, &OnDirectionChanged);
+            m_pBlockOriginObserver = Module1.ObserveModel(&manager->GetBlockOrigin()->Model, () => RaisePropertyChanged("BlockOrigin"));
+            m_pDirectionObserver = Module1.ObserveModel(&manager->GetDirection()->Model, () => RaisePropertyChanged("Direction"));
             InitializeComponent();
-        }
-
-        static unsafe void OnBlockOriginChanged(IModelObserver* observer, IObservableModel* model) {
-            ((PrimitiveBlockManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("BlockOrigin");
-        }
-
-        static unsafe void OnDirectionChanged(IModelObserver* observer, IObservableModel* model) {
-            ((PrimitiveBlockManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Direction");
         }
 
         unsafe void InitializeComponent() {

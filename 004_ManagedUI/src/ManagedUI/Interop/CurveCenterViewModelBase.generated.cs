@@ -84,15 +84,7 @@ namespace ManagedUI.Interop
         protected unsafe CurveCenterViewModelBase(IWireframeCurveCenterManager* manager)
         {
             m_spNativeModel = new CurveCenterHandle(manager);
-            m_spModelObserver = new ChainHandle(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a button pressed) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((CurveCenterViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new ChainHandle(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -155,15 +155,7 @@ namespace ManagedUI.Interop
         protected unsafe ModelViewModelBase(ISurfaceFilletToCurvesManager* manager)
         {
             m_spNativeModel = new global::NativeModelHandle3(manager);
-            m_spModelObserver = new global::NativeModelObserver(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((ModelViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::NativeModelObserver(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

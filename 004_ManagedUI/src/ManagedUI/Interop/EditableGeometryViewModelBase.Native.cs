@@ -9,15 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe BlendTwoSurfacesGeometryTypeViewModelBase(ISurfaceBlendTwoSurfacesManager.IEditableGeometryType* value)
         {
             m_spNativeModel = new global::EditableGeometryModelHandle(value);
-            m_spModelObserver = new global::EditableGeometryObserverHandle((OpaqueBlock052*)global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the geometry type value itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((BlendTwoSurfacesGeometryTypeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::EditableGeometryObserverHandle((OpaqueBlock052*)global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

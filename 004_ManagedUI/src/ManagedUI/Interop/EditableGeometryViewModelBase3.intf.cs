@@ -40,12 +40,7 @@ namespace ManagedUI.Interop
         protected unsafe EditableGeometryViewModelBase3(ISurfaceRuledLoftedManager.IEditableGeometryType* value)
         {
             m_spNativeModel = new EditableGeometryHandle6(value);
-            m_spModelObserver = new ValueObserverHandle4(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableGeometryViewModelBase3)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new ValueObserverHandle4(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         private void FinalizeNative()

@@ -28,14 +28,9 @@ namespace ManagedUI.Interop
         protected unsafe EditableValueBase3(IEditableEnum* value)
         {
             m_pValue = value;
-            m_pValueObserver = global::Module1.NewObserver(&value->Model, this, &OnValueChanged);
+            m_pValueObserver = global::Module1.ObserveModel(&value->Model, () => RaisePropertyChanged("Value"));
             m_spStandardValuesObserver = new global::ValueObserver(null);
             m_spRecentValuesObserver = new global::ValueObserver(null);
-        }
-
-        private static unsafe void OnValueChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableValueBase3)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
         }
 
         #region [DisplayName("EnterKeyCommand")]

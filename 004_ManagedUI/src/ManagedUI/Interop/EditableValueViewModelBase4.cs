@@ -34,15 +34,7 @@ namespace ManagedUI.Interop
         protected unsafe EditableValueViewModelBase4(global::IWireframeRectangleManager.IEditableGeometryType* value)
         {
             m_spNativeModel = new global::EditableGeometryTypeHandle(value);
-            m_spModelObserver = new global::EditableGeometryTypeObserverHandle(Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change the host makes to the value is raised as a change of Value.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((EditableValueViewModelBase4)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            m_spModelObserver = new global::EditableGeometryTypeObserverHandle(Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         public virtual event PropertyChangedEventHandler PropertyChanged

@@ -265,16 +265,9 @@ namespace ManagedUI.Interop
 		protected unsafe NativeModelViewModel9(ISurfaceFillHolesManager* manager)
 		{
 			this.m_spNativeModel = new global::NativeSurfaceFillHolesHandle(manager);
-			this.m_spModelObserver = new global::NativeObserverHandle10(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+			this.m_spModelObserver = new global::NativeObserverHandle10(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
-		/// <summary>
-		/// A change of the manager itself (a selection) may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeModelViewModel9)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
-		}
 	}
 }
 
@@ -518,12 +511,7 @@ namespace ManagedUI.Interop
 		protected unsafe EditableGeometryViewModelBase2(global::ISurfaceFillHolesManager.IEditableGeometryType* value)
 		{
 			this.m_spNativeModel = new global::FillHolesEditableGeometryHandle(value);
-			this.m_spModelObserver = new global::NativeGeometryObserverHandle(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-
-		private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
-		{
-			((EditableGeometryViewModelBase2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+			this.m_spModelObserver = new global::NativeGeometryObserverHandle(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
 		}
 	}
 }

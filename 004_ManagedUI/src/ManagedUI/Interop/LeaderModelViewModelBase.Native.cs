@@ -9,15 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe LeaderModelViewModelBase(IDraftingLeaderManager* manager)
         {
             m_spNativeModel = new DraftingLeaderHandle(manager);
-            m_spModelObserver = new LeaderObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((LeaderModelViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new LeaderObserverHandle(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ public abstract class ManagedHandleTargetO : ObservableValueBase
     protected unsafe ManagedHandleTargetO(IEditableEnum* value)
     {
         m_pValue = value;
-        m_pObserver = Module1.NewObserver(&value->Model, this, &OnModelChanged);
+        m_pObserver = Module1.ObserveModel(&value->Model, () => RaisePropertyChanged("Value"));
     }
 
     /// <summary>
@@ -31,11 +31,6 @@ public abstract class ManagedHandleTargetO : ObservableValueBase
         {
             return m_pValue;
         }
-    }
-
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-        ((ManagedHandleTargetO)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
     }
 
     protected void RegisterPropertyDestroyer(Action destroyer)

@@ -32,11 +32,6 @@ namespace ZENVEVEL.ViewModels
             }
         }
 
-        private static unsafe void OnModeChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SurfaceNetManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Mode");
-        }
-
         /// <summary>
         /// Run with the property destroyers at release: detaches and frees the mode's observer.
         /// </summary>

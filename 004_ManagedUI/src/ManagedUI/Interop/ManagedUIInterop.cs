@@ -45,12 +45,7 @@ namespace ManagedUI.Interop
 		protected unsafe NativeModelViewModel12(global::ISurfaceNetManager.IEditableGeometryType* value)
 		{
 			this.m_spNativeModel = new global::NativeModelHandle15(value);
-			this.m_spModelObserver = new global::ModelObserver3(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-		}
-		
-		private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
-		{
-			((NativeModelViewModel12)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(global::System.String.Empty);
+			this.m_spModelObserver = new global::ModelObserver3(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(global::System.String.Empty)));
 		}
 		
 		public virtual event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged
@@ -606,7 +601,7 @@ namespace ZENVEVEL.ViewModels
 		{
 			this.m_GeometryTypeAs = new global::ZENVEVEL.ViewModels.SurfaceNetManagerViewModel.EditableGeometryTypeViewModel(manager->GetGeometryTypeAs());
 			this.RegisterPropertyDestroyer(this.DestroyGeometryTypeAsProperty);
-			this.m_pModeObserver = global::Module1.NewObserver(&manager->GetMode()->Model, this, &OnModeChanged);
+			this.m_pModeObserver = global::Module1.ObserveModel(&manager->GetMode()->Model, () => RaisePropertyChanged("Mode"));
 			this.RegisterPropertyDestroyer(this.DestroyModeObserver);
 			this.m_SetModeCommand = new global::CNCSoftware.MVVM.Commands.DelegateCommand<global::System.String>(this.OnSetModeCommand);
 			this.RegisterPropertyDestroyer(this.DestroySetModeCommandProperty);

@@ -182,15 +182,8 @@ namespace ManagedUI.Interop
 		protected unsafe NativeModelViewModel11(ISurfaceNetManager* manager)
 		{
 			m_spNativeModel = new SurfaceNetManagerHandle(manager);
-			m_spModelObserver = new ValuesObserverHandle(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+			m_spModelObserver = new ValuesObserverHandle(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
 		}
 
-		/// <summary>
-		/// A change of the manager itself (a selection) may touch any value the view shows.
-		/// </summary>
-		private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-		{
-			((NativeModelViewModel11)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
-		}
 	}
 }

@@ -40,12 +40,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeModelViewModel14(ISurfaceRuledLoftedManager.IEditableSyncMethod* value)
         {
             m_spNativeModel = new SyncMethodHandle(value);
-            m_spModelObserver = new RelayHandle(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeModelViewModel14)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new RelayHandle(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         public virtual event PropertyChangedEventHandler PropertyChanged

@@ -9,15 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeModelViewModel16(IDraftingCheckAssociativityManager* manager)
         {
             m_spNativeModel = new NativeModelHandle17(manager);
-            m_spModelObserver = new NativeObserverHandle12(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeModelViewModel16)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new NativeObserverHandle12(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

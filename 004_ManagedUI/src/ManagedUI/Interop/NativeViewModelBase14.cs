@@ -33,15 +33,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeViewModelBase14(global::IWireframeRectangleManager* manager)
         {
             m_spNativeModel = new global::NativeModelHandle14(manager);
-            m_spModelObserver = new global::NativeObserverHandle8(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeViewModelBase14)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::NativeObserverHandle8(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

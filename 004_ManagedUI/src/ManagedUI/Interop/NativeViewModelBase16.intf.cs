@@ -40,15 +40,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeViewModelBase16(ISurfaceRuledLoftedManager* manager)
         {
             m_spNativeModel = new RuledLoftedManagerHandle(manager);
-            m_spModelObserver = new RuledLoftedObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeViewModelBase16)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new RuledLoftedObserverHandle(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         private void FinalizeNative()

@@ -69,15 +69,7 @@ namespace ManagedUI.Interop
         protected unsafe LettersNativeViewModelBase(IWireframeCreateLettersManager* manager)
         {
             m_spNativeModel = new WireframeLettersHandle(manager);
-            m_spModelObserver = new NativeResetHandle2(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((LettersNativeViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new NativeResetHandle2(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         public unsafe IWireframeCreateLettersManager* RawNativeModel

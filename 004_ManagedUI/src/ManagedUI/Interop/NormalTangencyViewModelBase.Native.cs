@@ -9,12 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe NormalTangencyViewModelBase(global::ISurfacePowerSurfaceManager.IEditableNormalTangency* value)
         {
             m_spNativeModel = new global::EditableTangencyHandle(value);
-            m_spModelObserver = new global::NativeTangencyHandle(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NormalTangencyViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::NativeTangencyHandle(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

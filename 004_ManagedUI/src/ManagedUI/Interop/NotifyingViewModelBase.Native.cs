@@ -9,15 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe SurfaceExtrudeNativeViewModelBase(global::ISurfaceExtrudeManager* manager)
         {
             m_spNativeModel = new global::SurfaceExtrudeManagerHandle(manager);
-            m_spModelObserver = new global::ObserverHandle((OpaqueBlock097*)global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SurfaceExtrudeNativeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::ObserverHandle((OpaqueBlock097*)global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -9,15 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe SurfaceBlendSplineParametersModelViewModel(ISurfaceBlendSplineParameters* value)
         {
             m_spNativeModel = new global::SurfaceBlendSplineParametersHandle(value);
-            m_spModelObserver = new global::SurfaceBlendSplineParametersObserverHandle(global::Module1.NewObserver(&value->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the surface parameters themselves may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SurfaceBlendSplineParametersModelViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::SurfaceBlendSplineParametersObserverHandle(global::Module1.ObserveModel(&value->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

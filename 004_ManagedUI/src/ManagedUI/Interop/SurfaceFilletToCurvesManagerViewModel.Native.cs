@@ -155,12 +155,7 @@ namespace ManagedUI.Interop
         protected unsafe DirectionMethodModelBase(ISurfaceFilletToCurvesManager.IEditableDirectionMethod* value)
         {
             m_spNativeModel = new global::NativeDirectionHandle(value);
-            m_spModelObserver = new global::NativeDirectionObserver(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DirectionMethodModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::NativeDirectionObserver(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>
@@ -189,12 +184,7 @@ namespace ManagedUI.Interop
         protected unsafe OriginalSurfaceMethodModelBase(ISurfaceFilletToCurvesManager.IEditableOriginalSurfaceMethod* value)
         {
             m_spNativeModel = new global::OriginalSurfaceMethodHandle(value);
-            m_spModelObserver = new global::OriginalSurfaceModelObserver(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((OriginalSurfaceMethodModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::OriginalSurfaceModelObserver(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

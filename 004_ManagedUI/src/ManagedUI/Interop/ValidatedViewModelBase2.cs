@@ -68,12 +68,7 @@ namespace ManagedUI.Interop
         protected unsafe ValidatedViewModelBase2(IWireframeLineNormalChainManager.IEditableOffsetDirection* value)
         {
             this.m_spNativeModel = new global::EditableOffsetDirectionHandle(value);
-            this.m_spModelObserver = new ModelObserver2(global::Module1.NewObserver(&value->Value.Model, this, &OnModelChanged));
-        }
-
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((ValidatedViewModelBase2)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Value");
+            this.m_spModelObserver = new ModelObserver2(global::Module1.ObserveModel(&value->Value.Model, () => RaisePropertyChanged("Value")));
         }
 
         #endregion

@@ -31,15 +31,7 @@ namespace ManagedUI.Interop
         protected unsafe ViewModelBase8(IWireframeSplineModifyManager* manager)
         {
             m_spNativeModel = new NativeSplineModifyManagerHandle(manager);
-            m_spModelObserver = new ModelObserverHandle11((OpaqueBlock121*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((ViewModelBase8)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new ModelObserverHandle11((OpaqueBlock121*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         public virtual event PropertyChangedEventHandler PropertyChanged;

@@ -63,15 +63,7 @@ namespace ManagedUI.Interop
         protected unsafe ViewModelBase9(global::ISurfaceExtendManager* manager)
         {
             m_spNativeModel = new SurfaceExtendManagerHandle(manager);
-            m_spModelObserver = new ModelObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(global::IModelObserver* observer, global::IObservableModel* model)
-        {
-            ((ViewModelBase9)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new ModelObserverHandle(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -54,16 +54,9 @@ namespace ManagedUI.Interop
         protected unsafe WireframeCurvePartingLineViewModelBase(global::IWireframeCurvePartingLineManager* manager)
         {
             m_spNativeModel = new global::NativePartingLineManagerHandle(manager);
-            m_spModelObserver = new global::NativeModelObserverHandle6(Module1.NewObserver(&manager->Model, this, &OnModelChanged));
+            m_spModelObserver = new global::NativeModelObserverHandle6(Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeCurvePartingLineViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
-        }
         #endregion // Construction
 
         #region Member Methods

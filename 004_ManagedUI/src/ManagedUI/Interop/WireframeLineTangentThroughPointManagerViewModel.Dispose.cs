@@ -84,15 +84,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeTangentViewModelBase(IWireframeLineTangentThroughPointManager* manager)
         {
             m_spNativeModel = new WireframeLineTangentHandle(manager);
-            m_spModelObserver = new ModelObserverHandle13(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeTangentViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new ModelObserverHandle13(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

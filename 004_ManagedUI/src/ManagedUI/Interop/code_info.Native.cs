@@ -109,15 +109,7 @@ namespace ManagedUI.Interop
         protected unsafe NativeConeViewModelBase(IPrimitiveConeManager* manager)
         {
             m_spNativeModel = new ConeModelHandle(manager);
-            m_spModelObserver = new ConeModelObserver(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((NativeConeViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new ConeModelObserver(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

@@ -9,15 +9,7 @@ namespace ManagedUI.Interop
         protected unsafe SurfaceEditUVViewModelBase(ISurfaceEditUVManager* manager)
         {
             m_spNativeModel = new global::NativeUVManagerHandle(manager);
-            m_spModelObserver = new global::NativeUVObserverHandle(global::Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-        }
-
-        /// <summary>
-        /// A change of the manager itself (a selection) may touch any value the view shows.
-        /// </summary>
-        private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((SurfaceEditUVViewModelBase)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+            m_spModelObserver = new global::NativeUVObserverHandle(global::Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         /// <summary>

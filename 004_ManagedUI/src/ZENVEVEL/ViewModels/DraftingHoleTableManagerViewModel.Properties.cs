@@ -61,9 +61,9 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         private unsafe void ObserveEnumValues(IDraftingHoleTableManager* manager)
         {
-            m_pAlignLabelToObserver = global::Module1.NewObserver(&manager->GetAlignLabelTo()->Model, this, &OnAlignLabelToChanged);
-            m_pDisplaySizeAsObserver = global::Module1.NewObserver(&manager->GetDisplaySizeAs()->Model, this, &OnDisplaySizeAsChanged);
-            m_pGenerateListByObserver = global::Module1.NewObserver(&manager->GetGenerateListBy()->Model, this, &OnGenerateListByChanged);
+            m_pAlignLabelToObserver = global::Module1.ObserveModel(&manager->GetAlignLabelTo()->Model, () => RaisePropertyChanged("AlignLabelTo"));
+            m_pDisplaySizeAsObserver = global::Module1.ObserveModel(&manager->GetDisplaySizeAs()->Model, () => RaisePropertyChanged("DisplaySizeAs"));
+            m_pGenerateListByObserver = global::Module1.ObserveModel(&manager->GetGenerateListBy()->Model, () => RaisePropertyChanged("GenerateListBy"));
             RegisterPropertyDestroyer(DestroyEnumObservers);
         }
 
@@ -77,19 +77,5 @@ namespace ZENVEVEL.ViewModels
             m_pGenerateListByObserver = null;
         }
 
-        private static unsafe void OnAlignLabelToChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DraftingHoleTableManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("AlignLabelTo");
-        }
-
-        private static unsafe void OnDisplaySizeAsChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DraftingHoleTableManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("DisplaySizeAs");
-        }
-
-        private static unsafe void OnGenerateListByChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((DraftingHoleTableManagerViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("GenerateListBy");
-        }
     }
 }

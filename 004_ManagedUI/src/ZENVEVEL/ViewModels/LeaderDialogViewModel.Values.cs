@@ -90,8 +90,8 @@ namespace ZENVEVEL.ViewModels
             m_Height = new EditableDoubleViewModel(manager->GetHeight());
             m_MaintainRatio = new EditableBoolViewModel(manager->GetMaintainRatio());
             m_Fill = new EditableBoolViewModel(manager->GetFill());
-            m_pMethodObserver = global::Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
-            m_pStyleObserver = global::Module1.NewObserver(&manager->GetStyle()->Model, this, &OnStyleChanged);
+            m_pMethodObserver = global::Module1.ObserveModel(&manager->GetMethod()->Model, () => RaisePropertyChanged("Method"));
+            m_pStyleObserver = global::Module1.ObserveModel(&manager->GetStyle()->Model, () => RaisePropertyChanged("Style"));
             RegisterPropertyDestroyer(DestroyValues);
         }
 
@@ -101,16 +101,6 @@ namespace ZENVEVEL.ViewModels
         private void OnEnumMethodCommand(string value)
         {
             Method = (LeaderType)Enum.Parse(typeof(LeaderType), value);
-        }
-
-        private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((LeaderDialogViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
-        }
-
-        private static unsafe void OnStyleChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((LeaderDialogViewModel)global::Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Style");
         }
 
         /// <summary>

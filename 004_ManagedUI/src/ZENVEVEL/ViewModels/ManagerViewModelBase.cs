@@ -36,15 +36,7 @@ public class ManagerViewModelBase : ManagedUI.Interop.IViewModelBase, IDisposabl
     protected unsafe ManagerViewModelBase(IWireframeSplineSimplifyManager* manager)
     {
         m_spNativeModel = new NativeSimplifyHandle(manager);
-        m_spModelObserverImpl = new NativeSimplifyObserver((ManagedUI.Interop.NativeSimplifyObserverCallbacks*)Module1.NewObserver(&manager->Model, this, &OnModelChanged));
-    }
-
-    /// <summary>
-    /// A change of the manager itself may touch any value the view shows.
-    /// </summary>
-    private static unsafe void OnModelChanged(IModelObserver* observer, IObservableModel* model)
-    {
-        ((ManagerViewModelBase)Module1.ReadObserverOwner(observer)).RaisePropertyChanged(string.Empty);
+        m_spModelObserverImpl = new NativeSimplifyObserver((ManagedUI.Interop.NativeSimplifyObserverCallbacks*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
     }
 
     public unsafe IWireframeSplineSimplifyManager* RawNativeModel

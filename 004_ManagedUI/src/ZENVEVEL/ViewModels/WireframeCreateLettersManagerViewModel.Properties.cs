@@ -46,19 +46,9 @@ namespace ZENVEVEL.ViewModels
             RegisterPropertyDestroyer(DestroyRadiusProperty);
             AssignFontReferences(ref m_FontReferences, manager->GetFontReferences());
             RegisterPropertyDestroyer(DestroyFontReferencesProperty);
-            m_pAlignLettersByObserver = Module1.NewObserver(&manager->GetAlignLettersBy()->Model, this, &OnAlignLettersByChanged);
-            m_pPositionOnArcByObserver = Module1.NewObserver(&manager->GetPositionOnArcBy()->Model, this, &OnPositionOnArcByChanged);
+            m_pAlignLettersByObserver = Module1.ObserveModel(&manager->GetAlignLettersBy()->Model, () => RaisePropertyChanged("AlignLettersBy"));
+            m_pPositionOnArcByObserver = Module1.ObserveModel(&manager->GetPositionOnArcBy()->Model, () => RaisePropertyChanged("PositionOnArcBy"));
             RegisterPropertyDestroyer(DestroyEnumObservers);
-        }
-
-        private static unsafe void OnAlignLettersByChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeCreateLettersManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("AlignLettersBy");
-        }
-
-        private static unsafe void OnPositionOnArcByChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeCreateLettersManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("PositionOnArcBy");
         }
 
         private unsafe void DestroyEnumObservers()

@@ -10,11 +10,6 @@ namespace ZENVEVEL.ViewModels
     {
         private unsafe NativeLayouts.ManagedObserver* m_pMethodObserver;
 
-        private static unsafe void OnMethodChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeCurvePartingLineManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("Method");
-        }
-
         /// <summary>
         /// Read and set on the manager; its change comes back through the observer.
         /// </summary>

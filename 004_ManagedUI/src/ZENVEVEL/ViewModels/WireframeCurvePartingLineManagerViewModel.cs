@@ -27,7 +27,7 @@ namespace ZENVEVEL.ViewModels
             m_Distance = new EditableDoubleViewModel(manager->GetDistance());
             m_Angle = new EditableDoubleViewModel(manager->GetAngle());
             m_EntityReferences = new MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection();
-            m_pMethodObserver = Module1.NewObserver(&manager->GetMethod()->Model, this, &OnMethodChanged);
+            m_pMethodObserver = Module1.ObserveModel(&manager->GetMethod()->Model, () => RaisePropertyChanged("Method"));
             RegisterPropertyDestroyer(DestroyEnumMethodCommandProperty);
             RegisterPropertyDestroyer(DestroyAddSelectionCommandProperty);
             RegisterPropertyDestroyer(DestroyRemoveSelectionCommandProperty);

@@ -31,13 +31,8 @@ namespace ZENVEVEL.ViewModels
         /// </summary>
         private unsafe void ObserveCurrentlyEditing(IWireframeLineTangentThroughPointManager* manager)
         {
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
             RegisterPropertyDestroyer(DestroyCurrentlyEditingObserver);
-        }
-
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeLineTangentThroughPointManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
         }
 
         private unsafe void DestroyCurrentlyEditingObserver()

@@ -29,13 +29,8 @@ namespace ZENVEVEL.ViewModels
             RegisterPropertyDestroyer(DestroyHeightProperty);
             m_AnchorToCenter = new EditableBoolViewModel(manager->GetAnchorToCenter());
             RegisterPropertyDestroyer(DestroyAnchorToCenterProperty);
-            m_pCurrentlyEditingObserver = Module1.NewObserver(&manager->GetCurrentlyEditing()->Model, this, &OnCurrentlyEditingChanged);
+            m_pCurrentlyEditingObserver = Module1.ObserveModel(&manager->GetCurrentlyEditing()->Model, () => RaisePropertyChanged("CurrentlyEditing"));
             RegisterPropertyDestroyer(DestroyCurrentlyEditingObserver);
-        }
-
-        private static unsafe void OnCurrentlyEditingChanged(IModelObserver* observer, IObservableModel* model)
-        {
-            ((WireframeRectangleManagerViewModel)Module1.ReadObserverOwner(observer)).RaisePropertyChanged("CurrentlyEditing");
         }
 
         private unsafe void DestroyCurrentlyEditingObserver()
