@@ -1,102 +1,31 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Input;
 
 namespace ManagedUI.Interop
 {
     /// <summary>
-    /// Base of a wireframe dialog view model (the bolt circle): PropertyChanged, and the destroyers
-    /// its property setters register, on the host's manager. Disposal calls the command destroyers,
-    /// then the property destroyers, each with null, so every owned command and editable value is
-    /// released, then releases the observer of the manager.
+    /// Base of a wireframe dialog view model (the bolt circle), on its host manager: the destroyers
+    /// its property setters register, by the kind of value they release.
     /// </summary>
-    public class WireframeViewModelBase : INotifyPropertyChanged, IDisposable
+    public class WireframeViewModelBase : HostManagerViewModelBase<IWireframeBoltCircleManager>
     {
-        private Action<ICommand> m_CommandDestroyer;
-
-        private readonly List<Delegate> m_PropertyDestroyers = new List<Delegate>();
-
-        private bool m_IsDisposed;
-
-        private unsafe IWireframeBoltCircleManager* m_pNativeModel;
-
-        private unsafe NativeLayouts.ManagedObserver* m_pModelObserver;
-
-        /// <summary>
-        /// Holds the host's manager for the life of the view model, with an observer of the
-        /// manager's model that reports its changes here.
-        /// </summary>
         protected unsafe WireframeViewModelBase(IWireframeBoltCircleManager* manager)
+            : base(manager, &manager->Model)
         {
-            m_pNativeModel = manager;
-            m_pModelObserver = Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty));
-        }
-
-        public unsafe IWireframeBoltCircleManager* RawNativeModel
-        {
-            get
-            {
-                return m_pNativeModel;
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler handler = PropertyChanged;
-            if (handler != null)
-            {
-                handler(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-
-        protected void RegisterCommandDestroyer(Action<ICommand> setter)
-        {
-            m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
         }
 
         protected void RegisterEditableBoolDestroyer(Action<EditableBoolViewModel> setter)
         {
-            m_PropertyDestroyers.Add(setter);
+            RegisterPropertyDestroyer(setter);
         }
 
         protected void RegisterEditableDoubleDestroyer(Action<EditableDoubleViewModel> setter)
         {
-            m_PropertyDestroyers.Add(setter);
+            RegisterPropertyDestroyer(setter);
         }
 
         protected void RegisterEditableIntDestroyer(Action<EditableIntViewModel> setter)
         {
-            m_PropertyDestroyers.Add(setter);
-        }
-
-        protected virtual unsafe void Dispose(bool disposing)
-        {
-            if (disposing && !m_IsDisposed)
-            {
-                m_IsDisposed = true;
-                Action<ICommand> commandDestroyer = m_CommandDestroyer;
-                m_CommandDestroyer = null;
-                if (commandDestroyer != null)
-                {
-                    commandDestroyer(null);
-                }
-                foreach (Delegate destroyer in m_PropertyDestroyers)
-                {
-                    destroyer.DynamicInvoke(new object[] { null });
-                }
-                Module1.DeleteObserver(m_pModelObserver);
-                m_pModelObserver = null;
-                m_pNativeModel = null;
-            }
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
+            RegisterPropertyDestroyer(setter);
         }
     }
 }
