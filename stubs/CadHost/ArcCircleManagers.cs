@@ -184,6 +184,7 @@ public unsafe struct IWireframeArcPolarManager
     public IObservableModel Model;
     private IEditableBool tangent;
     private IEditableDouble radius;
+    private IEditableDouble diameter;
     private IEditableDouble startAngle;
     private IEditableDouble endAngle;
     private IEditableBool isDirection2;
@@ -195,6 +196,7 @@ public unsafe struct IWireframeArcPolarManager
         IWireframeArcPolarManager* self = (IWireframeArcPolarManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeArcPolarManager));
         self->tangent.SetIsEnabled(true);
         self->radius.SetIsEnabled(true);
+        self->diameter.SetIsEnabled(true);
         self->startAngle.SetIsEnabled(true);
         self->endAngle.SetIsEnabled(true);
         self->isDirection2.SetIsEnabled(true);
@@ -206,6 +208,7 @@ public unsafe struct IWireframeArcPolarManager
     {
         self->tangent.Model.ReleaseObservers();
         self->radius.Model.ReleaseObservers();
+        self->diameter.Model.ReleaseObservers();
         self->startAngle.Model.ReleaseObservers();
         self->endAngle.Model.ReleaseObservers();
         self->isDirection2.Model.ReleaseObservers();
@@ -225,6 +228,14 @@ public unsafe struct IWireframeArcPolarManager
     public IEditableDouble* GetRadius()
     {
         fixed (IEditableDouble* value = &radius)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetDiameter()
+    {
+        fixed (IEditableDouble* value = &diameter)
         {
             return value;
         }

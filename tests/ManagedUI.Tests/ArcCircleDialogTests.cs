@@ -53,6 +53,8 @@ namespace ManagedUI.Tests
 			WireframeArcPolarManagerViewModel viewModel = (WireframeArcPolarManagerViewModel)controller->GetViewModel();
 			viewModel.IsDirection2.Value = true;
 			Assert.True(manager->GetIsDirection2()->GetValue());
+			viewModel.Diameter.Value = 8;
+			Assert.Equal(8, manager->GetDiameter()->GetValue());
 			Assert.PropertyChanged(viewModel.Radius, "Value", () => manager->GetRadius()->SetValue(3));
 			viewModel.FlipCommand.Execute(null);
 			Assert.Equal(IWireframeArcPolarManager.Selection.Flip, manager->LastSelection);

@@ -24,6 +24,7 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
         tangent.PropertyChanged += new PropertyChangedEventHandler(OnChildPropertyChanged);
         Tangent = tangent;
         Radius = new EditableDoubleViewModel(manager->GetRadius());
+        Diameter = new EditableDoubleViewModel(manager->GetDiameter());
         StartAngle = new EditableDoubleViewModel(manager->GetStartAngle());
         EndAngle = new EditableDoubleViewModel(manager->GetEndAngle());
         IsDirection2 = new EditableBoolViewModel(manager->GetIsDirection2());
@@ -52,6 +53,8 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
     private EditableBoolViewModel? m_Tangent;
 
     private EditableDoubleViewModel? m_Radius;
+
+    private EditableDoubleViewModel? m_Diameter;
 
     private EditableDoubleViewModel? m_StartAngle;
 
@@ -190,6 +193,32 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
                 if (radius != null)
                 {
                     radius.Dispose();
+                }
+            }
+            GC.KeepAlive(this);
+        }
+    }
+    
+    public EditableDoubleViewModel? Diameter
+    {
+        get
+        {
+            return m_Diameter;
+        }
+        private set
+        {
+            if (value != null)
+            {
+                base.RegisterDoubleDestroyer(viewModel => Diameter = viewModel);
+            }
+            if (m_Diameter != value)
+            {
+                EditableDoubleViewModel? diameter = m_Diameter;
+                m_Diameter = value;
+                RaisePropertyChanged("Diameter");
+                if (diameter != null)
+                {
+                    diameter.Dispose();
                 }
             }
             GC.KeepAlive(this);
