@@ -280,12 +280,16 @@ public unsafe struct IWireframeArcTangentManager
     public IObservableModel Model;
     private IEditableDouble radius;
     private IEditableDouble diameter;
+    private IEditableDouble sweep;
+    private IEditableEnum method;
 
     public static IWireframeArcTangentManager* Create()
     {
         IWireframeArcTangentManager* self = (IWireframeArcTangentManager*)NativeMemory.AllocZeroed((nuint)sizeof(IWireframeArcTangentManager));
         self->radius.SetIsEnabled(true);
         self->diameter.SetIsEnabled(true);
+        self->sweep.SetIsEnabled(true);
+        self->method.SetIsEnabled(true);
         return self;
     }
 
@@ -293,6 +297,8 @@ public unsafe struct IWireframeArcTangentManager
     {
         self->radius.Model.ReleaseObservers();
         self->diameter.Model.ReleaseObservers();
+        self->sweep.Model.ReleaseObservers();
+        self->method.Model.ReleaseObservers();
         self->Model.ReleaseObservers();
         NativeMemory.Free(self);
     }
@@ -308,6 +314,22 @@ public unsafe struct IWireframeArcTangentManager
     public IEditableDouble* GetDiameter()
     {
         fixed (IEditableDouble* value = &diameter)
+        {
+            return value;
+        }
+    }
+
+    public IEditableDouble* GetSweep()
+    {
+        fixed (IEditableDouble* value = &sweep)
+        {
+            return value;
+        }
+    }
+
+    public IEditableEnum* GetMethod()
+    {
+        fixed (IEditableEnum* value = &method)
         {
             return value;
         }

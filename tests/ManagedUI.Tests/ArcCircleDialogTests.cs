@@ -70,6 +70,11 @@ namespace ManagedUI.Tests
 			viewModel.Radius.Value = 2;
 			Assert.Equal(2, manager->GetRadius()->GetValue());
 			Assert.PropertyChanged(viewModel.Diameter, "Value", () => manager->GetDiameter()->SetValue(4));
+			viewModel.Sweep.Value = 33;
+			Assert.Equal(33, manager->GetSweep()->GetValue());
+			viewModel.Method = WireframeArcTangentManagerViewModel.TangencyMode.ArcCenterline;
+			Assert.Equal((int)WireframeArcTangentManagerViewModel.TangencyMode.ArcCenterline, manager->GetMethod()->GetValue());
+			Assert.PropertyChanged(viewModel, "Method", () => manager->GetMethod()->SetValue(1));
 			controller->Close();
 			IWireframeArcTangentManager.Destroy(manager);
 		}

@@ -20,7 +20,9 @@ public class WireframeArcTangentManagerViewModel : WireframeArcTangentCommandsBa
     {
         Radius = new EditableDoubleViewModel(manager->GetRadius());
         Diameter = new EditableDoubleViewModel(manager->GetDiameter());
-        TangencyModes = Array.Empty<TangencyMode>();
+        Sweep = new EditableDoubleViewModel(manager->GetSweep());
+        m_pMethodObserver = Module1.ObserveModel(&manager->GetMethod()->Model, () => RaisePropertyChanged("Method"));
+        TangencyModes = Enum.GetValues<TangencyMode>();
     }
 
     public enum TangencyMode
@@ -45,6 +47,10 @@ public class WireframeArcTangentManagerViewModel : WireframeArcTangentCommandsBa
     private EditableDoubleViewModel? m_Radius;
 
     private EditableDoubleViewModel? m_Diameter;
+
+    private EditableDoubleViewModel? m_Sweep;
+
+    private unsafe NativeLayouts.ManagedObserver* m_pMethodObserver;
 
     /// <summary>
     /// Set as a whole sequence; changes inside an existing sequence raise no notification.
@@ -108,6 +114,48 @@ public class WireframeArcTangentManagerViewModel : WireframeArcTangentCommandsBa
         }
     }
 
+    public EditableDoubleViewModel? Sweep
+    {
+        get
+        {
+            return m_Sweep;
+        }
+        private set
+        {
+            if (value != null)
+            {
+                base.RegisterDoubleDestroyer(viewModel => Sweep = viewModel);
+            }
+            if (m_Sweep != value)
+            {
+                EditableDoubleViewModel? sweep = m_Sweep;
+                m_Sweep = value;
+                RaisePropertyChanged("Sweep");
+                if (sweep != null)
+                {
+                    sweep.Dispose();
+                }
+            }
+            GC.KeepAlive(this);
+        }
+    }
+
+    /// <summary>
+    /// The tangency mode chosen, read and set on the manager; its change comes back through the
+    /// observer.
+    /// </summary>
+    public unsafe TangencyMode Method
+    {
+        get
+        {
+            return (TangencyMode)RawNativeModel->GetMethod()->GetValue();
+        }
+        set
+        {
+            RawNativeModel->GetMethod()->SetValue((int)value);
+        }
+    }
+
     public IEnumerable<TangencyMode>? TangencyModes
     {
         get
@@ -127,12 +175,14 @@ public class WireframeArcTangentManagerViewModel : WireframeArcTangentCommandsBa
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
         if (A_0)
         {
             try
             {
+                Module1.DeleteObserver(m_pMethodObserver);
+                m_pMethodObserver = null;
                 // This flag is separate from the base flag; the base sets its own during
                 // ReleaseManagedState.
                 if (!m_IsDisposed)
