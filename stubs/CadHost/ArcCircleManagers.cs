@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 // A manager's nested IEditable* values are enum values: an IEditableEnum, read as one.
 // IWireframeArcEndpointsManager: Tangent, Radius, Diameter, AutoZDepth, CurrentlyEditing.
 // IWireframeArcPolarEndpointsManager: IsPickingStart, NumberSelected, Radius, Diameter, StartAngle, EndAngle, CurrentlyEditing.
-// IWireframeArcPolarManager: Tangent, Radius, StartAngle, EndAngle, IsDirection2, CurrentlyEditing; the action last asked for.
-// IWireframeArcTangentManager: Radius, Diameter.
+// IWireframeArcPolarManager: Tangent, Radius, Diameter, StartAngle, EndAngle, IsDirection2, CurrentlyEditing; the action last asked for.
+// IWireframeArcTangentManager: Radius, Diameter, Sweep, Method.
 // IWireframeChamferChainsManager: Distance, Width, TrimEntities, Style; the selection last asked for.
 // IWireframeChamferEntitiesManager: Distance1, Distance2, Angle, Width, TrimEntities, Style.
 // IWireframeCircleEdgePointManager: CreateAdditionalGeometry, CurrentGeometryType, EnableTangent, EnableEdgePoint1..3, IsSelectingEdgePoint1..3, Radius, Diameter, Mode; the selection last asked for.
