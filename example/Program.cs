@@ -110,7 +110,8 @@ internal static unsafe class Program
 		("PrimitiveSphere", () => Module1.InvokeViewHandle91(null)),
 		("PrimitiveCylinder", () => Module1.InvokeViewHandle92(null)),
 		("PrimitiveBlock", () => Module1.InvokeViewHandle93(null)),
-		("PrimitiveCone", () => Module1.InvokeNativeHandleKh(null))
+		("PrimitiveCone", () => Module1.InvokeNativeHandleKh(null)),
+		("CADFacetSelection", () => Module1.InvokeViewHandle95(null))
 	};
 
 	private static int Main(string[] args)
@@ -126,8 +127,9 @@ internal static unsafe class Program
 			Console.Error.WriteLine("Unknown dialog: " + args[0]);
 			return 2;
 		}
-		// The host's manager of the dialog, I<Dialog>Manager, made and released as the host does.
-		Type managerType = typeof(IObservableModel).Assembly.GetType("I" + args[0] + "Manager");
+		// The host's manager of the dialog, I<Dialog>Manager (or I<Dialog>, as the facet selection),
+		// made and released as the host does.
+		Type managerType = typeof(IObservableModel).Assembly.GetType("I" + args[0] + "Manager") ?? typeof(IObservableModel).Assembly.GetType("I" + args[0]);
 		MethodInfo create = managerType?.GetMethod("Create");
 		if (create == null)
 		{

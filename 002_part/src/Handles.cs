@@ -285,4 +285,7 @@ namespace m.__l2
 
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct NativeHandleKh { }
+
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct ViewHandle95 { }
 }

@@ -416,6 +416,21 @@ internal partial class Module1
 		return primitiveConeManagerView;
 	}
 
+	/// <summary>
+	/// Same creation and load check, for the facet selection panel.
+	/// </summary>
+	internal unsafe static ZENVEVEL.UI.Mesh.CADFacetSelectionView CreateCADFacetSelectionView()
+	{
+		ZENVEVEL.UI.Mesh.CADFacetSelectionView cadFacetSelectionView = new ZENVEVEL.UI.Mesh.CADFacetSelectionView();
+		Type type = cadFacetSelectionView.GetType();
+		if (object.Equals(type.GetField("_contentLoaded", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(cadFacetSelectionView), false))
+		{
+			throw new System.InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
+		}
+		cadFacetSelectionView.UseLayoutRounding = true;
+		return cadFacetSelectionView;
+	}
+
 	internal unsafe static NativeLayouts.VectorHeaderPointer* UnwrapVectorHeaderIterator(NativeLayouts.VectorHeaderPointer** _It)
 	{
 		// Returns the raw pointer the iterator holds. _It itself must not be null.

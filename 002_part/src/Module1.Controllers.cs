@@ -492,4 +492,9 @@ internal partial class Module1
 	{
 		return OpenController(() => CreatePrimitiveConeManagerView(null), manager => new ZENVEVEL.Interop.PrimitiveConeManagerViewModel((IPrimitiveConeManager*)manager));
 	}
+
+	internal unsafe static IManagedViewController* CreateViewHandle95Controller()
+	{
+		return OpenController(() => CreateCADFacetSelectionView(), manager => new ZENVEVEL.Interop.CADFacetSelectionViewModel((ICADFacetSelection*)manager));
+	}
 }

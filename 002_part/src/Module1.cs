@@ -368,6 +368,11 @@ internal partial class Module1
 		return CreateNativeHandleKhController();
 	}
 
+	internal unsafe static IManagedViewController* InvokeViewHandle95(m.__l2.ViewHandle95* t)
+	{
+		return CreateViewHandle95Controller();
+	}
+
 	internal unsafe static IManagedViewController* InvokeViewHandle93(m.__l2.ViewHandle93* t)
 	{
 		return CreateViewHandle93Controller();

@@ -7,6 +7,15 @@ using ManagedUI.Interop;
 partial class NativeFacetSelection
 {
 	/// <summary>
+	/// Holds the host's facet selection: a new block whose first field is the selection pointer.
+	/// </summary>
+	public unsafe NativeFacetSelection(ICADFacetSelection* selection)
+	{
+		pPtr = (FacetSelectionNative*)Module1.@new((ulong)sizeof(FacetSelectionNative));
+		*(ICADFacetSelection**)pPtr = selection;
+	}
+
+	/// <summary>
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>

@@ -19,6 +19,15 @@ partial class NativeModelHandle5
 partial class NativeModelObserver2
 {
     /// <summary>
+    /// Owns the given observer: a new block whose first field is the observer pointer.
+    /// </summary>
+    public unsafe NativeModelObserver2(global::NativeLayouts.ManagedObserver* ptr)
+    {
+        pPtr = (global::NativeInterop.NativeBlock050*)global::Module1.@new((ulong)sizeof(global::NativeInterop.NativeBlock050));
+        *(global::NativeLayouts.ManagedObserver**)pPtr = ptr;
+    }
+
+    /// <summary>
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>

@@ -5,8 +5,8 @@ using Xunit;
 
 namespace ManagedUI.Tests
 {
-	// The shape, bounding box, safety zone, letters and mesh dialogs opened as the host opens them:
-	// Module1.Invoke*, then SetManager.
+	// The shape, bounding box, safety zone, letters, mesh and facet selection dialogs opened as
+	// the host opens them: Module1.Invoke*, then SetManager.
 	public unsafe class ShapeDialogTests
 	{
 		[Fact]
@@ -226,6 +226,23 @@ namespace ManagedUI.Tests
 		}
 
 		[Fact]
+		public void CADFacetSelection()
+		{
+			ICADFacetSelection* selection = ICADFacetSelection.Create();
+			IManagedViewController* controller = Module1.InvokeViewHandle95(null);
+			controller->SetManager(selection);
+			CADFacetSelectionViewModel viewModel = (CADFacetSelectionViewModel)controller->GetViewModel();
+			viewModel.BrushRadius.Value = 2.5;
+			viewModel.Brush.Value = CADFacetSelectionViewModel.BrushType.Single;
+			Assert.Equal(2.5, selection->GetBrushRadius()->GetValue());
+			Assert.Equal(1, selection->GetBrush()->Value.GetValue());
+			Assert.PropertyChanged(viewModel.BoundaryMethod, "Value", () => selection->GetBoundaryMethod()->Value.SetValue(1));
+			Assert.Equal(CADFacetSelectionViewModel.BrushBoundaryMethod.Intersect, viewModel.BoundaryMethod.Value);
+			controller->Close();
+			ICADFacetSelection.Destroy(selection);
+		}
+
+		[Fact]
 		public void ExpandersFollowTheChoiceTheyShow()
 		{
 			IBoundingBoxManager* boundingBox = IBoundingBoxManager.Create();
@@ -353,6 +370,9 @@ namespace ManagedUI.Tests
 			IMeshFromEntitiesManager* mesh = IMeshFromEntitiesManager.Create();
 			CloseLeavesNoObserver(Module1.InvokeViewHandle89(null), mesh);
 			IMeshFromEntitiesManager.Destroy(mesh);
+			ICADFacetSelection* facetSelection = ICADFacetSelection.Create();
+			CloseLeavesNoObserver(Module1.InvokeViewHandle95(null), facetSelection);
+			ICADFacetSelection.Destroy(facetSelection);
 		}
 
 		private static void CloseLeavesNoObserver(IManagedViewController* controller, void* manager)

@@ -18,6 +18,17 @@ namespace ManagedUI.Interop
     private readonly List<Delegate> m_PropertyDestroyers;
 
     /// <summary>
+    /// Holds the host's facet selection and observes it: a change the host makes is raised as
+    /// PropertyChanged until Dispose.
+    /// </summary>
+    protected unsafe NativeBackedViewModel7(global::ICADFacetSelection* selection)
+    {
+      m_PropertyDestroyers = new List<Delegate>();
+      m_spNativeModel = new global::NativeFacetSelection(selection);
+      m_spModelObserverImpl = new global::NativeModelObserver2(global::Module1.ObserveModel(&selection->Model, () => RaisePropertyChanged(string.Empty)));
+    }
+
+    /// <summary>
     /// Order matters: commands and properties are cleared first so bindings release their wrappers
     /// while the native model can still be reached, and only then is the model reset.
     /// </summary>
