@@ -105,6 +105,7 @@ namespace ManagedUI.Tests
 		"ViewHandle92 CreatePrimitiveCylinderManagerView",
 		"ViewHandle93 CreatePrimitiveBlockManagerView",
 		"NativeHandleKh CreatePrimitiveConeManagerView",
+		"ViewHandle95 CreateCADFacetSelectionView",
 		};
 
 		[Fact]
@@ -132,7 +133,7 @@ namespace ManagedUI.Tests
 		[Fact]
 		public void EachInvokeReachesAControllerWithItsViewFactory()
 		{
-			Assert.Equal(94, InvokeMap.Length);
+			Assert.Equal(95, InvokeMap.Length);
 			foreach (string entry in InvokeMap)
 			{
 				string[] names = entry.Split(' ');
