@@ -415,6 +415,11 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     {
         // The same allocate-then-construct pattern is used here. The block is deleted only when
         // ConstructCollectionObserver throws before the flag is set.
+        if (this.pPtr != null)
+        {
+            this.reset(ptr);
+            return this;
+        }
         NativeRecord51* block = (NativeRecord51*)global::Module1.@new(16u);
         NativeRecord51* constructed;
         bool flag = false;
@@ -490,6 +495,8 @@ namespace ManagedUI.Interop
 
         private unsafe void ReleaseManagedResources()
         {
+            if (m_IsDisposed)
+                return;
             // The wrapping model is cleared first, and the wrapping delegate is dropped next, so
             // that no new view model can be built for a native proxy while the collection is being
             // torn down.
@@ -515,8 +522,8 @@ namespace ManagedUI.Interop
                         ((IDisposable)viewmodel).Dispose();
                 }
             }
-            // The guard makes a second Dispose(true) skip the native release step. Every step
-            // above it still runs again on each call.
+            // The guard at the top makes a second Dispose(true) skip every step, including the
+            // native release step.
             if (m_IsDisposed)
                 return;
             ReleaseNativeResources();
