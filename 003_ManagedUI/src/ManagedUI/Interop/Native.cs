@@ -61,6 +61,10 @@ private readonly List<Delegate> m_PropertyDestroyers;
 /// </summary>
 private void dispose()
 {
+if (this.m_IsDisposed)
+{
+return;
+}
 {
 Action<ICommand> commandDestroyer = m_CommandDestroyer;
 if (null != commandDestroyer) {
@@ -205,6 +209,10 @@ private readonly List<Delegate> m_PropertyDestroyers;
 /// </summary>
 private void dispose()
 {
+if (this.m_IsDisposed)
+{
+return;
+}
 {
 Action<ICommand> commandDestroyer = m_CommandDestroyer;
 if (null != commandDestroyer) {
