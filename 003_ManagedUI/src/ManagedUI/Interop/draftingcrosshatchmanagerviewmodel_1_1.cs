@@ -101,7 +101,9 @@ public sealed unsafe partial class HatchPatternWrappingHandle : IDisposable
 
     public HatchPatternWrappingHandle op_Assign(jb* ptr)
     {
-        pPtr = CreateWrapping(ptr);
+        Block16Part95* result = CreateWrapping(ptr);
+        DestroyHandle();
+        pPtr = result;
         return this;
     }
 
@@ -165,6 +167,8 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
                 Module1.delete((void*)memory, 16UL);
             }
         }
+        // The previous block is freed; the observer it held was deleted before (CleanupMembers).
+        Module1.DeleteBlock(pPtr);
         pPtr = result;
         return this;
     }
