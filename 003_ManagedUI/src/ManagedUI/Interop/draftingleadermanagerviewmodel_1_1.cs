@@ -186,7 +186,7 @@ namespace ManagedUI.Interop
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (disposing)
+            if (disposing && !m_IsDisposed)
             {
                 try
                 {
