@@ -16,8 +16,9 @@ public sealed partial class SurfaceRuledLoftedManagerHandle : IDisposable
   /// </summary>
   public unsafe ISurfaceRuledLoftedManager* GetManager() {
     NativeLayouts.NativeBlob106* ptr = pPtr;
+    ISurfaceRuledLoftedManager* result = (ISurfaceRuledLoftedManager*)*(long*)ptr;
     GC.KeepAlive(this);
-    return (ISurfaceRuledLoftedManager*)*(long*)ptr;
+    return result;
   }
 
   /// <summary>
@@ -26,8 +27,9 @@ public sealed partial class SurfaceRuledLoftedManagerHandle : IDisposable
   [SpecialName]
   public unsafe ISurfaceRuledLoftedManager* op_MemberSelection() {
     NativeLayouts.NativeBlob106* ptr = pPtr;
+    ISurfaceRuledLoftedManager* result = (ISurfaceRuledLoftedManager*)*(long*)ptr;
     GC.KeepAlive(this);
-    return (ISurfaceRuledLoftedManager*)*(long*)ptr;
+    return result;
   }
 
   /// <summary>
