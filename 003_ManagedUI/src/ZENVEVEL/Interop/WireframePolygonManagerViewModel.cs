@@ -139,7 +139,7 @@ namespace ZENVEVEL.Interop
       private set
       {
         if (value != null)
-          this.RegisterGeometryTypePropertyDestroyer(new Action<WireframePolygonManagerViewModel.EditableGeometryTypeViewModel>(geometryType => this.CurrentGeometryType = geometryType));
+          this.RegisterGeometryTypePropertyDestroyer(new Action<WireframePolygonManagerViewModel.EditableGeometryTypeViewModel>(geometry => this.CurrentGeometryType = geometry));
         WireframePolygonManagerViewModel.EditableGeometryTypeViewModel geometryType = this.m_CurrentGeometryType;
         if (geometryType != value)
         {
