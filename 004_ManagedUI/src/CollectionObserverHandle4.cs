@@ -19,6 +19,7 @@ unsafe public sealed partial class CollectionObserverHandle4 : IDisposable
     public void reset()
     {
         Module1.apxl(pPtr);
+        GC.KeepAlive(this);
     }
 
     ~CollectionObserverHandle4()
