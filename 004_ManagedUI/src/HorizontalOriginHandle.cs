@@ -24,6 +24,7 @@ unsafe public sealed partial class HorizontalOriginHandle : IDisposable
     public void reset()
     {
         Module1.aqfk(pPtr);
+        GC.KeepAlive(this);
     }
 
     /// <summary>
