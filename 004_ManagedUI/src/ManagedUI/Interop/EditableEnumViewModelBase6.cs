@@ -26,6 +26,11 @@ namespace ManagedUI.Interop
         {
             if (disposing)
             {
+                if (m_IsDisposed)
+                {
+                    return;
+                }
+                m_IsDisposed = true;
                 try
                 {
                     // Observers are detached from the native collections before their handles are
@@ -34,8 +39,8 @@ namespace ManagedUI.Interop
                     m_spStandardValuesObserver.reset(null);
                     Module1.bkdo(m_spRecentValuesObserver.op_MemberSelection());
                     m_spRecentValuesObserver.reset(null);
-                    // Only the first call changes the flag; the detach calls above run again on a
-                    // repeated Dispose.
+                    // The flag is already set on entry; a repeated Dispose returns before the
+                    // detach calls above.
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
