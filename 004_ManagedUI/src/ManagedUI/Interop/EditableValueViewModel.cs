@@ -249,6 +249,7 @@ namespace ManagedUI.Interop
                 {
                     // Observers are unhooked and reset first so native callbacks cannot add to the
                     // value lists while the base tears down.
+                    if (!m_IsDisposed)
                     unsafe
                     {
                         // Observers
