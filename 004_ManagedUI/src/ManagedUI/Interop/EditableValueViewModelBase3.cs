@@ -136,7 +136,7 @@ namespace ManagedUI.Interop
 
         #region IsEnabled
         [Category("EditableValue")]
-        public extern bool IsEnabled
+        public bool IsEnabled
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -147,7 +147,7 @@ namespace ManagedUI.Interop
 
         #region IsReadOnly
         [Category("EditableValue")]
-        public extern bool IsReadOnly
+        public bool IsReadOnly
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -158,7 +158,7 @@ namespace ManagedUI.Interop
 
         #region IsHardLocked
         [Category("EditableValue")]
-        public extern bool IsHardLocked
+        public bool IsHardLocked
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -170,7 +170,7 @@ namespace ManagedUI.Interop
 
         #region IsSoftLocked
         [Category("EditableValue")]
-        public extern bool IsSoftLocked
+        public bool IsSoftLocked
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -182,7 +182,7 @@ namespace ManagedUI.Interop
 
         #region HasSyntaxError
         [Category("EditableValue")]
-        public extern bool HasSyntaxError
+        public bool HasSyntaxError
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -194,7 +194,7 @@ namespace ManagedUI.Interop
 
         #region HasValue
         [Category("EditableValue")]
-        public extern bool HasValue
+        public bool HasValue
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -221,7 +221,7 @@ namespace ManagedUI.Interop
 
         #region UseRecentValues
         [Category("EditableValue")]
-        public extern bool UseRecentValues
+        public bool UseRecentValues
         {
             [param: MarshalAs(UnmanagedType.U1)]
             set;
@@ -232,7 +232,7 @@ namespace ManagedUI.Interop
 
         #region CanRemoveRecentValues
         [Category("EditableValue")]
-        public extern bool CanRemoveRecentValues
+        public bool CanRemoveRecentValues
         {
             [return: MarshalAs(UnmanagedType.U1)]
             get;
