@@ -155,6 +155,9 @@ namespace ManagedUI.Interop
 
             if (disposing)
             {
+                if (m_IsDisposed)
+                    return;
+                m_IsDisposed = true;
                 try
                 {
                     // The handler is removed before reset so no collection change can reach this
