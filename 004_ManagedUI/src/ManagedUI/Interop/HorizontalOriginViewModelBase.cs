@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
             NativeBlockSmall08* value2 = m_spRecentValuesObserver.op_MemberSelection();
             global::Module1.DetachHorizontalValueObserver(value2);
             m_spRecentValuesObserver.reset();
-            // This only records disposal; nothing in this class reads the flag.
+            // Records disposal so that a repeated Dispose does nothing.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;
@@ -205,6 +205,10 @@ namespace ManagedUI.Interop
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             if (disposing)
             {
                 try
