@@ -35,6 +35,8 @@ public abstract class EditableValueBase : BlendTwoSurfacesGeometryTypeViewModelB
 	private bool m_IsDisposed;
 	private unsafe void ReleaseManaged()
 	{
+	    if (this.m_IsDisposed)
+	        return;
 	    // The observer is detached first, while the handle still holds its native pointer;
 	    // resetting before detaching would pass the emptied pointer to DetachObserver.
 	    Module1.DetachObserver(this.m_spStandardValuesObserver.op_MemberSelection());
