@@ -132,6 +132,10 @@ namespace ManagedUI.Interop
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
+                        if (!ReferenceEquals(m_PropertyDestroyer, null))
+                        {
+                            m_PropertyDestroyer();
+                        }
                     }
                 }
                 finally
