@@ -692,6 +692,8 @@ namespace ManagedUI.Interop
         /// </summary>
         unsafe void ReleaseValuesObservers()
         {
+            if (m_IsDisposed)
+                return;
             global::Module1.bkzt(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             global::Module1.bkzt(m_spRecentValuesObserver.op_MemberSelection());
