@@ -392,6 +392,11 @@ namespace ZENVEVEL.ViewModels
             {
                 try
                 {
+                    DestroySelectEntitiesByProperty();
+                    DestroyDeleteArcsProperty();
+                    DestroyIncludePartialArcsProperty();
+                    DestroyMaximumRadiusProperty();
+                    DestroySelectManualCommandProperty();
                     if (!m_IsDisposed)
                         m_IsDisposed = true;
                 }
