@@ -196,9 +196,9 @@ namespace ManagedUI.Interop
             }
             set
             {
-                // No change notification is raised, so bindings refresh only when something else
-                // calls RaisePropertyChanged.
+                // A change notification is raised so bound views refresh.
                 m_Value = value;
+                RaisePropertyChanged("Value");
             }
         }
 
@@ -447,10 +447,15 @@ namespace ManagedUI.Interop
         /// </summary>
         public override global::ZENVEVEL.ViewModels.SurfaceFilletToSurfacesManagerViewModel.OriginalSurfaceMethod Value
         {
-            // The override keeps its own backing field, so the base m_Value and the base getter no
-            // longer reflect assignments made through this property.
-            get;
-            set;
+            // The override stores through the base property, which raises the change notification.
+            get
+            {
+                return base.Value;
+            }
+            set
+            {
+                base.Value = value;
+            }
         }
 
         #endregion
