@@ -85,6 +85,10 @@ namespace ZENVEVEL.ViewModels
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
+                        DestroyOKCommandProperty();
+                        DestroyApplyCommandProperty();
+                        DestroyCancelCommandProperty();
+                        DestroyHelpCommandProperty();
                     }
                 }
                 finally
