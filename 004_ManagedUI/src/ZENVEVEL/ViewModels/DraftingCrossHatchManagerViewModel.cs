@@ -239,6 +239,13 @@ namespace ZENVEVEL.ViewModels
                         // The flag only records disposal; a second call still reaches the base, so
                         // the base has to tolerate repeated calls.
                         m_IsDisposed = true;
+                        DestroyPreviewCommandProperty();
+                        DestroySetCustomOptionsCommandProperty();
+                        DestroySelectCommandProperty();
+                        DestroySpacingProperty();
+                        DestroyAngleProperty();
+                        DestroyAutoPreviewProperty();
+                        DestroyHatchPatternReferencesProperty();
                     }
                 }
                 finally
