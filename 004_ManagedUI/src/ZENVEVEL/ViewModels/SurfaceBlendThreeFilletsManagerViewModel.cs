@@ -17,7 +17,7 @@ namespace ZENVEVEL.ViewModels
         #region Dispose
 
         /// <summary>
-        /// The dialog adds no native resources of its own; teardown is done by DialogViewModelBase.
+        /// Disposes the dialog's child view models and commands; the rest of teardown is done by DialogViewModelBase.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -28,6 +28,11 @@ namespace ZENVEVEL.ViewModels
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
+                        DestroySetShapeCommandProperty();
+                        DestroyReselectCommandProperty();
+                        DestroyTrimSurfacesProperty();
+                        DestroyKeepCurvesProperty();
+                        DestroyGeometryTypeAsProperty();
                     }
                 }
                 finally
