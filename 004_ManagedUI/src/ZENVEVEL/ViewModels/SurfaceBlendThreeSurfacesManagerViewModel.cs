@@ -149,6 +149,9 @@ namespace ZENVEVEL.ViewModels
             {
                 try
                 {
+                    DestroySurface3ParametersProperty();
+                    DestroyGeometryTypeAsProperty();
+                    DestroyReselectSurface3CommandProperty();
                     MarkDisposed();
                 }
                 finally
