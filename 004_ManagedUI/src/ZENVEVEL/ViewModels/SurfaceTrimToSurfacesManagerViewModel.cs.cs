@@ -446,6 +446,25 @@ namespace ZENVEVEL.ViewModels
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
+                        DestroyList2LostFocusCommandProperty();
+                        DestroyList2GotFocusCommandProperty();
+                        DestroyList1LostFocusCommandProperty();
+                        DestroyList1GotFocusCommandProperty();
+                        DestroyReselectSurfaces2CommandProperty();
+                        DestroySelectSurfaces2CommandProperty();
+                        DestroyKeepSideSurfaces2CommandProperty();
+                        DestroyRemoveSurfaces2CommandProperty();
+                        DestroyReselectSurfaces1CommandProperty();
+                        DestroySelectSurfaces1CommandProperty();
+                        DestroyKeepSideSurfaces1CommandProperty();
+                        DestroyRemoveSurfaces1CommandProperty();
+                        DestroyKeepOriginalSurfaceProperty();
+                        DestroyUseCurrentAttributesProperty();
+                        DestroySplitModelProperty();
+                        DestroyExtendCurvesToEdgeProperty();
+                        DestroyTrimOptionAsProperty();
+                        DestroySurfaceSet2Property();
+                        DestroySurfaceSet1Property();
                     }
                 }
                 finally
