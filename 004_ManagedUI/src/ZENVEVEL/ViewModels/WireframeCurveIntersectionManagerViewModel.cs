@@ -380,6 +380,23 @@ namespace ZENVEVEL.ViewModels
 					if (!m_IsDisposed)
 					{
 						m_IsDisposed = true;
+						DestroySelectionSet1RemoveEntityCommandProperty();
+						DestroySelectionSet1SelectEntityCommandProperty();
+						DestroySelectionSet1ReselectEntityCommandProperty();
+						DestroySelectionSet2RemoveEntityCommandProperty();
+						DestroySelectionSet2SelectEntityCommandProperty();
+						DestroySelectionSet2ReselectEntityCommandProperty();
+						DestroySelectionSet1ListGotFocusCommandProperty();
+						DestroySelectionSet1ListLostFocusCommandProperty();
+						DestroySelectionSet2ListGotFocusCommandProperty();
+						DestroySelectionSet2ListLostFocusCommandProperty();
+						DestroyChordHeightToleranceProperty();
+						DestroySet1Property();
+						DestroySet2Property();
+						DestroyJoinCurvesIntoEntityProperty();
+						DestroyFindMultipleSolutionsProperty();
+						DestroySelectionSet1EntityReferencesProperty();
+						DestroySelectionSet2EntityReferencesProperty();
 					}
 				}
 				finally
