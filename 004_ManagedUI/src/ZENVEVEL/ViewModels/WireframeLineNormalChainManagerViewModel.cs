@@ -255,11 +255,31 @@ namespace ZENVEVEL.ViewModels
 			{
 				try
 				{
-					// Only sets the flag, and base.Dispose(true) runs in finally even if this step
-					// throws.
+					// Sets the flag and destroys the properties, and base.Dispose(true) runs in finally
+					// even if this step throws.
 					if (!this.m_IsDisposed)
 					{
 						this.m_IsDisposed = true;
+						this.DestroyContactPointProperty();
+						this.DestroyEndPointProperty();
+						this.DestroySpacingProperty();
+						this.DestroyDistanceProperty();
+						this.DestroyNumberProperty();
+						this.DestroyHeightProperty();
+						this.DestroyLengthProperty();
+						this.DestroyDirectionProperty();
+						this.DestroyEntityReferencesProperty();
+						this.DestroyChainReferencesProperty();
+						this.DestroyGeometryAddCommandProperty();
+						this.DestroyGeometryReSelectCommandProperty();
+						this.DestroyGeometryRemoveCommandProperty();
+						this.DestroyGeometryGotFocusCommandProperty();
+						this.DestroyGeometryLostFocusCommandProperty();
+						this.DestroyChainAddCommandProperty();
+						this.DestroyChainReSelectCommandProperty();
+						this.DestroyChainRemoveCommandProperty();
+						this.DestroyChainGotFocusCommandProperty();
+						this.DestroyChainLostFocusCommandProperty();
 					}
 				}
 				finally
