@@ -134,6 +134,11 @@ public partial class WireframeSplineBlendedManagerViewModel : global::ZENVEVEL.V
             {
                 if (!m_IsDisposed)
                 {
+                    DestroyEnumTrimOptionCommandProperty();
+                    DestroyEntity1ParametersProperty();
+                    DestroyEntity2ParametersProperty();
+                    DestroyUseTrimOptionProperty();
+                    DestroyTrimProperty();
                     m_IsDisposed = true;
                 }
             }
