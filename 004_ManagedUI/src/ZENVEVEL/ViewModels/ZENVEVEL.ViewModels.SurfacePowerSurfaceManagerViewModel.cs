@@ -36,6 +36,37 @@ namespace ZENVEVEL.ViewModels
 					if (m_IsDisposed == false)
 					{
 						// NOTE: This block must not throw
+						DestroyUDirectionPlusCommandProperty();
+						DestroyUDirectionMinusCommandProperty();
+						DestroyVDirectionPlusCommandProperty();
+						DestroyVDirectionMinusCommandProperty();
+						DestroyReselectCurvesCommandProperty();
+						DestroyPointCountsProperty();
+						DestroyUPointCountProperty();
+						DestroyVPointCountProperty();
+						DestroyCurveWeightProperty();
+						DestroyPointWeightProperty();
+						DestroyNormalsTangentToProperty();
+						DestroyGeometryTypeAsProperty();
+						DestroyTrimOuterProperty();
+						DestroyTrimInnerProperty();
+						DestroyOffsetProperty();
+						DestroyStretchEffectProperty();
+						DestroyBendEffectProperty();
+						DestroyExtensionPercentageProperty();
+						DestroyRotationAngleProperty();
+						DestroyPreviewOnProperty();
+						DestroyDensitiesProperty();
+						DestroyDensityProperty();
+						DestroyVisualizePointsProperty();
+						DestroyVisualizeVectorsProperty();
+						DestroyVectorLengthProperty();
+						DestroyChainingMaxSpacingProperty();
+						DestroyChainingMaxPointCountProperty();
+						DestroyChainingMaxChordHeightProperty();
+						DestroyChainingProjectionDistanceProperty();
+						DestroyChainingOrientPlaneProperty();
+						DestroyCalculateResultsProperty();
 						m_IsDisposed = true;
 					}
 				}
