@@ -37,7 +37,7 @@ namespace ManagedUI.Interop
         #endregion
 
         #region Value
-        override public extern ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
+        override public ZENVEVEL.Interop.WireframeCircleEdgePointManagerViewModel.GeometryType Value
         {
             set;
             get;

@@ -60,7 +60,7 @@ namespace ManagedUI.Interop
         }
         #endregion
 
-        virtual public extern bool HasErrors
+        virtual public bool HasErrors
         {
             [return: MarshalAs(UnmanagedType.U1)]
             get;
@@ -105,7 +105,7 @@ namespace ManagedUI.Interop
         }
         #endregion
 
-        public extern bool IsInvalid
+        public bool IsInvalid
         {
             [return: MarshalAs(UnmanagedType.U1)]
             get;
