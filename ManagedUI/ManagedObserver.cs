@@ -85,11 +85,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases the host object a slot refers to: the host owns it, so the slot is cleared.
+    /// Releases the host object a slot refers to: the host owns it, so the slot is cleared. The
+    /// null slot of a released handle is ignored.
     /// </summary>
     internal static unsafe void ClearSlot(void* slot)
     {
-        *(void**)slot = null;
+        if (slot != null)
+        {
+            *(void**)slot = null;
+        }
     }
 
     /// <summary>

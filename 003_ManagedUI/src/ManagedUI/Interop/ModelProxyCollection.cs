@@ -48,6 +48,8 @@ namespace ManagedUI.Interop
     /// </summary>
     private unsafe void ReleaseManaged()
     {
+      if (this.m_IsDisposed)
+        return;
       this.m_spWrapping.op_Assign(null);
       this.m_ProxyWrapping = (global::ManagedUI.Interop.ModelProxyCollection.ProxyWrapping) null;
       // Deletes the observer the handle currently points to. The handle is then cleared so that
@@ -57,8 +59,7 @@ namespace ManagedUI.Interop
       IEnumerator<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel> enumerator = this.GetEnumerator();
       try
       {
-        // The items are disposed on every call, even a repeated one. Only the native release below
-        // is guarded by m_IsDisposed. Null entries are skipped.
+        // A repeated call returns before this, at the guard on top. Null entries are skipped.
         while (enumerator.MoveNext())
         {
           ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel current = enumerator.Current;

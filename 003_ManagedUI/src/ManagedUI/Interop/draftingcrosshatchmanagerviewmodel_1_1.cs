@@ -362,6 +362,10 @@ namespace ManagedUI.Interop
 
         private void CleanupMembers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
             global::Module1.accc(m_spCollectionObserver.op_MemberSelection());

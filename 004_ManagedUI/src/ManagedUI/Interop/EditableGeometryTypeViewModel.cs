@@ -279,6 +279,10 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void DisposeValueObservers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			global::Module1.avmx(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
 			global::Module1.avmx(m_spRecentValuesObserver.op_MemberSelection());

@@ -285,6 +285,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DisposeNativeObserver()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             global::Module1.DeleteObserver(m_pValueObserver);
             m_pValueObserver = null;
             // Each observer is released from the native module before its handle is reset, so the
@@ -296,8 +300,8 @@ namespace ManagedUI.Interop
             // dispose both handles.
             global::Module1.ReleaseObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
-            // This only records the disposed state; the observers are released again on each call,
-            // with or without this flag.
+            // Records the disposed state; a repeated call returns before the observers are
+            // released again.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

@@ -51,6 +51,10 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void ReleaseObservers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// The pointer must be read before reset, because reset releases what
 			// op_MemberSelection returns.
 			global::Module1.bkko(m_spStandardValuesObserver.op_MemberSelection());

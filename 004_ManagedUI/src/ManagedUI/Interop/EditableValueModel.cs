@@ -259,14 +259,17 @@ namespace ManagedUI.Interop
 
         private unsafe void DisposeManagedResources()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             // Each observed block is handed back before its observer is reset, since the reset
             // drops the pointer needed for that call.
             global::Module1.bkkv(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             global::Module1.bkkv(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
-            // The flag is only set here; it does not stop the native release above from running
-            // again on a second call.
+            // The flag is only set here; a second call returns before the native release above.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

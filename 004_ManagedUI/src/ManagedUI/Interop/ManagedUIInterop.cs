@@ -265,6 +265,10 @@ namespace ManagedUI.Interop
 		
 		private unsafe void DestroyObservers()
 		{
+			if (this.m_IsDisposed)
+			{
+				return;
+			}
 			global::Module1.DetachObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 			this.m_spStandardValuesObserver.reset();
 			global::Module1.DetachObserver(this.m_spRecentValuesObserver.op_MemberSelection());

@@ -68,6 +68,10 @@ namespace ManagedUI.Interop
         {
             if (disposing)
             {
+                if (this.m_IsDisposed)
+                {
+                    return;
+                }
                 try
                 {
                     // Each native collection observer is destroyed while the holder still points

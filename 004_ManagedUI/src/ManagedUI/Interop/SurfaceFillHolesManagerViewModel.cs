@@ -324,11 +324,15 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void UnRegisterObservers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             global::Module1.biwh(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             global::Module1.biwh(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
-            // Marks the object disposed, whether or not it already was.
+            // Marks the object disposed; a repeated call returns before the observers.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

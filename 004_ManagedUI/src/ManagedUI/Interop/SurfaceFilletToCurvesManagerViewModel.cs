@@ -286,6 +286,10 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void DestroyRegisteredHandlers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// The release goes through the pointer the holder stores. Calling reset first would
 			// drop that pointer and leave the native observer registered.
 			Module1.ReleaseDirectionValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
@@ -916,6 +920,10 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void DestroyRegisteredHandlers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			Module1.ReleaseOriginalSurfaceValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
 			this.m_spStandardValuesObserver.reset();
 			Module1.ReleaseOriginalSurfaceValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());
