@@ -4,13 +4,15 @@ using System.Runtime.CompilerServices;
 public sealed partial class NativeHandle : IDisposable
 {
 	/// <summary>
-	/// Assignment-style member. It replaces pPtr with a newly created block without releasing the
+	/// Assignment-style member. It replaces pPtr with a newly created block and releases the
 	/// current one. If allocation fails, pPtr becomes null.
 	/// </summary>
 	[SpecialName]
     public unsafe NativeHandle op_Assign(NativeLayouts.NativeBlock* ptr)
 	{
-		this.pPtr = CreateBlock(ptr);
+		NativeLayouts.Block16Part96* block = CreateBlock(ptr);
+		DestroyNative();
+		this.pPtr = block;
 		GC.KeepAlive(this);
 		return this;
 	}

@@ -16,9 +16,9 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
   private unsafe NativeRecord53* pPtr;
 
   /// <summary>
-  /// Wraps the native observer in a freshly allocated 16-byte record and stores it, replacing the
-  /// previous record pointer without releasing it. If the allocation returns null, pPtr becomes
-  /// null, and later dereferences through this handle will then fail.
+  /// Wraps the native observer in a freshly allocated 16-byte record and stores it, freeing the
+  /// previous record (the observer it held is deleted by the caller first). If the allocation
+  /// returns null, pPtr becomes null, and later dereferences through this handle will then fail.
   /// </summary>
   [SpecialName]
   public unsafe CollectionObserverHandle op_Assign(ManagedUI.Interop.CollectionObserverImpl* ptr)
@@ -47,6 +47,7 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
       if (!flag)
         Module1.delete((void*)newPtr, 16ul);
     }
+    Module1.DeleteBlock(this.pPtr);
     this.pPtr = newPtr;
     // Keeps this handle reachable until the native work above has finished, so a finalizer cannot
     // release pPtr mid-call. The same pattern follows every native access in these types.

@@ -357,9 +357,9 @@ public sealed partial class ModelHandle2 : IDisposable
     [SpecialName]
     public unsafe ModelHandle2 op_Assign(NativeModelRecord* ptr)
     {
-        // Assignment builds a new 16-byte native handle around ptr and replaces pPtr with it.
-        // Passing null still allocates and constructs a handle that wraps null. This is how
-        // teardown clears the wrapped model.
+        // Assignment builds a new 16-byte native handle around ptr and replaces pPtr with it,
+        // releasing the previous one. Passing null still allocates and constructs a handle that
+        // wraps null. This is how teardown clears the wrapped model.
         Block16Part94* block = (Block16Part94*)global::Module1.@new(16u);
         Block16Part94* constructed;
         bool flag = false;
@@ -380,6 +380,7 @@ public sealed partial class ModelHandle2 : IDisposable
             if (!flag)
                 global::Module1.delete((void*)block, 16u);
         }
+        Dispose_TrueSafeHandle();
         this.pPtr = constructed;
         GC.KeepAlive((object)this);
         return this;
