@@ -15,15 +15,17 @@ public sealed partial class GeometryTypeHandle : IDisposable
   /// </summary>
   public unsafe ISurfaceRuledLoftedManager.IEditableGeometryType* GetGeometryType() {
     NativeLayouts.NativeBlob104* ptr = pPtr;
+    ISurfaceRuledLoftedManager.IEditableGeometryType* result = (ISurfaceRuledLoftedManager.IEditableGeometryType*)*(long*)ptr;
     GC.KeepAlive(this);
-    return (ISurfaceRuledLoftedManager.IEditableGeometryType*)*(long*)ptr;
+    return result;
   }
 
   [SpecialName]
   public unsafe ISurfaceRuledLoftedManager.IEditableGeometryType* op_MemberSelection() {
     NativeLayouts.NativeBlob104* ptr = pPtr;
+    ISurfaceRuledLoftedManager.IEditableGeometryType* result = (ISurfaceRuledLoftedManager.IEditableGeometryType*)*(long*)ptr;
     GC.KeepAlive(this);
-    return (ISurfaceRuledLoftedManager.IEditableGeometryType*)*(long*)ptr;
+    return result;
   }
 
   /// <summary>

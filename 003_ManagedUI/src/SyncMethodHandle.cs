@@ -15,15 +15,17 @@ public sealed partial class SyncMethodHandle : IDisposable
   /// </summary>
   public unsafe ISurfaceRuledLoftedManager.IEditableSyncMethod* GetSyncMethod() {
     NativeLayouts.NativeBlob105* ptr = pPtr;
+    ISurfaceRuledLoftedManager.IEditableSyncMethod* result = (ISurfaceRuledLoftedManager.IEditableSyncMethod*)*(long*)ptr;
     GC.KeepAlive(this);
-    return (ISurfaceRuledLoftedManager.IEditableSyncMethod*)*(long*)ptr;
+    return result;
   }
 
   [SpecialName]
   public unsafe ISurfaceRuledLoftedManager.IEditableSyncMethod* op_MemberSelection() {
     NativeLayouts.NativeBlob105* ptr = pPtr;
+    ISurfaceRuledLoftedManager.IEditableSyncMethod* result = (ISurfaceRuledLoftedManager.IEditableSyncMethod*)*(long*)ptr;
     GC.KeepAlive(this);
-    return (ISurfaceRuledLoftedManager.IEditableSyncMethod*)*(long*)ptr;
+    return result;
   }
 
   /// <summary>
