@@ -26,6 +26,7 @@ public sealed unsafe partial class NativeDraftingNoteManagerHandle : IDisposable
     public void reset()
     {
         Module1.ResetDraftingNoteManager(pPtr);
+        GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -81,5 +82,6 @@ public sealed unsafe partial class NativeDraftingNoteManagerObserver : IDisposab
     public void reset(ManagedUI.Interop.OpaqueBlock009* ptr)
     {
         Module1.ResetDraftingNoteManagerObserver(pPtr, ptr);
+        GC.KeepAlive(this);
     }
 }

@@ -26,6 +26,7 @@ public sealed unsafe partial class NativeEditableNoteTypeHandle : IDisposable
     public void reset()
     {
         Module1.ResetEditableNoteType(pPtr);
+        GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -66,6 +67,7 @@ public sealed unsafe partial class NativeEditableNoteTypeObserver : IDisposable
     public void reset(ManagedUI.Interop.OpaqueBlock006* ptr)
     {
         Module1.ResetEditableNoteTypeObserver(pPtr, ptr);
+        GC.KeepAlive(this);
     }
 
     private void Dispose(bool disposing)

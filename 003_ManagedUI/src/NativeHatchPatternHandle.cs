@@ -26,6 +26,7 @@ public sealed unsafe partial class NativeHatchPatternHandle : IDisposable
     public void reset()
     {
         Module1.ResetHatchPatternReference(pPtr);
+        GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -82,5 +83,6 @@ public sealed unsafe partial class NativeHatchPatternObserver : IDisposable
     public void reset(ManagedUI.Interop.OpaqueBlock024* ptr)
     {
         Module1.ResetHatchPatternObserver(pPtr, ptr);
+        GC.KeepAlive(this);
     }
 }

@@ -21,6 +21,7 @@ unsafe public sealed partial class MirrorAxisHandle : IDisposable
     public void reset()
     {
         Module1.apyc(pPtr);
+        GC.KeepAlive(this);
     }
 
     /// <summary>

@@ -29,6 +29,7 @@ public sealed unsafe partial class TrimmedEdgeExtendNativeModel : IDisposable
     public void reset()
     {
         Module1.ResetTrimmedEdgeExtendNativeModel(pPtr);
+        GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -67,6 +68,7 @@ public sealed unsafe partial class TrimmedEdgeExtendModelObserver : IDisposable
     public void reset()
     {
         Module1.ResetTrimmedEdgeExtendModelObserver(pPtr);
+        GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -28,6 +28,7 @@ public sealed unsafe partial class TurnProfileNativeModel : IDisposable
     public void reset()
     {
         Module1.ResetTurnProfileNativeModel(pPtr);
+        GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -64,6 +65,7 @@ public sealed unsafe partial class TurnProfileModelObserver : IDisposable
     public void reset()
     {
         Module1.ResetTurnProfileModelObserver(pPtr);
+        GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -28,6 +28,7 @@ public sealed unsafe partial class UntrimNativeModel : IDisposable
     public void reset()
     {
         Module1.ResetUntrimNativeModel(pPtr);
+        GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -63,6 +64,7 @@ public sealed unsafe partial class UntrimModelObserver : IDisposable
     public void reset()
     {
         Module1.ResetUntrimModelObserver(pPtr);
+        GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -11,6 +11,7 @@ unsafe public sealed partial class ValueListHandle : IDisposable
     public void reset()
     {
         Module1.aqfc(pPtr);
+        GC.KeepAlive(this);
     }
 
     ~ValueListHandle()

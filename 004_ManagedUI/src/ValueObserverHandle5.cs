@@ -11,6 +11,7 @@ unsafe public sealed partial class ValueObserverHandle5 : IDisposable
     public void reset()
     {
         Module1.apxu(pPtr);
+        GC.KeepAlive(this);
     }
 
     ~ValueObserverHandle5()

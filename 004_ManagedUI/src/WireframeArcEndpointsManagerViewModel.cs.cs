@@ -19,6 +19,7 @@ public sealed partial class WireframeArcEndpointsObserver : IDisposable
     public unsafe void reset()
     {
         Module1.ResetToken(pPtr);
+        GC.KeepAlive(this);
     }
     #endregion Methods
     #region Dispose impl

@@ -31,6 +31,7 @@ public sealed partial class SurfaceBlendParametersHandle : IDisposable
     public unsafe void reset()
     {
         Module1.ResetSurfaceBlendParameters(pPtr);
+        GC.KeepAlive(this);
     }
 
     ~SurfaceBlendParametersHandle()
@@ -94,6 +95,7 @@ public sealed partial class SurfaceBlendObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock038* ptr)
     {
         Module1.ResetSurfaceBlendObserver(pPtr, ptr);
+        GC.KeepAlive(this);
     }
 }
 

@@ -28,6 +28,7 @@ public sealed partial class WireframeBlendedParametersHandle : IDisposable
     public unsafe void reset()
     {
         Module1.ResetWireframeBlendedParameters(pPtr);
+        GC.KeepAlive(this);
     }
 
     ~WireframeBlendedParametersHandle()
@@ -91,6 +92,7 @@ public sealed partial class WireframeBlendedObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.NativeBlendedInput* ptr)
     {
         Module1.ResetWireframeBlendedObserver(pPtr, ptr);
+        GC.KeepAlive(this);
     }
 }
 

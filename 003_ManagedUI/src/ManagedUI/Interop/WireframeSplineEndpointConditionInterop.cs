@@ -51,6 +51,7 @@ public sealed partial class NativeObserverHandle7 : IDisposable
     public unsafe void reset(ManagedUI.Interop.NativeEndpointConditionInput* ptr)
     {
         Module1.ResetEndpointConditionObserver(pPtr, ptr);
+        GC.KeepAlive(this);
     }
 }
 

@@ -163,6 +163,7 @@ public sealed partial class NativeObserver : IDisposable
     public unsafe void reset()
     {
         Module1.ResetRecord(pPtr);
+        GC.KeepAlive(this);
     }
     #endregion Methods
     #region Dispose impl
