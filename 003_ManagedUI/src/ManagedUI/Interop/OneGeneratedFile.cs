@@ -664,6 +664,7 @@ namespace ManagedUI.Interop
             set
             {
                 this.m_Value = value;
+                this.RaisePropertyChanged("Value");
             }
         }
 		
@@ -771,8 +772,14 @@ namespace ManagedUI.Interop
 
         public override ZENVEVEL.ViewModels.WireframeRectangleManagerViewModel.GeometryType Value
         {
-            get;
-            set;
+            get
+            {
+                return base.Value;
+            }
+            set
+            {
+                base.Value = value;
+            }
         }
 
         private void OnAssignValueCommand(string value)
