@@ -19,6 +19,8 @@ namespace ManagedUI.Tests
 			Assert.Equal(12.5, manager->GetRadiusInside()->GetValue());
 			Assert.PropertyChanged(viewModel.SweepAngleEnd, "Value", () => manager->GetSweepAngleEnd()->SetValue(90));
 			controller->Close();
+			// A second Dispose of the closed dialog does nothing.
+			viewModel.Dispose();
 			IPrimitiveTorusManager.Destroy(manager);
 		}
 

@@ -203,7 +203,10 @@ namespace ManagedUI.Tests
 			Assert.PropertyChanged(viewModel.FontFolder, "Value", () => manager->GetFontFolder()->SetValue("Fonts"));
 			viewModel.BrowseToFontFolderCommand.Execute(null);
 			Assert.Equal(IWireframeCreateLettersManager.Selection.BrowseToFontFolder, manager->LastSelection);
+			IDisposable fontReferences = viewModel.FontReferences;
 			controller->Close();
+			// A second Dispose of the font list does nothing.
+			fontReferences.Dispose();
 			IWireframeCreateLettersManager.Destroy(manager);
 		}
 

@@ -153,7 +153,10 @@ namespace ManagedUI.Tests
 			Assert.PropertyChanged(viewModel.Surface1Parameters.MagnitudeStart, "Value", () => manager->GetSurface1Parameters()->GetMagnitudeStart()->SetValue(2));
 			viewModel.TwistEndpointsCommand.Execute(null);
 			Assert.Equal(ISurfaceBlendTwoSurfacesManager.Selection.TwistEndpoints, manager->LastSelection);
+			IDisposable geometryType = viewModel.GeometryTypeAs;
 			controller->Close();
+			// A second Dispose of the geometry type editor does nothing.
+			geometryType.Dispose();
 			ISurfaceBlendTwoSurfacesManager.Destroy(manager);
 		}
 
