@@ -357,9 +357,9 @@ public sealed partial class ModelHandle2 : IDisposable
     [SpecialName]
     public unsafe ModelHandle2 op_Assign(NativeModelRecord* ptr)
     {
-        // Assignment builds a new 16-byte native handle around ptr and replaces pPtr with it.
-        // Passing null still allocates and constructs a handle that wraps null. This is how
-        // teardown clears the wrapped model.
+        // Assignment builds a new 16-byte native handle around ptr and replaces pPtr with it,
+        // releasing the previous one. Passing null still allocates and constructs a handle that
+        // wraps null. This is how teardown clears the wrapped model.
         Block16Part94* block = (Block16Part94*)global::Module1.@new(16u);
         Block16Part94* constructed;
         bool flag = false;
@@ -380,6 +380,7 @@ public sealed partial class ModelHandle2 : IDisposable
             if (!flag)
                 global::Module1.delete((void*)block, 16u);
         }
+        Dispose_TrueSafeHandle();
         this.pPtr = constructed;
         GC.KeepAlive((object)this);
         return this;
@@ -415,6 +416,11 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     {
         // The same allocate-then-construct pattern is used here. The block is deleted only when
         // ConstructCollectionObserver throws before the flag is set.
+        if (this.pPtr != null)
+        {
+            this.reset(ptr);
+            return this;
+        }
         NativeRecord51* block = (NativeRecord51*)global::Module1.@new(16u);
         NativeRecord51* constructed;
         bool flag = false;
@@ -490,6 +496,8 @@ namespace ManagedUI.Interop
 
         private unsafe void ReleaseManagedResources()
         {
+            if (m_IsDisposed)
+                return;
             // The wrapping model is cleared first, and the wrapping delegate is dropped next, so
             // that no new view model can be built for a native proxy while the collection is being
             // torn down.
@@ -515,8 +523,8 @@ namespace ManagedUI.Interop
                         ((IDisposable)viewmodel).Dispose();
                 }
             }
-            // The guard makes a second Dispose(true) skip the native release step. Every step
-            // above it still runs again on each call.
+            // The guard at the top makes a second Dispose(true) skip every step, including the
+            // native release step.
             if (m_IsDisposed)
                 return;
             ReleaseNativeResources();
