@@ -34,7 +34,7 @@ partial class CylinderManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abno(NativeLayouts.NativeBlob050* slot)
+	internal static unsafe void ResetCylinderManagerHandle(NativeLayouts.NativeBlob050* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -28,7 +28,7 @@ public sealed unsafe partial class CylinderManagerHandle : IDisposable
 	public void reset()
 	{
 		// Releases the held manager while this handle stays usable.
-		Module1.abno(pPtr);
+		Module1.ResetCylinderManagerHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -35,7 +35,7 @@ partial class CylinderObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abpq(NativeLayouts.NativeRecord95* slot, ManagedUI.Interop.OpaqueBlock033* ptr)
+	internal static unsafe void ResetCylinderObserverHandle(NativeLayouts.NativeRecord95* slot, ManagedUI.Interop.OpaqueBlock033* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -12,7 +12,7 @@ public sealed unsafe partial class CylinderObserverHandle : IDisposable
 	public void reset(ManagedUI.Interop.OpaqueBlock033* ptr)
 	{
 		// Replaces the held observer with the given pointer.
-		Module1.abpq(pPtr, ptr);
+		Module1.ResetCylinderObserverHandle(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

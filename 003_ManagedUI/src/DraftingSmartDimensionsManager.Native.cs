@@ -62,12 +62,12 @@ partial class NativeModelObserverHandle5
 
 internal partial class Module1
 {
-	internal static unsafe void ahup(NativeBlob028* slot)
+	internal static unsafe void ResetDraftingSmartDimensionsManagerHandle(NativeBlob028* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void aicz(NativeRecord84* slot, OpaqueBlock022* ptr)
+	internal static unsafe void ResetNativeModelObserverHandle5(NativeRecord84* slot, OpaqueBlock022* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -24,7 +24,7 @@ public sealed unsafe partial class DraftingSmartDimensionsManagerHandle : IDispo
     return ret;
   }
   public void reset() {
-    Module1.ahup(this.pPtr);
+    Module1.ResetDraftingSmartDimensionsManagerHandle(this.pPtr);
     GC.KeepAlive(this);
   }
   [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -46,7 +46,7 @@ public sealed unsafe partial class DraftingSmartDimensionsManagerHandle : IDispo
 public sealed unsafe partial class NativeModelObserverHandle5 : IDisposable {
   private NativeRecord84* pPtr;
   public void reset(OpaqueBlock022* ptr) {
-    Module1.aicz(this.pPtr, ptr);
+    Module1.ResetNativeModelObserverHandle5(this.pPtr, ptr);
     GC.KeepAlive(this);
   }
   [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

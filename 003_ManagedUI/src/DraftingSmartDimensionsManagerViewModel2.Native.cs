@@ -45,12 +45,12 @@ partial class WitnessVisibleObserver
 
 internal partial class Module1
 {
-	internal static unsafe void ahuf(NativeLayouts.NativeBlob027* slot)
+	internal static unsafe void ResetNativeWitnessVisibleHandle(NativeLayouts.NativeBlob027* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void aidh(NativeLayouts.NativeRecord83* slot, OpaqueBlock021* ptr)
+	internal static unsafe void ResetWitnessVisibleObserver(NativeLayouts.NativeRecord83* slot, OpaqueBlock021* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -28,7 +28,7 @@ public sealed unsafe partial class NativeWitnessVisibleHandle : IDisposable
     /// </summary>
     public void reset()
     {
-        Module1.ahuf(pPtr);
+        Module1.ResetNativeWitnessVisibleHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -62,7 +62,7 @@ public sealed unsafe partial class WitnessVisibleObserver : IDisposable
     /// </summary>
     public void reset(OpaqueBlock021* ptr)
     {
-        Module1.aidh(pPtr, ptr);
+        Module1.ResetWitnessVisibleObserver(pPtr, ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]

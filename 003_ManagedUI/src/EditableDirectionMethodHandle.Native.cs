@@ -34,7 +34,7 @@ partial class EditableDirectionMethodHandle
 
 internal partial class Module1
 {
-	internal static unsafe void adxm(NativeLayouts.NativeBlob082* slot)
+	internal static unsafe void ResetEditableDirectionMethodHandle(NativeLayouts.NativeBlob082* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -20,7 +20,7 @@ public sealed partial class EditableDirectionMethodHandle : IDisposable {
 		return ret;
 	}
 	public unsafe void reset() {
-		Module1.adxm(pPtr);
+		Module1.ResetEditableDirectionMethodHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 	[HandleProcessCorruptedStateExceptions]

@@ -35,7 +35,7 @@ partial class EditableGeometryObserverHandle2
 
 internal partial class Module1
 {
-	internal static unsafe void aise(global::NativeLayouts.Block16Part50* slot, global::ManagedUI.Interop.OpaqueBlock122* ptr)
+	internal static unsafe void ResetEditableGeometryObserverHandle2(global::NativeLayouts.Block16Part50* slot, global::ManagedUI.Interop.OpaqueBlock122* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -12,7 +12,7 @@ public sealed partial class EditableGeometryObserverHandle2 : IDisposable
     /// </summary>
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock122* ptr)
     {
-        Module1.aise(this.pPtr, ptr);
+        Module1.ResetEditableGeometryObserverHandle2(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -34,7 +34,7 @@ partial class EditableOriginalSurfaceHandle
 
 internal partial class Module1
 {
-	internal static unsafe void adxk(NativeLayouts.NativeBlob083* slot)
+	internal static unsafe void ResetEditableOriginalSurfaceHandle(NativeLayouts.NativeBlob083* slot)
 	{
 		ClearSlot(slot);
 	}

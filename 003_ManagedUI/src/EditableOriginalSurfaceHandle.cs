@@ -19,7 +19,7 @@ public sealed partial class EditableOriginalSurfaceHandle : IDisposable {
 		return ret;
 	}
 	public unsafe void reset() {
-		Module1.adxk(pPtr);
+		Module1.ResetEditableOriginalSurfaceHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 	[HandleProcessCorruptedStateExceptions]

@@ -67,12 +67,12 @@ partial class EditableGeometryObserverHandle3
 
 internal partial class Module1
 {
-	internal static unsafe void amab(NativeLayouts.NativeBlob075* slot)
+	internal static unsafe void ResetEditableGeometryTypeHandle2(NativeLayouts.NativeBlob075* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void ambj(NativeLayouts.NativeRecord116* slot, ManagedUI.Interop.OpaqueBlock054* ptr)
+	internal static unsafe void ResetEditableGeometryObserverHandle3(NativeLayouts.NativeRecord116* slot, ManagedUI.Interop.OpaqueBlock054* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

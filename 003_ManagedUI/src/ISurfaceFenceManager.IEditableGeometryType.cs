@@ -31,7 +31,7 @@ public sealed partial class EditableGeometryTypeHandle2 : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-       Module1.amab(pPtr);
+       Module1.ResetEditableGeometryTypeHandle2(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -67,7 +67,7 @@ public sealed partial class EditableGeometryObserverHandle3 : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock054* ptr)
     {
-        Module1.ambj(pPtr, ptr);
+        Module1.ResetEditableGeometryObserverHandle3(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

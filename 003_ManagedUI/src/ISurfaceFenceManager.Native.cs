@@ -67,12 +67,12 @@ partial class SurfaceFenceObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void amad(NativeLayouts.NativeBlob076* slot)
+	internal static unsafe void ResetSurfaceFenceManagerHandle(NativeLayouts.NativeBlob076* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void ambi(NativeLayouts.NativeRecord117* slot, ManagedUI.Interop.OpaqueBlock055* ptr)
+	internal static unsafe void ResetSurfaceFenceObserverHandle(NativeLayouts.NativeRecord117* slot, ManagedUI.Interop.OpaqueBlock055* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

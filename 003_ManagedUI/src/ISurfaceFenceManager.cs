@@ -32,7 +32,7 @@ public sealed partial class SurfaceFenceManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-       Module1.amad(pPtr);
+       Module1.ResetSurfaceFenceManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -69,7 +69,7 @@ public sealed partial class SurfaceFenceObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock055* ptr)
     {
-        Module1.ambi(pPtr, ptr);
+        Module1.ResetSurfaceFenceObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

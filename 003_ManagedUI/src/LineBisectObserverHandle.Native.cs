@@ -35,7 +35,7 @@ partial class LineBisectObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void akhx(Block16Part55* slot, OpaqueBlock127* ptr)
+	internal static unsafe void ResetLineBisectObserverHandle(Block16Part55* slot, OpaqueBlock127* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

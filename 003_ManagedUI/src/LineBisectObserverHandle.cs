@@ -13,7 +13,7 @@ public sealed partial class LineBisectObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(OpaqueBlock127* ptr)
     {
-        Module1.akhx(this.pPtr, ptr);
+        Module1.ResetLineBisectObserverHandle(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -36,7 +36,7 @@ partial class ModelHandle
 
 internal partial class Module1
 {
-	internal static unsafe void anlo(Block16Part14* slot, OpaqueBlock086* ptr)
+	internal static unsafe void ResetModelHandle(Block16Part14* slot, OpaqueBlock086* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -10,7 +10,7 @@ public sealed partial class ModelHandle : IDisposable {
 
     public unsafe void reset(OpaqueBlock086* ptr) {
         // Takes ownership of ptr; the previously held object is released by the native call.
-        Module1.anlo(pPtr, ptr);
+        Module1.ResetModelHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -73,7 +73,7 @@ internal partial class Module1
 		return GCHandle.FromIntPtr((IntPtr)((ManagedObserver*)observer)->Owner).Target;
 	}
 
-	internal static unsafe void abvs(NativeLayouts.NativeRecord97* slot, ManagedUI.Interop.OpaqueBlock035* ptr)
+	internal static unsafe void ResetModelObserverHandle(NativeLayouts.NativeRecord97* slot, ManagedUI.Interop.OpaqueBlock035* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -14,7 +14,7 @@ public sealed partial class ModelObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock035* ptr)
     {
-        Module1.abvs(pPtr, ptr);
+        Module1.ResetModelObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

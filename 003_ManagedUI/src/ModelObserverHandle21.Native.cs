@@ -35,7 +35,7 @@ partial class ModelObserverHandle21
 
 internal partial class Module1
 {
-	internal static unsafe void adzm(NativeLayouts.NativeRecord1232* slot, ManagedUI.Interop.OpaqueBlock061* ptr)
+	internal static unsafe void ResetModelObserverHandle21(NativeLayouts.NativeRecord1232* slot, ManagedUI.Interop.OpaqueBlock061* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

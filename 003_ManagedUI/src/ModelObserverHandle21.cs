@@ -8,7 +8,7 @@ public sealed partial class ModelObserverHandle21 : IDisposable {
 	/// </summary>
 	private unsafe NativeLayouts.NativeRecord1232* pPtr;
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock061* ptr) {
-		Module1.adzm(pPtr, ptr);
+		Module1.ResetModelObserverHandle21(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 	[HandleProcessCorruptedStateExceptions]

@@ -64,12 +64,12 @@ partial class DraftGeometryTypeObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void adds(NativeLayouts.NativeRecord109* slot, ManagedUI.Interop.OpaqueBlock047* ptr)
+	internal static unsafe void ResetDraftGeometryTypeObserverHandle(NativeLayouts.NativeRecord109* slot, ManagedUI.Interop.OpaqueBlock047* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void adat(NativeLayouts.NativeBlob068* slot)
+	internal static unsafe void ResetDraftGeometryTypeHandle(NativeLayouts.NativeBlob068* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -30,7 +30,7 @@ public sealed partial class DraftGeometryTypeHandle : IDisposable
     {
         // Releases the native model but keeps this handle, so GetNativeModel may still be called
         // afterwards.
-        Module1.adat(pPtr);
+        Module1.ResetDraftGeometryTypeHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -63,7 +63,7 @@ public sealed partial class DraftGeometryTypeObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock047* ptr)
     {
         // The observer is rebound to the given block rather than released.
-        Module1.adds(pPtr, ptr);
+        Module1.ResetDraftGeometryTypeObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

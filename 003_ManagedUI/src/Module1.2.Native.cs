@@ -63,12 +63,12 @@ partial class NativeModelObserverHandle2
 
 internal partial class Module1
 {
-	internal static unsafe void adij(NativeBlob070* slot)
+	internal static unsafe void ResetNativeSurfaceEditModelHandle(NativeBlob070* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void adix(NativeRecord111* slot, OpaqueBlock049* ptr)
+	internal static unsafe void ResetNativeModelObserverHandle2(NativeRecord111* slot, OpaqueBlock049* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

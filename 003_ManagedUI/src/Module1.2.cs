@@ -25,7 +25,7 @@ public sealed partial class NativeSurfaceEditModelHandle : System.IDisposable
     public unsafe void reset() {
         // Releases the held manager but leaves the handle object alive; Dispose still has to run
         // afterwards.
-        Module1.adij(pPtr);
+        Module1.ResetNativeSurfaceEditModelHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -56,7 +56,7 @@ public sealed partial class NativeModelObserverHandle2 : System.IDisposable
     /// Replaces the observed native object with ptr and releases the previous one.
     /// </summary>
     public unsafe void reset( OpaqueBlock049* ptr ) {
-        Module1.adix(pPtr, ptr);
+        Module1.ResetNativeModelObserverHandle2(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

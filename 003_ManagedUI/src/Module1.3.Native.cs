@@ -61,12 +61,12 @@ partial class ManagedPointerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void adxo(NativeBlob084* slot)
+	internal static unsafe void ResetSurfaceFilletToPlaneHandle(NativeBlob084* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void adzk(NativeRecord1252* slot, OpaqueBlock063* ptr)
+	internal static unsafe void ResetManagedPointerHandle(NativeRecord1252* slot, OpaqueBlock063* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

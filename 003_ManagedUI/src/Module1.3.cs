@@ -31,7 +31,7 @@ public unsafe sealed partial class SurfaceFilletToPlaneHandle : IDisposable {
 
     public void reset() {
         // The reset is delegated to native code; the object is kept alive until that call returns.
-        Module1.adxo(pPtr);
+        Module1.ResetSurfaceFilletToPlaneHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -71,7 +71,7 @@ public unsafe sealed partial class ManagedPointerHandle : IDisposable {
 
     public void reset(OpaqueBlock063* ptr) {
         // The new pointer is passed to native code, which handles any release of the previous one.
-        Module1.adzk(pPtr, ptr);
+        Module1.ResetManagedPointerHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -33,7 +33,7 @@ partial class NativeAttributesObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void amns(NativeLayouts.NativeRecord1312* slot, ManagedUI.Interop.OpaqueBlock069* ptr)
+	internal static unsafe void ResetNativeAttributesObserverHandle(NativeLayouts.NativeRecord1312* slot, ManagedUI.Interop.OpaqueBlock069* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -13,7 +13,7 @@ public sealed partial class NativeAttributesObserverHandle: IDisposable
     /// </summary>
     unsafe public void reset(ManagedUI.Interop.OpaqueBlock069* ptr)
     {
-        Module1.amns(pPtr, ptr);
+        Module1.ResetNativeAttributesObserverHandle(pPtr, ptr);
         System.GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ partial class NativeBlockManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abgx(global::NativeLayouts.NativeBlob046* slot)
+	internal static unsafe void ResetNativeBlockManagerHandle(global::NativeLayouts.NativeBlob046* slot)
 	{
 		ClearSlot(slot);
 	}

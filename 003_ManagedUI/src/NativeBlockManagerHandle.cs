@@ -26,7 +26,7 @@ public sealed partial class NativeBlockManagerHandle : global::System.IDisposabl
     /// Releases what the native slot points to. The handle itself stays usable until Dispose.
     /// </summary>
     public unsafe void reset() {
-        global::Module1.abgx(this.pPtr);
+        global::Module1.ResetNativeBlockManagerHandle(this.pPtr);
         GC.KeepAlive(this);
     }
     

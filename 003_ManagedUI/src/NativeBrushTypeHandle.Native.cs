@@ -25,7 +25,7 @@ partial class NativeBrushTypeHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aaqo(NativeLayouts.BrushTypeNative* slot)
+	internal static unsafe void ResetNativeBrushTypeHandle(NativeLayouts.BrushTypeNative* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -31,7 +31,7 @@ public sealed partial class NativeBrushTypeHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.aaqo(this.pPtr);
+        Module1.ResetNativeBrushTypeHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ partial class NativeEditableAttributesHandle
 
 internal partial class Module1
 {
-	internal static unsafe void ammk(NativeLayouts.NativeBlob090* slot)
+	internal static unsafe void ResetNativeEditableAttributesHandle(NativeLayouts.NativeBlob090* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -27,7 +27,7 @@ public sealed partial class NativeEditableAttributesHandle: IDisposable
     unsafe public void reset()
     {
         // Frees the native attributes object but leaves this handle usable for Dispose.
-        Module1.ammk(pPtr);
+        Module1.ResetNativeEditableAttributesHandle(pPtr);
         System.GC.KeepAlive(this);
     }
 

@@ -37,7 +37,7 @@ partial class NativeEditableGeometryHandle3
 
 internal partial class Module1
 {
-	internal static unsafe void aejk(NativeLayouts.NativeBlob096* slot)
+	internal static unsafe void ResetNativeEditableGeometryHandle3(NativeLayouts.NativeBlob096* slot)
 	{
 		ClearSlot(slot);
 	}

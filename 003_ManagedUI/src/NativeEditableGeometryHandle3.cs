@@ -30,7 +30,7 @@ public sealed partial class NativeEditableGeometryHandle3 : IDisposable
     public unsafe void reset()
     {
         // Clears the native geometry target.
-        Module1.aejk(pPtr);
+        Module1.ResetNativeEditableGeometryHandle3(pPtr);
         GC.KeepAlive(this);
     }
 

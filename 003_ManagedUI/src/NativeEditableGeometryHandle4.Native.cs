@@ -35,7 +35,7 @@ partial class NativeEditableGeometryHandle4
 
 internal partial class Module1
 {
-	internal static unsafe void aiqw(global::NativeLayouts.NativeRecord8* slot)
+	internal static unsafe void ResetNativeEditableGeometryHandle4(global::NativeLayouts.NativeRecord8* slot)
 	{
 		ClearSlot(slot);
 	}

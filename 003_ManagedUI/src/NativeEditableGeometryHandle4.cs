@@ -33,7 +33,7 @@ public sealed partial class NativeEditableGeometryHandle4 : IDisposable
     public unsafe void reset()
     {
         // Clears the held geometry pointer in native code without disposing this wrapper.
-        Module1.aiqw(this.pPtr);
+        Module1.ResetNativeEditableGeometryHandle4(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ partial class NativeEditableGeometryHandle5
 
 internal partial class Module1
 {
-	internal static unsafe void amuq(NativeLayouts.NativeBlob094* slot)
+	internal static unsafe void ResetNativeEditableGeometryHandle5(NativeLayouts.NativeBlob094* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -19,11 +19,11 @@ public sealed partial class NativeEditableGeometryHandle5 : System.IDisposable {
     }
     
     /// <summary>
-    /// Releases the object in the slot through Module1.amuq; the handle itself stays usable until
+    /// Releases the object in the slot through Module1.ResetNativeEditableGeometryHandle5; the handle itself stays usable until
     /// Dispose.
     /// </summary>
     public unsafe void reset() {
-        Module1.amuq(pPtr);
+        Module1.ResetNativeEditableGeometryHandle5(pPtr);
         System.GC.KeepAlive(this);
     }
     

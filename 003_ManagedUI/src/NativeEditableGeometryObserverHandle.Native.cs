@@ -33,7 +33,7 @@ partial class NativeEditableGeometryObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void amvy(NativeLayouts.Block16Part01* slot, ManagedUI.Interop.OpaqueBlock073* ptr)
+	internal static unsafe void ResetNativeEditableGeometryObserverHandle(NativeLayouts.Block16Part01* slot, ManagedUI.Interop.OpaqueBlock073* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

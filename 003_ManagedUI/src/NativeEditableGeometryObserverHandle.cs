@@ -2,10 +2,10 @@ public sealed partial class NativeEditableGeometryObserverHandle : System.IDispo
     private unsafe NativeLayouts.Block16Part01* pPtr;
     
     /// <summary>
-    /// Hands the observer block to Module1.amvy, which replaces what this handle holds.
+    /// Hands the observer block to Module1.ResetNativeEditableGeometryObserverHandle, which replaces what this handle holds.
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock073* ptr) {
-        Module1.amvy(pPtr, ptr);
+        Module1.ResetNativeEditableGeometryObserverHandle(pPtr, ptr);
         System.GC.KeepAlive(this);
     }
     

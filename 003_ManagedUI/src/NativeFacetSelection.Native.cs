@@ -34,7 +34,7 @@ partial class NativeFacetSelection
 
 internal partial class Module1
 {
-	internal static unsafe void aaqq(NativeLayouts.FacetSelectionNative* slot)
+	internal static unsafe void ResetNativeFacetSelection(NativeLayouts.FacetSelectionNative* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -31,7 +31,7 @@ public sealed partial class NativeFacetSelection : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.aaqq(this.pPtr);
+        Module1.ResetNativeFacetSelection(this.pPtr);
         GC.KeepAlive(this);
     }
 

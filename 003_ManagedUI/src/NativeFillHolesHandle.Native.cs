@@ -25,7 +25,7 @@ partial class NativeFillHolesHandle
 
 internal partial class Module1
 {
-	internal static unsafe void ameg(NativeLayouts.NativeBlob078* slot)
+	internal static unsafe void ResetNativeFillHolesHandle(NativeLayouts.NativeBlob078* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -29,7 +29,7 @@ public sealed partial class NativeFillHolesHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.ameg(pPtr);
+		Module1.ResetNativeFillHolesHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

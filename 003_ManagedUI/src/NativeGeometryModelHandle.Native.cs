@@ -26,7 +26,7 @@ partial class NativeGeometryModelHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aerd(global::NativeLayouts.NativeBlob057* slot)
+	internal static unsafe void ResetNativeGeometryModelHandle(global::NativeLayouts.NativeBlob057* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -26,7 +26,7 @@ public sealed partial class NativeGeometryModelHandle : global::System.IDisposab
 	public unsafe void reset()
 	{
 		// Releases the held native model. The handle stays usable for Dispose.
-		Module1.@aerd(this.pPtr);
+		Module1.ResetNativeGeometryModelHandle(this.pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -25,7 +25,7 @@ partial class NativeGeometryObserverHandle2
 
 internal partial class Module1
 {
-	internal static unsafe void aeto(global::NativeLayouts.NativeRecord99* slot, global::ManagedUI.Interop.OpaqueBlock037* ptr)
+	internal static unsafe void ResetNativeGeometryObserverHandle2(global::NativeLayouts.NativeRecord99* slot, global::ManagedUI.Interop.OpaqueBlock037* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

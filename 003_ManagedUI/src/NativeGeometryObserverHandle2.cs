@@ -9,7 +9,7 @@ public sealed partial class NativeGeometryObserverHandle2 : global::System.IDisp
 	/// </summary>
 	public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock037* ptr)
 	{
-		Module1.@aeto(this.pPtr, ptr);
+		Module1.ResetNativeGeometryObserverHandle2(this.pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

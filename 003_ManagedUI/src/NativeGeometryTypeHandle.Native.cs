@@ -25,7 +25,7 @@ partial class FillHolesGeometryTypeHandle
 
 internal partial class Module1
 {
-	internal static unsafe void amee(NativeLayouts.NativeBlob077* slot)
+	internal static unsafe void ResetFillHolesGeometryTypeHandle(NativeLayouts.NativeBlob077* slot)
 	{
 		ClearSlot(slot);
 	}

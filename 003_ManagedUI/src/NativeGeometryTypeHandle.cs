@@ -30,7 +30,7 @@ public sealed partial class FillHolesGeometryTypeHandle : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.amee(pPtr);
+		Module1.ResetFillHolesGeometryTypeHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

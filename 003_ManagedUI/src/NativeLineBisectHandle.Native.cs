@@ -35,7 +35,7 @@ partial class NativeLineBisectHandle
 
 internal partial class Module1
 {
-	internal static unsafe void akhj(NativeRecord13* slot)
+	internal static unsafe void ResetNativeLineBisectHandle(NativeRecord13* slot)
 	{
 		ClearSlot(slot);
 	}

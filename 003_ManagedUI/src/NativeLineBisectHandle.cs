@@ -32,7 +32,7 @@ public sealed partial class NativeLineBisectHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.akhj(this.pPtr);
+        Module1.ResetNativeLineBisectHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -35,7 +35,7 @@ partial class NativeModelHandle10
 
 internal partial class Module1
 {
-	internal static unsafe void akfh(NativeRecord11* slot)
+	internal static unsafe void ResetNativeModelHandle10(NativeRecord11* slot)
 	{
 		ClearSlot(slot);
 	}

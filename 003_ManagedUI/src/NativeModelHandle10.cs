@@ -32,7 +32,7 @@ public sealed partial class NativeModelHandle10 : IDisposable
 
     public unsafe void reset()
     {
-        Module1.akfh(this.pPtr);
+        Module1.ResetNativeModelHandle10(this.pPtr);
         GC.KeepAlive(this);
     }
 

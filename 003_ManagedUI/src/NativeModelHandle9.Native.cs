@@ -35,7 +35,7 @@ partial class EllipseManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aiqy(global::NativeLayouts.NativeRecord9* slot)
+	internal static unsafe void ResetEllipseManagerHandle(global::NativeLayouts.NativeRecord9* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -36,7 +36,7 @@ public sealed partial class EllipseManagerHandle : IDisposable
     {
         // Hands the record to native code to clear the held manager. The wrapper itself stays
         // usable for Dispose.
-        Module1.aiqy(this.pPtr);
+        Module1.ResetEllipseManagerHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -33,7 +33,7 @@ partial class NativeModelObserverHandle10
 
 internal partial class Module1
 {
-	internal static unsafe void amvx(NativeLayouts.Block16Part02* slot, ManagedUI.Interop.OpaqueBlock074* ptr)
+	internal static unsafe void ResetNativeModelObserverHandle10(NativeLayouts.Block16Part02* slot, ManagedUI.Interop.OpaqueBlock074* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

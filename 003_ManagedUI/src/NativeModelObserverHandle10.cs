@@ -2,10 +2,10 @@ public sealed partial class NativeModelObserverHandle10 : System.IDisposable {
     private unsafe NativeLayouts.Block16Part02* pPtr;
 
     /// <summary>
-    /// Passes the observer block to Module1.amvx, which changes what this handle holds.
+    /// Passes the observer block to Module1.ResetNativeModelObserverHandle10, which changes what this handle holds.
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock074* ptr) {
-        Module1.amvx(pPtr, ptr);
+        Module1.ResetNativeModelObserverHandle10(pPtr, ptr);
         System.GC.KeepAlive(this);
     }
 

@@ -33,7 +33,7 @@ partial class NativeModelObserverHandle14
 
 internal partial class Module1
 {
-	internal static unsafe void abii(global::NativeLayouts.NativeRecord91* slot, global::ManagedUI.Interop.OpaqueBlock029* ptr)
+	internal static unsafe void ResetNativeModelObserverHandle14(global::NativeLayouts.NativeRecord91* slot, global::ManagedUI.Interop.OpaqueBlock029* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -8,7 +8,7 @@ public sealed partial class NativeModelObserverHandle14 : global::System.IDispos
     /// Replaces the observer target held by the native record with ptr.
     /// </summary>
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock029* ptr) {
-        global::Module1.abii(this.pPtr, ptr);
+        global::Module1.ResetNativeModelObserverHandle14(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
     

@@ -33,7 +33,7 @@ partial class NativeModelObserverHandle9
 
 internal partial class Module1
 {
-	internal static unsafe void amnr(NativeLayouts.NativeRecord1322* slot, ManagedUI.Interop.OpaqueBlock070* ptr)
+	internal static unsafe void ResetNativeModelObserverHandle9(NativeLayouts.NativeRecord1322* slot, ManagedUI.Interop.OpaqueBlock070* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

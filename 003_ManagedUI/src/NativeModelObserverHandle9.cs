@@ -13,7 +13,7 @@ public sealed partial class NativeModelObserverHandle9: IDisposable
     /// </summary>
     unsafe public void reset(ManagedUI.Interop.OpaqueBlock070* ptr)
     {
-        Module1.amnr(pPtr, ptr);
+        Module1.ResetNativeModelObserverHandle9(pPtr, ptr);
         System.GC.KeepAlive(this);
     }
 

@@ -32,7 +32,7 @@ partial class NativeModelReference
 
 internal partial class Module1
 {
-	internal static unsafe void ajdj(NativeLayouts.NativeRecord18* slot)
+	internal static unsafe void ResetNativeModelReference(NativeLayouts.NativeRecord18* slot)
 	{
 		ClearSlot(slot);
 	}

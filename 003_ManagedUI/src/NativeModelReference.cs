@@ -25,7 +25,7 @@ public sealed partial class NativeModelReference : global::System.IDisposable
   {
     // Releases the referenced native model. Call it only after every user of the model pointer is
     // done, because the pointer read from pPtr is no longer meaningful afterwards.
-    Module1.ajdj (this.pPtr);
+    Module1.ResetNativeModelReference (this.pPtr);
     global::System.GC.KeepAlive (this);
   }
 

@@ -33,7 +33,7 @@ partial class NativeObserverReference
 
 internal partial class Module1
 {
-	internal static unsafe void ajer(NativeLayouts.Block16Part60* slot, ManagedUI.Interop.OpaqueBlock132* ptr)
+	internal static unsafe void ResetNativeObserverReference(NativeLayouts.Block16Part60* slot, ManagedUI.Interop.OpaqueBlock132* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

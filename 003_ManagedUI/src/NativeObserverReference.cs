@@ -8,7 +8,7 @@ public sealed partial class NativeObserverReference : global::System.IDisposable
   public unsafe void reset (ManagedUI.Interop.OpaqueBlock132* ptr)
   {
     // Rebinds the observer to the native block passed in.
-    Module1.ajer (this.pPtr, ptr);
+    Module1.ResetNativeObserverReference (this.pPtr, ptr);
     global::System.GC.KeepAlive (this);
   }
 

@@ -32,7 +32,7 @@ partial class NativePushPullHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abgv(global::NativeLayouts.NativeBlob045* slot)
+	internal static unsafe void ResetNativePushPullHandle(global::NativeLayouts.NativeBlob045* slot)
 	{
 		ClearSlot(slot);
 	}

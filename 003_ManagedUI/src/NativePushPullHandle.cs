@@ -26,7 +26,7 @@ public sealed partial class NativePushPullHandle : global::System.IDisposable {
     /// Releases the object the native slot points to. The handle stays alive until Dispose.
     /// </summary>
     public unsafe void reset() {
-        global::Module1.abgv(this.pPtr);
+        global::Module1.ResetNativePushPullHandle(this.pPtr);
         GC.KeepAlive(this);
     }
     

@@ -33,7 +33,7 @@ partial class NativePushPullObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abih(global::NativeLayouts.NativeRecord90* slot, global::ManagedUI.Interop.OpaqueBlock028* ptr)
+	internal static unsafe void ResetNativePushPullObserverHandle(global::NativeLayouts.NativeRecord90* slot, global::ManagedUI.Interop.OpaqueBlock028* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -8,7 +8,7 @@ public sealed partial class NativePushPullObserverHandle : global::System.IDispo
     /// Swaps the observer target held in the native record for ptr.
     /// </summary>
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock028* ptr) {
-        global::Module1.abih(this.pPtr, ptr);
+        global::Module1.ResetNativePushPullObserverHandle(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
     

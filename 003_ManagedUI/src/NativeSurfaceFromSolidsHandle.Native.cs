@@ -32,7 +32,7 @@ partial class NativeSurfaceFromSolidsHandle
 
 internal partial class Module1
 {
-	internal static unsafe void ammm(NativeLayouts.NativeBlob091* slot)
+	internal static unsafe void ResetNativeSurfaceFromSolidsHandle(NativeLayouts.NativeBlob091* slot)
 	{
 		ClearSlot(slot);
 	}

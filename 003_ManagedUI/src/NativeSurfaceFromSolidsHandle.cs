@@ -28,7 +28,7 @@ public sealed partial class NativeSurfaceFromSolidsHandle: IDisposable
     {
         // Releases what the handle points to while keeping the handle object; later
         // GetNativePointer calls read whatever the native side leaves in the slot.
-        Module1.ammm(pPtr);
+        Module1.ResetNativeSurfaceFromSolidsHandle(pPtr);
         System.GC.KeepAlive(this);
     }
 

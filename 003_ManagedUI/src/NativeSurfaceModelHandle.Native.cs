@@ -37,7 +37,7 @@ partial class NativeSurfaceModelHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aejm(NativeLayouts.NativeBlob097* slot)
+	internal static unsafe void ResetNativeSurfaceModelHandle(NativeLayouts.NativeBlob097* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -32,7 +32,7 @@ public sealed partial class NativeSurfaceModelHandle : IDisposable
     {
         // Clears the native target; GetTarget after this returns whatever the native side left in
         // the slot.
-        Module1.aejm(pPtr);
+        Module1.ResetNativeSurfaceModelHandle(pPtr);
         GC.KeepAlive(this);
     }
 

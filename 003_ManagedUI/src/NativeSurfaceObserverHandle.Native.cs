@@ -38,7 +38,7 @@ partial class NativeSurfaceObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aekr(NativeLayouts.Block16Part04* slot, ManagedUI.Interop.OpaqueBlock076* ptr)
+	internal static unsafe void ResetNativeSurfaceObserverHandle(NativeLayouts.Block16Part04* slot, ManagedUI.Interop.OpaqueBlock076* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

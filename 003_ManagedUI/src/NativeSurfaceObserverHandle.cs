@@ -12,7 +12,7 @@ public sealed partial class NativeSurfaceObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock076* ptr)
     {
         // Replaces the observer target; the previous one is released by the native side, not here.
-        Module1.aekr(pPtr, ptr);
+        Module1.ResetNativeSurfaceObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

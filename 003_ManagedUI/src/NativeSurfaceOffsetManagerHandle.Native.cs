@@ -32,7 +32,7 @@ partial class NativeSurfaceOffsetManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void amus(NativeLayouts.NativeBlob095* slot)
+	internal static unsafe void ResetNativeSurfaceOffsetManagerHandle(NativeLayouts.NativeBlob095* slot)
 	{
 		ClearSlot(slot);
 	}

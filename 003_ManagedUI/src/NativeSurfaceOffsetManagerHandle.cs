@@ -19,10 +19,10 @@ public sealed partial class NativeSurfaceOffsetManagerHandle : System.IDisposabl
 
     /// <summary>
     /// Releases the native object held in the slot; later reads from GetNativeModel reflect
-    /// whatever Module1.amus leaves there.
+    /// whatever Module1.ResetNativeSurfaceOffsetManagerHandle leaves there.
     /// </summary>
     public unsafe void reset() {
-        Module1.amus(pPtr);
+        Module1.ResetNativeSurfaceOffsetManagerHandle(pPtr);
         System.GC.KeepAlive(this);
     }
 

@@ -35,7 +35,7 @@ partial class NativeTangencyModelHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aere(global::NativeLayouts.NativeBlob098* slot)
+	internal static unsafe void ResetNativeTangencyModelHandle(global::NativeLayouts.NativeBlob098* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -28,7 +28,7 @@ public sealed partial class NativeTangencyModelHandle : global::System.IDisposab
 	{
 		// Releases the held native model through the native helper. The handle object itself stays
 		// usable for Dispose.
-		Module1.@aere(this.pPtr);
+		Module1.ResetNativeTangencyModelHandle(this.pPtr);
 		GC.KeepAlive(this);
 	}
 

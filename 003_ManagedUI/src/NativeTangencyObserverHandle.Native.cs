@@ -35,7 +35,7 @@ partial class NativeTangencyObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void aetu(global::NativeLayouts.Block16Part05* slot, global::ManagedUI.Interop.OpaqueBlock077* ptr)
+	internal static unsafe void ResetNativeTangencyObserverHandle(global::NativeLayouts.Block16Part05* slot, global::ManagedUI.Interop.OpaqueBlock077* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -9,7 +9,7 @@ public sealed partial class NativeTangencyObserverHandle : global::System.IDispo
 	/// </summary>
 	public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock077* ptr)
 	{
-		Module1.@aetu(this.pPtr, ptr);
+		Module1.ResetNativeTangencyObserverHandle(this.pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

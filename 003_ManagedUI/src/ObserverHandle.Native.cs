@@ -63,12 +63,12 @@ partial class PolarObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void afng(global::NativeLayouts.Block16Part25* slot, global::ManagedUI.Interop.OpaqueBlock097* ptr)
+	internal static unsafe void ResetObserverHandle(global::NativeLayouts.Block16Part25* slot, global::ManagedUI.Interop.OpaqueBlock097* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void afpj(global::NativeLayouts.Block16Part26* slot, global::ManagedUI.Interop.OpaqueBlock098* ptr)
+	internal static unsafe void ResetPolarObserverHandle(global::NativeLayouts.Block16Part26* slot, global::ManagedUI.Interop.OpaqueBlock098* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

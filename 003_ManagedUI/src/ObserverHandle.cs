@@ -5,11 +5,11 @@ public sealed partial class ObserverHandle : IDisposable {
 
     private unsafe global::NativeLayouts.Block16Part25* pPtr;
     /// <summary>
-    /// Passes the native observer block and the given pointer to Module1.afng. KeepAlive stops this
+    /// Passes the native observer block and the given pointer to Module1.ResetObserverHandle. KeepAlive stops this
     /// handle being finalized while that call is still running.
     /// </summary>
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock097* ptr) {
-        global::Module1.afng(pPtr, ptr);
+        global::Module1.ResetObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 
@@ -44,10 +44,10 @@ public sealed partial class PolarObserverHandle : IDisposable {
     private unsafe global::NativeLayouts.Block16Part26* pPtr;
     /// <summary>
     /// Polar counterpart of ObserverHandle.reset; it hands its native block and the pointer to
-    /// Module1.afpj.
+    /// Module1.ResetPolarObserverHandle.
     /// </summary>
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock098* ptr) {
-        global::Module1.afpj(pPtr, ptr);
+        global::Module1.ResetPolarObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -35,7 +35,7 @@ partial class OriginalSurfaceObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void adzl(NativeLayouts.NativeRecord1242* slot, ManagedUI.Interop.OpaqueBlock062* ptr)
+	internal static unsafe void ResetOriginalSurfaceObserverHandle(NativeLayouts.NativeRecord1242* slot, ManagedUI.Interop.OpaqueBlock062* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -8,7 +8,7 @@ public sealed partial class OriginalSurfaceObserverHandle : IDisposable {
 	/// </summary>
 	private unsafe NativeLayouts.NativeRecord1242* pPtr;
 	public unsafe void reset(ManagedUI.Interop.OpaqueBlock062* ptr) {
-		Module1.adzl(pPtr, ptr);
+		Module1.ResetOriginalSurfaceObserverHandle(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 	[HandleProcessCorruptedStateExceptions]

@@ -35,7 +35,7 @@ partial class PrimitiveTorusManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abva(NativeLayouts.NativeBlob053* slot)
+	internal static unsafe void ResetPrimitiveTorusManagerHandle(NativeLayouts.NativeBlob053* slot)
 	{
 		ClearSlot(slot);
 	}

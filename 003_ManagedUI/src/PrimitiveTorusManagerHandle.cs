@@ -34,7 +34,7 @@ public sealed partial class PrimitiveTorusManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.abva(pPtr);
+        Module1.ResetPrimitiveTorusManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 

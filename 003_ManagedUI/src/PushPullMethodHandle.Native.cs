@@ -25,7 +25,7 @@ partial class CylinderPushPullMethodHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abnm(NativeLayouts.NativeBlob049* slot)
+	internal static unsafe void ResetCylinderPushPullMethodHandle(NativeLayouts.NativeBlob049* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -31,7 +31,7 @@ public sealed unsafe partial class CylinderPushPullMethodHandle : IDisposable
 	public void reset()
 	{
 		// Releases the held method while this handle stays usable.
-		Module1.abnm(pPtr);
+		Module1.ResetCylinderPushPullMethodHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -25,7 +25,7 @@ partial class PushPullObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abpp(NativeLayouts.NativeRecord94* slot, ManagedUI.Interop.OpaqueBlock032* ptr)
+	internal static unsafe void ResetPushPullObserverHandle(NativeLayouts.NativeRecord94* slot, ManagedUI.Interop.OpaqueBlock032* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

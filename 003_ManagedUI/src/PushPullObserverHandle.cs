@@ -12,7 +12,7 @@ public sealed unsafe partial class PushPullObserverHandle : IDisposable
 	public void reset(ManagedUI.Interop.OpaqueBlock032* ptr)
 	{
 		// Replaces the held observer with the given pointer.
-		Module1.abpp(pPtr, ptr);
+		Module1.ResetPushPullObserverHandle(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 

@@ -35,7 +35,7 @@ partial class SafetyZoneManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abxg(NativeLayouts.NativeBlob054* slot)
+	internal static unsafe void ResetSafetyZoneManagerHandle(NativeLayouts.NativeBlob054* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -33,7 +33,7 @@ public sealed partial class SafetyZoneManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.abxg(pPtr);
+        Module1.ResetSafetyZoneManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -35,7 +35,7 @@ partial class SafetyZoneObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void abxv(NativeLayouts.NativeRecord98* slot, ManagedUI.Interop.OpaqueBlock036* ptr)
+	internal static unsafe void ResetSafetyZoneObserverHandle(NativeLayouts.NativeRecord98* slot, ManagedUI.Interop.OpaqueBlock036* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -14,7 +14,7 @@ public sealed partial class SafetyZoneObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock036* ptr)
     {
-        Module1.abxv(pPtr, ptr);
+        Module1.ResetSafetyZoneObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

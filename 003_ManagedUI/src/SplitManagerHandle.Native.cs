@@ -35,7 +35,7 @@ partial class SplitManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void anla(NativeBlob107* slot)
+	internal static unsafe void ResetSplitManagerHandle(NativeBlob107* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -24,7 +24,7 @@ public sealed partial class SplitManagerHandle : IDisposable {
     }
 
     public unsafe void reset() {
-        Module1.anla(pPtr);
+        Module1.ResetSplitManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 

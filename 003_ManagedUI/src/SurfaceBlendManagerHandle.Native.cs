@@ -35,7 +35,7 @@ partial class SurfaceBlendManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void acnc(NativeLayouts.NativeBlob061* slot)
+	internal static unsafe void ResetSurfaceBlendManagerHandle(NativeLayouts.NativeBlob061* slot)
 	{
 		ClearSlot(slot);
 	}

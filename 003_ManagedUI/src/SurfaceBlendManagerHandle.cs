@@ -32,7 +32,7 @@ public sealed partial class SurfaceBlendManagerHandle : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.acnc(pPtr);
+		Module1.ResetSurfaceBlendManagerHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -24,7 +24,7 @@ partial class UnmanagedLayerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void agjd(NativeLayouts.Block16Part35* slot, ManagedUI.Interop.OpaqueBlock107* ptr)
+	internal static unsafe void ResetUnmanagedLayerHandle(NativeLayouts.Block16Part35* slot, ManagedUI.Interop.OpaqueBlock107* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -11,7 +11,7 @@ public sealed unsafe partial class UnmanagedLayerHandle : IDisposable {
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock107* ptr)
     {
         // The native helper swaps the owned block for ptr.
-        Module1.agjd(this.pPtr, ptr);
+        Module1.ResetUnmanagedLayerHandle(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
     

@@ -24,7 +24,7 @@ partial class UnmanagedSourceHandle
 
 internal partial class Module1
 {
-	internal static unsafe void agjc(NativeLayouts.Block16Part36* slot, ManagedUI.Interop.OpaqueBlock108* ptr)
+	internal static unsafe void ResetUnmanagedSourceHandle(NativeLayouts.Block16Part36* slot, ManagedUI.Interop.OpaqueBlock108* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -11,7 +11,7 @@ public sealed unsafe partial class UnmanagedSourceHandle : IDisposable {
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock108* ptr)
     {
         // The native helper replaces the block pPtr points to with ptr.
-        Module1.agjc(this.pPtr, ptr);
+        Module1.ResetUnmanagedSourceHandle(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
     

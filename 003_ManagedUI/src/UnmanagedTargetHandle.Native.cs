@@ -24,7 +24,7 @@ partial class UnmanagedTargetHandle
 
 internal partial class Module1
 {
-	internal static unsafe void agfa(NativeLayouts.Block16Part33* slot, ManagedUI.Interop.OpaqueBlock105* ptr)
+	internal static unsafe void ResetUnmanagedTargetHandle(NativeLayouts.Block16Part33* slot, ManagedUI.Interop.OpaqueBlock105* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -13,7 +13,7 @@ public sealed unsafe partial class UnmanagedTargetHandle : IDisposable {
     // Methods
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock105* ptr)
     {
-        Module1.agfa(this.pPtr, ptr);
+        Module1.ResetUnmanagedTargetHandle(this.pPtr, ptr);
         // Keeps this object reachable until the native call returns, so finalization cannot free
         // pPtr mid-call.
         GC.KeepAlive(this);

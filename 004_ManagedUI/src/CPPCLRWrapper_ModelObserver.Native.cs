@@ -37,12 +37,12 @@ partial class ModelObserverHandle5
 
 internal partial class Module1
 {
-    internal static unsafe void axbq(global::NativeInterop.NativeSpanQuartz* cell)
+    internal static unsafe void ResetSurfaceOverflowUVHandle(global::NativeInterop.NativeSpanQuartz* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void axbc(global::NativeInterop.NativeBlock0512* cell)
+    internal static unsafe void ResetModelObserverHandle5(global::NativeInterop.NativeBlock0512* cell)
     {
         ResetObserverSlot(cell, null);
     }

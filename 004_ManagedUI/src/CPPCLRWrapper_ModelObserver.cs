@@ -34,7 +34,7 @@ public sealed partial class SurfaceOverflowUVHandle : System.IDisposable
 	{
 		// Passes the native block to the module-level reset routine; the KeepAlive after it keeps
 		// the block from being finalized during the call.
-		Module1.axbq(pPtr);
+		Module1.ResetSurfaceOverflowUVHandle(pPtr);
 		System.GC.KeepAlive(this);
 	}
 
@@ -73,7 +73,7 @@ public sealed partial class ModelObserverHandle5 : System.IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.axbc(pPtr);
+		Module1.ResetModelObserverHandle5(pPtr);
 		System.GC.KeepAlive(this);
 	}
 

@@ -19,7 +19,7 @@ partial class CollectionObserverHandle4
 
 internal partial class Module1
 {
-    internal static unsafe void apxl(global::NativeInterop.NativeRecord034* cell)
+    internal static unsafe void ResetCollectionObserverHandle4(global::NativeInterop.NativeRecord034* cell)
     {
         ResetObserverSlot(cell, null);
     }

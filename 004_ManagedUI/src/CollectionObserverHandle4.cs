@@ -18,7 +18,7 @@ unsafe public sealed partial class CollectionObserverHandle4 : IDisposable
 
     public void reset()
     {
-        Module1.apxl(pPtr);
+        Module1.ResetCollectionObserverHandle4(pPtr);
         GC.KeepAlive(this);
     }
 

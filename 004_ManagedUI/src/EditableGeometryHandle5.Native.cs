@@ -18,7 +18,7 @@ partial class EditableGeometryHandle5
 
 internal partial class Module1
 {
-    internal static unsafe void bkeq(global::NativeInterop.NativeSpanViolet* cell)
+    internal static unsafe void ResetEditableGeometryHandle5(global::NativeInterop.NativeSpanViolet* cell)
     {
         ClearSlot(cell);
     }

@@ -22,7 +22,7 @@ public sealed partial class EditableGeometryHandle5 : IDisposable
     {
         // Native reset of the held pointer; GetHandle is expected to yield the reset state
         // afterwards.
-        Module1.bkeq(pPtr);
+        Module1.ResetEditableGeometryHandle5(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -27,7 +27,7 @@ partial class EditableGeometryHandle6
 
 internal partial class Module1
 {
-    internal static unsafe void bkmu(global::NativeInterop.NativeSpanXenon* cell)
+    internal static unsafe void ResetEditableGeometryHandle6(global::NativeInterop.NativeSpanXenon* cell)
     {
         ClearSlot(cell);
     }

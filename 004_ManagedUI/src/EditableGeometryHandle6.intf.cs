@@ -27,7 +27,7 @@ public sealed partial class EditableGeometryHandle6 : IDisposable
 
 	public unsafe void reset()
     {
-        Module1.bkmu(pPtr);
+        Module1.ResetEditableGeometryHandle6(pPtr);
         GC.KeepAlive(this);
     }
 

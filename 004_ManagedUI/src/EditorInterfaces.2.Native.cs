@@ -56,17 +56,17 @@ partial class NativeValueListHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bjea(global::NativeInterop.NativeSpanHarbor* cell)
+    internal static unsafe void ResetNativeGeometryTypeHandle2(global::NativeInterop.NativeSpanHarbor* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void bjdq(global::NativeInterop.NativeBlock0422* cell)
+    internal static unsafe void ResetNativeGeometryTypeObserver(global::NativeInterop.NativeBlock0422* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void bjdv(global::NativeInterop.NativeRecord070* cell)
+    internal static unsafe void ResetNativeValueListHandle(global::NativeInterop.NativeRecord070* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -23,8 +23,8 @@ public sealed partial class NativeGeometryTypeHandle2 : IDisposable
     }
     public unsafe void reset()
     {
-        // Passes the slot to Module1.bjea.
-        global::Module1.bjea(pPtr);
+        // Passes the slot to Module1.ResetNativeGeometryTypeHandle2.
+        global::Module1.ResetNativeGeometryTypeHandle2(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -53,8 +53,8 @@ public sealed partial class NativeGeometryTypeObserver : IDisposable
     private unsafe NativeBlock0422* pPtr;
     public unsafe void reset()
     {
-        // Passes the held observer to Module1.bjdq.
-        global::Module1.bjdq(pPtr);
+        // Passes the held observer to Module1.ResetNativeGeometryTypeObserver.
+        global::Module1.ResetNativeGeometryTypeObserver(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -89,8 +89,8 @@ public sealed partial class NativeValueListHandle : IDisposable
     }
     public unsafe void reset()
     {
-        // Passes the slot to Module1.bjdv.
-        global::Module1.bjdv(pPtr);
+        // Passes the slot to Module1.ResetNativeValueListHandle.
+        global::Module1.ResetNativeValueListHandle(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]

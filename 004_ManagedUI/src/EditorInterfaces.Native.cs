@@ -37,12 +37,12 @@ partial class NativeValuesObserver3
 
 internal partial class Module1
 {
-    internal static unsafe void bjec(global::NativeInterop.NativeSpanIris* cell)
+    internal static unsafe void ResetNativeBoundaryHandle(global::NativeInterop.NativeSpanIris* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void bjdo(global::NativeInterop.NativeBlock0432* cell)
+    internal static unsafe void ResetNativeValuesObserver3(global::NativeInterop.NativeBlock0432* cell)
     {
         ResetObserverSlot(cell, null);
     }

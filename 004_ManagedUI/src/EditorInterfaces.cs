@@ -24,11 +24,11 @@ public sealed partial class NativeBoundaryHandle : IDisposable
         return result;
     }
     /// <summary>
-    /// Passes the slot to Module1.bjec, then keeps this alive until the native call returns.
+    /// Passes the slot to Module1.ResetNativeBoundaryHandle, then keeps this alive until the native call returns.
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.bjec(pPtr);
+        global::Module1.ResetNativeBoundaryHandle(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -58,8 +58,8 @@ public sealed partial class NativeValuesObserver3 : IDisposable
     private unsafe NativeBlock0432* pPtr;
     public unsafe void reset()
     {
-        // Passes the held observer to Module1.bjdo.
-        global::Module1.bjdo(pPtr);
+        // Passes the held observer to Module1.ResetNativeValuesObserver3.
+        global::Module1.ResetNativeValuesObserver3(pPtr);
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]

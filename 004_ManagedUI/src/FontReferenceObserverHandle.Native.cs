@@ -19,7 +19,7 @@ partial class FontReferenceObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void arfg(global::NativeInterop.NativeRecord131* cell)
+    internal static unsafe void ResetFontReferenceObserverHandle(global::NativeInterop.NativeRecord131* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -43,7 +43,7 @@ public sealed partial class FontReferenceObserverHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.arfg(this.pPtr);
+        global::Module1.ResetFontReferenceObserverHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

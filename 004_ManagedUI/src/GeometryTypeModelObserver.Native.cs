@@ -19,7 +19,7 @@ partial class GeometryTypeModelObserver
 
 internal partial class Module1
 {
-    internal static unsafe void axmf(global::NativeInterop.NativeBlock0522* cell)
+    internal static unsafe void ResetGeometryTypeModelObserver(global::NativeInterop.NativeBlock0522* cell)
     {
         ResetObserverSlot(cell, null);
     }

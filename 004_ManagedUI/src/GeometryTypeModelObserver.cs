@@ -9,7 +9,7 @@ public sealed partial class GeometryTypeModelObserver : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.axmf(pPtr);
+        Module1.ResetGeometryTypeModelObserver(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -18,7 +18,7 @@ partial class GeometryTypeNativeHandle
 
 internal partial class Module1
 {
-    internal static unsafe void axne(global::NativeInterop.NativeSpanRaven* cell)
+    internal static unsafe void ResetGeometryTypeNativeHandle(global::NativeInterop.NativeSpanRaven* cell)
     {
         ClearSlot(cell);
     }

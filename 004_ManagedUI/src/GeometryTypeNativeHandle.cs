@@ -29,7 +29,7 @@ public sealed partial class GeometryTypeNativeHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.axne(pPtr);
+        Module1.ResetGeometryTypeNativeHandle(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -19,7 +19,7 @@ partial class GeometryTypeValuesObserver
 
 internal partial class Module1
 {
-    internal static unsafe void axmk(global::NativeInterop.NativeRecord075* cell)
+    internal static unsafe void ResetGeometryTypeValuesObserver(global::NativeInterop.NativeRecord075* cell)
     {
         ResetObserverSlot(cell, null);
     }

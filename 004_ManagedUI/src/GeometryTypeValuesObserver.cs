@@ -18,7 +18,7 @@ public sealed partial class GeometryTypeValuesObserver : IDisposable
 
     public unsafe void reset()
     {
-        Module1.axmk(pPtr);
+        Module1.ResetGeometryTypeValuesObserver(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -18,7 +18,7 @@ partial class HorizontalOriginHandle
 
 internal partial class Module1
 {
-    internal static unsafe void aqfk(global::NativeInterop.OpaqueBlock36* cell)
+    internal static unsafe void ResetHorizontalOriginHandle(global::NativeInterop.OpaqueBlock36* cell)
     {
         ClearSlot(cell);
     }

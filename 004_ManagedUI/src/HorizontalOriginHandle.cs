@@ -23,7 +23,7 @@ unsafe public sealed partial class HorizontalOriginHandle : IDisposable
 
     public void reset()
     {
-        Module1.aqfk(pPtr);
+        Module1.ResetHorizontalOriginHandle(pPtr);
         GC.KeepAlive(this);
     }
 

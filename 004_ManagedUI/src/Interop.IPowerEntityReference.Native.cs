@@ -28,7 +28,7 @@ partial class NativeTangencyHandle
 
 internal partial class Module1
 {
-    internal static unsafe void axlv(global::NativeInterop.NativeBlock0532* cell)
+    internal static unsafe void ResetNativeTangencyHandle(global::NativeInterop.NativeBlock0532* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -20,7 +20,7 @@ public sealed partial class NativeTangencyHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.axlv(pPtr);
+        Module1.ResetNativeTangencyHandle(pPtr);
     }
 
     /// <summary>

@@ -45,12 +45,12 @@ partial class EditableTangencyHandle
 
 internal partial class Module1
 {
-    internal static unsafe void axni(global::NativeInterop.NativeSpanTundra* cell)
+    internal static unsafe void ResetNativeModelHandle7(global::NativeInterop.NativeSpanTundra* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void axng(global::NativeInterop.NativeSpanSable* cell)
+    internal static unsafe void ResetEditableTangencyHandle(global::NativeInterop.NativeSpanSable* cell)
     {
         ClearSlot(cell);
     }

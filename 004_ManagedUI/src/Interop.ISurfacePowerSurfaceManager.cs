@@ -28,7 +28,7 @@ public sealed partial class NativeModelHandle7 : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.axni(pPtr);
+        Module1.ResetNativeModelHandle7(pPtr);
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ public sealed partial class EditableTangencyHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.axng(pPtr);
+        Module1.ResetEditableTangencyHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

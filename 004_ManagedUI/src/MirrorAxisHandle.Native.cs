@@ -18,7 +18,7 @@ partial class MirrorAxisHandle
 
 internal partial class Module1
 {
-    internal static unsafe void apyc(global::NativeInterop.OpaqueBlock38* cell)
+    internal static unsafe void ResetMirrorAxisHandle(global::NativeInterop.OpaqueBlock38* cell)
     {
         ClearSlot(cell);
     }

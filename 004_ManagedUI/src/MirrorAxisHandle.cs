@@ -20,7 +20,7 @@ unsafe public sealed partial class MirrorAxisHandle : IDisposable
 
     public void reset()
     {
-        Module1.apyc(pPtr);
+        Module1.ResetMirrorAxisHandle(pPtr);
         GC.KeepAlive(this);
     }
 

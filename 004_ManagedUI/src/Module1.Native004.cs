@@ -119,87 +119,87 @@ internal partial class Module1
         DetachObserver(observer);
     }
 
-    internal static unsafe void appt(void* observer)
+    internal static unsafe void DetachEditableValueBase8Observer(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void apxb(void* observer)
+    internal static unsafe void DetachEditableMirrorAxisValueObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void aqia(void* observer)
+    internal static unsafe void DetachEditableDirectionValueObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void asde(void* observer)
+    internal static unsafe void DetachPushPullMethodViewModelObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void asdl(void* observer)
+    internal static unsafe void DetachPointDefinitionMethodViewModelObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void avmx(void* observer)
+    internal static unsafe void DetachEditableValueViewModel3Observer(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void axam(void* observer)
+    internal static unsafe void DetachEditableGeometryTypeValueObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void axjz(void* observer)
+    internal static unsafe void DetachNormalTangencyEditorBaseObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bbzq(void* observer)
+    internal static unsafe void DetachLeaderStyleEditableValueObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bbzx(void* observer)
+    internal static unsafe void DetachArrowDirectionEditableValueObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void berr(void* observer)
+    internal static unsafe void DetachEditableOffsetDirectionBaseObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bhcc(void* observer)
+    internal static unsafe void DetachSelectionMethodEditorBaseObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void biwh(void* observer)
+    internal static unsafe void DetachEditableValueBase4Observer(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bkdo(void* observer)
+    internal static unsafe void DetachEditableEnumViewModelBase6Observer(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bkko(void* observer)
+    internal static unsafe void DetachEditableValueBase7Observer(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bkkv(void* observer)
+    internal static unsafe void DetachEditableValueModelObserver(void* observer)
     {
         DetachObserver(observer);
     }
 
-    internal static unsafe void bkzt(void* observer)
+    internal static unsafe void DetachEditableValueViewModel10Observer(void* observer)
     {
         DetachObserver(observer);
     }

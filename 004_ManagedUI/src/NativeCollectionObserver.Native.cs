@@ -19,7 +19,7 @@ partial class NativeCollectionObserver
 
 internal partial class Module1
 {
-    internal static unsafe void ases(global::NativeInterop.NativeRecord053* cell)
+    internal static unsafe void ResetNativeCollectionObserver(global::NativeInterop.NativeRecord053* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -35,7 +35,7 @@ public sealed partial class NativeCollectionObserver : IDisposable
 	
 	public unsafe void reset()
 	{
-		Module1.ases(pPtr);
+		Module1.ResetNativeCollectionObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 	

@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-    internal static unsafe void axna(global::NativeInterop.NativeRecord027* cell)
+    internal static unsafe void ResetNativeCollectionObserverHandle(global::NativeInterop.NativeRecord027* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -32,7 +32,7 @@ public sealed unsafe partial class NativeCollectionObserverHandle : IDisposable
 	/// </summary>
 	public void reset()
 	{
-		Module1.axna(pPtr);
+		Module1.ResetNativeCollectionObserverHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -19,7 +19,7 @@ partial class NativeCollectionObserverHandle2
 
 internal partial class Module1
 {
-    internal static unsafe void beso(global::NativeInterop.NativeRecord091* cell)
+    internal static unsafe void ResetNativeCollectionObserverHandle2(global::NativeInterop.NativeRecord091* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -21,8 +21,8 @@ public sealed partial class NativeCollectionObserverHandle2 : global::System.IDi
     public unsafe void reset()
     {
         // This releases the held collection through a native helper. It is called in OnDispose
-        // only after detaching with berr.
-        global::Module1.beso(pPtr);
+        // only after detaching with DetachEditableOffsetDirectionBaseObserver.
+        global::Module1.ResetNativeCollectionObserverHandle2(pPtr);
         global::System.GC.KeepAlive(obj:this);
     }
     

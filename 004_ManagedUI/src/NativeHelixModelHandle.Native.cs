@@ -18,7 +18,7 @@ partial class NativeHelixModelHandle
 
 internal partial class Module1
 {
-    internal static unsafe void beef(global::NativeInterop.NativeChunkPebble* cell)
+    internal static unsafe void ResetNativeHelixModelHandle(global::NativeInterop.NativeChunkPebble* cell)
     {
         ClearSlot(cell);
     }

@@ -30,7 +30,7 @@ public sealed partial class NativeHelixModelHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.beef(this.pPtr);
+        Module1.ResetNativeHelixModelHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -19,7 +19,7 @@ partial class NativeHelixObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void beed(global::NativeInterop.NativeBlock1022* cell)
+    internal static unsafe void ResetNativeHelixObserverHandle(global::NativeInterop.NativeBlock1022* cell)
     {
         ResetObserverSlot(cell, null);
     }

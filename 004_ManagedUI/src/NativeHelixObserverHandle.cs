@@ -9,7 +9,7 @@ public sealed partial class NativeHelixObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.beed(this.pPtr);
+        Module1.ResetNativeHelixObserverHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -18,7 +18,7 @@ partial class NativeLineChainModelHandle
 
 internal partial class Module1
 {
-    internal static unsafe void beiy(global::NativeInterop.NativeChunkUmber* cell)
+    internal static unsafe void ResetNativeLineChainModelHandle(global::NativeInterop.NativeChunkUmber* cell)
     {
         ClearSlot(cell);
     }

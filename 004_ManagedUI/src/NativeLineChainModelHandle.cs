@@ -27,7 +27,7 @@ public sealed partial class NativeLineChainModelHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.beiy(this.pPtr);
+        Module1.ResetNativeLineChainModelHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

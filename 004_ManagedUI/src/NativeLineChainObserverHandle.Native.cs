@@ -19,7 +19,7 @@ partial class NativeLineChainObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void behy(global::NativeInterop.NativeBlock1074* cell)
+    internal static unsafe void ResetNativeLineChainObserverHandle(global::NativeInterop.NativeBlock1074* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -9,7 +9,7 @@ public sealed partial class NativeLineChainObserverHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.behy(this.pPtr);
+        Module1.ResetNativeLineChainObserverHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

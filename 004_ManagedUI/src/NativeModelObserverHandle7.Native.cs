@@ -28,7 +28,7 @@ partial class NativeModelObserverHandle7
 
 internal partial class Module1
 {
-    internal static unsafe void besj(global::NativeInterop.NativeBlock1084* cell)
+    internal static unsafe void ResetNativeModelObserverHandle7(global::NativeInterop.NativeBlock1084* cell)
     {
         ResetObserverSlot(cell, null);
     }

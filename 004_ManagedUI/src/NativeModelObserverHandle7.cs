@@ -7,7 +7,7 @@ public sealed partial class NativeModelObserverHandle7 : global::System.IDisposa
     {
         // This releases the observer through a native helper, and KeepAlive keeps this wrapper
         // reachable during the call.
-        global::Module1.besj(pPtr);
+        global::Module1.ResetNativeModelObserverHandle7(pPtr);
         global::System.GC.KeepAlive(obj:this);
     }
     

@@ -19,7 +19,7 @@ partial class NativePointDefinitionObserver
 
 internal partial class Module1
 {
-    internal static unsafe void asex(global::NativeInterop.OpaqueBlock76* cell)
+    internal static unsafe void ResetNativePointDefinitionObserver(global::NativeInterop.OpaqueBlock76* cell)
     {
         ResetObserverSlot(cell, null);
     }

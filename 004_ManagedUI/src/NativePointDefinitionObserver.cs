@@ -54,7 +54,7 @@ public sealed partial class NativePointDefinitionObserver : IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.asex(pPtr);
+		Module1.ResetNativePointDefinitionObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 	

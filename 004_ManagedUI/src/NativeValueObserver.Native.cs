@@ -19,7 +19,7 @@ partial class NativeValueObserver
 
 internal partial class Module1
 {
-    internal static unsafe void asei(global::NativeInterop.NativeRecord054* cell)
+    internal static unsafe void ResetNativeValueObserver(global::NativeInterop.NativeRecord054* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -35,7 +35,7 @@ public sealed partial class NativeValueObserver : IDisposable
 	
 	public unsafe void reset()
 	{
-		Module1.asei(pPtr);
+		Module1.ResetNativeValueObserver(pPtr);
 		GC.KeepAlive(this);
 	}
 	

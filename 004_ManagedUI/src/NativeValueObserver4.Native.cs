@@ -29,7 +29,7 @@ partial class NativeValueObserver4
 
 internal partial class Module1
 {
-    internal static unsafe void bkml(global::NativeInterop.NativeRecord079* cell)
+    internal static unsafe void ResetNativeValueObserver4(global::NativeInterop.NativeRecord079* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -19,7 +19,7 @@ public sealed partial class NativeValueObserver4 : IDisposable
 
     public unsafe void reset()
     {
-        Module1.bkml(pPtr);
+        Module1.ResetNativeValueObserver4(pPtr);
         GC.KeepAlive(this);
     }
 

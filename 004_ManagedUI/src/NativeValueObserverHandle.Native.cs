@@ -19,7 +19,7 @@ partial class NativeValueObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void best(global::NativeInterop.NativeChunkViolet* cell)
+    internal static unsafe void ResetNativeValueObserverHandle(global::NativeInterop.NativeChunkViolet* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -30,7 +30,7 @@ public sealed partial class NativeValueObserverHandle : global::System.IDisposab
     {
         // This releases the held value through a native helper. Pointers returned earlier by
         // GetPointer must not be used afterwards.
-        global::Module1.best(pPtr);
+        global::Module1.ResetNativeValueObserverHandle(pPtr);
         global::System.GC.KeepAlive(obj:this);
     }
     

@@ -19,7 +19,7 @@ partial class NativeValuesObserverHandle2
 
 internal partial class Module1
 {
-    internal static unsafe void bcfd(global::NativeInterop.NativeRecord046* cell)
+    internal static unsafe void ResetNativeValuesObserverHandle2(global::NativeInterop.NativeRecord046* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -9,7 +9,7 @@ public sealed partial class NativeValuesObserverHandle2 : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.bcfd(pPtr);
+        Module1.ResetNativeValuesObserverHandle2(pPtr);
         GC.KeepAlive(this);
     }
 

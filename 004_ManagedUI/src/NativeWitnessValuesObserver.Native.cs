@@ -19,7 +19,7 @@ partial class NativeWitnessValuesObserver
 
 internal partial class Module1
 {
-    internal static unsafe void bcfn(global::NativeInterop.NativeRecord049* cell)
+    internal static unsafe void ResetNativeWitnessValuesObserver(global::NativeInterop.NativeRecord049* cell)
     {
         ResetObserverSlot(cell, null);
     }

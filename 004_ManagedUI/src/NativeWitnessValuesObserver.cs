@@ -9,7 +9,7 @@ public sealed partial class NativeWitnessValuesObserver : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.bcfn(pPtr);
+        Module1.ResetNativeWitnessValuesObserver(pPtr);
         GC.KeepAlive(this);
     }
 

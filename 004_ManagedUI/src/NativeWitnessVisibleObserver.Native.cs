@@ -19,7 +19,7 @@ partial class NativeWitnessVisibleObserver
 
 internal partial class Module1
 {
-    internal static unsafe void bcfi(global::NativeInterop.NativeRecord129* cell)
+    internal static unsafe void ResetNativeWitnessVisibleObserver(global::NativeInterop.NativeRecord129* cell)
     {
         ResetObserverSlot(cell, null);
     }

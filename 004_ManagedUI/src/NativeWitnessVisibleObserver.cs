@@ -9,7 +9,7 @@ public sealed partial class NativeWitnessVisibleObserver : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.bcfi(pPtr);
+        Module1.ResetNativeWitnessVisibleObserver(pPtr);
         GC.KeepAlive(this);
     }
 

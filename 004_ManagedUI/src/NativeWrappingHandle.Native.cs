@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-    internal static unsafe void axmy(global::NativeInterop.Blob16L* cell)
+    internal static unsafe void ResetNativeWrappingHandle(global::NativeInterop.Blob16L* cell)
     {
         ResetOwnedCell(cell);
     }
@@ -8,7 +8,7 @@ internal partial class Module1
 
 internal partial class Module1
 {
-    internal static unsafe global::NativeInterop.Blob16L* axvi(global::NativeInterop.Blob16L* memory, global::NativeInterop.NativeBlock* t)
+    internal static unsafe global::NativeInterop.Blob16L* ConstructNativeWrapping(global::NativeInterop.Blob16L* memory, global::NativeInterop.NativeBlock* t)
     {
         return (global::NativeInterop.Blob16L*)ConstructOwnedCell(memory, t);
     }

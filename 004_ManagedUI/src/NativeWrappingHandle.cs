@@ -12,14 +12,14 @@ public sealed unsafe partial class NativeWrappingHandle : IDisposable
 	public NativeWrappingHandle(NativeInterop.NativeBlock* t)
 	{
 		NativeInterop.Blob16L* memory = (NativeInterop.Blob16L*)Module1.@new((ulong)16);
-		// Tracks whether construction finished so that a throw from axvi frees the raw memory
+		// Tracks whether construction finished so that a throw from ConstructNativeWrapping frees the raw memory
 		// instead of leaking it.
 		bool constructed = false;
 		try
 		{
-			// After axvi succeeds, the handle owns the memory; Dispose or the finalizer releases
+			// After ConstructNativeWrapping succeeds, the handle owns the memory; Dispose or the finalizer releases
 			// it.
-			pPtr = memory != null ? Module1.axvi(memory, t) : null;
+			pPtr = memory != null ? Module1.ConstructNativeWrapping(memory, t) : null;
 			constructed = true;
 		}
 		finally
@@ -39,7 +39,7 @@ public sealed unsafe partial class NativeWrappingHandle : IDisposable
 
 	public void reset()
 	{
-		Module1.axmy(pPtr);
+		Module1.ResetNativeWrappingHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

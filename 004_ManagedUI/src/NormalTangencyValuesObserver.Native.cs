@@ -27,7 +27,7 @@ partial class NormalTangencyValuesObserver
 
 internal partial class Module1
 {
-    internal static unsafe void axma(global::NativeInterop.NativeRecord076* cell)
+    internal static unsafe void ResetNormalTangencyValuesObserver(global::NativeInterop.NativeRecord076* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -18,7 +18,7 @@ public sealed partial class NormalTangencyValuesObserver : IDisposable
 
     public unsafe void reset()
     {
-        Module1.axma(pPtr);
+        Module1.ResetNormalTangencyValuesObserver(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -19,7 +19,7 @@ partial class ObserverHandle2
 
 internal partial class Module1
 {
-    internal static unsafe void bhcs(global::NativeInterop.NativeBlock1193* cell)
+    internal static unsafe void ResetObserverHandle2(global::NativeInterop.NativeBlock1193* cell)
     {
         ResetObserverSlot(cell, null);
     }

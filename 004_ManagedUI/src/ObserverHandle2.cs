@@ -10,7 +10,7 @@ public sealed partial class ObserverHandle2 : IDisposable
 	public unsafe void reset()
 	{
 		// Passes the held block to native code for reset.
-		Module1.bhcs(pPtr);
+		Module1.ResetObserverHandle2(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -18,7 +18,7 @@ partial class PushPullMethodHandle2
 
 internal partial class Module1
 {
-    internal static unsafe void asez(global::NativeInterop.OpaqueBlock77* cell)
+    internal static unsafe void ResetPushPullMethodHandle2(global::NativeInterop.OpaqueBlock77* cell)
     {
         ClearSlot(cell);
     }

@@ -32,7 +32,7 @@ public sealed partial class PushPullMethodHandle2 : System.IDisposable
     public unsafe void reset()
     {
         // Releases the native push pull object through the module helper.
-        Module1.asez(pPtr);
+        Module1.ResetPushPullMethodHandle2(pPtr);
         GC.KeepAlive(this);
     }
 

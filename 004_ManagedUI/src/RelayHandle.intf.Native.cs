@@ -28,7 +28,7 @@ partial class RelayHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bkmg(global::NativeInterop.NativeBlock0593* cell)
+    internal static unsafe void ResetRelayHandle(global::NativeInterop.NativeBlock0593* cell)
     {
         ResetObserverSlot(cell, null);
     }

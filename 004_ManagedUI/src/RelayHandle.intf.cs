@@ -6,12 +6,12 @@ public sealed partial class RelayHandle : IDisposable
     private unsafe NativeInterop.NativeBlock0593* pPtr;
 
 	/// <summary>
-	/// Hands the held pointer to Module1.bkmg for release; the handle must not be used for the
+	/// Hands the held pointer to Module1.ResetRelayHandle for release; the handle must not be used for the
 	/// relay afterwards.
 	/// </summary>
 	public unsafe void reset()
     {
-        Module1.bkmg(pPtr);
+        Module1.ResetRelayHandle(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -27,7 +27,7 @@ partial class RuledLoftedManagerHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bkmw(global::NativeInterop.NativeSpanZephyr* cell)
+    internal static unsafe void ResetRuledLoftedManagerHandle(global::NativeInterop.NativeSpanZephyr* cell)
     {
         ClearSlot(cell);
     }

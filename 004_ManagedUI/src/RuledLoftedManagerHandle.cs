@@ -21,7 +21,7 @@ public sealed partial class RuledLoftedManagerHandle : IDisposable
     public unsafe void reset()
     {
         // Native reset of the manager slot.
-        Module1.bkmw(pPtr);
+        Module1.ResetRuledLoftedManagerHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

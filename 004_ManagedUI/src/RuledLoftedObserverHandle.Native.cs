@@ -28,7 +28,7 @@ partial class RuledLoftedObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bklu(global::NativeInterop.NativeBlock0603* cell)
+    internal static unsafe void ResetRuledLoftedObserverHandle(global::NativeInterop.NativeBlock0603* cell)
     {
         ResetObserverSlot(cell, null);
     }

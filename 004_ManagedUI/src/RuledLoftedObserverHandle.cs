@@ -8,7 +8,7 @@ public sealed partial class RuledLoftedObserverHandle : IDisposable
     public unsafe void reset()
     {
         // Native reset of the observer slot.
-        Module1.bklu(pPtr);
+        Module1.ResetRuledLoftedObserverHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -18,7 +18,7 @@ partial class SegmentManagerHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bhdg(global::NativeInterop.NativeRecord003* cell)
+    internal static unsafe void ResetSegmentManagerHandle(global::NativeInterop.NativeRecord003* cell)
     {
         ClearSlot(cell);
     }

@@ -27,7 +27,7 @@ public sealed partial class SegmentManagerHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.bhdg(pPtr);
+		Module1.ResetSegmentManagerHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -19,7 +19,7 @@ partial class SelectionEditorHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bhcz(global::NativeInterop.NativeRecord094* cell)
+    internal static unsafe void ResetSelectionEditorHandle(global::NativeInterop.NativeRecord094* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -21,7 +21,7 @@ public sealed partial class SelectionEditorHandle : IDisposable
 	public unsafe void reset()
 	{
 		// Called during editor teardown after the observer was handed to native code.
-		Module1.bhcz(pPtr);
+		Module1.ResetSelectionEditorHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

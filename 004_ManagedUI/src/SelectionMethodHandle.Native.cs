@@ -18,7 +18,7 @@ partial class SelectionMethodHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bhde(global::NativeInterop.NativeRecord002* cell)
+    internal static unsafe void ResetSelectionMethodHandle(global::NativeInterop.NativeRecord002* cell)
     {
         ClearSlot(cell);
     }

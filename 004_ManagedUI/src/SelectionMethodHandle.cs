@@ -27,7 +27,7 @@ public sealed partial class SelectionMethodHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.bhde(pPtr);
+		Module1.ResetSelectionMethodHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

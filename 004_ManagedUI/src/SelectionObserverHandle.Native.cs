@@ -19,7 +19,7 @@ partial class SelectionObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bhcu(global::NativeInterop.NativeBlock1184* cell)
+    internal static unsafe void ResetSelectionObserverHandle(global::NativeInterop.NativeBlock1184* cell)
     {
         ResetObserverSlot(cell, null);
     }

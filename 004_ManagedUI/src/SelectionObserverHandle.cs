@@ -10,7 +10,7 @@ public sealed partial class SelectionObserverHandle : IDisposable
 	public unsafe void reset()
 	{
 		// Passes the held block to native code for reset.
-		Module1.bhcu(pPtr);
+		Module1.ResetSelectionObserverHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

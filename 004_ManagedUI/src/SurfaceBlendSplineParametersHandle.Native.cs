@@ -27,7 +27,7 @@ partial class SurfaceBlendSplineParametersHandle
 
 internal partial class Module1
 {
-    internal static unsafe void atcd(global::NativeInterop.NativeCellEmber* cell)
+    internal static unsafe void ResetSurfaceBlendSplineParametersHandle(global::NativeInterop.NativeCellEmber* cell)
     {
         ClearSlot(cell);
     }

@@ -79,7 +79,7 @@ public sealed partial class SurfaceBlendSplineParametersHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.atcd(this.pPtr);
+        global::Module1.ResetSurfaceBlendSplineParametersHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

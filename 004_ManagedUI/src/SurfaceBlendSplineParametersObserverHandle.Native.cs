@@ -28,7 +28,7 @@ partial class SurfaceBlendSplineParametersObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void atbp(global::NativeInterop.NativeBlock0133* cell)
+    internal static unsafe void ResetSurfaceBlendSplineParametersObserverHandle(global::NativeInterop.NativeBlock0133* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -46,7 +46,7 @@ public sealed partial class SurfaceBlendSplineParametersObserverHandle : IDispos
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.atbp(this.pPtr);
+        global::Module1.ResetSurfaceBlendSplineParametersObserverHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -65,17 +65,17 @@ partial class NativeValuesObserver
 
 internal partial class Module1
 {
-    internal static unsafe void axbo(global::NativeInterop.NativeSpanPebble* cell)
+    internal static unsafe void ResetNativeModelHandle5(global::NativeInterop.NativeSpanPebble* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void axbe(global::NativeInterop.NativeBlock050* cell)
+    internal static unsafe void ResetNativeModelObserver2(global::NativeInterop.NativeBlock050* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void axbj(global::NativeInterop.NativeRecord074* cell)
+    internal static unsafe void ResetNativeValuesObserver(global::NativeInterop.NativeRecord074* cell)
     {
         ResetObserverSlot(cell, null);
     }

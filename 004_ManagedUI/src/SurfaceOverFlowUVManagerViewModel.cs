@@ -27,8 +27,8 @@ public sealed partial class NativeModelHandle5 : global::System.IDisposable
 
     public unsafe void reset()
     {
-        // Passes the native block to axbo. The handle object itself stays usable.
-        global::Module1.axbo(this.pPtr);
+        // Passes the native block to ResetNativeModelHandle5. The handle object itself stays usable.
+        global::Module1.ResetNativeModelHandle5(this.pPtr);
         global::System.GC.KeepAlive(this);
     }
 
@@ -77,7 +77,7 @@ public sealed partial class NativeModelObserver2 : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::Module1.axbe(this.pPtr);
+        global::Module1.ResetNativeModelObserver2(this.pPtr);
         global::System.GC.KeepAlive(this);
     }
 
@@ -129,7 +129,7 @@ public sealed partial class NativeValuesObserver : global::System.IDisposable
 
     public unsafe void reset()
     {
-        global::Module1.axbj(this.pPtr);
+        global::Module1.ResetNativeValuesObserver(this.pPtr);
         global::System.GC.KeepAlive(this);
     }
 

@@ -27,7 +27,7 @@ partial class SyncMethodHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bkms(global::NativeInterop.NativeSpanYarrow* cell)
+    internal static unsafe void ResetSyncMethodHandle(global::NativeInterop.NativeSpanYarrow* cell)
     {
         ClearSlot(cell);
     }

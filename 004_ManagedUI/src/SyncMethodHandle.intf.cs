@@ -27,7 +27,7 @@ public sealed partial class SyncMethodHandle : IDisposable
 
 	public unsafe void reset()
     {
-        Module1.bkms(pPtr);
+        Module1.ResetSyncMethodHandle(pPtr);
         GC.KeepAlive(this);
     }
 

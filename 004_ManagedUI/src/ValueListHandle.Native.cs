@@ -18,7 +18,7 @@ partial class ValueListHandle
 
 internal partial class Module1
 {
-    internal static unsafe void aqfc(global::NativeInterop.NativeRecord111* cell)
+    internal static unsafe void ResetValueListHandle(global::NativeInterop.NativeRecord111* cell)
     {
         ClearSlot(cell);
     }

@@ -10,7 +10,7 @@ unsafe public sealed partial class ValueListHandle : IDisposable
 
     public void reset()
     {
-        Module1.aqfc(pPtr);
+        Module1.ResetValueListHandle(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -28,7 +28,7 @@ partial class ValueObserverHandle4
 
 internal partial class Module1
 {
-    internal static unsafe void bklw(global::NativeInterop.NativeBlock0583* cell)
+    internal static unsafe void ResetValueObserverHandle4(global::NativeInterop.NativeBlock0583* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -6,12 +6,12 @@ public sealed partial class ValueObserverHandle4 : IDisposable
     private unsafe NativeInterop.NativeBlock0583* pPtr;
 
 	/// <summary>
-	/// Hands the held pointer to Module1.bklw for release; the handle must not be used for the
+	/// Hands the held pointer to Module1.ResetValueObserverHandle4 for release; the handle must not be used for the
 	/// observer afterwards.
 	/// </summary>
 	public unsafe void reset()
     {
-        Module1.bklw(pPtr);
+        Module1.ResetValueObserverHandle4(pPtr);
         GC.KeepAlive(this);
     }
 

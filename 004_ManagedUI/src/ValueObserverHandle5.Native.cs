@@ -19,7 +19,7 @@ partial class ValueObserverHandle5
 
 internal partial class Module1
 {
-    internal static unsafe void apxu(global::NativeInterop.NativeRecord113* cell)
+    internal static unsafe void ResetValueObserverHandle5(global::NativeInterop.NativeRecord113* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -10,7 +10,7 @@ unsafe public sealed partial class ValueObserverHandle5 : IDisposable
 
     public void reset()
     {
-        Module1.apxu(pPtr);
+        Module1.ResetValueObserverHandle5(pPtr);
         GC.KeepAlive(this);
     }
 

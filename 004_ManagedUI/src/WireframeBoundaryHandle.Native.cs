@@ -18,7 +18,7 @@ partial class WireframeBoundaryHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bfqi(global::NativeInterop.NativeRecord012* cell)
+    internal static unsafe void ResetWireframeBoundaryHandle(global::NativeInterop.NativeRecord012* cell)
     {
         ClearSlot(cell);
     }

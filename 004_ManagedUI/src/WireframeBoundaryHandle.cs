@@ -37,7 +37,7 @@ public sealed partial class WireframeBoundaryHandle : IDisposable
     public unsafe void reset()
     {
         // The native call resets the unique_ptr in place; the handle stays usable afterwards.
-        Module1.bfqi(this.pPtr);
+        Module1.ResetWireframeBoundaryHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

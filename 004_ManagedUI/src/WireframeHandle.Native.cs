@@ -18,7 +18,7 @@ partial class WireframeHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bfqg(global::NativeInterop.NativeBlock1282* cell)
+    internal static unsafe void ResetWireframeHandle(global::NativeInterop.NativeBlock1282* cell)
     {
         ClearSlot(cell);
     }

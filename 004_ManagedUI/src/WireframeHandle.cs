@@ -13,7 +13,7 @@ public sealed partial class WireframeHandle : IDisposable
     {
         // Resets the unique_ptr in place through native code; KeepAlive below stops finalization
         // during the call.
-        Module1.bfqg(this.pPtr);
+        Module1.ResetWireframeHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -19,7 +19,7 @@ partial class WireframeLineNormalObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void beyg(global::NativeInterop.NativeBlock1103* cell)
+    internal static unsafe void ResetWireframeLineNormalObserverHandle(global::NativeInterop.NativeBlock1103* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -9,7 +9,7 @@ public sealed partial class WireframeLineNormalObserverHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.beyg(pPtr);
+		Module1.ResetWireframeLineNormalObserverHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

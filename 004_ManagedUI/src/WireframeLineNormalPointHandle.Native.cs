@@ -18,7 +18,7 @@ partial class WireframeLineNormalPointHandle
 
 internal partial class Module1
 {
-    internal static unsafe void beyi(global::NativeInterop.NativeChunkXenon* cell)
+    internal static unsafe void ResetWireframeLineNormalPointHandle(global::NativeInterop.NativeChunkXenon* cell)
     {
         ClearSlot(cell);
     }

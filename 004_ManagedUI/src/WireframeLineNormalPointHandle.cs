@@ -27,7 +27,7 @@ public sealed partial class WireframeLineNormalPointHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.beyi(pPtr);
+		Module1.ResetWireframeLineNormalPointHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -18,7 +18,7 @@ partial class WireframePointDynamicHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bfar(global::NativeInterop.NativeRecordDelta* cell)
+    internal static unsafe void ResetWireframePointDynamicHandle(global::NativeInterop.NativeRecordDelta* cell)
     {
         ClearSlot(cell);
     }

@@ -26,7 +26,7 @@ public sealed partial class WireframePointDynamicHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.bfar(pPtr);
+		Module1.ResetWireframePointDynamicHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -19,7 +19,7 @@ partial class WireframePointDynamicObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bfap(global::NativeInterop.NativeBlock1163* cell)
+    internal static unsafe void ResetWireframePointDynamicObserverHandle(global::NativeInterop.NativeBlock1163* cell)
     {
         ResetObserverSlot(cell, null);
     }

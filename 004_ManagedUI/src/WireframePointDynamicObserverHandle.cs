@@ -9,7 +9,7 @@ public sealed partial class WireframePointDynamicObserverHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.bfap(pPtr);
+		Module1.ResetWireframePointDynamicObserverHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 

@@ -18,7 +18,7 @@ partial class WireframeSplineBlendedParametersHandle
 
 internal partial class Module1
 {
-    internal static unsafe void atcc(global::NativeInterop.NativeRecord016* cell)
+    internal static unsafe void ResetWireframeSplineBlendedParametersHandle(global::NativeInterop.NativeRecord016* cell)
     {
         ClearSlot(cell);
     }

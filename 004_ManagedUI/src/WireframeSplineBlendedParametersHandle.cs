@@ -70,7 +70,7 @@ public sealed partial class WireframeSplineBlendedParametersHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.atcc(this.pPtr);
+        global::Module1.ResetWireframeSplineBlendedParametersHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

@@ -19,7 +19,7 @@ partial class WireframeSplineBlendedParametersObserverHandle
 
 internal partial class Module1
 {
-    internal static unsafe void atbr(global::NativeInterop.NativeBlock1323* cell)
+    internal static unsafe void ResetWireframeSplineBlendedParametersObserverHandle(global::NativeInterop.NativeBlock1323* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -43,7 +43,7 @@ public sealed partial class WireframeSplineBlendedParametersObserverHandle : IDi
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.atbr(this.pPtr);
+        global::Module1.ResetWireframeSplineBlendedParametersObserverHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

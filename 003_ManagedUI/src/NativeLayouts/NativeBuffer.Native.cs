@@ -11,7 +11,7 @@ internal partial class Module1
 	/// Copy-assigns a native buffer: the destination frees its own bytes, then takes a copy of the
 	/// source's (a buffer owns Data, Length bytes of native memory).
 	/// </summary>
-	internal static unsafe void axua(NativeLayouts.NativeBuffer* destination, NativeLayouts.NativeBuffer* source)
+	internal static unsafe void CopyAssignNativeBuffer(NativeLayouts.NativeBuffer* destination, NativeLayouts.NativeBuffer* source)
 	{
 		NativeBufferData* d = (NativeBufferData*)destination;
 		NativeBufferData* s = (NativeBufferData*)source;
@@ -33,7 +33,7 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys a native buffer: frees the bytes it owns and clears it.
 	/// </summary>
-	internal static unsafe void ancx(NativeLayouts.NativeBuffer* buffer)
+	internal static unsafe void DestroyNativeBuffer(NativeLayouts.NativeBuffer* buffer)
 	{
 		NativeBufferData* b = (NativeBufferData*)buffer;
 		NativeMemory.Free(b->Data);

@@ -20,14 +20,14 @@ namespace NativeLayouts
             // check.
             if (destination != null)
             {
-                Module1.axua(destination, source);
+                Module1.CopyAssignNativeBuffer(destination, source);
             }
         }
 
         [SpecialName]
         public static unsafe void Destroy(NativeBuffer* buffer)
         {
-            Module1.ancx(buffer);
+            Module1.DestroyNativeBuffer(buffer);
         }
     }
 }

@@ -69,12 +69,12 @@ partial class DirectionModelObserver
 
 internal partial class Module1
 {
-	internal static unsafe void ahuh(NativeLayouts.NativeBlob024* slot)
+	internal static unsafe void ResetSmartDimensionsTextDirectionHandle(NativeLayouts.NativeBlob024* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void aidi(NativeLayouts.NativeRecord80* slot, OpaqueBlock018* ptr)
+	internal static unsafe void ResetDirectionModelObserver(NativeLayouts.NativeRecord80* slot, OpaqueBlock018* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -39,7 +39,7 @@ public sealed unsafe partial class SmartDimensionsTextDirectionHandle : IDisposa
     /// </summary>
     public void reset()
     {
-        Module1.ahuh(pPtr);
+        Module1.ResetSmartDimensionsTextDirectionHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -78,7 +78,7 @@ public sealed unsafe partial class DirectionModelObserver : IDisposable
     /// </summary>
     public void reset(OpaqueBlock018* ptr)
     {
-        Module1.aidi(pPtr, ptr);
+        Module1.ResetDirectionModelObserver(pPtr, ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -36,7 +36,7 @@ partial class ArcEndpointsManagerHandle
 
 internal partial class Module1
 {
-	internal static unsafe void afms(global::NativeLayouts.NativeBlob118* slot)
+	internal static unsafe void ResetArcEndpointsManagerHandle(global::NativeLayouts.NativeBlob118* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -22,11 +22,11 @@ public sealed partial class ArcEndpointsManagerHandle : IDisposable {
         return ((global::IWireframeArcEndpointsManager*)(__retVal));
     }
     /// <summary>
-    /// Releases the held model through Module1.afms. The view model calls this during disposal,
+    /// Releases the held model through Module1.ResetArcEndpointsManagerHandle. The view model calls this during disposal,
     /// before the handle itself is disposed.
     /// </summary>
     public unsafe void reset() {
-        global::Module1.afms(pPtr);
+        global::Module1.ResetArcEndpointsManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 

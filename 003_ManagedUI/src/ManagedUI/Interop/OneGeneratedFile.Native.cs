@@ -95,22 +95,22 @@ partial class GeometryTypeObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void algn(NativeLayouts.NativeRecord35* slot)
+	internal static unsafe void ResetNativeRectangleManagerHandle(NativeLayouts.NativeRecord35* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void alhs(NativeLayouts.Block16Part77* slot, ManagedUI.Interop.NativeObserverCallbacks* ptr)
+	internal static unsafe void ResetNativeObserverHandle5(NativeLayouts.Block16Part77* slot, ManagedUI.Interop.NativeObserverCallbacks* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void algl(NativeLayouts.NativeRecord34* slot)
+	internal static unsafe void ResetEditableGeometryTypeHandle(NativeLayouts.NativeRecord34* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void alht(NativeLayouts.Block16Part76* slot, ManagedUI.Interop.NativeGeometryObserverCallbacks* ptr)
+	internal static unsafe void ResetGeometryTypeObserverHandle(NativeLayouts.Block16Part76* slot, ManagedUI.Interop.NativeGeometryObserverCallbacks* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

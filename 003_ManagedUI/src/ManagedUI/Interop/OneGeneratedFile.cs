@@ -37,7 +37,7 @@ public sealed partial class NativeRectangleManagerHandle : IDisposable
     {
         // This releases the native object held by the record. Later reads through GetNativeModel
         // return whatever the slot then holds.
-        Module1.algn(pPtr);
+        Module1.ResetNativeRectangleManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -71,7 +71,7 @@ public sealed partial class NativeObserverHandle5 : IDisposable
 
     public unsafe void reset(ManagedUI.Interop.NativeObserverCallbacks* ptr)
     {
-        Module1.alhs(pPtr, ptr);
+        Module1.ResetNativeObserverHandle5(pPtr, ptr);
         GC.KeepAlive(this);
     }
 
@@ -391,7 +391,7 @@ public sealed partial class EditableGeometryTypeHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.algl(pPtr);
+        Module1.ResetEditableGeometryTypeHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -423,7 +423,7 @@ public sealed partial class GeometryTypeObserverHandle : IDisposable
 
     public unsafe void reset(ManagedUI.Interop.NativeGeometryObserverCallbacks* ptr)
     {
-        Module1.alht(pPtr, ptr);
+        Module1.ResetGeometryTypeObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

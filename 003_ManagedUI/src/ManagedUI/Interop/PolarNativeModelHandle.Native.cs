@@ -36,7 +36,7 @@ partial class PolarNativeModelHandle
 
 internal partial class Module1
 {
-	internal static unsafe void afou(global::NativeLayouts.NativeBlob119* slot)
+	internal static unsafe void ResetPolarNativeModelHandle(global::NativeLayouts.NativeBlob119* slot)
 	{
 		ClearSlot(slot);
 	}

@@ -22,11 +22,11 @@ public sealed partial class PolarNativeModelHandle : IDisposable {
         return ((global::IWireframeArcPolarEndpointsManager*)(__retVal));
     }
     /// <summary>
-    /// Releases the polar model through Module1.afou. PolarNativeViewModelBase calls this before it
+    /// Releases the polar model through Module1.ResetPolarNativeModelHandle. PolarNativeViewModelBase calls this before it
     /// disposes the handle.
     /// </summary>
     public unsafe void reset() {
-        global::Module1.afou(pPtr);
+        global::Module1.ResetPolarNativeModelHandle(pPtr);
         GC.KeepAlive(this);
     }
 

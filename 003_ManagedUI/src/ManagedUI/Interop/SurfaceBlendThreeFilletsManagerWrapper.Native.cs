@@ -38,7 +38,7 @@ partial class ModelObserverHandle2
 
 internal partial class Module1
 {
-	internal static unsafe void acol(NativeLayouts.NativeRecord102* slot, ManagedUI.Interop.OpaqueBlock040* ptr)
+	internal static unsafe void ResetModelObserverHandle2(NativeLayouts.NativeRecord102* slot, ManagedUI.Interop.OpaqueBlock040* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

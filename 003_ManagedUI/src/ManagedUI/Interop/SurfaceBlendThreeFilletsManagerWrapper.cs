@@ -16,12 +16,12 @@ public sealed partial class ModelObserverHandle2 : IDisposable
     private unsafe NativeLayouts.NativeRecord102* pPtr;
 
     /// <summary>
-    /// GC.KeepAlive after the native call keeps this wrapper reachable until Module1.acol returns,
+    /// GC.KeepAlive after the native call keeps this wrapper reachable until Module1.ResetModelObserverHandle2 returns,
     /// so it cannot be collected and finalized while the call still uses pPtr.
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock040* ptr)
     {
-        Module1.acol(pPtr, ptr);
+        Module1.ResetModelObserverHandle2(pPtr, ptr);
         System.GC.KeepAlive(this);
     }
 

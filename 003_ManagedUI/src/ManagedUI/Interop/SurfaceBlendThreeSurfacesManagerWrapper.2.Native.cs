@@ -70,17 +70,17 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys the observer state held at the head of a 64-byte block in place.
 	/// </summary>
-	internal static unsafe void acms(NativeLayouts.alx* block)
+	internal static unsafe void DisposeNativeBuffer64(NativeLayouts.alx* block)
 	{
 		DestroyObserver(block);
 	}
 
-	internal static unsafe void acna(NativeLayouts.NativeBlob060* slot)
+	internal static unsafe void ResetNativeEditableGeometryHandle(NativeLayouts.NativeBlob060* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void acom(NativeLayouts.NativeRecord101* slot, ManagedUI.Interop.OpaqueBlock039* ptr)
+	internal static unsafe void ResetModelObserverProxy(NativeLayouts.NativeRecord101* slot, ManagedUI.Interop.OpaqueBlock039* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

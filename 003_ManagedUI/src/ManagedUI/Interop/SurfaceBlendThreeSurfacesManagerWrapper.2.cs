@@ -182,7 +182,7 @@ namespace NativeLayouts
         [SpecialName]
         public static unsafe void DisposeNative(NativeBuffer64* A_0)
         {
-            Module1.acms((alx*)A_0);
+            Module1.DisposeNativeBuffer64((alx*)A_0);
         }
     }
 }
@@ -206,8 +206,8 @@ public sealed partial class NativeEditableGeometryHandle : IDisposable
     }
     public unsafe void reset()
     {
-        // This keeps the wrapper reachable until Module1.acna returns.
-        Module1.acna(pPtr);
+        // This keeps the wrapper reachable until Module1.ResetNativeEditableGeometryHandle returns.
+        Module1.ResetNativeEditableGeometryHandle(pPtr);
         System.GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -234,8 +234,8 @@ public sealed partial class ModelObserverProxy : IDisposable
     private unsafe NativeLayouts.NativeRecord101* pPtr;
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock039* ptr)
     {
-        // This keeps the wrapper reachable until Module1.acom returns.
-        Module1.acom(pPtr, ptr);
+        // This keeps the wrapper reachable until Module1.ResetModelObserverProxy returns.
+        Module1.ResetModelObserverProxy(pPtr, ptr);
         System.GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]

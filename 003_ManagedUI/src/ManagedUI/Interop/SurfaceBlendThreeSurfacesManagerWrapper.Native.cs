@@ -67,12 +67,12 @@ partial class SurfacesObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void acrk(NativeLayouts.NativeBlob063* slot)
+	internal static unsafe void ResetNativeSurfacesManagerHandle(NativeLayouts.NativeBlob063* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void acsv(NativeLayouts.NativeRecord104* slot, ManagedUI.Interop.OpaqueBlock042* ptr)
+	internal static unsafe void ResetSurfacesObserverHandle(NativeLayouts.NativeRecord104* slot, ManagedUI.Interop.OpaqueBlock042* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -232,8 +232,8 @@ public sealed partial class NativeSurfacesManagerHandle : IDisposable
     }
     public unsafe void reset()
     {
-        Module1.acrk(pPtr);
-        // This keeps the wrapper reachable until Module1.acrk returns.
+        Module1.ResetNativeSurfacesManagerHandle(pPtr);
+        // This keeps the wrapper reachable until Module1.ResetNativeSurfacesManagerHandle returns.
         System.GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
@@ -260,8 +260,8 @@ public sealed partial class SurfacesObserverHandle : IDisposable
     private unsafe NativeLayouts.NativeRecord104* pPtr;
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock042* ptr)
     {
-        Module1.acsv(pPtr, ptr);
-        // This keeps the wrapper reachable until Module1.acsv returns.
+        Module1.ResetSurfacesObserverHandle(pPtr, ptr);
+        // This keeps the wrapper reachable until Module1.ResetSurfacesObserverHandle returns.
         System.GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]

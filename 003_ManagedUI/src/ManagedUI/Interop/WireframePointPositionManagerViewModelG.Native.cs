@@ -64,12 +64,12 @@ partial class NativePointPositionObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void akvv(NativeRecord27* slot)
+	internal static unsafe void ResetNativePointPositionManagerHandle(NativeRecord27* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void akwj(Block16Part69* slot, PointPositionHandleType* ptr)
+	internal static unsafe void ResetNativePointPositionObserverHandle(Block16Part69* slot, PointPositionHandleType* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

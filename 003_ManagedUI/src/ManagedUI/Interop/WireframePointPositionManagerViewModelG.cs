@@ -34,7 +34,7 @@ public sealed partial class NativePointPositionManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.akvv(pPtr);
+        Module1.ResetNativePointPositionManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -67,7 +67,7 @@ public sealed partial class NativePointPositionObserverHandle : IDisposable
 
     public unsafe void reset(PointPositionHandleType* ptr)
     {
-        Module1.akwj(pPtr, ptr);
+        Module1.ResetNativePointPositionObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -102,22 +102,22 @@ partial class NativeSelectionMethodObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void akyh(NativeRecord29* slot)
+	internal static unsafe void ResetNativePointSegmentManagerHandle(NativeRecord29* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void akzm(Block16Part71* slot, PointSegmentValue* ptr)
+	internal static unsafe void ResetNativePointSegmentObserverHandle(Block16Part71* slot, PointSegmentValue* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void akyf(NativeRecord28* slot)
+	internal static unsafe void ResetNativeSelectionMethodHandle(NativeRecord28* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void akzn(Block16Part70* slot, PointSegmentCallback* ptr)
+	internal static unsafe void ResetNativeSelectionMethodObserverHandle(Block16Part70* slot, PointSegmentCallback* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -32,7 +32,7 @@ public sealed partial class NativePointSegmentManagerHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.akyh(pPtr);
+        Module1.ResetNativePointSegmentManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -64,7 +64,7 @@ public sealed partial class NativePointSegmentObserverHandle : IDisposable
 
     public unsafe void reset(PointSegmentValue* ptr)
     {
-        Module1.akzm(pPtr, ptr);
+        Module1.ResetNativePointSegmentObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 
@@ -360,7 +360,7 @@ public sealed partial class NativeSelectionMethodHandle : IDisposable
 
     public unsafe void reset()
     {
-        Module1.akyf(pPtr);
+        Module1.ResetNativeSelectionMethodHandle(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -389,7 +389,7 @@ public sealed partial class NativeSelectionMethodObserverHandle : IDisposable
 
     public unsafe void reset(PointSegmentCallback* ptr)
     {
-        Module1.akzn(pPtr, ptr);
+        Module1.ResetNativeSelectionMethodObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

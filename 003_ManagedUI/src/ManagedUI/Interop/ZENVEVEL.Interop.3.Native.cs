@@ -127,22 +127,22 @@ partial class NativeBlendedManagerObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void alkg(NativeLayouts.NativeRecord40* slot)
+	internal static unsafe void ResetNativeAutomaticManagerHandle(NativeLayouts.NativeRecord40* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void alku(NativeLayouts.Block16Part82* slot, ManagedUI.Interop.NativeObserverCallbacks2* ptr)
+	internal static unsafe void ResetNativeAutomaticManagerObserverHandle(NativeLayouts.Block16Part82* slot, ManagedUI.Interop.NativeObserverCallbacks2* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void almi(NativeLayouts.NativeRecord41* slot)
+	internal static unsafe void ResetNativeBlendedManagerHandle(NativeLayouts.NativeRecord41* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void almw(NativeLayouts.Block16Part83* slot, ManagedUI.Interop.NativeBlendedObserverCallbacks* ptr)
+	internal static unsafe void ResetNativeBlendedManagerObserverHandle(NativeLayouts.Block16Part83* slot, ManagedUI.Interop.NativeBlendedObserverCallbacks* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

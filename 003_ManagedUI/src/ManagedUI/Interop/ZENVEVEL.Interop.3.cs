@@ -46,7 +46,7 @@ public unsafe sealed partial class NativeAutomaticManagerHandle : IDisposable
 	/// </summary>
 	public void reset()
 	{
-		Module1.alkg(pPtr);
+		Module1.ResetNativeAutomaticManagerHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -92,7 +92,7 @@ public unsafe sealed partial class NativeAutomaticManagerObserverHandle : IDispo
 	/// </summary>
 	public void reset(ManagedUI.Interop.NativeObserverCallbacks2* ptr)
 	{
-		Module1.alku(pPtr, ptr);
+		Module1.ResetNativeAutomaticManagerObserverHandle(pPtr, ptr);
 		GC.KeepAlive((object)this);
 	}
 
@@ -873,7 +873,7 @@ public unsafe sealed partial class NativeBlendedManagerHandle : IDisposable
 
 	public void reset()
 	{
-		Module1.almi(pPtr);
+		Module1.ResetNativeBlendedManagerHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -907,7 +907,7 @@ public unsafe sealed partial class NativeBlendedManagerObserverHandle : IDisposa
 
 	public void reset(ManagedUI.Interop.NativeBlendedObserverCallbacks* ptr)
 	{
-		Module1.almw(pPtr, ptr);
+		Module1.ResetNativeBlendedManagerObserverHandle(pPtr, ptr);
 		GC.KeepAlive((object)this);
 	}
 

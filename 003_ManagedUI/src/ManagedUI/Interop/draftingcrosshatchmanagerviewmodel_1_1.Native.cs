@@ -110,7 +110,7 @@ internal partial class Module1
 	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
 	/// rest zeroed. Returns the record.
 	/// </summary>
-	internal static unsafe NativeRecord52* zrr(NativeRecord52* block, ManagedUI.Interop.jd* ptr)
+	internal static unsafe NativeRecord52* ConstructHatchPatternCollectionObserver(NativeRecord52* block, ManagedUI.Interop.jd* ptr)
 	{
 		return (NativeRecord52*)ConstructOwnedCell(block, ptr);
 	}
@@ -119,7 +119,7 @@ internal partial class Module1
 	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
 	/// rest zeroed. Returns the record.
 	/// </summary>
-	internal static unsafe Block16Part95* zsd(Block16Part95* block, ManagedUI.Interop.jb* ptr)
+	internal static unsafe Block16Part95* ConstructHatchPatternWrapping(Block16Part95* block, ManagedUI.Interop.jb* ptr)
 	{
 		return (Block16Part95*)ConstructOwnedCell(block, ptr);
 	}
@@ -127,22 +127,22 @@ internal partial class Module1
 	/// <summary>
 	/// Deletes the hatch pattern collection observer the handle points to.
 	/// </summary>
-	internal static unsafe void accc(ManagedUI.Interop.jd* observer)
+	internal static unsafe void DeleteHatchPatternCollectionObserver(ManagedUI.Interop.jd* observer)
 	{
 		DeleteObserver(observer);
 	}
 
-	internal static unsafe void ztx(NativeBlob004* slot)
+	internal static unsafe void ResetDraftingCrossHatchManagerHandle(NativeBlob004* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void zpc(NativeRecord60* slot, ManagedUI.Interop.mz* ptr)
+	internal static unsafe void ResetModelObserverHandle17(NativeRecord60* slot, ManagedUI.Interop.mz* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void zpt(NativeRecord52* slot, ManagedUI.Interop.jd* ptr)
+	internal static unsafe void ResetCollectionObserverHandle3(NativeRecord52* slot, ManagedUI.Interop.jd* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

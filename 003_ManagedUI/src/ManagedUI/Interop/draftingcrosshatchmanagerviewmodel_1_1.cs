@@ -33,7 +33,7 @@ public sealed unsafe partial class DraftingCrossHatchManagerHandle : IDisposable
 
     public void reset()
     {
-        Module1.ztx(pPtr);
+        Module1.ResetDraftingCrossHatchManagerHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -81,7 +81,7 @@ public sealed unsafe partial class ModelObserverHandle17 : IDisposable
 
     public void reset(ManagedUI.Interop.mz* ptr)
     {
-        Module1.zpc(pPtr, ptr);
+        Module1.ResetModelObserverHandle17(pPtr, ptr);
     }
 }
 
@@ -113,7 +113,7 @@ public sealed unsafe partial class HatchPatternWrappingHandle : IDisposable
         bool constructed = false;
         try
         {
-            Block16Part95* result = memory != null ? Module1.zsd(memory, ptr) : (Block16Part95*)null;
+            Block16Part95* result = memory != null ? Module1.ConstructHatchPatternWrapping(memory, ptr) : (Block16Part95*)null;
             constructed = true;
             return result;
         }
@@ -157,7 +157,7 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
         NativeRecord52* result;
         try
         {
-            result = memory != null ? Module1.zrr(memory, ptr) : (NativeRecord52*)null;
+            result = memory != null ? Module1.ConstructHatchPatternCollectionObserver(memory, ptr) : (NativeRecord52*)null;
             constructed = true;
         }
         finally
@@ -199,7 +199,7 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
 
     public void reset(ManagedUI.Interop.jd* ptr)
     {
-        Module1.zpt(pPtr, ptr);
+        Module1.ResetCollectionObserverHandle3(pPtr, ptr);
     }
 }
 
@@ -368,7 +368,7 @@ namespace ManagedUI.Interop
             }
             m_spWrapping.op_Assign(null);
             m_ProxyWrapping = null;
-            global::Module1.accc(m_spCollectionObserver.op_MemberSelection());
+            global::Module1.DeleteHatchPatternCollectionObserver(m_spCollectionObserver.op_MemberSelection());
             m_spCollectionObserver.op_Assign(null);
             foreach (var item in this)
             {

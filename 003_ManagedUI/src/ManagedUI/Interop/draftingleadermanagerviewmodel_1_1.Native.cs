@@ -46,12 +46,12 @@ partial class DraftingLeaderObserverHandle
 
 internal partial class Module1
 {
-	internal static unsafe void zxn(NativeBlob006* slot)
+	internal static unsafe void ResetDraftingLeaderManagerHandle(NativeBlob006* slot)
 	{
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void zwq(NativeRecord62* slot, ManagedUI.Interop.ov* ptr)
+	internal static unsafe void ResetDraftingLeaderObserverHandle(NativeRecord62* slot, ManagedUI.Interop.ov* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

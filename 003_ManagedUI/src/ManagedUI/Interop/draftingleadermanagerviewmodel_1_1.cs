@@ -25,7 +25,7 @@ public sealed unsafe partial class DraftingLeaderManagerHandle : IDisposable
 
     public void reset()
     {
-        Module1.zxn(pPtr);
+        Module1.ResetDraftingLeaderManagerHandle(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -77,7 +77,7 @@ public sealed unsafe partial class DraftingLeaderObserverHandle : IDisposable
     /// </summary>
     public void reset(ManagedUI.Interop.ov* ptr)
     {
-        Module1.zwq(pPtr, ptr);
+        Module1.ResetDraftingLeaderObserverHandle(pPtr, ptr);
     }
 }
 

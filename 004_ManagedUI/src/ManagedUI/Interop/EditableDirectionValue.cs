@@ -32,16 +32,16 @@ namespace ManagedUI.Interop {
         protected abstract void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.DrawDirection> collection, NativeInterop.OpaqueBlock87* spValue);
 
         /// <summary>
-        /// Releases each observer's native target through Module1.aqia, then resets the handle,
+        /// Releases each observer's native target through Module1.DetachEditableDirectionValueObserver, then resets the handle,
         /// standard values before recent values.
         /// </summary>
         private void _Destructor()
         {
             // The target must be read before reset clears the handle.
-            Module1.aqia(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachEditableDirectionValueObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
 
-            Module1.aqia(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachEditableDirectionValueObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
 
             // Signal that our destructor was called

@@ -35,9 +35,9 @@ namespace ManagedUI.Interop
                 {
                     // Observers are detached from the native collections before their handles are
                     // reset, so no callback fires into a half-disposed object.
-                    Module1.bkdo(m_spStandardValuesObserver.op_MemberSelection());
+                    Module1.DetachEditableEnumViewModelBase6Observer(m_spStandardValuesObserver.op_MemberSelection());
                     m_spStandardValuesObserver.reset(null);
-                    Module1.bkdo(m_spRecentValuesObserver.op_MemberSelection());
+                    Module1.DetachEditableEnumViewModelBase6Observer(m_spRecentValuesObserver.op_MemberSelection());
                     m_spRecentValuesObserver.reset(null);
                     // The flag is already set on entry; a repeated Dispose returns before the
                     // detach calls above.

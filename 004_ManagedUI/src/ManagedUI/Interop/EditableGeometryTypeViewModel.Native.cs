@@ -122,22 +122,22 @@ partial class NativeDirectionObserver
 
 internal partial class Module1
 {
-    internal static unsafe void avvw(global::NativeInterop.NativeSpanAmber* cell)
+    internal static unsafe void ResetNativeModelHandle3(global::NativeInterop.NativeSpanAmber* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void avuw(global::NativeInterop.NativeBlock035* cell)
+    internal static unsafe void ResetNativeModelObserver(global::NativeInterop.NativeBlock035* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void avvu(global::NativeInterop.NativeCellYarrow* cell)
+    internal static unsafe void ResetNativeDirectionHandle(global::NativeInterop.NativeCellYarrow* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void avuy(global::NativeInterop.NativeBlock033* cell)
+    internal static unsafe void ResetNativeDirectionObserver(global::NativeInterop.NativeBlock033* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -274,8 +274,8 @@ namespace ManagedUI.Interop
 		#region Methods
 
 		/// <summary>
-		/// Each observer is passed to Module1.avmx and then reset. The order matters: the observer
-		/// is still valid when avmx receives it.
+		/// Each observer is passed to Module1.DetachEditableValueViewModel3Observer and then reset. The order matters: the observer
+		/// is still valid when DetachEditableValueViewModel3Observer receives it.
 		/// </summary>
 		private unsafe void DisposeValueObservers()
 		{
@@ -283,9 +283,9 @@ namespace ManagedUI.Interop
 			{
 				return;
 			}
-			global::Module1.avmx(m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachEditableValueViewModel3Observer(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			global::Module1.avmx(m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachEditableValueViewModel3Observer(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 
 			if (!m_IsDisposed)
@@ -1333,11 +1333,11 @@ public sealed partial class NativeModelHandle3 : IDisposable
 	}
 
 	/// <summary>
-	/// Passes pPtr to Module1.avvw; the wrapper object itself stays usable for disposal afterwards.
+	/// Passes pPtr to Module1.ResetNativeModelHandle3; the wrapper object itself stays usable for disposal afterwards.
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.avvw(pPtr);
+		Module1.ResetNativeModelHandle3(pPtr);
 
 		GC.KeepAlive(this);
 	}
@@ -1391,11 +1391,11 @@ public sealed partial class NativeModelObserver : IDisposable
 	#region Methods
 
 	/// <summary>
-	/// Passes pPtr to Module1.avuw and keeps the wrapper alive until the call returns.
+	/// Passes pPtr to Module1.ResetNativeModelObserver and keeps the wrapper alive until the call returns.
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.avuw(pPtr);
+		Module1.ResetNativeModelObserver(pPtr);
 
 		GC.KeepAlive(this);
 	}
@@ -1461,11 +1461,11 @@ public sealed partial class NativeDirectionHandle : IDisposable
 	}
 
 	/// <summary>
-	/// Passes pPtr to Module1.avvu.
+	/// Passes pPtr to Module1.ResetNativeDirectionHandle.
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.avvu(pPtr);
+		Module1.ResetNativeDirectionHandle(pPtr);
 
 		GC.KeepAlive(this);
 	}
@@ -1511,11 +1511,11 @@ public sealed partial class NativeDirectionObserver : IDisposable
 	#region Methods
 
 	/// <summary>
-	/// Passes pPtr to Module1.avuy.
+	/// Passes pPtr to Module1.ResetNativeDirectionObserver.
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.avuy(pPtr);
+		Module1.ResetNativeDirectionObserver(pPtr);
 
 		GC.KeepAlive(this);
 	}

@@ -36,17 +36,17 @@ namespace ManagedUI.Interop {
         protected abstract void RemoveCollectionValue(ObservableCollection<ZENVEVEL.Interop.DraftingNoteManagerViewModel.MirrorAxis> collection, NativeInterop.OpaqueBlock90* spValue);
 
         /// <summary>
-        /// Hands each observer's native target to Module1.apxb and then resets the handle, standard
+        /// Hands each observer's native target to Module1.DetachEditableMirrorAxisValueObserver and then resets the handle, standard
         /// values first, then recent values.
         /// </summary>
         private void _Destructor()
         {
             // The target is read before reset, because op_MemberSelection dereferences the
             // handle's pointer.
-            Module1.apxb(m_spStandardValuesObserver.op_MemberSelection());
+            Module1.DetachEditableMirrorAxisValueObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
 
-            Module1.apxb(m_spRecentValuesObserver.op_MemberSelection());
+            Module1.DetachEditableMirrorAxisValueObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
 
             // Signal that our destructor was called

@@ -30,16 +30,16 @@ namespace ManagedUI.Interop
         protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection> collection, global::NativeInterop.NativeBlockTundra* spValue);
         
         /// <summary>
-        /// Each observer goes through berr first and reset second, so its pointer is still valid
-        /// while berr uses it.
+        /// Each observer goes through DetachEditableOffsetDirectionBaseObserver first and reset second, so its pointer is still valid
+        /// while DetachEditableOffsetDirectionBaseObserver uses it.
         /// </summary>
         private unsafe void OnDispose()
         {
-            global::Module1.berr(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableOffsetDirectionBaseObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            global::Module1.berr(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableOffsetDirectionBaseObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
-            // This flag guards nothing else in OnDispose, so calling it a second time runs berr
+            // This flag guards nothing else in OnDispose, so calling it a second time runs DetachEditableOffsetDirectionBaseObserver
             // and reset again.
             if (!m_IsDisposed)
             {

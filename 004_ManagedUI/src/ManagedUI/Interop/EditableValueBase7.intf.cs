@@ -46,7 +46,7 @@ namespace ManagedUI.Interop
 		protected abstract unsafe void RemoveCollectionValue(ObservableCollection<SurfaceRuledLoftedManagerViewModel.GeometryType> collection, NativeInterop.NativeBlockGarnet* spValue);
 
 		/// <summary>
-		/// Each observer is first passed to Module1.bkko and then reset, standard values before
+		/// Each observer is first passed to Module1.DetachEditableValueBase7Observer and then reset, standard values before
 		/// recent values.
 		/// </summary>
 		private unsafe void ReleaseObservers()
@@ -57,9 +57,9 @@ namespace ManagedUI.Interop
 			}
 			// The pointer must be read before reset, because reset releases what
 			// op_MemberSelection returns.
-			global::Module1.bkko(m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachEditableValueBase7Observer(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset(null);
-			global::Module1.bkko(m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachEditableValueBase7Observer(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset(null);
 			if (!m_IsDisposed)
 			{

@@ -265,9 +265,9 @@ namespace ManagedUI.Interop
             }
             // Each observed block is handed back before its observer is reset, since the reset
             // drops the pointer needed for that call.
-            global::Module1.bkkv(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableValueModelObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            global::Module1.bkkv(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableValueModelObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             // The flag is only set here; a second call returns before the native release above.
             if (!m_IsDisposed)

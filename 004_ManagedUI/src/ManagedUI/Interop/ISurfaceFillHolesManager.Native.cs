@@ -139,27 +139,27 @@ partial class NativeEditableHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bixj(global::NativeInterop.NativeCellWillow* cell)
+    internal static unsafe void ResetFillHolesEditableGeometryHandle(global::NativeInterop.NativeCellWillow* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void bixl(global::NativeInterop.NativeCellXenon* cell)
+    internal static unsafe void ResetNativeSurfaceFillHolesHandle(global::NativeInterop.NativeCellXenon* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void biwx(global::NativeInterop.NativeBlock0323* cell)
+    internal static unsafe void ResetNativeObserverHandle10(global::NativeInterop.NativeBlock0323* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void biwz(global::NativeInterop.NativeBlock0313* cell)
+    internal static unsafe void ResetNativeGeometryObserverHandle(global::NativeInterop.NativeBlock0313* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void bixe(global::NativeInterop.NativeRecord063* cell)
+    internal static unsafe void ResetNativeEditableHandle(global::NativeInterop.NativeRecord063* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -36,11 +36,11 @@ public sealed partial class NativeSurfaceFillHolesHandle : IDisposable
 	}
 
 	/// <summary>
-	/// Module1.bixl receives the storage slot, not the interface pointer read by GetHandle.
+	/// Module1.ResetNativeSurfaceFillHolesHandle receives the storage slot, not the interface pointer read by GetHandle.
 	/// </summary>
 	public unsafe void reset()
 	{
-		Module1.bixl(this.pPtr);
+		Module1.ResetNativeSurfaceFillHolesHandle(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -74,7 +74,7 @@ public sealed partial class NativeObserverHandle10 : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.biwx(this.pPtr);
+		Module1.ResetNativeObserverHandle10(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -292,7 +292,7 @@ public sealed partial class FillHolesEditableGeometryHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.bixj(this.pPtr);
+		Module1.ResetFillHolesEditableGeometryHandle(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -321,7 +321,7 @@ public sealed partial class NativeGeometryObserverHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.biwz(this.pPtr);
+		Module1.ResetNativeGeometryObserverHandle(this.pPtr);
 		GC.KeepAlive(this);
 	}
 
@@ -682,7 +682,7 @@ public sealed partial class NativeEditableHandle : IDisposable
 
 	public unsafe void reset()
 	{
-		Module1.bixe(this.pPtr);
+		Module1.ResetNativeEditableHandle(this.pPtr);
 		GC.KeepAlive(this);
 	}
 

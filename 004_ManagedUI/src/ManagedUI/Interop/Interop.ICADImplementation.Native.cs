@@ -28,7 +28,7 @@ partial class ModelObserverHandle6
 
 internal partial class Module1
 {
-    internal static unsafe void axlt(global::NativeInterop.NativeBlock0542* cell)
+    internal static unsafe void ResetModelObserverHandle6(global::NativeInterop.NativeBlock0542* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -22,7 +22,7 @@ public sealed partial class ModelObserverHandle6 : IDisposable
 
     public unsafe void reset()
     {
-        Module1.axlt(pPtr);
+        Module1.ResetModelObserverHandle6(pPtr);
     }
 
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-    internal static unsafe void axnd(global::NativeInterop.NativeCellCedar* cell)
+    internal static unsafe void ResetNativeModelHandle3(global::NativeInterop.NativeCellCedar* cell)
     {
         ClearSlot(cell);
     }

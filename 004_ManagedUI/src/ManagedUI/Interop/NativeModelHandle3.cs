@@ -32,7 +32,7 @@ namespace ManagedUI.Interop
 
 		public void reset()
 		{
-			Module1.axnd(pPtr);
+			Module1.ResetNativeModelHandle3(pPtr);
 			GC.KeepAlive(this);
 		}
 

@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-    internal static unsafe void axmu(global::NativeInterop.NativeBlock012* cell)
+    internal static unsafe void ResetNativeObserverHandle2(global::NativeInterop.NativeBlock012* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -12,7 +12,7 @@ namespace ManagedUI.Interop
 		/// </summary>
 		public void reset()
 		{
-			Module1.axmu(pPtr);
+			Module1.ResetNativeObserverHandle2(pPtr);
 			GC.KeepAlive(this);
 		}
 

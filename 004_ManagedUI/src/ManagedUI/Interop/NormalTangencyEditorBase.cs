@@ -267,11 +267,11 @@ namespace ManagedUI.Interop
             {
                 return;
             }
-            global::Module1.axjz(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachNormalTangencyEditorBaseObserver(m_spStandardValuesObserver.op_MemberSelection());
 
             m_spStandardValuesObserver.reset();
 
-            global::Module1.axjz(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachNormalTangencyEditorBaseObserver(m_spRecentValuesObserver.op_MemberSelection());
 
             m_spRecentValuesObserver.reset();
 

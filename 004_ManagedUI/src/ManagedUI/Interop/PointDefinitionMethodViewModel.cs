@@ -50,9 +50,9 @@ namespace ManagedUI.Interop
 		{
 			// Each collection observer is detached before its handle is reset, so no native
 			// callback reaches a handle that has been emptied.
-			Module1.asdl(m_spStandardValuesObserver.op_MemberSelection());
+			Module1.DetachPointDefinitionMethodViewModelObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			Module1.asdl(m_spRecentValuesObserver.op_MemberSelection());
+			Module1.DetachPointDefinitionMethodViewModelObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{

@@ -50,9 +50,9 @@ namespace ManagedUI.Interop
 		{
 			// Each native observer is detached before its handle is reset, so the native side can
 			// no longer call back into a handle that has been emptied.
-			Module1.asde(m_spStandardValuesObserver.op_MemberSelection());
+			Module1.DetachPushPullMethodViewModelObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			Module1.asde(m_spRecentValuesObserver.op_MemberSelection());
+			Module1.DetachPushPullMethodViewModelObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{

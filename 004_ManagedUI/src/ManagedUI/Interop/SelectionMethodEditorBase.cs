@@ -109,9 +109,9 @@ namespace ManagedUI.Interop
 		{
 			// Each observer is passed to native code and then reset before the disposed flag is
 			// checked, so this part runs on every call, not just the first.
-			Module1.bhcc( m_spStandardValuesObserver.op_MemberSelection() );
+			Module1.DetachSelectionMethodEditorBaseObserver( m_spStandardValuesObserver.op_MemberSelection() );
 			m_spStandardValuesObserver.reset();
-			Module1.bhcc( m_spRecentValuesObserver.op_MemberSelection() );
+			Module1.DetachSelectionMethodEditorBaseObserver( m_spRecentValuesObserver.op_MemberSelection() );
 			m_spRecentValuesObserver.reset();
 			if ( m_IsDisposed == true )
 				return;

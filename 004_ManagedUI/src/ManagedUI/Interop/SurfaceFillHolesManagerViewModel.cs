@@ -319,7 +319,7 @@ namespace ManagedUI.Interop
         protected abstract unsafe void AddCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock119* spValue);
         protected abstract unsafe void RemoveCollectionValue(global::System.Collections.ObjectModel.ObservableCollection<global::ZENVEVEL.ViewModels.SurfaceFillHolesManagerViewModel.GeometryType> collection, global::NativeInterop.OpaqueBlock119* spValue);
         /// <summary>
-        /// Each observer is passed to Module1.biwh before reset() empties its handle. Keep that
+        /// Each observer is passed to Module1.DetachEditableValueBase4Observer before reset() empties its handle. Keep that
         /// order so the call still sees the live pointer.
         /// </summary>
         private unsafe void UnRegisterObservers()
@@ -328,9 +328,9 @@ namespace ManagedUI.Interop
             {
                 return;
             }
-            global::Module1.biwh(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableValueBase4Observer(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            global::Module1.biwh(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableValueBase4Observer(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             // Marks the object disposed; a repeated call returns before the observers.
             if (!m_IsDisposed)

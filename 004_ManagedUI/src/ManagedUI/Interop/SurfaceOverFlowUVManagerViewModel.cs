@@ -238,15 +238,15 @@ namespace ManagedUI.Interop
         private readonly global::NativeValuesObserver m_spRecentValuesObserver;
 
         /// <summary>
-        /// Hands each values observer to axam and then resets it, standard values first and then
+        /// Hands each values observer to DetachEditableGeometryTypeValueObserver and then resets it, standard values first and then
         /// recent values.
         /// </summary>
         private unsafe void pvt_do_Dispose()
         {
-            // Each observer's pointer is passed to axam before reset; reset comes second.
-            global::Module1.axam(this.m_spStandardValuesObserver.op_MemberSelection());
+            // Each observer's pointer is passed to DetachEditableGeometryTypeValueObserver before reset; reset comes second.
+            global::Module1.DetachEditableGeometryTypeValueObserver(this.m_spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
-            global::Module1.axam(this.m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableGeometryTypeValueObserver(this.m_spRecentValuesObserver.op_MemberSelection());
             this.m_spRecentValuesObserver.reset();
             // Sets the flag only once; the steps above still run on every call.
             if (!this.m_IsDisposed)

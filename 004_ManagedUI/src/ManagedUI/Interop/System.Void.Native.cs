@@ -158,27 +158,27 @@ namespace ManagedUI.Interop
 
 internal partial class Module1
 {
-    internal static unsafe void blax(global::NativeInterop.NativeTokenCedar* cell)
+    internal static unsafe void ResetNativeModelHandle16(global::NativeInterop.NativeTokenCedar* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void blaj(global::NativeInterop.NativeBlock0632* cell)
+    internal static unsafe void ResetNativeModelObserver4(global::NativeInterop.NativeBlock0632* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void blav(global::NativeInterop.NativeTokenBirch* cell)
+    internal static unsafe void ResetNativeGeometryTypeHandle3(global::NativeInterop.NativeTokenBirch* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void blal(global::NativeInterop.NativeBlock0623* cell)
+    internal static unsafe void ResetNativeGeometryTypeObserver2(global::NativeInterop.NativeBlock0623* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void blaq(global::NativeInterop.NativeRecord080* cell)
+    internal static unsafe void ResetNativeValuesObserverHandle3(global::NativeInterop.NativeRecord080* cell)
     {
         ResetObserverSlot(cell, null);
     }

@@ -28,11 +28,11 @@ public sealed partial class NativeModelHandle16 : System.IDisposable
  }
 
  /// <summary>
- /// Passes the block to Module1.blax. The handle object stays alive while that call runs.
+ /// Passes the block to Module1.ResetNativeModelHandle16. The handle object stays alive while that call runs.
  /// </summary>
  public unsafe void reset()
  {
-  global::Module1.blax((NativeInterop.NativeTokenCedar*)(pPtr));
+  global::Module1.ResetNativeModelHandle16((NativeInterop.NativeTokenCedar*)(pPtr));
   GC.KeepAlive(this);
  }
 
@@ -65,11 +65,11 @@ public sealed partial class NativeModelObserver4 : System.IDisposable
  unsafe NativeInterop.NativeBlock0632* pPtr;
 
  /// <summary>
- /// Passes the observer block to Module1.blaj. This does not dispose the wrapper.
+ /// Passes the observer block to Module1.ResetNativeModelObserver4. This does not dispose the wrapper.
  /// </summary>
  public unsafe void reset()
  {
-  global::Module1.blaj((NativeInterop.NativeBlock0632*)(pPtr));
+  global::Module1.ResetNativeModelObserver4((NativeInterop.NativeBlock0632*)(pPtr));
   GC.KeepAlive(this);
  }
 
@@ -270,11 +270,11 @@ public sealed partial class NativeGeometryTypeHandle3 : System.IDisposable
  }
 
  /// <summary>
- /// Hands the block to Module1.blav. The wrapper stays alive for the duration of the call.
+ /// Hands the block to Module1.ResetNativeGeometryTypeHandle3. The wrapper stays alive for the duration of the call.
  /// </summary>
  public unsafe void reset()
  {
-  global::Module1.blav((NativeInterop.NativeTokenBirch*)(pPtr));
+  global::Module1.ResetNativeGeometryTypeHandle3((NativeInterop.NativeTokenBirch*)(pPtr));
   GC.KeepAlive(this);
  }
 
@@ -300,11 +300,11 @@ public sealed partial class NativeGeometryTypeObserver2 : System.IDisposable
  unsafe NativeInterop.NativeBlock0623* pPtr;
 
  /// <summary>
- /// Hands the block to Module1.blal. This does not dispose the wrapper.
+ /// Hands the block to Module1.ResetNativeGeometryTypeObserver2. This does not dispose the wrapper.
  /// </summary>
  public unsafe void reset()
  {
-  global::Module1.blal((NativeInterop.NativeBlock0623*)(pPtr));
+  global::Module1.ResetNativeGeometryTypeObserver2((NativeInterop.NativeBlock0623*)(pPtr));
   GC.KeepAlive(this);
  }
 
@@ -620,7 +620,7 @@ public sealed partial class NativeValuesObserverHandle3 : System.IDisposable
  unsafe NativeInterop.NativeRecord080* pPtr;
 
  /// <summary>
- /// Returns the 8-byte pointer stored at the start of the block. Module1.bkzt receives it.
+ /// Returns the 8-byte pointer stored at the start of the block. Module1.DetachEditableValueViewModel10Observer receives it.
  /// </summary>
  [System.Runtime.CompilerServices.SpecialName]
  public unsafe ManagedUI.Interop.NativeBlockSmall56* op_MemberSelection()
@@ -632,7 +632,7 @@ public sealed partial class NativeValuesObserverHandle3 : System.IDisposable
 
  public unsafe void reset()
  {
-  global::Module1.blaq((NativeInterop.NativeRecord080*)(pPtr));
+  global::Module1.ResetNativeValuesObserverHandle3((NativeInterop.NativeRecord080*)(pPtr));
   GC.KeepAlive(this);
  }
 
@@ -687,16 +687,16 @@ namespace ManagedUI.Interop
 
         /// <summary>
         /// The standard observer is released before the recent one. Each observer pointer is handed
-        /// to bkzt before its handle is reset, because after the reset the handle no longer refers
+        /// to DetachEditableValueViewModel10Observer before its handle is reset, because after the reset the handle no longer refers
         /// to it.
         /// </summary>
         unsafe void ReleaseValuesObservers()
         {
             if (m_IsDisposed)
                 return;
-            global::Module1.bkzt(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableValueViewModel10Observer(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
-            global::Module1.bkzt(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachEditableValueViewModel10Observer(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
             if (!m_IsDisposed)
             {

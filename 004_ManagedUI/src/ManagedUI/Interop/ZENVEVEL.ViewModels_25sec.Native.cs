@@ -109,27 +109,27 @@ partial class NativeArrowDirectionHandle
 
 internal partial class Module1
 {
-    internal static unsafe void bciq(global::NativeInterop.OpaqueBlock43* cell)
+    internal static unsafe void ResetNativeAngularDirectionHandle(global::NativeInterop.OpaqueBlock43* cell)
     {
         ClearSlot(cell);
     }
 
-    internal static unsafe void bcgm(global::NativeInterop.NativeRecord120* cell)
+    internal static unsafe void ResetModelObserverHandle10(global::NativeInterop.NativeRecord120* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void bcgr(global::NativeInterop.NativeRecord040* cell)
+    internal static unsafe void ResetArrowDirectionValuesObserver(global::NativeInterop.NativeRecord040* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void bcgw(global::NativeInterop.NativeRecord118* cell)
+    internal static unsafe void ResetAngularDirectionObserver(global::NativeInterop.NativeRecord118* cell)
     {
         ResetObserverSlot(cell, null);
     }
 
-    internal static unsafe void bcis(global::NativeInterop.OpaqueBlock45* cell)
+    internal static unsafe void ResetNativeArrowDirectionHandle(global::NativeInterop.OpaqueBlock45* cell)
     {
         ClearSlot(cell);
     }

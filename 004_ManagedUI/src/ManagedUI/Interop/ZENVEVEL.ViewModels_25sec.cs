@@ -43,12 +43,12 @@ namespace ManagedUI.Interop
 			// The observer's pointer is read through the handle before reset, so this call must
 			// come before the reset on the next line. Swapping them would pass a pointer taken
 			// from a handle that has already been reset.
-			global::Module1.bbzq(m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachLeaderStyleEditableValueObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
 			// The same read-then-reset order applies to the recent-values observer. Each observer
 			// is handled on its own, so the standard list is released even if the recent list was
 			// never filled.
-			global::Module1.bbzq(m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachLeaderStyleEditableValueObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{
@@ -371,7 +371,7 @@ public sealed partial class NativeAngularDirectionHandle : global::System.IDispo
 	/// </summary>
 	public unsafe void reset()
 	{
-		global::Module1.bciq(this.pPtr);
+		global::Module1.ResetNativeAngularDirectionHandle(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 
@@ -407,7 +407,7 @@ public sealed partial class ModelObserverHandle10 : global::System.IDisposable
 	/// </summary>
 	public unsafe void reset()
 	{
-		global::Module1.bcgm(this.pPtr);
+		global::Module1.ResetModelObserverHandle10(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 
@@ -623,7 +623,7 @@ public sealed partial class ArrowDirectionValuesObserver : global::System.IDispo
 	/// </summary>
 	public unsafe void reset()
 	{
-		global::Module1.bcgr(this.pPtr);
+		global::Module1.ResetArrowDirectionValuesObserver(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 
@@ -672,9 +672,9 @@ namespace ManagedUI.Interop
 			// The pointer is read through the observer before reset, the same order as the
 			// leader-style version. Reversing the order would use a pointer from a handle that has
 			// been reset.
-			global::Module1.bbzx(m_spStandardValuesObserver.op_MemberSelection());
+			global::Module1.DetachArrowDirectionEditableValueObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
-			global::Module1.bbzx(m_spRecentValuesObserver.op_MemberSelection());
+			global::Module1.DetachArrowDirectionEditableValueObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 			if (!m_IsDisposed)
 			{
@@ -963,7 +963,7 @@ public sealed partial class AngularDirectionObserver : global::System.IDisposabl
 	/// </summary>
 	public unsafe void reset()
 	{
-		global::Module1.bcgw(this.pPtr);
+		global::Module1.ResetAngularDirectionObserver(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 
@@ -1011,7 +1011,7 @@ public sealed partial class NativeArrowDirectionHandle : global::System.IDisposa
 	/// </summary>
 	public unsafe void reset()
 	{
-		global::Module1.bcis(this.pPtr);
+		global::Module1.ResetNativeArrowDirectionHandle(this.pPtr);
 		global::System.GC.KeepAlive(this);
 	}
 

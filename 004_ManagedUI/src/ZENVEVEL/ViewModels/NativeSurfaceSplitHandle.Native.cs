@@ -31,12 +31,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CopyNativeBuffer(global::NativeInterop.NativeBuffer* destination, global::NativeInterop.NativeBuffer* source)
     {
-        axua((global::NativeLayouts.NativeBuffer*)destination, (global::NativeLayouts.NativeBuffer*)source);
+        CopyAssignNativeBuffer((global::NativeLayouts.NativeBuffer*)destination, (global::NativeLayouts.NativeBuffer*)source);
     }
 
     internal static unsafe void DestroyNativeBuffer(global::NativeInterop.NativeBuffer* buffer)
     {
-        ancx((global::NativeLayouts.NativeBuffer*)buffer);
+        DestroyNativeBuffer((global::NativeLayouts.NativeBuffer*)buffer);
     }
 }
 
