@@ -936,9 +936,6 @@ namespace NativeLayouts
     [StructLayout(LayoutKind.Sequential, Size = 64)]
     public struct NativeObserverBlock { }
 
-    [StructLayout(LayoutKind.Sequential, Size = 64)]
-    public struct alx { }
-
     // The block of the handles this part adds (ArrowNativeModel, ...): the pointer first.
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct HandleBlock { }

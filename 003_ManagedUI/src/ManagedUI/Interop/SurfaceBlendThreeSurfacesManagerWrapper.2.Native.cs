@@ -67,14 +67,6 @@ partial class ModelObserverProxy
 
 internal partial class Module1
 {
-	/// <summary>
-	/// Destroys the observer state held at the head of a 64-byte block in place.
-	/// </summary>
-	internal static unsafe void DisposeNativeBuffer64(NativeLayouts.alx* block)
-	{
-		DestroyObserver(block);
-	}
-
 	internal static unsafe void ResetNativeEditableGeometryHandle(NativeLayouts.NativeBlob060* slot)
 	{
 		ClearSlot(slot);

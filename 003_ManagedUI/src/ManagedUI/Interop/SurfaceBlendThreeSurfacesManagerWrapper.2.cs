@@ -182,7 +182,7 @@ namespace NativeLayouts
         [SpecialName]
         public static unsafe void DisposeNative(NativeBuffer64* A_0)
         {
-            Module1.DisposeNativeBuffer64((alx*)A_0);
+            Module1.DestroyObserverBlock((NativeObserverBlock*)A_0);
         }
     }
 }
