@@ -12,7 +12,7 @@ public struct NativeCollection { }
 /// caller reads its members.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct je { }
+public struct NativeHatchPatternCollection { }
 
 /// <summary>
 /// A host entity collection as the power surface view model hands it on

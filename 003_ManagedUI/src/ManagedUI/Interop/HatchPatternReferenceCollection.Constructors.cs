@@ -10,7 +10,7 @@ namespace ManagedUI.Interop
         /// collection's proxies: empty, with empty wrapping and observer handles (the teardown reads
         /// both), to be assigned once it is joined to its host collection.
         /// </summary>
-        public HatchPatternReferenceCollection(global::je* collection)
+        public HatchPatternReferenceCollection(global::NativeHatchPatternCollection* collection)
             : base(new ObservableCollection<HatchPatternReferenceViewModel>())
         {
             m_spWrapping = new global::HatchPatternWrappingHandle(null);

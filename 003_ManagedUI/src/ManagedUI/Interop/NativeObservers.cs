@@ -91,14 +91,14 @@ namespace ManagedUI.Interop
     public struct WireframeTurnObserverNative { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    public struct jb { }
+    public struct HatchPatternWrapping { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    public struct jd { }
+    public struct HatchPatternCollectionObserverImpl { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    public struct mz { }
+    public struct CrossHatchModelObserverImpl { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    public struct ov { }
+    public struct DraftingLeaderObserverImpl { }
 }

@@ -42,7 +42,7 @@ partial class ModelObserverHandle17
 	/// <summary>
 	/// Owns the given observer: a new block whose first field is the observer pointer.
 	/// </summary>
-	public unsafe ModelObserverHandle17(ManagedUI.Interop.mz* ptr)
+	public unsafe ModelObserverHandle17(ManagedUI.Interop.CrossHatchModelObserverImpl* ptr)
 	{
 		pPtr = (NativeRecord60*)Module1.@new((ulong)sizeof(NativeRecord60));
 		*(void**)pPtr = null;
@@ -110,7 +110,7 @@ internal partial class Module1
 	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
 	/// rest zeroed. Returns the record.
 	/// </summary>
-	internal static unsafe NativeRecord52* ConstructHatchPatternCollectionObserver(NativeRecord52* block, ManagedUI.Interop.jd* ptr)
+	internal static unsafe NativeRecord52* ConstructHatchPatternCollectionObserver(NativeRecord52* block, ManagedUI.Interop.HatchPatternCollectionObserverImpl* ptr)
 	{
 		return (NativeRecord52*)ConstructOwnedCell(block, ptr);
 	}
@@ -119,7 +119,7 @@ internal partial class Module1
 	/// Constructs the 16-byte record in place: the owned object's pointer in its first field, the
 	/// rest zeroed. Returns the record.
 	/// </summary>
-	internal static unsafe Block16Part95* ConstructHatchPatternWrapping(Block16Part95* block, ManagedUI.Interop.jb* ptr)
+	internal static unsafe Block16Part95* ConstructHatchPatternWrapping(Block16Part95* block, ManagedUI.Interop.HatchPatternWrapping* ptr)
 	{
 		return (Block16Part95*)ConstructOwnedCell(block, ptr);
 	}
@@ -127,7 +127,7 @@ internal partial class Module1
 	/// <summary>
 	/// Deletes the hatch pattern collection observer the handle points to.
 	/// </summary>
-	internal static unsafe void DeleteHatchPatternCollectionObserver(ManagedUI.Interop.jd* observer)
+	internal static unsafe void DeleteHatchPatternCollectionObserver(ManagedUI.Interop.HatchPatternCollectionObserverImpl* observer)
 	{
 		DeleteObserver(observer);
 	}
@@ -137,12 +137,12 @@ internal partial class Module1
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void ResetModelObserverHandle17(NativeRecord60* slot, ManagedUI.Interop.mz* ptr)
+	internal static unsafe void ResetModelObserverHandle17(NativeRecord60* slot, ManagedUI.Interop.CrossHatchModelObserverImpl* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}
 
-	internal static unsafe void ResetCollectionObserverHandle3(NativeRecord52* slot, ManagedUI.Interop.jd* ptr)
+	internal static unsafe void ResetCollectionObserverHandle3(NativeRecord52* slot, ManagedUI.Interop.HatchPatternCollectionObserverImpl* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

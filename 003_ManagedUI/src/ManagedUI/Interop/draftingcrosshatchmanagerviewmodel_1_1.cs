@@ -79,7 +79,7 @@ public sealed unsafe partial class ModelObserverHandle17 : IDisposable
         GC.SuppressFinalize(this);
     }
 
-    public void reset(ManagedUI.Interop.mz* ptr)
+    public void reset(ManagedUI.Interop.CrossHatchModelObserverImpl* ptr)
     {
         Module1.ResetModelObserverHandle17(pPtr, ptr);
     }
@@ -89,17 +89,17 @@ public sealed unsafe partial class HatchPatternWrappingHandle : IDisposable
 {
     private Block16Part95* pPtr;
 
-    public HatchPatternWrappingHandle(jb* ptr)
+    public HatchPatternWrappingHandle(HatchPatternWrapping* ptr)
     {
         pPtr = CreateWrapping(ptr);
     }
 
-    public jb* GetWrapping()
+    public HatchPatternWrapping* GetWrapping()
     {
-        return *(jb**)pPtr;
+        return *(HatchPatternWrapping**)pPtr;
     }
 
-    public HatchPatternWrappingHandle op_Assign(jb* ptr)
+    public HatchPatternWrappingHandle op_Assign(HatchPatternWrapping* ptr)
     {
         Block16Part95* result = CreateWrapping(ptr);
         DestroyHandle();
@@ -107,7 +107,7 @@ public sealed unsafe partial class HatchPatternWrappingHandle : IDisposable
         return this;
     }
 
-    private static Block16Part95* CreateWrapping(jb* ptr)
+    private static Block16Part95* CreateWrapping(HatchPatternWrapping* ptr)
     {
         var memory = (Block16Part95*)Module1.@new(16UL);
         bool constructed = false;
@@ -150,7 +150,7 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
 {
     private NativeRecord52* pPtr;
 
-    public CollectionObserverHandle3 op_Assign(ManagedUI.Interop.jd* ptr)
+    public CollectionObserverHandle3 op_Assign(ManagedUI.Interop.HatchPatternCollectionObserverImpl* ptr)
     {
         var memory = (NativeRecord52*)Module1.@new(16UL);
         bool constructed = false;
@@ -173,9 +173,9 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
         return this;
     }
 
-    public ManagedUI.Interop.jd* op_MemberSelection()
+    public ManagedUI.Interop.HatchPatternCollectionObserverImpl* op_MemberSelection()
     {
-        return *(ManagedUI.Interop.jd**)pPtr;
+        return *(ManagedUI.Interop.HatchPatternCollectionObserverImpl**)pPtr;
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -197,7 +197,7 @@ public sealed unsafe partial class CollectionObserverHandle3 : IDisposable
         GC.SuppressFinalize(this);
     }
 
-    public void reset(ManagedUI.Interop.jd* ptr)
+    public void reset(ManagedUI.Interop.HatchPatternCollectionObserverImpl* ptr)
     {
         Module1.ResetCollectionObserverHandle3(pPtr, ptr);
     }
@@ -222,7 +222,7 @@ namespace ManagedUI.Interop
         {
             m_PropertyDestroyers = new List<Delegate>();
             m_spNativeModel = new global::DraftingCrossHatchManagerHandle(manager);
-            m_spModelObserverImpl = new global::ModelObserverHandle17((mz*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
+            m_spModelObserverImpl = new global::ModelObserverHandle17((CrossHatchModelObserverImpl*)Module1.ObserveModel(&manager->Model, () => RaisePropertyChanged(string.Empty)));
         }
 
         private void CleanupMembers()
@@ -335,7 +335,7 @@ namespace ManagedUI.Interop
 
         protected void ApplyHatchPatternCollection(Action<HatchPatternReferenceCollection> setter, global::IHatchPatternReferenceCollection* collection)
         {
-            setter(new HatchPatternReferenceCollection((global::je*)collection));
+            setter(new HatchPatternReferenceCollection((global::NativeHatchPatternCollection*)collection));
         }
 
         public virtual bool HasErrors

@@ -51,7 +51,7 @@ internal partial class Module1
 		ClearSlot(slot);
 	}
 
-	internal static unsafe void ResetDraftingLeaderObserverHandle(NativeRecord62* slot, ManagedUI.Interop.ov* ptr)
+	internal static unsafe void ResetDraftingLeaderObserverHandle(NativeRecord62* slot, ManagedUI.Interop.DraftingLeaderObserverImpl* ptr)
 	{
 		ResetObserverSlot(slot, ptr);
 	}

@@ -75,7 +75,7 @@ public sealed unsafe partial class DraftingLeaderObserverHandle : IDisposable
     /// Passes the observer pointer straight through to the native handle; this class does not check
     /// it for null.
     /// </summary>
-    public void reset(ManagedUI.Interop.ov* ptr)
+    public void reset(ManagedUI.Interop.DraftingLeaderObserverImpl* ptr)
     {
         Module1.ResetDraftingLeaderObserverHandle(pPtr, ptr);
     }

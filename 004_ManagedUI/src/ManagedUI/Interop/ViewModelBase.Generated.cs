@@ -190,7 +190,7 @@ namespace ManagedUI.Interop
         {
             // Each call builds a new collection and overwrites the reference; any collection
             // already in the field is not disposed here.
-            field = new HatchPatternReferenceCollection((global::je*)collection);
+            field = new HatchPatternReferenceCollection((global::NativeHatchPatternCollection*)collection);
         }
 
         #endregion
