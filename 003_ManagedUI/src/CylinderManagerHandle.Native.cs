@@ -19,13 +19,13 @@ partial class CylinderManagerHandle
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
-	private unsafe void appc()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void appd()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;

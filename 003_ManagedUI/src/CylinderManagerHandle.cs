@@ -38,11 +38,11 @@ public sealed unsafe partial class CylinderManagerHandle : IDisposable
 		// Explicit disposal and finalization take different native release paths.
 		if (disposing)
 		{
-			appd();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			appc();
+			ReleaseOnFinalize();
 		}
 	}
 

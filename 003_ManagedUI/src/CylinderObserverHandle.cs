@@ -22,11 +22,11 @@ public sealed unsafe partial class CylinderObserverHandle : IDisposable
 		// Explicit disposal and finalization take different native release paths.
 		if (disposing)
 		{
-			appf();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			appe();
+			ReleaseOnFinalize();
 		}
 	}
 

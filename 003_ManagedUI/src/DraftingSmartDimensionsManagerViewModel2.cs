@@ -37,11 +37,11 @@ public sealed unsafe partial class NativeWitnessVisibleHandle : IDisposable
         // The disposing call and the finalizer call use separate native cleanup routines.
         if (A_0)
         {
-            attb();
+            ReleaseOnDispose();
         }
         else
         {
-            atta();
+            ReleaseOnFinalize();
         }
     }
 
@@ -70,11 +70,11 @@ public sealed unsafe partial class WitnessVisibleObserver : IDisposable
     {
         if (A_0)
         {
-            attd();
+            ReleaseOnDispose();
         }
         else
         {
-            attc();
+            ReleaseOnFinalize();
         }
     }
 

@@ -19,13 +19,13 @@ partial class EditableDirectionMethodHandle
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
-	private unsafe void arfa()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void arfb()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;

@@ -30,10 +30,10 @@ public sealed partial class EditableDirectionMethodHandle : IDisposable {
 		// True means explicit disposal and false means finalization; each frees the native storage
 		// by its own path.
 		if (A_0) {
-			arfb();
+			ReleaseOnDispose();
 		}
 		else {
-			arfa();
+			ReleaseOnFinalize();
 		}
 	}
 	public void Dispose() {

@@ -22,11 +22,11 @@ public sealed partial class EditableGeometryObserverHandle2 : IDisposable
         if (A_0)
         {
             // Explicit disposal and finalizer cleanup take different native routines.
-            auge();
+            ReleaseOnDispose();
         }
         else
         {
-            augd();
+            ReleaseOnFinalize();
         }
     }
     public void Dispose()

@@ -29,10 +29,10 @@ public sealed partial class EditableOriginalSurfaceHandle : IDisposable {
 		// True means explicit disposal and false means finalization, each with its own native
 		// release routine.
 		if (A_0) {
-			arfn();
+			ReleaseOnDispose();
 		}
 		else {
-			arfm();
+			ReleaseOnFinalize();
 		}
 	}
 	public void Dispose() {

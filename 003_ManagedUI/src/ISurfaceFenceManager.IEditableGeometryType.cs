@@ -43,11 +43,11 @@ public sealed partial class EditableGeometryTypeHandle2 : IDisposable
     {
         if (disposing)
         {
-            awji();
+            ReleaseOnDispose();
         }
         else
         {
-            awjh();
+            ReleaseOnFinalize();
         }
     }
 
@@ -80,11 +80,11 @@ public sealed partial class EditableGeometryObserverHandle3 : IDisposable
     {
         if (disposing)
         {
-            awjk();
+            ReleaseOnDispose();
         }
         else
         {
-            awjj();
+            ReleaseOnFinalize();
         }
     }
 

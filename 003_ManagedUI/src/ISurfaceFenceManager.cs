@@ -45,11 +45,11 @@ public sealed partial class SurfaceFenceManagerHandle : IDisposable
     {
         if (disposing)
         {
-            awiq();
+            ReleaseOnDispose();
         }
         else
         {
-            awip();
+            ReleaseOnFinalize();
         }
     }
 
@@ -78,11 +78,11 @@ public sealed partial class SurfaceFenceObserverHandle : IDisposable
     {
         if (disposing)
         {
-            awis();
+            ReleaseOnDispose();
         }
         else
         {
-            awir();
+            ReleaseOnFinalize();
         }
     }
 

@@ -25,11 +25,11 @@ public sealed partial class LineBisectObserverHandle : IDisposable
     {
         if (A_0)
         {
-            this.avgz();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.avgy();
+            this.ReleaseOnFinalize();
         }
     }
 

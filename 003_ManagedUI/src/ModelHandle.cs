@@ -18,9 +18,9 @@ public sealed partial class ModelHandle : IDisposable {
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         // Explicit Dispose and finalization take separate native release paths.
         if (disposing)
-            axea();
+            ReleaseOnDispose();
         else
-            axdz();
+            ReleaseOnFinalize();
     }
 
     public void Dispose() {

@@ -24,11 +24,11 @@ public sealed partial class ModelObserverHandle : IDisposable
         // True runs explicit-dispose cleanup, false the finalizer-path cleanup.
         if (A_0)
         {
-            apve();
+            ReleaseOnDispose();
         }
         else
         {
-            apvd();
+            ReleaseOnFinalize();
         }
     }
 

@@ -18,10 +18,10 @@ public sealed partial class ModelObserverHandle21 : IDisposable {
 		// True means explicit disposal and false means finalization, each with its own native
 		// cleanup routine.
 		if (A_0) {
-			arfd();
+			ReleaseOnDispose();
 		}
 		else {
-			arfc();
+			ReleaseOnFinalize();
 		}
 	}
 	public void Dispose() {

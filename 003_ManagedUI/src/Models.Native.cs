@@ -20,13 +20,13 @@ partial class DraftGeometryTypeHandle
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
-	private unsafe void aqqw()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void aqqx()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
@@ -49,13 +49,13 @@ partial class DraftGeometryTypeObserverHandle
 	/// The explicit dispose and the finalizer path release alike: delete the observer the block
 	/// owns (detached, its GCHandle freed), then free the block.
 	/// </summary>
-	private unsafe void aqqz()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void aqqy()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;

@@ -47,11 +47,11 @@ public sealed partial class DraftGeometryTypeHandle : IDisposable
         // Only an explicit Dispose takes the first path; a finalizer call takes the second.
         if (disposing)
         {
-            aqqx();
+            ReleaseOnDispose();
         }
         else
         {
-            aqqw();
+            ReleaseOnFinalize();
         }
     }
 }
@@ -79,11 +79,11 @@ public sealed partial class DraftGeometryTypeObserverHandle : IDisposable
     {
         if (disposing)
         {
-            aqqz();
+            ReleaseOnDispose();
         }
         else
         {
-            aqqy();
+            ReleaseOnFinalize();
         }
     }
 }

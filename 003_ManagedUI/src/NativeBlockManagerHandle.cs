@@ -37,10 +37,10 @@ public sealed partial class NativeBlockManagerHandle : global::System.IDisposabl
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         if (disposing) {
-            this.apko();
+            this.ReleaseOnDispose();
         }
         else {
-            this.apkn();
+            this.ReleaseOnFinalize();
         }
     }
     

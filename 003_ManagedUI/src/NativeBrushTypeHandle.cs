@@ -40,11 +40,11 @@ public sealed partial class NativeBrushTypeHandle : IDisposable
     {
         if (disposing)
         {
-            apbb();
+            ReleaseOnDispose();
         }
         else
         {
-            apba();
+            ReleaseOnFinalize();
         }
     }
 

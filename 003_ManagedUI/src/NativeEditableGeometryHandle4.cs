@@ -43,11 +43,11 @@ public sealed partial class NativeEditableGeometryHandle4 : IDisposable
         // The explicit path and the finalizer path use separate native release routines.
         if (A_0)
         {
-            augc();
+            ReleaseOnDispose();
         }
         else
         {
-            augb();
+            ReleaseOnFinalize();
         }
     }
     public void Dispose()

@@ -31,9 +31,9 @@ public sealed partial class NativeEditableGeometryHandle5 : System.IDisposable {
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // Disposal and finalization use different native release routines.
         if (disposing) {
-            awvp();
+            ReleaseOnDispose();
         } else {
-            awvo();
+            ReleaseOnFinalize();
         }
     }
 

@@ -13,9 +13,9 @@ public sealed partial class NativeEditableGeometryObserverHandle : System.IDispo
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // Disposal and finalization use separate native release routines.
         if (disposing) {
-            awvr();
+            ReleaseOnDispose();
         } else {
-            awvq();
+            ReleaseOnFinalize();
         }
     }
 

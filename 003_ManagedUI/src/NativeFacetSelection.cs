@@ -40,11 +40,11 @@ public sealed partial class NativeFacetSelection : IDisposable
     {
         if (disposing)
         {
-            apaj();
+            ReleaseOnDispose();
         }
         else
         {
-            apai();
+            ReleaseOnFinalize();
         }
     }
 

@@ -41,10 +41,10 @@ public sealed partial class NativeFillHolesHandle : IDisposable
 	{
 		if (disposing)
 		{
-			awlb();
+			ReleaseOnDispose();
 			return;
 		}
-		awla();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()

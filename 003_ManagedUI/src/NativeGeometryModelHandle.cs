@@ -36,11 +36,11 @@ public sealed partial class NativeGeometryModelHandle : global::System.IDisposab
 		// Explicit disposal and finalization take separate native cleanup paths.
 		if (A_0)
 		{
-			arsj();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			arsi();
+			ReleaseOnFinalize();
 		}
 	}
 

@@ -19,11 +19,11 @@ public sealed partial class NativeGeometryObserverHandle2 : global::System.IDisp
 		// Explicit disposal and finalization take separate native cleanup paths.
 		if (A_0)
 		{
-			arsl();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			arsk();
+			ReleaseOnFinalize();
 		}
 	}
 

@@ -42,10 +42,10 @@ public sealed partial class FillHolesGeometryTypeHandle : IDisposable
 	{
 		if (disposing)
 		{
-			awlt();
+			ReleaseOnDispose();
 			return;
 		}
-		awls();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()

@@ -44,11 +44,11 @@ public sealed partial class NativeLineBisectHandle : IDisposable
     {
         if (A_0)
         {
-            this.avgx();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.avgw();
+            this.ReleaseOnFinalize();
         }
     }
 

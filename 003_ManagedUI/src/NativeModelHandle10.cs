@@ -44,11 +44,11 @@ public sealed partial class NativeModelHandle10 : IDisposable
     {
         if (A_0)
         {
-            this.avfp();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.avfo();
+            this.ReleaseOnFinalize();
         }
     }
 

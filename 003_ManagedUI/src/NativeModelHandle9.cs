@@ -47,11 +47,11 @@ public sealed partial class EllipseManagerHandle : IDisposable
         // different native routine.
         if (A_0)
         {
-            aufi();
+            ReleaseOnDispose();
         }
         else
         {
-            aufh();
+            ReleaseOnFinalize();
         }
     }
     public void Dispose()

@@ -18,13 +18,13 @@ partial class NativeModelObserverHandle10
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>
-	private unsafe void awuu()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void awuv()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;

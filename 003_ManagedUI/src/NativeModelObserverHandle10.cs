@@ -13,9 +13,9 @@ public sealed partial class NativeModelObserverHandle10 : System.IDisposable {
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // Explicit disposal and finalization call different native release routines.
         if (disposing) {
-            awuv();
+            ReleaseOnDispose();
         } else {
-            awuu();
+            ReleaseOnFinalize();
         }
     }
 

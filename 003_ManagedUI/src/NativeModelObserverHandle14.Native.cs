@@ -18,13 +18,13 @@ partial class NativeModelObserverHandle14
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>
-	private unsafe void apkp()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void apkq()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;

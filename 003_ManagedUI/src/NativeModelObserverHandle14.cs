@@ -16,10 +16,10 @@ public sealed partial class NativeModelObserverHandle14 : global::System.IDispos
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // Explicit disposal and finalization each call their own native release routine.
         if (disposing) {
-            this.apkq();
+            this.ReleaseOnDispose();
         }
         else {
-            this.apkp();
+            this.ReleaseOnFinalize();
         }
     }
     

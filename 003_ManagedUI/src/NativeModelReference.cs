@@ -36,9 +36,9 @@ public sealed partial class NativeModelReference : global::System.IDisposable
   {
     // Explicit disposal and finalization take different native release paths.
     if (disposing)
-      this.auoa ();
+      this.ReleaseOnDispose ();
     else
-      this.aunz ();
+      this.ReleaseOnFinalize ();
   }
 
   /// <summary>See IDisposable.Dispose</summary>

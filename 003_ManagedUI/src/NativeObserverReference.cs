@@ -20,9 +20,9 @@ public sealed partial class NativeObserverReference : global::System.IDisposable
     // As with NativeModelReference, explicit disposal and finalization use separate release
     // routines.
     if (disposing)
-      this.auoc ();
+      this.ReleaseOnDispose ();
     else
-      this.auob ();
+      this.ReleaseOnFinalize ();
   }
 
   /// <summary>See IDisposable.Dispose</summary>

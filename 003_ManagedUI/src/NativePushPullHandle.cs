@@ -34,10 +34,10 @@ public sealed partial class NativePushPullHandle : global::System.IDisposable {
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // Explicit disposal and finalization each call their own native release routine.
         if (disposing) {
-            this.aplo();
+            this.ReleaseOnDispose();
         }
         else {
-            this.apln();
+            this.ReleaseOnFinalize();
         }
     }
     

@@ -16,10 +16,10 @@ public sealed partial class NativePushPullObserverHandle : global::System.IDispo
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // The disposing flag selects which native release routine is called.
         if (disposing) {
-            this.aplq();
+            this.ReleaseOnDispose();
         }
         else {
-            this.aplp();
+            this.ReleaseOnFinalize();
         }
     }
     

@@ -30,9 +30,9 @@ public sealed partial class NativeSurfaceOffsetManagerHandle : System.IDisposabl
     protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // Explicit disposal and finalization take separate native release paths.
         if (disposing) {
-            awut();
+            ReleaseOnDispose();
         } else {
-            awus();
+            ReleaseOnFinalize();
         }
     }
 

@@ -39,11 +39,11 @@ public sealed partial class NativeTangencyModelHandle : global::System.IDisposab
 		// native cleanup.
 		if (A_0)
 		{
-			arrx();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			arrw();
+			ReleaseOnFinalize();
 		}
 	}
 

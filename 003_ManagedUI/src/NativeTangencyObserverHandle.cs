@@ -19,11 +19,11 @@ public sealed partial class NativeTangencyObserverHandle : global::System.IDispo
 		// An explicit dispose (true) and finalization (false) take different native cleanup paths.
 		if (A_0)
 		{
-			arrz();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			arry();
+			ReleaseOnFinalize();
 		}
 	}
 

@@ -18,10 +18,10 @@ public sealed partial class OriginalSurfaceObserverHandle : IDisposable {
 		// True means explicit disposal and false means finalization, each with its own native
 		// cleanup routine.
 		if (A_0) {
-			arfp();
+			ReleaseOnDispose();
 		}
 		else {
-			arfo();
+			ReleaseOnFinalize();
 		}
 	}
 	public void Dispose() {

@@ -45,11 +45,11 @@ public sealed partial class PrimitiveTorusManagerHandle : IDisposable
         // cleanup.
         if (A_0)
         {
-            apvc();
+            ReleaseOnDispose();
         }
         else
         {
-            apvb();
+            ReleaseOnFinalize();
         }
     }
 

@@ -41,11 +41,11 @@ public sealed unsafe partial class CylinderPushPullMethodHandle : IDisposable
 		// Explicit disposal and finalization take different native release paths.
 		if (disposing)
 		{
-			apqh();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			apqg();
+			ReleaseOnFinalize();
 		}
 	}
 

@@ -22,11 +22,11 @@ public sealed unsafe partial class PushPullObserverHandle : IDisposable
 		// Explicit disposal and finalization take different native release paths.
 		if (disposing)
 		{
-			apqj();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			apqi();
+			ReleaseOnFinalize();
 		}
 	}
 

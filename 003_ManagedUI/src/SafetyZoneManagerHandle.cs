@@ -43,11 +43,11 @@ public sealed partial class SafetyZoneManagerHandle : IDisposable
         // True takes the explicit-dispose path, false the finalizer path.
         if (A_0)
         {
-            apwq();
+            ReleaseOnDispose();
         }
         else
         {
-            apwp();
+            ReleaseOnFinalize();
         }
     }
 

@@ -24,11 +24,11 @@ public sealed partial class SafetyZoneObserverHandle : IDisposable
         // True takes the explicit-dispose path, false the finalizer path.
         if (A_0)
         {
-            apws();
+            ReleaseOnDispose();
         }
         else
         {
-            apwr();
+            ReleaseOnFinalize();
         }
     }
 

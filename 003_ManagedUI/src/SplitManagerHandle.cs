@@ -33,9 +33,9 @@ public sealed partial class SplitManagerHandle : IDisposable {
         // The disposing and finalizer paths call different release routines, so the two must stay
         // paired.
         if (disposing)
-            axdy();
+            ReleaseOnDispose();
         else
-            axdx();
+            ReleaseOnFinalize();
     }
 
     public void Dispose() {

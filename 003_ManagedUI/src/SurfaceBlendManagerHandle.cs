@@ -41,11 +41,11 @@ public sealed partial class SurfaceBlendManagerHandle : IDisposable
 	{
 		if (disposing)
 		{
-			aqdz();
+			ReleaseOnDispose();
 		}
 		else
 		{
-			aqdy();
+			ReleaseOnFinalize();
 		}
 	}
 

@@ -37,11 +37,11 @@ public sealed partial class EditableGeometryHandle6 : IDisposable
         // Explicit disposal and finalization take different native release paths.
         if (disposing)
         {
-            bvxf();
+            ReleaseOnDispose();
         }
         else
         {
-            bvxe();
+            ReleaseOnFinalize();
         }
     }
 

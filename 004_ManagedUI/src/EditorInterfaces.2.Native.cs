@@ -3,13 +3,13 @@ partial class NativeGeometryTypeHandle2
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bvig()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvif()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
@@ -22,13 +22,13 @@ partial class NativeGeometryTypeObserver
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bvii()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvih()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -41,13 +41,13 @@ partial class NativeValueListHandle
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bvio()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvin()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;

@@ -32,12 +32,12 @@ public sealed partial class NativeGeometryTypeHandle2 : IDisposable
     {
         if (A_0)
         {
-            // bvig is used when disposing and bvif from the finaliser.
-            this.bvig();
+            // ReleaseOnDispose is used when disposing and ReleaseOnFinalize from the finaliser.
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.bvif();
+            this.ReleaseOnFinalize();
         }
     }
     public void Dispose()
@@ -62,11 +62,11 @@ public sealed partial class NativeGeometryTypeObserver : IDisposable
     {
         if (A_0)
         {
-            this.bvii();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.bvih();
+            this.ReleaseOnFinalize();
         }
     }
     public void Dispose()
@@ -98,11 +98,11 @@ public sealed partial class NativeValueListHandle : IDisposable
     {
         if (A_0)
         {
-            this.bvio();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.bvin();
+            this.ReleaseOnFinalize();
         }
     }
     public void Dispose()

@@ -3,13 +3,13 @@ partial class NativeBoundaryHandle
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bvhu()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvht()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
@@ -22,13 +22,13 @@ partial class NativeValuesObserver3
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bvhw()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvhv()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;

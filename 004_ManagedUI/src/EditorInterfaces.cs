@@ -34,14 +34,14 @@ public sealed partial class NativeBoundaryHandle : IDisposable
     [HandleProcessCorruptedStateExceptions]
     protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     {
-        // The disposing and finaliser paths go to different native helpers, bvhu and bvht.
+        // The disposing and finaliser paths go to different native helpers, ReleaseOnDispose and ReleaseOnFinalize.
         if (A_0)
         {
-            this.bvhu();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.bvht();
+            this.ReleaseOnFinalize();
         }
     }
     public void Dispose()
@@ -67,11 +67,11 @@ public sealed partial class NativeValuesObserver3 : IDisposable
     {
         if (A_0)
         {
-            this.bvhw();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.bvhv();
+            this.ReleaseOnFinalize();
         }
     }
     public void Dispose()

@@ -44,11 +44,11 @@ public sealed partial class NativeCollectionObserver : IDisposable
 	{
 		if (A_0)
 		{
-			this.bnok();
+			this.ReleaseOnDispose();
 		}
 		else
 		{
-			this.bnoj();
+			this.ReleaseOnFinalize();
 		}
 	}
 	

@@ -12,7 +12,7 @@ partial class NativeCollectionObserverHandle
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bpyw()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -22,7 +22,7 @@ partial class NativeCollectionObserverHandle
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bpyx()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;

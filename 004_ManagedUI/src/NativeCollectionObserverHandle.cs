@@ -42,12 +42,12 @@ public sealed unsafe partial class NativeCollectionObserverHandle : IDisposable
 		// The finalizer path frees only unmanaged memory and never touches other managed objects.
 		if (disposing)
 		{
-			this.bpyx();
+			this.ReleaseOnDispose();
 		}
 		else
 		{
 			// This is a finalizer call - cleanup unmanaged resources only.
-			this.bpyw();
+			this.ReleaseOnFinalize();
 		}
 	}
 

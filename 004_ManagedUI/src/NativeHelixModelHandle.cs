@@ -43,11 +43,11 @@ public sealed partial class NativeHelixModelHandle : IDisposable
     {
         if (A_0)
         {
-            this.btcd();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.btcc();
+            this.ReleaseOnFinalize();
         }
     }
 

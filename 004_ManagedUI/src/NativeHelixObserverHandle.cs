@@ -21,11 +21,11 @@ public sealed partial class NativeHelixObserverHandle : IDisposable
     {
         if (A_0)
         {
-            this.btcf();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.btce();
+            this.ReleaseOnFinalize();
         }
     }
 

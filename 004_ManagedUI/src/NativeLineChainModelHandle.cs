@@ -39,11 +39,11 @@ public sealed partial class NativeLineChainModelHandle : IDisposable
     {
         if (A_0)
         {
-            this.btde();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.btdd();
+            this.ReleaseOnFinalize();
         }
     }
 

@@ -21,11 +21,11 @@ public sealed partial class NativeLineChainObserverHandle : IDisposable
     {
         if (A_0)
         {
-            this.btdg();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.btdf();
+            this.ReleaseOnFinalize();
         }
     }
 

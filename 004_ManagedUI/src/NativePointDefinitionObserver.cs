@@ -63,11 +63,11 @@ public sealed partial class NativePointDefinitionObserver : IDisposable
 	{
 		if (A_0)
 		{
-			this.bnoc();
+			this.ReleaseOnDispose();
 		}
 		else
 		{
-			this.bnob();
+			this.ReleaseOnFinalize();
 		}
 	}
 	

@@ -47,11 +47,11 @@ public sealed partial class NativeValueObserver : IDisposable
 	{
 		if (A_0)
 		{
-			this.bnnt();
+			this.ReleaseOnDispose();
 		}
 		else
 		{
-			this.bnns();
+			this.ReleaseOnFinalize();
 		}
 	}
 	

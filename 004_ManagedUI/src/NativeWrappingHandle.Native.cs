@@ -19,7 +19,7 @@ partial class NativeWrappingHandle
     /// <summary>
     /// Releases the wrapped object the block owns, then frees the block.
     /// </summary>
-    private unsafe void bpyu()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.FreeOwnedCell(pPtr);
         pPtr = null;
@@ -28,7 +28,7 @@ partial class NativeWrappingHandle
     /// <summary>
     /// Releases the wrapped object the block owns, then frees the block.
     /// </summary>
-    private unsafe void bpyv()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.FreeOwnedCell(pPtr);
         pPtr = null;

@@ -50,12 +50,12 @@ public sealed unsafe partial class NativeWrappingHandle : IDisposable
 		// block.
 		if (disposing)
 		{
-			this.bpyv();
+			this.ReleaseOnDispose();
 		}
 		else
 		{
 			// This is a finalizer call - cleanup unmanaged resources only.
-			this.bpyu();
+			this.ReleaseOnFinalize();
 		}
 	}
 

@@ -21,11 +21,11 @@ public sealed partial class RelayHandle : IDisposable
         // Explicit disposal and finalization take different native release paths.
         if (disposing)
         {
-            bvxy();
+            ReleaseOnDispose();
         }
         else
         {
-            bvxx();
+            ReleaseOnFinalize();
         }
     }
 

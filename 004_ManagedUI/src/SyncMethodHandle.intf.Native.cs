@@ -12,13 +12,13 @@ partial class SyncMethodHandle
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bvxw()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvxv()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;

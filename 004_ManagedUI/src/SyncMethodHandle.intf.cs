@@ -37,11 +37,11 @@ public sealed partial class SyncMethodHandle : IDisposable
         // Explicit disposal and finalization take different native release paths.
         if (disposing)
         {
-            bvxw();
+            ReleaseOnDispose();
         }
         else
         {
-            bvxv();
+            ReleaseOnFinalize();
         }
     }
 

@@ -21,11 +21,11 @@ public sealed partial class ValueObserverHandle4 : IDisposable
         // Explicit disposal and finalization take different native release paths.
         if (disposing)
         {
-            bvxh();
+            ReleaseOnDispose();
         }
         else
         {
-            bvxg();
+            ReleaseOnFinalize();
         }
     }
 

@@ -3,13 +3,13 @@ partial class WireframeBoundaryHandle
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bttl()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bttk()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;

@@ -50,11 +50,11 @@ public sealed partial class WireframeBoundaryHandle : IDisposable
         // separate native release routine.
         if (disposing)
         {
-            bttl();
+            ReleaseOnDispose();
         }
         else
         {
-            bttk();
+            ReleaseOnFinalize();
         }
     }
 

@@ -26,11 +26,11 @@ public sealed partial class WireframeHandle : IDisposable
         // runs.
         if (disposing)
         {
-            bttn();
+            ReleaseOnDispose();
         }
         else
         {
-            bttm();
+            ReleaseOnFinalize();
         }
     }
 

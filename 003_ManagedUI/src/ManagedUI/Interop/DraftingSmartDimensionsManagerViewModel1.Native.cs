@@ -25,13 +25,13 @@ partial class SmartDimensionsTextDirectionHandle
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
-	private unsafe void atso()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void atsp()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
@@ -54,13 +54,13 @@ partial class DirectionModelObserver
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>
-	private unsafe void atsq()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void atsr()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;

@@ -49,11 +49,11 @@ public sealed unsafe partial class SmartDimensionsTextDirectionHandle : IDisposa
         // separate.
         if (A_0)
         {
-            atsp();
+            ReleaseOnDispose();
         }
         else
         {
-            atso();
+            ReleaseOnFinalize();
         }
     }
 
@@ -86,11 +86,11 @@ public sealed unsafe partial class DirectionModelObserver : IDisposable
     {
         if (A_0)
         {
-            atsr();
+            ReleaseOnDispose();
         }
         else
         {
-            atsq();
+            ReleaseOnFinalize();
         }
     }
 

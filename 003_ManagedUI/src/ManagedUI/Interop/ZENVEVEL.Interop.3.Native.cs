@@ -26,13 +26,13 @@ partial class NativeAutomaticManagerHandle
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
-	private unsafe void avyx()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void avyy()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
@@ -55,13 +55,13 @@ partial class NativeAutomaticManagerObserverHandle
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>
-	private unsafe void avyz()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void avza()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
@@ -83,13 +83,13 @@ partial class NativeBlendedManagerHandle
 	/// The explicit dispose and the finalizer path release alike: free the block (the host
 	/// object it refers to stays the host's).
 	/// </summary>
-	private unsafe void awah()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void awai()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteBlock(pPtr);
 		pPtr = null;
@@ -112,13 +112,13 @@ partial class NativeBlendedManagerObserverHandle
 	/// The explicit dispose and the finalizer path release alike: destroy the observer the block
 	/// owns, then free the block.
 	/// </summary>
-	private unsafe void awaj()
+	private unsafe void ReleaseOnFinalize()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;
 	}
 
-	private unsafe void awak()
+	private unsafe void ReleaseOnDispose()
 	{
 		Module1.DeleteObserverBlock(pPtr);
 		pPtr = null;

@@ -58,10 +58,10 @@ public unsafe sealed partial class NativeAutomaticManagerHandle : IDisposable
 	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 	{
 		if (A_0)
-			avyy();
+			ReleaseOnDispose();
 		else
 		{
-			avyx();
+			ReleaseOnFinalize();
 		}
 	}
 
@@ -100,10 +100,10 @@ public unsafe sealed partial class NativeAutomaticManagerObserverHandle : IDispo
 	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 	{
 		if (A_0)
-			avza();
+			ReleaseOnDispose();
 		else
 		{
-			avyz();
+			ReleaseOnFinalize();
 		}
 	}
 
@@ -881,10 +881,10 @@ public unsafe sealed partial class NativeBlendedManagerHandle : IDisposable
 	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 	{
 		if (A_0)
-			awai();
+			ReleaseOnDispose();
 		else
 		{
-			awah();
+			ReleaseOnFinalize();
 		}
 	}
 
@@ -915,10 +915,10 @@ public unsafe sealed partial class NativeBlendedManagerObserverHandle : IDisposa
 	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 	{
 		if (A_0)
-			awak();
+			ReleaseOnDispose();
 		else
 		{
-			awaj();
+			ReleaseOnFinalize();
 		}
 	}
 

@@ -37,37 +37,37 @@ public class BaseViewModel : INotifyPropertyChanged, IDisposable
         m_CommandDestroyer = (Action<ICommand>)Delegate.Combine(m_CommandDestroyer, setter);
     }
 
-    protected void apgc(Action<ManagedUI.Interop.EditableBoolViewModel> setter)
+    protected void RegisterBoolPropertyDestroyer(Action<ManagedUI.Interop.EditableBoolViewModel> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }
 
-    protected void apgd(Action<ManagedUI.Interop.EditableDoubleViewModel> setter)
+    protected void RegisterDoublePropertyDestroyer(Action<ManagedUI.Interop.EditableDoubleViewModel> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }
 
-    protected void apge(Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection> setter)
+    protected void RegisterEntityCollectionDestroyer(Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }
 
-    protected void apgf(Action<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel> setter)
+    protected void RegisterOriginalEntityMethodPropertyDestroyer(Action<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }
 
-    protected void apgg(Action<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel> setter)
+    protected void RegisterSelectionTypePropertyDestroyer(Action<ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }
 
-    protected void apgh(Action<ManagedUI.Interop.ModalContentBaseViewModelStack> setter)
+    protected void RegisterModalContentStackPropertyDestroyer(Action<ManagedUI.Interop.ModalContentBaseViewModelStack> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }
 
-    protected void apgi(Action<ManagedUI.Interop.EditableIntViewModel> setter)
+    protected void RegisterIntPropertyDestroyer(Action<ManagedUI.Interop.EditableIntViewModel> setter)
     {
         m_PropertyDestroyers.Add(setter);
     }

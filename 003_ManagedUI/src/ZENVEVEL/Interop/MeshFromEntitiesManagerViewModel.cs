@@ -130,7 +130,7 @@ namespace ZENVEVEL.Interop
                 {
                     // The registered setter is called with null during base cleanup, which sets
                     // this property to null and disposes the current value.
-                    this.apgf(v => this.OriginalEntity = v);
+                    this.RegisterOriginalEntityMethodPropertyDestroyer(v => this.OriginalEntity = v);
                 }
                 global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel value0;
                 global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel value1 = this.m_OriginalEntity;
@@ -167,7 +167,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgc(v => this.CombineEntities = v);
+                    this.RegisterBoolPropertyDestroyer(v => this.CombineEntities = v);
                 }
                 global::ManagedUI.Interop.EditableBoolViewModel value0;
                 global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_CombineEntities;
@@ -199,7 +199,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgd(v => this.MeshTolerance = v);
+                    this.RegisterDoublePropertyDestroyer(v => this.MeshTolerance = v);
                 }
                 global::ManagedUI.Interop.EditableDoubleViewModel value0;
                 global::ManagedUI.Interop.EditableDoubleViewModel value1 = this.m_MeshTolerance;
@@ -231,7 +231,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apge(v => this.EntityReferences = v);
+                    this.RegisterEntityCollectionDestroyer(v => this.EntityReferences = v);
                 }
                 global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection value0;
                 global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection value1 = this.m_EntityReferences;
@@ -263,7 +263,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgg(v => this.SelectionTypeAs = v);
+                    this.RegisterSelectionTypePropertyDestroyer(v => this.SelectionTypeAs = v);
                 }
                 global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel value0;
                 global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel value1 = this.m_SelectionTypeAs;
@@ -295,7 +295,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgh(v => this.ModalContentStack = v);
+                    this.RegisterModalContentStackPropertyDestroyer(v => this.ModalContentStack = v);
                 }
                 global::ManagedUI.Interop.ModalContentBaseViewModelStack value0;
                 global::ManagedUI.Interop.ModalContentBaseViewModelStack value1 = this.m_ModalContentStack;
@@ -328,7 +328,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgc(v => this.UseNewAttributeLevel = v);
+                    this.RegisterBoolPropertyDestroyer(v => this.UseNewAttributeLevel = v);
                 }
                 global::ManagedUI.Interop.EditableBoolViewModel value0;
                 global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_UseNewAttributeLevel;
@@ -357,7 +357,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgc(v => this.UseNewAttributeColor = v);
+                    this.RegisterBoolPropertyDestroyer(v => this.UseNewAttributeColor = v);
                 }
                 global::ManagedUI.Interop.EditableBoolViewModel value0;
                 global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_UseNewAttributeColor;
@@ -389,7 +389,7 @@ namespace ZENVEVEL.Interop
             {
                 if ((value != null))
                 {
-                    this.apgi(v => this.Level = v);
+                    this.RegisterIntPropertyDestroyer(v => this.Level = v);
                 }
                 global::ManagedUI.Interop.EditableIntViewModel value0;
                 global::ManagedUI.Interop.EditableIntViewModel value1 = this.m_Level;

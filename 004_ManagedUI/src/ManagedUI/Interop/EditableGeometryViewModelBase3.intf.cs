@@ -162,7 +162,7 @@ namespace ManagedUI.Interop
 			{
 				try
 				{
-					bvxk();
+					DestroyProperties();
 				}
 				finally
 				{

@@ -12,13 +12,13 @@ partial class FillHolesEditableGeometryHandle
     /// <summary>
     /// Frees the block. The host value it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bvfi()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvfh()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
@@ -39,13 +39,13 @@ partial class NativeSurfaceFillHolesHandle
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bvew()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvev()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
@@ -67,13 +67,13 @@ partial class NativeObserverHandle10
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bvey()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvex()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -95,13 +95,13 @@ partial class NativeGeometryObserverHandle
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bvfk()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvfj()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -124,13 +124,13 @@ partial class NativeEditableHandle
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bvfq()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bvfp()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -173,7 +173,7 @@ namespace ManagedUI.Interop
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
-        private void bvfn()
+        private void DestroyProperties()
         {
             if (!m_IsDisposed)
             {
@@ -192,7 +192,7 @@ namespace ManagedUI.Interop
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
-        private void bvfb()
+        private void DestroyProperties()
         {
             if (!m_IsDisposed)
             {

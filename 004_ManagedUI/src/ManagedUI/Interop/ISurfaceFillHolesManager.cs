@@ -45,17 +45,17 @@ public sealed partial class NativeSurfaceFillHolesHandle : IDisposable
 	}
 
 	/// <summary>
-	/// The disposing and finalizer paths call different native helpers, bvew and bvev.
+	/// The disposing and finalizer paths call different native helpers, ReleaseOnDispose and ReleaseOnFinalize.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
 	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		if (disposing)
 		{
-			this.bvew();
+			this.ReleaseOnDispose();
 			return;
 		}
-		this.bvev();
+		this.ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -83,10 +83,10 @@ public sealed partial class NativeObserverHandle10 : IDisposable
 	{
 		if (disposing)
 		{
-			this.bvey();
+			this.ReleaseOnDispose();
 			return;
 		}
-		this.bvex();
+		this.ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -195,7 +195,7 @@ namespace ManagedUI.Interop
 		}
 
 		/// <summary>
-		/// Nested finally blocks keep a fixed order: bvfb first, then the observer, then the native
+		/// Nested finally blocks keep a fixed order: DestroyProperties first, then the observer, then the native
 		/// model. Each later step runs even if an earlier one throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
@@ -207,7 +207,7 @@ namespace ManagedUI.Interop
 			{
 				try
 				{
-					this.bvfb();
+					this.DestroyProperties();
 				}
 				finally
 				{
@@ -301,10 +301,10 @@ public sealed partial class FillHolesEditableGeometryHandle : IDisposable
 	{
 		if (disposing)
 		{
-			this.bvfi();
+			this.ReleaseOnDispose();
 			return;
 		}
-		this.bvfh();
+		this.ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -330,10 +330,10 @@ public sealed partial class NativeGeometryObserverHandle : IDisposable
 	{
 		if (disposing)
 		{
-			this.bvfk();
+			this.ReleaseOnDispose();
 			return;
 		}
-		this.bvfj();
+		this.ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -451,14 +451,14 @@ namespace ManagedUI.Interop
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			// Order matters: bvfn runs, then the geometry observer is disposed, then the native
+			// Order matters: DestroyProperties runs, then the geometry observer is disposed, then the native
 			// geometry. Each step still runs if an earlier one fails.
 			bool flag = disposing;
 			if (flag)
 			{
 				try
 				{
-					this.bvfn();
+					this.DestroyProperties();
 				}
 				finally
 				{
@@ -691,10 +691,10 @@ public sealed partial class NativeEditableHandle : IDisposable
 	{
 		if (disposing)
 		{
-			this.bvfq();
+			this.ReleaseOnDispose();
 			return;
 		}
-		this.bvfp();
+		this.ReleaseOnFinalize();
 	}
 
 	public void Dispose()

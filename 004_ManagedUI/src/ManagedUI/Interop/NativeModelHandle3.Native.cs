@@ -13,7 +13,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Frees the block. The host object it points to belongs to the host and stays.
         /// </summary>
-        private unsafe void bpye()
+        private unsafe void ReleaseOnFinalize()
         {
             global::Module1.DeleteBlock(pPtr);
             pPtr = null;
@@ -22,7 +22,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Frees the block. The host object it points to belongs to the host and stays.
         /// </summary>
-        private unsafe void bpyf()
+        private unsafe void ReleaseOnDispose()
         {
             global::Module1.DeleteBlock(pPtr);
             pPtr = null;

@@ -43,12 +43,12 @@ namespace ManagedUI.Interop
 			// finalizer path must not touch other managed objects.
 			if (disposing)
 			{
-				this.bpyf();
+				this.ReleaseOnDispose();
 			}
 			else
 			{
 				// This is a finalizer call - cleanup unmanaged resources only.
-				this.bpye();
+				this.ReleaseOnFinalize();
 			}
 		}
 

@@ -159,7 +159,7 @@ namespace ManagedUI.Interop
 			{
 				try
 				{
-					this.bnnq();
+					this.DestroyProperties();
 				}
 				finally
 				{

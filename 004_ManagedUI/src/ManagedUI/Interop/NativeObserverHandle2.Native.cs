@@ -14,7 +14,7 @@ namespace ManagedUI.Interop
         /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
         /// the view model freed), then frees the block.
         /// </summary>
-        private unsafe void bpyg()
+        private unsafe void ReleaseOnFinalize()
         {
             global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;
@@ -24,7 +24,7 @@ namespace ManagedUI.Interop
         /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
         /// the view model freed), then frees the block.
         /// </summary>
-        private unsafe void bpyh()
+        private unsafe void ReleaseOnDispose()
         {
             global::Module1.DeleteObserverBlock(pPtr);
             pPtr = null;

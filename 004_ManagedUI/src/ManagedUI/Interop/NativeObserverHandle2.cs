@@ -23,12 +23,12 @@ namespace ManagedUI.Interop
 			// already be finalized.
 			if (disposing)
 			{
-				this.bpyh();
+				this.ReleaseOnDispose();
 			}
 			else
 			{
 				// This is a finalizer call - cleanup unmanaged resources only.
-				this.bpyg();
+				this.ReleaseOnFinalize();
 			}
 		}
 

@@ -156,7 +156,7 @@ namespace ManagedUI.Interop
 			{
 				try
 				{
-					this.bnoh();
+					this.DestroyProperties();
 				}
 				finally
 				{

@@ -149,7 +149,7 @@ namespace ManagedUI.Interop
             {
                 try
                 {
-                    bvwu();
+                    DestroyProperties();
                 }
                 finally
                 {

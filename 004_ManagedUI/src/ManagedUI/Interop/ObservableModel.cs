@@ -144,14 +144,14 @@ namespace ManagedUI.Interop
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
-            // Order: bvhz, then the model observer, then the native model. The observer is
+            // Order: DestroyProperties, then the model observer, then the native model. The observer is
             // released before the model it watches, and the nested finally blocks keep later steps
             // running when an earlier one throws.
             if (A_0)
             {
                 try
                 {
-                    this.bvhz();
+                    this.DestroyProperties();
                 }
                 finally
                 {
@@ -311,9 +311,9 @@ namespace ManagedUI.Interop
             {
                 try
                 {
-                    // Same order as NativeModelViewModel10: bvil, then the observer, then the
+                    // Same order as NativeModelViewModel10: DestroyProperties, then the observer, then the
                     // model handle.
-                    this.bvil();
+                    this.DestroyProperties();
                 }
                 finally
                 {

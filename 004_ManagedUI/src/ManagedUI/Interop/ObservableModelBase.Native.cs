@@ -6,7 +6,7 @@ namespace ManagedUI.Interop
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
-        private void btci()
+        private void DestroyProperties()
         {
             if (!m_IsDisposed)
             {

@@ -136,7 +136,7 @@ namespace ManagedUI.Interop
         }
 
         /// <summary>
-        /// Release order is btci, then the observer, then the native model. The nested finally
+        /// Release order is DestroyProperties, then the observer, then the native model. The nested finally
         /// blocks make sure each later step runs even if an earlier one throws, and the observer is
         /// released before the model it watches. Nothing happens on the finalizer path.
         /// </summary>
@@ -147,7 +147,7 @@ namespace ManagedUI.Interop
             {
                 try
                 {
-                    this.btci();
+                    this.DestroyProperties();
                 }
                 finally
                 {

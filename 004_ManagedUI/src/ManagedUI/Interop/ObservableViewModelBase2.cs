@@ -156,7 +156,7 @@ namespace ManagedUI.Interop
 				try
 				{
 					// NOTE: This block must not throw
-				    this.bpyk();
+				    this.DestroyProperties();
 				}
 				finally
 				{

@@ -43,9 +43,9 @@ public sealed partial class NativeModelHandle16 : System.IDisposable
  protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool safe)
  {
   if (safe)
-         bwcv();
+         ReleaseOnDispose();
   else
-         bwcu();
+         ReleaseOnFinalize();
  }
 
  /// <summary>
@@ -77,9 +77,9 @@ public sealed partial class NativeModelObserver4 : System.IDisposable
  protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool safe)
  {
   if (safe)
-         bwcx();
+         ReleaseOnDispose();
   else
-         bwcw();
+         ReleaseOnFinalize();
  }
 
  public void Dispose()
@@ -215,7 +215,7 @@ public partial class SurfaceSweptViewModelBase : IViewModelBase, System.IDisposa
   }
 
  /// <summary>
- /// With safe true, the step guarded by bwda runs first. Then the observer is released before the
+ /// With safe true, the step guarded by DestroyProperties runs first. Then the observer is released before the
  /// model it watches, so the observer never outlives the model. The nested finally blocks release
  /// each handle even when an earlier step throws. With safe false, nothing is released here.
  /// </summary>
@@ -224,7 +224,7 @@ public partial class SurfaceSweptViewModelBase : IViewModelBase, System.IDisposa
  {
   if (safe)
   {
-            try { bwda(); }
+            try { DestroyProperties(); }
             finally
             {
                 try { ((System.IDisposable)(m_spModelObserver)).Dispose(); }
@@ -282,9 +282,9 @@ public sealed partial class NativeGeometryTypeHandle3 : System.IDisposable
  protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool safe)
  {
   if (safe)
-         bwdh();
+         ReleaseOnDispose();
   else
-         bwdg();
+         ReleaseOnFinalize();
  }
 
  public void Dispose()
@@ -312,9 +312,9 @@ public sealed partial class NativeGeometryTypeObserver2 : System.IDisposable
  protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool safe)
  {
   if (safe)
-         bwdj();
+         ReleaseOnDispose();
   else
-         bwdi();
+         ReleaseOnFinalize();
  }
 
  public void Dispose()
@@ -449,14 +449,14 @@ public partial class NativeValidatedViewModel : IViewModelBase, System.IDisposab
 
  /// <summary>
  /// The observer is released before the geometry type handle, and each step sits in finally so a
- /// throw in bwdm still releases both.
+ /// throw in DestroyProperties still releases both.
  /// </summary>
  [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
  protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool safe)
  {
   if (safe)
   {
-            try { bwdm(); }
+            try { DestroyProperties(); }
             finally
             {
                 try { ((System.IDisposable)(m_spModelObserver)).Dispose(); }
@@ -640,9 +640,9 @@ public sealed partial class NativeValuesObserverHandle3 : System.IDisposable
  protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool safe)
  {
   if (safe)
-         bwdp();
+         ReleaseOnDispose();
   else
-         bwdo();
+         ReleaseOnFinalize();
  }
 
  public void Dispose()

@@ -19,13 +19,13 @@ partial class NativeAngularDirectionHandle
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bshg()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bshf()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
@@ -38,13 +38,13 @@ partial class ModelObserverHandle10
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bsgr()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bsgq()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -57,13 +57,13 @@ partial class ArrowDirectionValuesObserver
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bsgx()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bsgw()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -76,13 +76,13 @@ partial class AngularDirectionObserver
     /// Deletes the observer the block owns (detached from the model it observes, its GCHandle to
     /// the view model freed), then frees the block.
     /// </summary>
-    private unsafe void bshi()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bshh()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteObserverBlock(pPtr);
         pPtr = null;
@@ -94,13 +94,13 @@ partial class NativeArrowDirectionHandle
     /// <summary>
     /// Frees the block. The host object it points to belongs to the host and stays.
     /// </summary>
-    private unsafe void bsgp()
+    private unsafe void ReleaseOnDispose()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
     }
 
-    private unsafe void bsgo()
+    private unsafe void ReleaseOnFinalize()
     {
         global::Module1.DeleteBlock(pPtr);
         pPtr = null;
@@ -144,7 +144,7 @@ namespace ManagedUI.Interop
         /// The destructor of this class: once, it runs the property destroyers its properties
         /// registered, which clear each property, announce it and dispose the old value.
         /// </summary>
-        private void bsgu()
+        private void DestroyProperties()
         {
             if (!m_IsDisposed)
             {

@@ -381,10 +381,10 @@ public sealed partial class NativeAngularDirectionHandle : global::System.IDispo
 		// An explicit Dispose and finalization go to different native release routines.
 		if (A_0)
 		{
-			bshg();
+			ReleaseOnDispose();
 			return;
 		}
-		bshf();
+		ReleaseOnFinalize();
 	}
 
 	/// <summary>
@@ -417,10 +417,10 @@ public sealed partial class ModelObserverHandle10 : global::System.IDisposable
 		// An explicit Dispose and finalization go to different release routines.
 		if (A_0)
 		{
-			bsgr();
+			ReleaseOnDispose();
 			return;
 		}
-		bsgq();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -578,7 +578,7 @@ namespace ManagedUI.Interop
 				// while the observer detaches from it.
 				try
 				{
-					bsgu();
+					DestroyProperties();
 				}
 				finally
 				{
@@ -633,10 +633,10 @@ public sealed partial class ArrowDirectionValuesObserver : global::System.IDispo
 		// An explicit Dispose and finalization use different release routines.
 		if (A_0)
 		{
-			bsgx();
+			ReleaseOnDispose();
 			return;
 		}
-		bsgw();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -973,10 +973,10 @@ public sealed partial class AngularDirectionObserver : global::System.IDisposabl
 		// An explicit Dispose and finalization use separate release routines.
 		if (A_0)
 		{
-			bshi();
+			ReleaseOnDispose();
 			return;
 		}
-		bshh();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()
@@ -1021,10 +1021,10 @@ public sealed partial class NativeArrowDirectionHandle : global::System.IDisposa
 		// An explicit Dispose and finalization use separate native release routines.
 		if (A_0)
 		{
-			bsgp();
+			ReleaseOnDispose();
 			return;
 		}
-		bsgo();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()
