@@ -12,7 +12,7 @@ public sealed partial class ModelObserverHandle12 : IDisposable
     /// </summary>
     public unsafe void reset(global::ManagedUI.Interop.OpaqueBlock123* ptr)
     {
-        Module1.aisd(this.pPtr, ptr);
+        Module1.ResetModelObserverHandle12(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 
@@ -22,11 +22,11 @@ public sealed partial class ModelObserverHandle12 : IDisposable
         if (A_0)
         {
             // Explicit disposal and finalizer cleanup call different native routines.
-            aufk();
+            ReleaseOnDispose();
         }
         else
         {
-            aufj();
+            ReleaseOnFinalize();
         }
     }
     public void Dispose()

@@ -13,7 +13,7 @@ public sealed partial class ModelObserverHandle13 : IDisposable
     /// </summary>
     public unsafe void reset(OpaqueBlock125* ptr)
     {
-        Module1.akfv(this.pPtr, ptr);
+        Module1.ResetModelObserverHandle13(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 
@@ -25,11 +25,11 @@ public sealed partial class ModelObserverHandle13 : IDisposable
     {
         if (A_0)
         {
-            this.avfr();
+            this.ReleaseOnDispose();
         }
         else
         {
-            this.avfq();
+            this.ReleaseOnFinalize();
         }
     }
 

@@ -12,7 +12,7 @@ public sealed partial class NativeGeometryObserverHandle : IDisposable
     public unsafe void reset(ManagedUI.Interop.OpaqueBlock075* ptr)
     {
         // Points the native observer at a new target.
-        Module1.aeks(pPtr, ptr);
+        Module1.ResetNativeGeometryObserverHandle(pPtr, ptr);
         GC.KeepAlive(this);
     }
 

@@ -12,7 +12,7 @@ public sealed partial class NativeGeometryTypeObserverHandle : IDisposable
 	/// </summary>
 	public unsafe void reset(OpaqueBlock056* ptr)
 	{
-		Module1.amfm(pPtr, ptr);
+		Module1.ResetNativeGeometryTypeObserverHandle(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 
@@ -24,10 +24,10 @@ public sealed partial class NativeGeometryTypeObserverHandle : IDisposable
 	{
 		if (disposing)
 		{
-			awlv();
+			ReleaseOnDispose();
 			return;
 		}
-		awlu();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()

@@ -10,11 +10,11 @@ public sealed partial class NativeModelObserver2 : IDisposable
     {
         if (disposing)
         {
-            apal();
+            ReleaseOnDispose();
         }
         else
         {
-            apak();
+            ReleaseOnFinalize();
         }
     }
 
@@ -30,7 +30,7 @@ public sealed partial class NativeModelObserver2 : IDisposable
     /// </summary>
     public unsafe void reset(ManagedUI.Interop.va* ptr)
     {
-        Module1.aavy(this.pPtr, ptr);
+        Module1.ResetNativeModelObserver2(this.pPtr, ptr);
         GC.KeepAlive(this);
     }
 }

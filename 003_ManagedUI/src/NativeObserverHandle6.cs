@@ -12,7 +12,7 @@ public sealed partial class NativeObserverHandle6 : IDisposable
 	/// </summary>
 	public unsafe void reset(OpaqueBlock057* ptr)
 	{
-		Module1.amfl(pPtr, ptr);
+		Module1.ResetNativeObserverHandle6(pPtr, ptr);
 		GC.KeepAlive(this);
 	}
 
@@ -24,10 +24,10 @@ public sealed partial class NativeObserverHandle6 : IDisposable
 	{
 		if (disposing)
 		{
-			awld();
+			ReleaseOnDispose();
 			return;
 		}
-		awlc();
+		ReleaseOnFinalize();
 	}
 
 	public void Dispose()

@@ -16,7 +16,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     public unsafe void reset()
     {
         // Native reset of the observer slot; callers detach the observer first.
-        Module1.bkel(pPtr);
+        Module1.ResetCollectionObserverHandle2(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

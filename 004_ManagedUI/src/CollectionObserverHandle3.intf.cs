@@ -19,7 +19,7 @@ public sealed partial class CollectionObserverHandle3 : IDisposable
 
 	public unsafe void reset()
     {
-        Module1.bkmb(pPtr);
+        Module1.ResetCollectionObserverHandle3(pPtr);
         GC.KeepAlive(this);
     }
 
@@ -29,11 +29,11 @@ public sealed partial class CollectionObserverHandle3 : IDisposable
         // Explicit disposal and finalization take different native release paths.
         if (disposing)
         {
-            bvxn();
+            ReleaseOnDispose();
         }
         else
         {
-            bvxm();
+            ReleaseOnFinalize();
         }
     }
 

@@ -33,7 +33,7 @@ public sealed partial class CylinderManagerHandle : System.IDisposable
     public unsafe void reset()
     {
         // Releases the native object through the module helper.
-        Module1.asfb(pPtr);
+        Module1.ResetCylinderManagerHandle(pPtr);
         GC.KeepAlive(this);
     }
 

@@ -69,7 +69,7 @@ public sealed partial class FontReferenceHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        global::Module1.arfl(this.pPtr);
+        global::Module1.ReleaseFontReferenceHandle(this.pPtr);
         GC.KeepAlive(this);
     }
 

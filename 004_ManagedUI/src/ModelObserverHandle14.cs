@@ -8,7 +8,7 @@ public sealed partial class ModelObserverHandle14 : IDisposable
     public unsafe void reset()
     {
         // Native reset of the observer slot.
-        Module1.bkeg(pPtr);
+        Module1.ResetModelObserverHandle14(pPtr);
     }
 
     [HandleProcessCorruptedStateExceptions]

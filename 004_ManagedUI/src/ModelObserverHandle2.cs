@@ -12,7 +12,7 @@ public sealed partial class ModelObserverHandle2 : System.IDisposable
     public unsafe void reset()
     {
         // Lets the native observer go through the module helper.
-        Module1.aseb(pPtr);
+        Module1.ResetModelObserverHandle2(pPtr);
         GC.KeepAlive(this);
     }
 

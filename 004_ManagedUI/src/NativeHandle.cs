@@ -12,7 +12,7 @@ public sealed partial class NativeHandle : System.IDisposable
     public unsafe void reset()
     {
         // Frees the native block through the module helper.
-        Module1.ased(pPtr);
+        Module1.ResetNativeHandle(pPtr);
         GC.KeepAlive(this);
     }
 

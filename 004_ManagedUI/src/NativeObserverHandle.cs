@@ -19,7 +19,7 @@ public sealed partial class NativeObserverHandle : IDisposable
 	
 	public unsafe void reset()
 	{
-		Module1.asen(pPtr);
+		Module1.ResetNativeObserverHandle(pPtr);
 		GC.KeepAlive(this);
 	}
 	
@@ -29,11 +29,11 @@ public sealed partial class NativeObserverHandle : IDisposable
 		// Explicit disposal and finalization call different native release routines.
 		if (A_0)
 		{
-			this.bnoe();
+			this.ReleaseOnDispose();
 		}
 		else
 		{
-			this.bnod();
+			this.ReleaseOnFinalize();
 		}
 	}
 	

@@ -7,7 +7,7 @@ public sealed partial class NativeObserverHandle7 : global::System.IDisposable
     {
         // The pointer is handed to a native helper, so the wrapper must stay reachable until the
         // call returns.
-        global::Module1.besh(pPtr);
+        global::Module1.ResetNativeObserverHandle7(pPtr);
         // Keeps this object alive past the native call so a finalizer cannot run while pPtr is
         // still in use.
         global::System.GC.KeepAlive(obj:this);

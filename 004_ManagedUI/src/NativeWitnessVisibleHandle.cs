@@ -9,7 +9,7 @@ public sealed partial class NativeWitnessVisibleHandle : IDisposable
     /// </summary>
     public unsafe void reset()
     {
-        Module1.bciy(pPtr);
+        Module1.ResetNativeWitnessVisibleHandle(pPtr);
         GC.KeepAlive(this);
     }
 

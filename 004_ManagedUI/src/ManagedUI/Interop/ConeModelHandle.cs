@@ -85,23 +85,23 @@ namespace ManagedUI.Interop {
         public static string WarningSeverity;
         
         public static string InformationSeverity;
-        private System.ComponentModel.PropertyChangedEventHandler bnli;
+        private System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
-                bnli = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Combine(bnli, value)));
+                m_PropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Combine(m_PropertyChanged, value)));
                 GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                bnli = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Remove(bnli, value)));
+                m_PropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Remove(m_PropertyChanged, value)));
                 GC.KeepAlive(this);
             }
         }
         
         [SpecialNameAttribute()]
         protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.bnli;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(value0, value1);
             }
@@ -110,23 +110,23 @@ namespace ManagedUI.Interop {
         public virtual void RaisePropertyChanged(string propertyName) {
             this.raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
-        private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> bnlj;
+        private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> m_ErrorsChanged;
         public virtual event System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
-                bnlj = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Combine(bnlj, value)));
+                m_ErrorsChanged = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Combine(m_ErrorsChanged, value)));
                 GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                bnlj = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Remove(bnlj, value)));
+                m_ErrorsChanged = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Remove(m_ErrorsChanged, value)));
                 GC.KeepAlive(this);
             }
         }
         
         [SpecialNameAttribute()]
         protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
-            System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.bnlj;
+            System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
             if ((errorsChanged != null)) {
                 errorsChanged(value0, value1);
             }

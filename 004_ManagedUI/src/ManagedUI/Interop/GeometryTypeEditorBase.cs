@@ -246,11 +246,11 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseValueObservers()
         {
-            global::Module1.axkg(m_spStandardValuesObserver.op_MemberSelection());
+            global::Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
 
             m_spStandardValuesObserver.reset();
 
-            global::Module1.axkg(m_spRecentValuesObserver.op_MemberSelection());
+            global::Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
 
             m_spRecentValuesObserver.reset();
 

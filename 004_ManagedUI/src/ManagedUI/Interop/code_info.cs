@@ -16,13 +16,13 @@ namespace ManagedUI.Interop {
         public static string WarningSeverity;
         
         public static string InformationSeverity;
-        private System.ComponentModel.PropertyChangedEventHandler bniq;
+        private System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
                 // Add and remove are synchronized on this instance, so concurrent subscribers
                 // cannot lose each other's handlers in the Combine/Remove race.
-                bniq = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Combine(bniq, value)));
+                m_PropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Combine(m_PropertyChanged, value)));
                 // KeepAlive here and after other native-facing members keeps this object reachable
                 // until the call finishes. Without it, the finalizer could release native state
                 // mid-call.
@@ -30,7 +30,7 @@ namespace ManagedUI.Interop {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                bniq = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Remove(bniq, value)));
+                m_PropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Remove(m_PropertyChanged, value)));
                 GC.KeepAlive(this);
             }
         }
@@ -39,7 +39,7 @@ namespace ManagedUI.Interop {
         protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
             // The handler is copied to a local first, so a concurrent unsubscribe between the null
             // check and the call cannot turn into a null invocation.
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.bniq;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(value0, value1);
             }
@@ -52,23 +52,23 @@ namespace ManagedUI.Interop {
             [return: MarshalAsAttribute(UnmanagedType.U1)]
             get;
         }
-        private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> bnir;
+        private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> m_ErrorsChanged;
         public virtual event System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
-                bnir = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Combine(bnir, value)));
+                m_ErrorsChanged = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Combine(m_ErrorsChanged, value)));
                 GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                bnir = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Remove(bnir, value)));
+                m_ErrorsChanged = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Remove(m_ErrorsChanged, value)));
                 GC.KeepAlive(this);
             }
         }
         
         [SpecialNameAttribute()]
         protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
-            System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.bnir;
+            System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
             if ((errorsChanged != null)) {
                 errorsChanged(value0, value1);
             }
@@ -211,14 +211,14 @@ namespace ManagedUI.Interop {
         private ICommand m_EnterKeyCommand;
         
         private ICommand m_DeleteCommand;
-        private ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod bniw;
+        private ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod m_Value;
         [CategoryAttribute("EditableValue")]
         public virtual ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod Value {
             get {
-                return this.bniw;
+                return this.m_Value;
             }
             set {
-                this.bniw = value;
+                this.m_Value = value;
             }
         }
         
@@ -269,14 +269,14 @@ namespace ManagedUI.Interop {
             [param: MarshalAsAttribute(UnmanagedType.U1)]
             set;
         }
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> bnix;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> m_StandardValues;
         [CategoryAttribute("EditableValue")]
         public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> StandardValues {
             get {
-                return this.bnix;
+                return this.m_StandardValues;
             }
             set {
-                this.bnix = value;
+                this.m_StandardValues = value;
             }
         }
         
@@ -295,14 +295,14 @@ namespace ManagedUI.Interop {
             [param: MarshalAsAttribute(UnmanagedType.U1)]
             set;
         }
-        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> bniy;
+        private System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> m_RecentValues;
         [CategoryAttribute("EditableValue")]
         public System.Collections.ObjectModel.ObservableCollection<ZENVEVEL.ViewModels.PrimitiveBlockManagerViewModel.PushPullMethod> RecentValues {
             get {
-                return this.bniy;
+                return this.m_RecentValues;
             }
             set {
-                this.bniy = value;
+                this.m_RecentValues = value;
             }
         }
         
@@ -877,23 +877,23 @@ namespace ManagedUI.Interop {
         public static string WarningSeverity;
         
         public static string InformationSeverity;
-        private System.ComponentModel.PropertyChangedEventHandler bnli;
+        private System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
-                bnli = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Combine(bnli, value)));
+                m_PropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Combine(m_PropertyChanged, value)));
                 GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                bnli = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Remove(bnli, value)));
+                m_PropertyChanged = ((System.ComponentModel.PropertyChangedEventHandler)(Delegate.Remove(m_PropertyChanged, value)));
                 GC.KeepAlive(this);
             }
         }
         
         [SpecialNameAttribute()]
         protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.bnli;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(value0, value1);
             }
@@ -902,23 +902,23 @@ namespace ManagedUI.Interop {
         public virtual void RaisePropertyChanged(string propertyName) {
             this.raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
-        private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> bnlj;
+        private System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> m_ErrorsChanged;
         public virtual event System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add {
-                bnlj = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Combine(bnlj, value)));
+                m_ErrorsChanged = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Combine(m_ErrorsChanged, value)));
                 GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove {
-                bnlj = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Remove(bnlj, value)));
+                m_ErrorsChanged = ((System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)(Delegate.Remove(m_ErrorsChanged, value)));
                 GC.KeepAlive(this);
             }
         }
         
         [SpecialNameAttribute()]
         protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
-            System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.bnlj;
+            System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
             if ((errorsChanged != null)) {
                 errorsChanged(value0, value1);
             }
