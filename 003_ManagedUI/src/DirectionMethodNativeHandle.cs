@@ -34,11 +34,11 @@ public sealed partial class DirectionMethodNativeHandle
     }
 
     protected void Dispose(
-        [MarshalAs(UnmanagedType.U1)]bool A_0
+        [MarshalAs(UnmanagedType.U1)]bool disposing
         )
     {
         // Explicit disposal and finalization use different release routines.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

@@ -28,9 +28,9 @@ public sealed unsafe partial class DraftingSmartDimensionsManagerHandle : IDispo
     GC.KeepAlive(this);
   }
   [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
     // An explicit Dispose releases through one path and the finalizer through the other.
-    if (A_0) {
+    if (disposing) {
       ReleaseOnDispose();
     } else {
       ReleaseOnFinalize();
@@ -50,8 +50,8 @@ public sealed unsafe partial class NativeModelObserverHandle5 : IDisposable {
     GC.KeepAlive(this);
   }
   [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-    if (A_0) {
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+    if (disposing) {
       ReleaseOnDispose();
     } else {
       ReleaseOnFinalize();

@@ -32,10 +32,10 @@ public sealed unsafe partial class NativeWitnessVisibleHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // The disposing call and the finalizer call use separate native cleanup routines.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }
@@ -66,9 +66,9 @@ public sealed unsafe partial class WitnessVisibleObserver : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

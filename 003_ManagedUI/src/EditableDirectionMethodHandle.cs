@@ -25,11 +25,11 @@ public sealed partial class EditableDirectionMethodHandle : IDisposable {
 	}
 	[HandleProcessCorruptedStateExceptions]
 	protected void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// True means explicit disposal and false means finalization; each frees the native storage
 		// by its own path.
-		if (A_0) {
+		if (disposing) {
 			ReleaseOnDispose();
 		}
 		else {

@@ -17,9 +17,9 @@ public sealed partial class EditableGeometryObserverHandle2 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             // Explicit disposal and finalizer cleanup take different native routines.
             ReleaseOnDispose();

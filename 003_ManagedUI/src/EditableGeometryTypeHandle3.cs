@@ -42,9 +42,9 @@ public sealed partial class EditableGeometryTypeHandle3 : IDisposable
 	/// The true flag releases the managed side only, and the false flag the native side only.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseManaged();
 			return;

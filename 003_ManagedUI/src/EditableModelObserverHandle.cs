@@ -25,9 +25,9 @@ public sealed partial class EditableModelObserverHandle : IDisposable
 	/// Managed release on true, native release on false.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseManaged();
 			return;

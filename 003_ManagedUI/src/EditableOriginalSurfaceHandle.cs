@@ -24,11 +24,11 @@ public sealed partial class EditableOriginalSurfaceHandle : IDisposable {
 	}
 	[HandleProcessCorruptedStateExceptions]
 	protected void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// True means explicit disposal and false means finalization, each with its own native
 		// release routine.
-		if (A_0) {
+		if (disposing) {
 			ReleaseOnDispose();
 		}
 		else {

@@ -34,12 +34,12 @@ public sealed partial class LinePlacementMethodNativeHandle
     }
 
     protected void Dispose(
-        [MarshalAs(UnmanagedType.U1)]bool A_0
+        [MarshalAs(UnmanagedType.U1)]bool disposing
         )
     {
         // Explicit disposal and finalization use different release routines. Only the finalizer
         // path can run after other managed objects are gone.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

@@ -44,10 +44,10 @@ public sealed partial class WireframeArcPolarHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // A true argument takes the managed release path; false, the native-only release path.
-        if (A_0)
+        if (disposing)
             ReleaseManaged();
         else
         {

@@ -22,10 +22,10 @@ public sealed partial class WireframeArcPolarObserverHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // A true argument releases managed state; false releases only native state.
-        if (A_0)
+        if (disposing)
             ReleaseManaged();
         else
         {

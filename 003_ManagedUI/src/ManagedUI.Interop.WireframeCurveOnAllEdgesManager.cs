@@ -32,10 +32,10 @@ public sealed partial class NativeCurveModelHandle:global::System.IDisposable
 	}
 
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-	protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// True runs the explicit-dispose path; false runs the finalizer path.
-		if (A_0)
+		if (disposing)
 		{
 			OnDispose();
 		}

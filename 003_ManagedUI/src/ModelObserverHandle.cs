@@ -19,10 +19,10 @@ public sealed partial class ModelObserverHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True runs explicit-dispose cleanup, false the finalizer-path cleanup.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

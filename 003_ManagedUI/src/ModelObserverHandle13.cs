@@ -21,9 +21,9 @@ public sealed partial class ModelObserverHandle13 : IDisposable
     /// Separate release routines are used for explicit disposal and for finalization.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }

@@ -25,9 +25,9 @@ public sealed partial class ModelObserverHandle15 : IDisposable
 	/// The true path and the false path release different sides.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseManaged();
 			return;

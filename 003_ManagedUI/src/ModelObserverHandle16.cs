@@ -16,9 +16,9 @@ public sealed partial class ModelObserverHandle16 : IDisposable
   }
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
     // False comes from finalization and takes the unmanaged path; true takes the managed path.
-    if (!A_0) {
+    if (!disposing) {
       DisposeUnmanaged();
     }
     else {

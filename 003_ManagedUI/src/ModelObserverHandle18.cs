@@ -14,8 +14,8 @@ public sealed partial class ModelObserverHandle18 : IDisposable {
     }
     
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
-        if ((A_0 == true)) {
+    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+        if ((disposing == true)) {
             this.ReleaseNative();
             return;
         }

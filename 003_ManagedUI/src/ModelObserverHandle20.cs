@@ -12,8 +12,8 @@ public sealed partial class ModelObserverHandle20 : IDisposable {
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-        if (A_0) {
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
             this.OnDispose();
         } else {
             this.OnFinalize();

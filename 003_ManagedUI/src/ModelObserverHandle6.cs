@@ -20,9 +20,9 @@ public sealed partial class ModelObserverHandle6 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose(bool A_0)
+    protected void Dispose(bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.__dtor();
         }

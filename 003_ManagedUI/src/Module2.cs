@@ -46,9 +46,9 @@ public sealed partial class NativeSplineModifyManagerHandle : IDisposable
     #region DESTRUCTORS
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0 == true)
+        if (disposing == true)
         {
             Dispose_Protected_Managed();
         }
@@ -91,9 +91,9 @@ public sealed partial class NativeModelObserverHandle8 : IDisposable
     #region DESTRUCTORS
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0 == true)
+        if (disposing == true)
         {
             Dispose_Protected_Managed();
         }

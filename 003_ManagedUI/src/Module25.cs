@@ -42,9 +42,9 @@ public sealed partial class NativeFilletChainsManagerHandle : IDisposable
     #region DESTRUCTORS
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0 == true)
+        if (disposing == true)
         {
             Dispose_Protected_Managed();
         }
@@ -87,9 +87,9 @@ public sealed partial class NativeFilletChainsObserverHandle : IDisposable
     #region DESTRUCTORS
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0 == true)
+        if (disposing == true)
         {
             Dispose_Protected_Managed();
         }

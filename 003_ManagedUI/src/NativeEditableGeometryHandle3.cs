@@ -35,10 +35,10 @@ public sealed partial class NativeEditableGeometryHandle3 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True comes from Dispose, false from finalization.
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }

@@ -38,10 +38,10 @@ public sealed partial class NativeEditableGeometryHandle4 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // The explicit path and the finalizer path use separate native release routines.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

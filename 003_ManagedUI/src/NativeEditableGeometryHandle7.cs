@@ -11,10 +11,10 @@ public sealed partial class NativeEditableGeometryHandle7
 	private unsafe NativeLayouts.NativeBlob108* pPtr;
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True destroys the pointer now, false hands it to the finalizer path.
-		if( A_0 )
+		if( disposing )
 		{
 			DestroyPointer();
 		}

@@ -17,10 +17,10 @@ public sealed partial class NativeEditableGeometryObserver
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Explicit disposal destroys the native pointer; otherwise it is only finalized.
-		if( A_0 )
+		if( disposing )
 		{
 			DestroyPointer();
 		}

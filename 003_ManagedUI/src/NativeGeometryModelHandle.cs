@@ -31,10 +31,10 @@ public sealed partial class NativeGeometryModelHandle : global::System.IDisposab
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Explicit disposal and finalization take separate native cleanup paths.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}

@@ -40,9 +40,9 @@ public sealed partial class NativeModelHandle10 : IDisposable
     /// The disposing and finalizing paths release the handle through different routines.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }

@@ -36,10 +36,10 @@ public sealed partial class ReflowUVManagerHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose(bool A_0)
+    protected void Dispose(bool disposing)
     {
         // An explicit dispose runs __dtor; the finalizer path runs __finalize.
-        if (A_0)
+        if (disposing)
         {
             this.__dtor();
         }

@@ -41,11 +41,11 @@ public sealed partial class EllipseManagerHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True means explicit disposal, false means finalizer-path cleanup. Each path calls a
         // different native routine.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

@@ -21,10 +21,10 @@ public sealed partial class NativeModelObserverHandle12 : IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True on explicit disposal; false is finalizer cleanup.
-		if (A_0)
+		if (disposing)
 		{
 			DestroyHandle();
 		}

@@ -17,11 +17,11 @@ public sealed partial class NativeModelObserverHandle15
     }
 
     protected void Dispose(
-        [MarshalAs(UnmanagedType.U1)]bool A_0
+        [MarshalAs(UnmanagedType.U1)]bool disposing
         )
     {
         // Explicit disposal and finalization use different release routines.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

@@ -20,11 +20,11 @@ public sealed partial class NativeSplitManagerObserver
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Same split as the other handles: explicit disposal destroys the pointer, the finalizer
 		// path only finalizes it.
-		if( A_0 )
+		if( disposing )
 		{
 			DestroyPointer();
 		}

@@ -37,11 +37,11 @@ public sealed partial class NativeSurfaceModelHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True means an explicit Dispose call; false means the finalizer path, where only native
         // cleanup runs.
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }

@@ -11,10 +11,10 @@ public sealed partial class NativeSweptManagerHandle
 	private unsafe NativeLayouts.NativeBlob109* pPtr;
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True releases the native pointer at once; false takes the finalizer route.
-		if( A_0 )
+		if( disposing )
 		{
 			DestroyPointer();
 		}

@@ -33,11 +33,11 @@ public sealed partial class NativeTangencyModelHandle : global::System.IDisposab
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True comes from an explicit Dispose and false from a finalizer. Each path uses its own
 		// native cleanup.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}

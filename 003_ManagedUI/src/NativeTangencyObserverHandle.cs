@@ -14,10 +14,10 @@ public sealed partial class NativeTangencyObserverHandle : global::System.IDispo
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit dispose (true) and finalization (false) take different native cleanup paths.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}

@@ -41,10 +41,10 @@ public sealed partial class NativeTrimmedEdgeExtendHandle : IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True on explicit disposal; false is the finalizer path.
-		if (A_0)
+		if (disposing)
 		{
 			DestroyHandle();
 		}

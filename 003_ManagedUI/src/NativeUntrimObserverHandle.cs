@@ -18,10 +18,10 @@ public sealed partial class NativeUntrimObserverHandle : IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True on explicit disposal; false selects the finalizer cleanup.
-		if (A_0)
+		if (disposing)
 		{
 			DestroyHandle();
 		}

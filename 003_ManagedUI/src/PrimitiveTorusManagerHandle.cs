@@ -39,11 +39,11 @@ public sealed partial class PrimitiveTorusManagerHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True selects the explicit-dispose native cleanup; false selects the finalizer-path
         // cleanup.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

@@ -19,10 +19,10 @@ public sealed partial class SafetyZoneObserverHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True takes the explicit-dispose path, false the finalizer path.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }

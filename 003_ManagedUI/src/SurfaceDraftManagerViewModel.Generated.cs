@@ -42,8 +42,8 @@ public sealed partial class NativeDraftDirectionHandle
   #region "IDisposable Support"
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose(Boolean A_0) {
-    if (A_0) {
+  protected void Dispose(Boolean disposing) {
+    if (disposing) {
       DoDispose();
     } else {
       DoFinalize();
@@ -77,8 +77,8 @@ public sealed partial class DraftDirectionObserverHandle
   #region "IDisposable Support"
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose(Boolean A_0) {
-    if (A_0) {
+  protected void Dispose(Boolean disposing) {
+    if (disposing) {
       DoDispose();
     } else {
       DoFinalize();

@@ -43,9 +43,9 @@ public sealed partial class SurfaceFlatBoundaryHandle : IDisposable
 	/// A true flag releases the managed side only, and a false flag releases the native side only.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseManaged();
 			return;

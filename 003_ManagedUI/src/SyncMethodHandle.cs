@@ -37,8 +37,8 @@ public sealed partial class SyncMethodHandle : IDisposable
   }
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-    if (!A_0) {
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+    if (!disposing) {
       DisposeUnmanaged();
     }
     else {

@@ -16,9 +16,9 @@ public sealed partial class SyncMethodObserver : IDisposable
   }
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
     // False is the finalizer path, true the explicit path.
-    if (!A_0) {
+    if (!disposing) {
       DisposeUnmanaged();
     }
     else {

@@ -35,9 +35,9 @@ public sealed partial class NativeSphereManagerHandle : IDisposable
   }
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
-    if (A_0)
+    if (disposing)
       ReleaseManaged();
     else
     {
@@ -64,9 +64,9 @@ public sealed partial class NativeObserverHandle : IDisposable
   }
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+  protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
-    if (A_0)
+    if (disposing)
       ReleaseManaged();
     else
     {

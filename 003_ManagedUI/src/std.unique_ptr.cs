@@ -12,10 +12,10 @@ public sealed partial class NativeModelObserverHandle3:global::System.IDisposabl
 	}
 
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-	protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// True is an explicit Dispose; false comes from the finalizer.
-		if (A_0)
+		if (disposing)
 		{
 			OnDispose();
 		}

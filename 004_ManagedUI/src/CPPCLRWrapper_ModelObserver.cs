@@ -39,11 +39,11 @@ public sealed partial class SurfaceOverflowUVHandle : System.IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
 	{
 		// True means an explicit Dispose call, which destroys the native object; false is the
 		// finalizer path, which only releases it.
-		if (A_0)
+		if (disposing)
 		{
 			DestroyNative();
 		}
@@ -78,10 +78,10 @@ public sealed partial class ModelObserverHandle5 : System.IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
 	{
 		// Explicit disposal destroys the native block; the finalizer path only releases it.
-		if (A_0)
+		if (disposing)
 		{
 			DestroyNative();
 		}

@@ -38,11 +38,11 @@ public sealed partial class CylinderManagerHandle : System.IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Explicit disposal takes the managed release path; finalization only releases native
         // state.
-        if (A_0)
+        if (disposing)
         {
             ReleaseManagedState();
             return;
@@ -52,7 +52,7 @@ public sealed partial class CylinderManagerHandle : System.IDisposable
 
     public void Dispose()
     {
-        Dispose(A_0: true);
+        Dispose(disposing: true);
         // The finalizer is suppressed only after the full cleanup has run.
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);

@@ -34,11 +34,11 @@ public sealed partial class DraftingSmartDimensionsHandle : System.IDisposable
     }
     
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // Explicit disposal calls ReleaseHandle; finalization calls FinalizeHandle instead, so the
         // two paths can follow different rules.
-        if(A_0)
+        if(disposing)
         {
             this.ReleaseHandle();
         }

@@ -28,9 +28,9 @@ public sealed partial class NativeGeometryTypeHandle2 : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             // ReleaseOnDispose is used when disposing and ReleaseOnFinalize from the finaliser.
             this.ReleaseOnDispose();
@@ -58,9 +58,9 @@ public sealed partial class NativeGeometryTypeObserver : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }
@@ -94,9 +94,9 @@ public sealed partial class NativeValueListHandle : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }

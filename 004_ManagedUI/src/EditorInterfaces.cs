@@ -32,10 +32,10 @@ public sealed partial class NativeBoundaryHandle : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // The disposing and finaliser paths go to different native helpers, ReleaseOnDispose and ReleaseOnFinalize.
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }
@@ -63,9 +63,9 @@ public sealed partial class NativeValuesObserver3 : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }

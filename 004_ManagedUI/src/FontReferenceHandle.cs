@@ -21,9 +21,9 @@ public sealed partial class FontReferenceHandle : IDisposable
     /// True releases through Dispose0. False, the finalizer case, releases through Dispose1.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
            Dispose0();
         }

@@ -17,9 +17,9 @@ public sealed partial class FontReferenceObserverHandle : IDisposable
     /// The flag selects explicit release (Dispose0) or finalizer release (Dispose1).
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
            Dispose0();
         }

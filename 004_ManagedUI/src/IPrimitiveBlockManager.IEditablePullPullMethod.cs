@@ -14,12 +14,12 @@ public sealed partial class PushPullStateHandle : IDisposable
     }
 
     /// <summary>
-    /// A true A_0 destroys the pointer. A false A_0 takes the finalize path instead.
+    /// disposing true destroys the pointer. disposing false takes the finalize path instead.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyPointer();
         }

@@ -38,10 +38,10 @@ public sealed partial class PushPullMethodHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        // A true A_0 destroys the pointer. A false A_0 takes the finalize path instead.
-        if (A_0)
+        // disposing true destroys the pointer. disposing false takes the finalize path instead.
+        if (disposing)
         {
             DestroyPointer();
         }

@@ -13,10 +13,10 @@ public sealed unsafe partial class NativeCurvesObserverHandle : IDisposable
    }
 
    [HandleProcessCorruptedStateExceptions]
-   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
       // A managed Dispose frees at once; the finalizer path uses __Finalize.
-      if(A_0) {
+      if(disposing) {
          __Dispose();
       }
       else {

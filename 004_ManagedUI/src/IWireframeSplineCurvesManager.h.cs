@@ -33,9 +33,9 @@ public sealed unsafe partial class NativeCurvesManagerHandle : IDisposable
    /// True releases at once; false is the finalizer path and goes through __Finalize.
    /// </summary>
    [HandleProcessCorruptedStateExceptions]
-   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
-      if(A_0) {
+      if(disposing) {
          __Dispose();
       }
       else {

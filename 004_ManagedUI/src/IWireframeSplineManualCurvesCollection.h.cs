@@ -13,10 +13,10 @@ public sealed unsafe partial class NativeManualObserverHandle : IDisposable
    }
 
    [HandleProcessCorruptedStateExceptions]
-   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
       // Explicit dispose frees at once; the finalizer uses __Finalize.
-      if(A_0) {
+      if(disposing) {
          __Dispose();
       }
       else {

@@ -32,9 +32,9 @@ public sealed unsafe partial class NativeManualManagerHandle : IDisposable
    /// True releases at once; false is the finalizer path.
    /// </summary>
    [HandleProcessCorruptedStateExceptions]
-   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
-      if(A_0) {
+      if(disposing) {
          __Dispose();
       }
       else {

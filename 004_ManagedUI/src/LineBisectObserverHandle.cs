@@ -16,9 +16,9 @@ public sealed partial class LineBisectObserverHandle: IDisposable
     }//reset
 
     [HandleProcessCorruptedStateExceptions]
-    protected   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();   //Owned pointer
         }

@@ -17,10 +17,10 @@ public sealed partial class ModelObserverHandle2 : System.IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True comes from Dispose(); false means a finalizer, which may only free native state.
-        if (A_0)
+        if (disposing)
         {
             ReleaseManagedObserver();
             return;
@@ -30,7 +30,7 @@ public sealed partial class ModelObserverHandle2 : System.IDisposable
 
     public void Dispose()
     {
-        Dispose(A_0: true);
+        Dispose(disposing: true);
         // Done after the cleanup has run, so the finalizer does not release the observer twice.
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);

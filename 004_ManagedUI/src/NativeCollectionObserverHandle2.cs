@@ -27,14 +27,14 @@ public sealed partial class NativeCollectionObserverHandle2 : global::System.IDi
     }
     
     /// <summary>Dispose(bool managed) is executed in two distinct scenarios.</summary>
-    /// <param name="A_0"> If disposing equals true, the method has been called directly or indirectly by a user's code. Managed and unmanaged resources can be disposed.
+    /// <param name="disposing"> If disposing equals true, the method has been called directly or indirectly by a user's code. Managed and unmanaged resources can be disposed.
     /// If disposing equals false, the method has been called by the runtime from inside the finalizer and you should not reference other objects. Only unmanaged resources can be disposed.</param>
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(unmanagedType:global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(unmanagedType:global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // False means the call came from the finalizer, which takes a different release path than
         // an explicit Dispose.
-        if (!A_0)
+        if (!disposing)
         {
             this.OnFinalize();
         }

@@ -17,10 +17,10 @@ public sealed partial class NativeHandle : System.IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True is explicit disposal; false is finalizer cleanup of native state only.
-        if (A_0)
+        if (disposing)
         {
             ReleaseManagedHandle();
             return;
@@ -30,7 +30,7 @@ public sealed partial class NativeHandle : System.IDisposable
 
     public void Dispose()
     {
-        Dispose(A_0: true);
+        Dispose(disposing: true);
         // Keeps the finalizer from running again after the explicit cleanup.
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);

@@ -39,9 +39,9 @@ public sealed partial class NativeHelixModelHandle : IDisposable
     /// release routine.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }

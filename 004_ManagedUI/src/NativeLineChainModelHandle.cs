@@ -35,9 +35,9 @@ public sealed partial class NativeLineChainModelHandle : IDisposable
     /// Explicit disposal and finalization take different native release paths, chosen by the flag.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.ReleaseOnDispose();
         }

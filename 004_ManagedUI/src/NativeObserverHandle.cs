@@ -24,10 +24,10 @@ public sealed partial class NativeObserverHandle : IDisposable
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Explicit disposal and finalization call different native release routines.
-		if (A_0)
+		if (disposing)
 		{
 			this.ReleaseOnDispose();
 		}

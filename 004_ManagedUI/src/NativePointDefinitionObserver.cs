@@ -59,9 +59,9 @@ public sealed partial class NativePointDefinitionObserver : IDisposable
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.ReleaseOnDispose();
 		}

@@ -12,11 +12,11 @@ public sealed partial class NativeResetHandle3 : System.IDisposable
     }
     
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // Explicit disposal calls ReleaseHandle and finalization calls FinalizeHandle; only one of
         // them runs for a given instance.
-        if(A_0)
+        if(disposing)
         {
             this.ReleaseHandle();
         }

@@ -43,9 +43,9 @@ public sealed partial class NativeValueObserver : IDisposable
 	/// Disposing (true) and finalizing (false) take different native release paths.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.ReleaseOnDispose();
 		}

@@ -30,9 +30,9 @@ public sealed partial class NativeValueObserver3 : IDisposable
     /// run together.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DisposeManaged();
         }

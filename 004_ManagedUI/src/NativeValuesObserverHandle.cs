@@ -33,10 +33,10 @@ public sealed partial class NativeValuesObserverHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True means an explicit Dispose call; false means the finalizer path.
-        if (A_0)
+        if (disposing)
         {
             this.DestroyHandle();
         }

@@ -37,10 +37,10 @@ public sealed partial class PushPullMethodHandle2 : System.IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Managed release on explicit disposal; only native release on finalization.
-        if (A_0)
+        if (disposing)
         {
             ReleaseManagedPushPull();
             return;
@@ -50,7 +50,7 @@ public sealed partial class PushPullMethodHandle2 : System.IDisposable
 
     public void Dispose()
     {
-        Dispose(A_0: true);
+        Dispose(disposing: true);
         // Suppressed only after cleanup, so the object is not released twice.
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);

@@ -28,9 +28,9 @@ public sealed partial class SurfaceBlendSplineParametersHandle : IDisposable
     /// (Dispose1).
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
            Dispose0();
         }

@@ -20,9 +20,9 @@ public sealed partial class SurfaceBlendSplineParametersObserverHandle : IDispos
     /// True calls Dispose0 for explicit release. False calls Dispose1 for finalizer release.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
            Dispose0();
         }

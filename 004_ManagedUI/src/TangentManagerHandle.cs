@@ -34,10 +34,10 @@ public sealed partial class TangentManagerHandle : IDisposable
 	unsafe private NativeInterop.NativeTokenOnyx* pPtr;
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit Dispose and finalization take different release paths, chosen by this flag.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}

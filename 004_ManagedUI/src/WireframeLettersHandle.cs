@@ -38,10 +38,10 @@ public sealed partial class WireframeLettersHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Managed cleanup on explicit Dispose, native destruction only on the finalizer path.
-        if (A_0)
+        if (disposing)
         {
             DisposeManaged();
         }

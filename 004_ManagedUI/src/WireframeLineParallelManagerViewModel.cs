@@ -29,9 +29,9 @@ public sealed partial class NativeParallelManagerHandle : IDisposable {
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         // An explicit dispose destroys the native object; the finalizer path only finalizes it.
-        if (A_0) {
+        if (disposing) {
             this.DestroyNative();
         }
         else {
@@ -58,9 +58,9 @@ public sealed partial class ParallelModelObserverHandle : IDisposable {
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         // Same split as the manager handle: destroy on an explicit dispose, finalize otherwise.
-        if (A_0) {
+        if (disposing) {
             this.DestroyNative();
         }
         else {

@@ -47,9 +47,9 @@ public sealed partial class NativeUVManagerHandle: IDisposable
     /// both.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.DisposeManaged();
         }

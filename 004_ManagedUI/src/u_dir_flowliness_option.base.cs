@@ -32,9 +32,9 @@ public sealed partial class NativeUVObserverHandle: IDisposable
     /// Only one branch runs per call, so the managed path does not run the unmanaged cleanup.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.DisposeManaged();
         }

@@ -26,14 +26,14 @@ public class LinePerpendicularDialogViewModel : ObservableValueBase
     /// <summary>
     /// Detaches and frees the observer; the manager itself stays the host's.
     /// </summary>
-    protected override unsafe void Dispose(bool A_0)
+    protected override unsafe void Dispose(bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             Module1.DeleteObserver(m_pModelObserver);
             m_pModelObserver = null;
             m_pNativeModel = null;
         }
-        base.Dispose(A_0);
+        base.Dispose(disposing);
     }
 }

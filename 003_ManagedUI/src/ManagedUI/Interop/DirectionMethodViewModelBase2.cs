@@ -53,9 +53,9 @@ namespace ManagedUI.Interop
         public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -139,12 +139,12 @@ namespace ManagedUI.Interop
         }
 
         protected virtual void Dispose(
-            [MarshalAs(UnmanagedType.U1)]bool A_0
+            [MarshalAs(UnmanagedType.U1)]bool disposing
             )
         {
         // Only explicit disposal releases the handles. The finally block disposes the model handle
         // even if disposing the observer throws.
-        if(A_0)
+        if(disposing)
         {
             try{
             this.ReleaseManagedResources();

@@ -70,8 +70,8 @@ namespace ManagedUI.Interop {
     #region "IDisposable Support"
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {}
         finally {
           base.Dispose(true);

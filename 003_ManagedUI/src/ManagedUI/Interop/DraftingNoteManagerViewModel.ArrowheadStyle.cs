@@ -46,9 +46,9 @@ public sealed unsafe partial class NativeArrowheadStyleHandle : IDisposable
 	#region IDisposable Implementation
 
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			// Explicit disposal destroys the native storage; the finalizer path only finalizes it.
 			DestroyNative();
@@ -87,9 +87,9 @@ public sealed unsafe partial class NativeArrowheadStyleObserver : IDisposable
 	#region IDisposable Implementation
 
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			DestroyNative();
 		}
@@ -214,9 +214,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// Nested finally blocks make sure the observer and then the handle are released
 				// even if unregistering throws.
@@ -330,9 +330,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try 
 				{
@@ -408,9 +408,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try 
 				{

@@ -43,9 +43,9 @@ public sealed unsafe partial class NativeLeaderTypeHandle : IDisposable
 	#region IDisposable Implementation
 
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			// Explicit disposal destroys the native storage; the finalizer path only finalizes it.
 			DestroyNative();
@@ -152,9 +152,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The empty try leaves room for subclass cleanup, while finally makes sure the
 				// base release always runs.
@@ -233,9 +233,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try 
 				{

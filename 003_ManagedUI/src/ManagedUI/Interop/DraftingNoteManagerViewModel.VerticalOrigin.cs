@@ -89,9 +89,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The empty try leaves room for subclass cleanup, while finally makes sure the
 				// base release always runs.
@@ -168,9 +168,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try 
 				{

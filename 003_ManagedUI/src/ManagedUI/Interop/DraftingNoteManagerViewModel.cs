@@ -30,9 +30,9 @@ public sealed unsafe partial class NativeLeaderTypeObserver : IDisposable
 	/// finalizer path and only finalizes it.
 	/// </summary>
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			DestroyNative();
 		}
@@ -163,9 +163,9 @@ namespace ManagedUI.Interop
 		#region IDisposable Implementation
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose( [MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// Nested finally blocks make sure the observer and the handle are still released
 				// when an earlier step throws. The observer goes before the model it watches.

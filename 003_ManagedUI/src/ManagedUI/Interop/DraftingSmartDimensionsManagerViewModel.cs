@@ -137,11 +137,11 @@ namespace ManagedUI.Interop
         /// cleanup of later resources still runs.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Nothing is released when the call comes from a finalizer, because the managed
             // wrappers may already have been collected.
-            if (A_0)
+            if (disposing)
             {
                 // The nested finally blocks make sure that the observer and then the handle are
                 // disposed even if the earlier steps throw.
@@ -239,9 +239,9 @@ namespace ManagedUI.Interop
         public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
     }
 
@@ -296,9 +296,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
     }
 }

@@ -43,11 +43,11 @@ public sealed unsafe partial class SmartDimensionsTextDirectionHandle : IDisposa
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // A disposing call and a finalizer call take different native cleanup paths; keep the two
         // separate.
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }
@@ -82,9 +82,9 @@ public sealed unsafe partial class DirectionModelObserver : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseOnDispose();
         }
@@ -207,11 +207,11 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // A finalizer call skips all release work, leaving the native handle and observer to
             // clean up through their own paths.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -302,9 +302,9 @@ namespace ManagedUI.Interop
         public bool HasValue { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
     }
 
@@ -355,9 +355,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
     }
 }

@@ -80,12 +80,12 @@ namespace ManagedUI.Interop
     }
 
     protected override void Dispose(
-        [MarshalAs(UnmanagedType.U1)]bool A_0
+        [MarshalAs(UnmanagedType.U1)]bool disposing
         )
     {
     // The finalizer path forwards the flag without the protective try/finally that the disposing
     // path uses.
-    if(A_0)
+    if(disposing)
     {
         try{}
         finally

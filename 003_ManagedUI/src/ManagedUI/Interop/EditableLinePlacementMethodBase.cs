@@ -89,10 +89,10 @@ namespace ManagedUI.Interop
         #endregion
 
         protected override void Dispose(
-            [MarshalAs(UnmanagedType.U1)]bool A_0
+            [MarshalAs(UnmanagedType.U1)]bool disposing
             )
         {
-        if(A_0)
+        if(disposing)
         {
             try{}
             finally

@@ -88,11 +88,11 @@ namespace ManagedUI.Interop
         #endregion
 
         protected override void Dispose(
-            [MarshalAs(UnmanagedType.U1)]bool A_0
+            [MarshalAs(UnmanagedType.U1)]bool disposing
             )
         {
         // Both branches forward the disposing flag unchanged to the base class.
-        if(A_0)
+        if(disposing)
         {
             try{}
             finally

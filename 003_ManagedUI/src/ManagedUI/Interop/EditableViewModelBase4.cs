@@ -81,10 +81,10 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Like the other disposal overrides, adds no cleanup and forwards to the base class.
-            if (A_0)
+            if (disposing)
             {
                 try {
                 } finally {

@@ -43,9 +43,9 @@ public sealed partial class FontReferenceHandle : IDisposable
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             Dispose_TrueSafeHandle();
         }
@@ -68,9 +68,9 @@ public sealed partial class FontReferenceObserver : IDisposable
     private unsafe NativeRecord85* pPtr;
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             Dispose_TrueSafeHandle();
         }
@@ -213,9 +213,9 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -276,9 +276,9 @@ namespace ZENVEVEL.Interop
         private bool m_IsDisposed;
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -387,9 +387,9 @@ public sealed partial class ModelHandle2 : IDisposable
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
             Dispose_TrueSafeHandle();
         else
         {
@@ -466,9 +466,9 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
             Dispose_TrueSafeHandle();
         else
         {
@@ -536,9 +536,9 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -576,7 +576,7 @@ namespace ManagedUI.Interop
 
 #region ProxyWrapping Delegate Definition
 
-        unsafe public delegate ZENVEVEL.Interop.FontReferenceViewModel ProxyWrapping(IObservableModelProxy* A_0);
+        unsafe public delegate ZENVEVEL.Interop.FontReferenceViewModel ProxyWrapping(IObservableModelProxy* proxy);
 #endregion
     }
 }
@@ -629,9 +629,9 @@ public sealed partial class BoundingBoxManagerHandle : IDisposable
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
             Dispose_TrueSafeHandle();
         else
         {
@@ -652,9 +652,9 @@ public sealed partial class BoundingBoxObserverHandle : IDisposable
     private unsafe NativeRecord54* pPtr;
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
             Dispose_TrueSafeHandle();
         else
         {
@@ -823,9 +823,9 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -913,9 +913,9 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

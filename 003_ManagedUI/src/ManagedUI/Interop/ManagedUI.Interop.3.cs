@@ -159,10 +159,10 @@ public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INot
 	}
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// Only the explicit Dispose path releases anything; a false argument does nothing here.
-		if (A_0) {
+		if (disposing) {
 			try {
 				ReleaseNativeModel();
 			}
@@ -280,11 +280,11 @@ public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, IN
 	}
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// Cleanup runs only when called with true; the observer handle is disposed before the
 		// model handle.
-		if (A_0) {
+		if (disposing) {
 			try {
 				ReleaseNativeModel();
 			}
@@ -399,11 +399,11 @@ public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INo
 	}
 	[HandleProcessCorruptedStateExceptions]
 	protected virtual void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// Nested finally blocks make the observer and model handles dispose even when an earlier
 		// step throws.
-		if (A_0) {
+		if (disposing) {
 			try {
 				ReleaseNativeModel();
 			}

@@ -186,10 +186,10 @@ public partial class WireframeArcPolarViewModelBase : INotifyPropertyChanged, IN
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Only the true path does work; a false call releases nothing here.
-        if (A_0)
+        if (disposing)
         {
             try
             {

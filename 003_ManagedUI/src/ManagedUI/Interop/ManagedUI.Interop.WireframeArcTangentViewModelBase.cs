@@ -170,10 +170,10 @@ public partial class WireframeArcTangentViewModelBase : INotifyPropertyChanged, 
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Only the true path releases anything; false is a no-op here.
-        if (A_0)
+        if (disposing)
         {
             try
             {

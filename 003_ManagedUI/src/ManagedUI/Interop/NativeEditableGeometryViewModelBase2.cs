@@ -99,9 +99,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if( A_0 )
+			if( disposing )
 			{
 				try
 				{
@@ -253,9 +253,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if( A_0 )
+			if( disposing )
 			{
 				try
 				{
@@ -347,9 +347,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if( A_0 )
+			if( disposing )
 			{
 				try
 				{

@@ -165,9 +165,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Disposal order is managed state, then observer, then native model. Each later
                 // step still runs if an earlier one throws.

@@ -114,11 +114,11 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// The three releases are chained through finally, so a failure in one still lets the
 			// following ones run.
-			if( A_0 )
+			if( disposing )
 			{
 				try
 				{

@@ -166,12 +166,12 @@ namespace ManagedUI.Interop
         }
 
         protected virtual void Dispose(
-            [MarshalAs(UnmanagedType.U1)]bool A_0
+            [MarshalAs(UnmanagedType.U1)]bool disposing
             )
         {
         // Only an explicit Dispose releases anything here. On the finalizer path nothing in this
         // class is touched, because these handles may already have been finalized.
-        if(A_0)
+        if(disposing)
         {
             try{
             this.ReleaseManagedResources();

@@ -103,11 +103,11 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Only the disposing path does work here; with false nothing is released at this
 			// level.
-			if( A_0 )
+			if( disposing )
 			{
 				// The nested finally blocks make sure the observer and the native handle are still
 				// disposed if releasing the model throws.

@@ -110,11 +110,11 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // When called from a finalizer nothing is released, because the managed wrappers may
             // already have been collected.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -215,8 +215,8 @@ namespace ManagedUI.Interop {
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         // Nested finally blocks make sure both handles are disposed even if an earlier step
         // throws, with the observer released before the model it observes.
         try {

@@ -146,8 +146,8 @@ namespace ManagedUI.Interop
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         try {
           DisposeManaged();
         }

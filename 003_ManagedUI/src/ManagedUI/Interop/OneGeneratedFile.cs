@@ -42,11 +42,11 @@ public sealed partial class NativeRectangleManagerHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Explicit disposal destroys the pointer. The finalizer path only finalizes it, because
         // other managed objects may already be gone at that point.
-        if (A_0)
+        if (disposing)
         {
             this.DestroyPointer();
         }
@@ -76,9 +76,9 @@ public sealed partial class NativeObserverHandle5 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.DestroyPointer();
         }
@@ -248,9 +248,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The nested finally blocks make the observer and the native model handles both
                 // get disposed even if a destroyer or the reset throws.
@@ -359,11 +359,11 @@ namespace ZENVEVEL.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The dialog commands are not disposed here. Only the base tears down the native
             // model.
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
     }
 }
@@ -396,9 +396,9 @@ public sealed partial class EditableGeometryTypeHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             // This path destroys the pointer only on explicit disposal, and the finalizer only
             // finalizes it. This matches the other native handles.
@@ -428,9 +428,9 @@ public sealed partial class GeometryTypeObserverHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             this.DestroyPointer();
         }
@@ -580,9 +580,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -709,9 +709,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // There are no resources of its own to release here. The finally block still
                 // forwards to the base so that the native handles are released.
@@ -792,10 +792,10 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Check if the Dispose method has been explicitly called
-            if (A_0) {
+            if (disposing) {
                 try {
                 }
                 finally {
@@ -936,9 +936,9 @@ namespace ZENVEVEL.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The finally block makes the base release run even if marking this instance as
                 // disposed throws.
@@ -980,9 +980,9 @@ namespace ZENVEVEL.Interop
             }
 
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

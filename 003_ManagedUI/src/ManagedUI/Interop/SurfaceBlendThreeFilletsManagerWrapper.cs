@@ -26,9 +26,9 @@ public sealed partial class ModelObserverHandle2 : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseManaged();
         }
@@ -178,11 +178,11 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Nested finally blocks dispose the observer and then the native handle even if
             // DoDispose throws. The false path does nothing at this level.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -302,9 +302,9 @@ namespace ZENVEVEL.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            base.Dispose(A_0);
+            base.Dispose(disposing);
         }
     }
 
@@ -328,11 +328,11 @@ namespace ZENVEVEL.Interop
             {
             }
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
                 // m_IsDisposed is only recorded here. base.Dispose runs from finally on both
                 // paths, so the base chain always gets the call.
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
@@ -532,10 +532,10 @@ namespace ZENVEVEL.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // m_IsDisposed is only recorded here. base.Dispose runs from finally on both paths.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -121,11 +121,11 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Observer and handle disposal run in finally blocks, so a throwing DoDispose still
             // releases both. The false path does nothing here.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -180,9 +180,9 @@ namespace NativeLayouts
         private long m_Head;
 
         [SpecialName]
-        public static unsafe void DisposeNative(NativeBuffer64* A_0)
+        public static unsafe void DisposeNative(NativeBuffer64* buffer)
         {
-            Module1.DestroyObserverBlock((NativeObserverBlock*)A_0);
+            Module1.DestroyObserverBlock((NativeObserverBlock*)buffer);
         }
     }
 }
@@ -211,9 +211,9 @@ public sealed partial class NativeEditableGeometryHandle : IDisposable
         System.GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseManaged();
         }
@@ -239,9 +239,9 @@ public sealed partial class ModelObserverProxy : IDisposable
         System.GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             ReleaseManaged();
         }

@@ -44,8 +44,8 @@ public sealed partial class NativeSurfaceDraftManagerHandle
   /// runs without touching other managed objects.
   /// </summary>
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose(Boolean A_0) {
-    if (A_0) {
+  protected void Dispose(Boolean disposing) {
+    if (disposing) {
       DoDispose();
     } else {
       DoFinalize();
@@ -78,8 +78,8 @@ public sealed partial class NativeModelObserverHandle
   #region "IDisposable Support"
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose(Boolean A_0) {
-    if (A_0) {
+  protected void Dispose(Boolean disposing) {
+    if (disposing) {
       DoDispose();
     } else {
       DoFinalize();
@@ -203,8 +203,8 @@ namespace ManagedUI.Interop {
     #region "IDisposable Support"
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(Boolean A_0) {
-      if (A_0) {
+    protected virtual void Dispose(Boolean disposing) {
+      if (disposing) {
         try {
           object[] v;
 
@@ -337,8 +337,8 @@ namespace ZENVEVEL.Interop {
     #region "IDisposable Support"
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {}
         finally {
           base.Dispose(true);
@@ -381,8 +381,8 @@ public sealed partial class NativeDraftMethodHandle
   #region "IDisposable Support"
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose(Boolean A_0) {
-    if (A_0) {
+  protected void Dispose(Boolean disposing) {
+    if (disposing) {
       DoDispose();
     } else {
       DoFinalize();
@@ -413,8 +413,8 @@ public sealed partial class DraftMethodObserverHandle
   #region "IDisposable Support"
 
   [HandleProcessCorruptedStateExceptions]
-  protected void Dispose(Boolean A_0) {
-    if (A_0) {
+  protected void Dispose(Boolean disposing) {
+    if (disposing) {
       DoDispose();
     } else {
       DoFinalize();
@@ -503,8 +503,8 @@ namespace ManagedUI.Interop {
     #region "IDisposable Support"
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(Boolean A_0) {
-      if (A_0) {
+    protected virtual void Dispose(Boolean disposing) {
+      if (disposing) {
         try {
           object[] v;
 
@@ -626,8 +626,8 @@ namespace ManagedUI.Interop {
     #region "IDisposable Support"
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {}
         finally {
           base.Dispose(true);

@@ -115,10 +115,10 @@ namespace ManagedUI.Interop
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
       // On the finalizer path nothing is released here, because managed references may already be
       // finalized.
-      if (A_0) {
+      if (disposing) {
         try {
           DisposeManaged();
         }

@@ -36,8 +36,8 @@ public sealed partial class TrimToSurfacesTrimMethodHandle : System.IDisposable 
     /// finalization and takes the separate finalize path. Exactly one of the two runs per call.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-        if (A_0) {
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
             this.DestroyNative();
             return;
         }
@@ -72,8 +72,8 @@ public sealed partial class TrimMethodModelObserver : System.IDisposable {
     /// Same split as the model handle: true destroys the observer now, false finalizes it.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-        if (A_0) {
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
             this.DestroyNative();
             return;
         }
@@ -248,8 +248,8 @@ namespace ManagedUI.Interop {
         /// handle.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     this.ReleaseNativeModel();
                 }
@@ -367,8 +367,8 @@ namespace ManagedUI.Interop {
         /// block.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                 }
                 finally {
@@ -436,8 +436,8 @@ namespace ManagedUI.Interop {
         }
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                 }
                 finally {
@@ -477,8 +477,8 @@ namespace ZENVEVEL.Interop {
             /// Only marks this instance disposed. All native release happens in the base classes.
             /// </summary>
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-                if (A_0) {
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+                if (disposing) {
                     try {
                         if ((this.m_IsDisposed == false)) {
                             this.m_IsDisposed = true;
@@ -1012,8 +1012,8 @@ namespace ZENVEVEL.Interop {
         /// in its setter, or it will not be released.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     if ((this.m_IsDisposed == false)) {
                         this.m_IsDisposed = true;

@@ -55,9 +55,9 @@ public unsafe sealed partial class NativeAutomaticManagerHandle : IDisposable
 	/// finalizer. Each path calls its own native routine.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 			ReleaseOnDispose();
 		else
 		{
@@ -97,9 +97,9 @@ public unsafe sealed partial class NativeAutomaticManagerObserverHandle : IDispo
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 			ReleaseOnDispose();
 		else
 		{
@@ -277,13 +277,13 @@ namespace ManagedUI.Interop
 		/// native model still exists.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Only an explicit Dispose releases anything. A finalizer call skips all of this
 			// because the handles have finalizers of their own. The nested finally blocks make
 			// sure the observer handle and then the native model handle are disposed even when an
 			// earlier step throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -401,9 +401,9 @@ namespace ZENVEVEL.Interop
 		/// that forwarding in place even if code is later added to the try block.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -816,9 +816,9 @@ namespace ZENVEVEL.Interop
 		/// native handles.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -878,9 +878,9 @@ public unsafe sealed partial class NativeBlendedManagerHandle : IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 			ReleaseOnDispose();
 		else
 		{
@@ -912,9 +912,9 @@ public unsafe sealed partial class NativeBlendedManagerObserverHandle : IDisposa
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 			ReleaseOnDispose();
 		else
 		{
@@ -1054,9 +1054,9 @@ namespace ManagedUI.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -1172,9 +1172,9 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -1332,9 +1332,9 @@ namespace ZENVEVEL.Interop
 		/// observer.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -38,9 +38,9 @@ public class EditableEnumBaseViewModel : FilletToPlaneDirectionMethodValueBase {
 	// Destructors
 	[HandleProcessCorruptedStateExceptions]
 	protected override void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
-		if (A_0) {
+		if (disposing) {
 			try {
 			}
 			finally {

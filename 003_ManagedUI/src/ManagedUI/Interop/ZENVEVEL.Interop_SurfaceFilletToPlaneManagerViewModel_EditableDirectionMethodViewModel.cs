@@ -83,9 +83,9 @@ public abstract class FilletToPlaneDirectionMethodValueBase : EditableDirectionV
 	// Destructors
 	[HandleProcessCorruptedStateExceptions]
 	protected override void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
-		if (A_0) {
+		if (disposing) {
 			try {
 			}
 			finally {

@@ -81,10 +81,10 @@ public abstract class EditableValueBaseViewModel : OriginalSurfaceViewModelBase2
 	// Destructors
 	[HandleProcessCorruptedStateExceptions]
 	protected override void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// Both branches forward to the base, which does nothing when called with false.
-		if (A_0) {
+		if (disposing) {
 			try {
 			}
 			finally {

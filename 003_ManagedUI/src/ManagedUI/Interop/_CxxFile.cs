@@ -35,11 +35,11 @@ public sealed unsafe partial class NativeSilhouetteHandle : System.IDisposable
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // true destroys the owned shared pointer; false takes the non-owning path used during
         // finalization.
-        if (A_0)
+        if (disposing)
         {
             Destroy_IWireframeSilhouetteBoundaryManager_shared_ptr();
         }
@@ -83,9 +83,9 @@ public sealed unsafe partial class NativeObserverHandle : System.IDisposable
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             Destroy_WireframeSilhouetteBoundaryManagerObserverMediator_shared_ptr();
         }

@@ -195,11 +195,11 @@ namespace ManagedUI.Interop
         /// try and finally blocks here, so the later steps still run.
         /// </summary>
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Nothing is released on the false (finalizer) path, so native memory is only freed
             // through an explicit Dispose.
-            if (A_0)
+            if (disposing)
             {
                 // The nested finally blocks make sure the observer and the model are disposed even
                 // if Destroy throws. The observer goes first, so it cannot call back into a model
@@ -346,9 +346,9 @@ namespace ManagedUI.Interop
         /// only forward to the base class, on both the true and the false path.
         /// </summary>
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -436,9 +436,9 @@ namespace ManagedUI.Interop
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -699,11 +699,11 @@ namespace ZENVEVEL.Interop
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override unsafe void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override unsafe void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Child editors are disposed first, then the base class tears down commands and the
             // native model.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -743,9 +743,9 @@ namespace ZENVEVEL.Interop
             }
 
             [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-            protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

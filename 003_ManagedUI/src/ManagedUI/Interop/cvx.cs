@@ -158,11 +158,11 @@ namespace ManagedUI.Interop
         /// Lets a native access violation during teardown still reach the finally blocks.
         /// </summary>
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // The finalizer path does nothing; native resources are freed only by an explicit
             // Dispose.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -260,9 +260,9 @@ namespace ZENVEVEL.Interop
         private global::System.Windows.Input.ICommand m_HelpCommand;
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -350,10 +350,10 @@ namespace ZENVEVEL.Interop
         private global::ManagedUI.Interop.EditableDoubleViewModel m_SmoothAngle;
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Editors are disposed before the base class resets commands and the native model.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

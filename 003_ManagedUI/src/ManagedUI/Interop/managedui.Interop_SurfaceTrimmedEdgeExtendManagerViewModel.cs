@@ -161,9 +161,9 @@ namespace ManagedUI.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// Nested finally blocks dispose both handles even if an earlier step throws.
 				try

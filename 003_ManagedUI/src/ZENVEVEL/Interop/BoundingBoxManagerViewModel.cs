@@ -220,11 +220,11 @@ namespace ZENVEVEL.Interop
 		/// on .NET Framework 4.8. Without it, the runtime would skip them.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// A_0 is true for an explicit Dispose and false for a finalizer call. Only the
+			// disposing is true for an explicit Dispose and false for a finalizer call. Only the
 			// explicit path touches this instance's own state.
-			if (A_0)
+			if (disposing)
 			{
 				// The finally block makes base.Dispose(true) run even if the flag update throws.
 				// Later changes must keep the base call inside it.

@@ -64,9 +64,9 @@ namespace ZENVEVEL.Interop
         /// finally, which a thread abort cannot interrupt.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if ((A_0 == true))
+            if ((disposing == true))
             {
                 try
                 {

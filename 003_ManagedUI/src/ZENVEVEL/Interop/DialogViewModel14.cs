@@ -69,9 +69,9 @@ namespace ZENVEVEL.Interop
         /// Forwards the disposing flag unchanged. The base class performs all the release work.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
             }

@@ -66,9 +66,9 @@ namespace ZENVEVEL.Interop
         /// Has no cleanup of its own and always forwards to the base with the same flag.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -157,8 +157,8 @@ namespace ZENVEVEL.Interop {
     #region "IDisposable Support"
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
           if (!m_IsDisposed) {
             m_IsDisposed = true;
@@ -184,8 +184,8 @@ namespace ZENVEVEL.Interop {
       #region "IDisposable Support"
 
       [HandleProcessCorruptedStateExceptions]
-      protected override void Dispose(bool A_0) {
-        if (A_0) {
+      protected override void Dispose(bool disposing) {
+        if (disposing) {
           try {
             if (!m_IsDisposed) {
               m_IsDisposed = true;

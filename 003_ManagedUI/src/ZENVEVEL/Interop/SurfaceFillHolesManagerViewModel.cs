@@ -23,9 +23,9 @@ namespace ZENVEVEL.Interop
 			private bool m_IsDisposed;
 
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{
@@ -149,9 +149,9 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

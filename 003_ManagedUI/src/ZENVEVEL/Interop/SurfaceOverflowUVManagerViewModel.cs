@@ -752,9 +752,9 @@ namespace ZENVEVEL.Interop
         /// A true argument means an explicit Dispose call; false means finalization.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The finally block guarantees base teardown runs even if local cleanup throws.
                 try
@@ -810,9 +810,9 @@ namespace ZENVEVEL.Interop
             /// fails.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose(bool A_0)
+            protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

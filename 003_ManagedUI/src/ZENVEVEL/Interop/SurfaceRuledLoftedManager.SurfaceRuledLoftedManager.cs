@@ -42,10 +42,10 @@ namespace ZENVEVEL.Interop {
             }
             
             [HandleProcessCorruptedStateExceptions]
-            protected override  void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0) {
+            protected override  void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing) {
                 // A true argument means an explicit Dispose call; false means finalization, where
                 // only the base class is asked to clean up.
-                if (A_0) {
+                if (disposing) {
                     try {
                         if (!m_IsDisposed) {
                             m_IsDisposed = true;
@@ -219,10 +219,10 @@ namespace ZENVEVEL.Interop {
         }
         
         [HandleProcessCorruptedStateExceptions]
-        protected override  void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0) {
+        protected override  void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing) {
             // Only the explicit path marks this instance disposed; both paths always reach the
             // base dispose.
-            if (A_0) {
+            if (disposing) {
                 try {
                     if (!m_IsDisposed) {
                         m_IsDisposed = true;

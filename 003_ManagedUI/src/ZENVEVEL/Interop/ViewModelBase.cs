@@ -66,12 +66,12 @@ namespace ZENVEVEL.Interop
         #endregion
 
         protected override void Dispose(
-            [MarshalAs(UnmanagedType.U1)]bool A_0
+            [MarshalAs(UnmanagedType.U1)]bool disposing
             )
         {
         // Both branches forward the disposing flag unchanged to the base class. The empty try with
         // a finally keeps the base call from being interrupted by a thread abort.
-        if(A_0)
+        if(disposing)
         {
             try{}
             finally

@@ -780,9 +780,9 @@ namespace ZENVEVEL.Interop
 		/// setters and then releases the native handles.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -795,7 +795,7 @@ namespace ZENVEVEL.Interop
 				{
 					// Placed in finally so the base still releases its native handles even when
 					// the cleanup above throws.
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 				return;
 			}
@@ -806,7 +806,7 @@ namespace ZENVEVEL.Interop
 			}
 			finally
 			{
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 
 		}

@@ -196,12 +196,12 @@ namespace ZENVEVEL.Interop
 			/// <summary>
 			/// This method is the implementation for the IDisposable.Dispose method.
 			/// </summary>
-			/// <param name="A_0">This parameter indicates if the Dispose method has been explicitly called.</param>
+			/// <param name="disposing">This parameter indicates if the Dispose method has been explicitly called.</param>
 			[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-			protected override void Dispose(bool A_0)
+			protected override void Dispose(bool disposing)
 			{
 				// Check if the Dispose method has been explicitly called
-				if (A_0) {
+				if (disposing) {
 					// The finally block makes the base dispose run even if marking this instance
 					// fails. The base releases the native geometry-type model and its observer.
 					try {
@@ -255,12 +255,12 @@ namespace ZENVEVEL.Interop
 		/// <summary>
 		/// This method is the implementation for the IDisposable.Dispose method.
 		/// </summary>
-		/// <param name="A_0">This parameter indicates if the Dispose method has been explicitly called.</param>
+		/// <param name="disposing">This parameter indicates if the Dispose method has been explicitly called.</param>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// Check if the Dispose method has been explicitly called
-			if (A_0) {
+			if (disposing) {
 				// The child view models are disposed before the base releases the native model
 				// they may refer to.
 				try {

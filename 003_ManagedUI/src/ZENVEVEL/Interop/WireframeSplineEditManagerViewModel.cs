@@ -136,10 +136,10 @@ namespace ZENVEVEL.Interop
         /// native model, so base.Dispose must run even if the flag update throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The finalizer path (false) touches no managed members and only forwards to the base.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

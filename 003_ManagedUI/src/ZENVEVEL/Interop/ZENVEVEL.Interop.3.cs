@@ -52,11 +52,11 @@ public class DialogViewModel22 : ManagedUI.Interop.FilletToPlaneNativeViewModel,
 	// Destructors
 	[HandleProcessCorruptedStateExceptions]
 	protected override void Dispose(
-		[MarshalAs(UnmanagedType.U1)] bool A_0
+		[MarshalAs(UnmanagedType.U1)] bool disposing
 		) {
 		// Both branches only forward to the base; the empty try keeps base disposal inside a
 		// finally.
-		if (A_0) {
+		if (disposing) {
 			try {
 			}
 			finally {

@@ -73,10 +73,10 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// All cleanup is done by the base class; this override adds no steps of its own.
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 	}
 }

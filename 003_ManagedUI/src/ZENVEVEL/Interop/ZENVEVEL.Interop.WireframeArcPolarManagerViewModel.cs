@@ -333,9 +333,9 @@ public partial class WireframeArcPolarManagerViewModel : WireframeArcPolarComman
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

@@ -175,9 +175,9 @@ public class WireframeArcTangentManagerViewModel : WireframeArcTangentCommandsBa
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

@@ -61,11 +61,11 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// True means an explicit Dispose call; false means finalization, where only the base
 			// class runs.
-			if (A_0)
+			if (disposing)
 			{
 				// The finally makes sure the base class still frees the native model and commands
 				// even if the flag update throws.

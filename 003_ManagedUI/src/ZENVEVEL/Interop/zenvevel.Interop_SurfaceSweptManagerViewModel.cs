@@ -178,9 +178,9 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override unsafe void Dispose(bool A_0)
+		protected override unsafe void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -244,10 +244,10 @@ namespace ZENVEVEL.Interop
 			}
 
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{
 				// Base disposal runs on every call; the flag only records the first.
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{

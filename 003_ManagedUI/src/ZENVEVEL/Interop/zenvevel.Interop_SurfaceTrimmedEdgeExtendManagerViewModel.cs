@@ -76,10 +76,10 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Empty try leaves only the finally, so base disposal always runs.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -77,11 +77,11 @@ namespace ZENVEVEL.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Empty try blocks leave only the finally, so the base always runs whichever way this
 			// method is entered.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -116,9 +116,9 @@ public partial class  ChainsNativeViewModelBase: IViewModelBase, IDisposable
     /// of bypassing them.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected   virtual   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   virtual   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -292,9 +292,9 @@ public class ChainsDialogViewModelBase: ManagedUI.Interop.ChainsNativeViewModelB
     /// runs in finally so native handles are released even if this level throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -533,9 +533,9 @@ public partial class WireframeFilletChainsManagerViewModel:
     /// base.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected   override unsafe  void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   override unsafe  void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

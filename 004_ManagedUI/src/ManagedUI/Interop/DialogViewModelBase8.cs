@@ -144,10 +144,10 @@ namespace ManagedUI.Interop {
         /// letting them pass unseen.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             // Only the explicit path frees the handles; when called from a finalizer the handles
             // are left to their own finalization.
-            if (A_0) {
+            if (disposing) {
                 // Each step sits in its own try/finally so an exception in one step still lets the
                 // next handle be released.
                 try {
@@ -282,8 +282,8 @@ namespace ZENVEVEL.ViewModels {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     if (!this.m_IsDisposed) {
                         this.m_IsDisposed = true;

@@ -152,11 +152,11 @@ namespace ManagedUI.Interop
         }
         
         [HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Nothing is released on the finalizer path; native cleanup depends on Dispose being
             // called explicitly.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -16,9 +16,9 @@ namespace ManagedUI.Interop
         private bool m_IsDisposed;
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // The flag is set once; Dispose still always forwards to the base so the whole
                 // chain runs.

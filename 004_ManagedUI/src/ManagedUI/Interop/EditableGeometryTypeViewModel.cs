@@ -299,9 +299,9 @@ namespace ManagedUI.Interop
 		/// Nested finally blocks make every later step run even if an earlier one throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -428,9 +428,9 @@ namespace ManagedUI.Interop
 		/// The flag is local to this class; the base keeps its own separate m_IsDisposed.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -592,9 +592,9 @@ namespace ManagedUI.Interop
 		/// an earlier one throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool A_0)
+		protected virtual void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -796,9 +796,9 @@ namespace ZENVEVEL.ViewModels
 		/// destroyers act through the property-destroyer chain rather than here.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -1188,9 +1188,9 @@ namespace ZENVEVEL.ViewModels
 		/// base teardown is never skipped.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -1234,9 +1234,9 @@ namespace ZENVEVEL.ViewModels
 
 			#region Constructors & Destructor
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose(bool A_0)
+			protected override void Dispose(bool disposing)
 			{
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{
@@ -1351,9 +1351,9 @@ public sealed partial class NativeModelHandle3 : IDisposable
 	/// ReleaseOnFinalize, so each path has its own release routine.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}
@@ -1405,9 +1405,9 @@ public sealed partial class NativeModelObserver : IDisposable
 	#region Destructor
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}
@@ -1475,9 +1475,9 @@ public sealed partial class NativeDirectionHandle : IDisposable
 	#region Destructor
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}
@@ -1525,9 +1525,9 @@ public sealed partial class NativeDirectionObserver : IDisposable
 	#region Destructor
 
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 		}

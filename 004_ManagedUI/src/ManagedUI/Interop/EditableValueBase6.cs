@@ -210,9 +210,9 @@ namespace ManagedUI.Interop
 		/// handles; each step sits in a finally so a failure in one still runs the rest.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

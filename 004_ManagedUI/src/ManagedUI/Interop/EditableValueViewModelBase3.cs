@@ -38,11 +38,11 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Observers go first, then the base model and its own observer, then the observer
             // wrappers themselves, each step in a finally so later ones still run.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -143,11 +143,11 @@ namespace ManagedUI.Interop
         /// later handles.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only the explicit dispose path (true) releases anything. The finalizer path does
             // nothing at this level.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

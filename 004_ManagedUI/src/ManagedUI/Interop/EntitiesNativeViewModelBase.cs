@@ -92,9 +92,9 @@ public partial class  EntitiesNativeViewModelBase: IViewModelBase, IDisposable
     /// teardown or the observer throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected   virtual   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   virtual   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -250,9 +250,9 @@ public class EntitiesDialogViewModelBase: ManagedUI.Interop.EntitiesNativeViewMo
     /// Each level keeps its own private m_IsDisposed; the base call in finally always runs.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -372,9 +372,9 @@ public partial class WireframeFilletEntitiesManagerViewModel:
         };//FilletStyle
 
     [HandleProcessCorruptedStateExceptions]
-    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected   override   void  Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             try
             {

@@ -95,9 +95,9 @@ namespace ManagedUI.Interop
         
         // Destructor
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -16,10 +16,10 @@ public sealed partial class ModelObserverHandle : IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        // A true A_0 destroys the pointer. A false A_0 takes the finalize path instead.
-        if (A_0)
+        // disposing true destroys the pointer. disposing false takes the finalize path instead.
+        if (disposing)
         {
             DestroyPointer();
         }
@@ -163,12 +163,12 @@ namespace ManagedUI.Interop
         #region Exposed Virtual Methods
         /// <summary>
         /// The nested finally blocks dispose the observer and then the native model, even if an
-        /// earlier step throws. The observer always goes first. A false A_0 does nothing here.
+        /// earlier step throws. The observer always goes first. disposing false does nothing here.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -128,12 +128,12 @@ public partial class CurvesManagerModelBase : IViewModelBase, IDisposable
       // runtime from inside the finalizer and you should not reference
       // other objects. Only unmanaged resources can be disposed.
       [HandleProcessCorruptedStateExceptions]
-   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
       // Order matters: the view model's own teardown runs first, then the observer, then the
       // native model the observer watches. Nested finally blocks make each step run even if an
       // earlier one throws.
-      if(A_0) {
+      if(disposing) {
          try
          {
             __Dispose();
@@ -272,11 +272,11 @@ public partial class ManualManagerModelBase : IViewModelBase, IDisposable
    // runtime from inside the finalizer and you should not reference
    // other objects. Only unmanaged resources can be disposed.
    [HandleProcessCorruptedStateExceptions]
-   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
    {
       // The finalizer path (false) does nothing here; each native handle has its own finalizer
       // cleanup.
-      if(A_0) {
+      if(disposing) {
          try
          {
             __Dispose();

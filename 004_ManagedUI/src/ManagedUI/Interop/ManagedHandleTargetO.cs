@@ -42,9 +42,9 @@ public abstract class ManagedHandleTargetO : ObservableValueBase
     /// Once: runs the property destroyers, then detaches and frees the observer.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0 && m_pObserver != null)
+        if (disposing && m_pObserver != null)
         {
             Action destroyer = m_PropertyDestroyer;
             m_PropertyDestroyer = null;
@@ -52,6 +52,6 @@ public abstract class ManagedHandleTargetO : ObservableValueBase
             Module1.DeleteObserver(m_pObserver);
             m_pObserver = null;
         }
-        base.Dispose(A_0);
+        base.Dispose(disposing);
     }
 }

@@ -164,9 +164,9 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 	protected virtual string DebuggerDisplay => "{" + Value + "}";
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{
@@ -279,9 +279,9 @@ public partial class AssignableValueEditor : EditableValueBase8
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{

@@ -151,9 +151,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -209,9 +209,9 @@ public sealed partial class NativeObserver2 : global::System.IDisposable
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.DestroyPointer();
 		}
@@ -446,9 +446,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -553,9 +553,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -698,9 +698,9 @@ namespace ZENVEVEL.ViewModels
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -739,9 +739,9 @@ namespace ZENVEVEL.ViewModels
 			}
 			
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+			protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 			{
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{

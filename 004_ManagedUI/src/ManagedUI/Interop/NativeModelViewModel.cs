@@ -151,11 +151,11 @@ namespace ManagedUI.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Managed cleanup runs only on an explicit Dispose; on the finalizer path (false)
 			// nothing is released here.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -127,11 +127,11 @@ namespace ManagedUI.Interop
 		/// throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// On finalization nothing is released here, since other managed objects may already be
 			// gone.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

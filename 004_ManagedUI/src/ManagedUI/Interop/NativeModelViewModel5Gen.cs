@@ -155,11 +155,11 @@ namespace ManagedUI.Interop
         }
         
         [HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // All cleanup happens only on explicit disposal; the finalizer path (false) releases
             // nothing here.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

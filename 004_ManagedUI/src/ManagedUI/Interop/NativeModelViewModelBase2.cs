@@ -88,9 +88,9 @@ namespace ManagedUI.Interop
 		private bool m_IsDisposed = false;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -148,11 +148,11 @@ namespace ManagedUI.Interop
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Nothing is released on the finalizer path, since the managed handles may already
 			// have been finalized.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -157,9 +157,9 @@ namespace ManagedUI.Interop
         /// the native handles are freed only by an explicit Dispose.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Nested finally blocks keep the order managed state, then observer, then native
                 // model, and make each later step run even if an earlier one throws.

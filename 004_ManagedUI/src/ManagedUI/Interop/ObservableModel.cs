@@ -142,12 +142,12 @@ namespace ManagedUI.Interop
             GC.KeepAlive(this);
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Order: DestroyProperties, then the model observer, then the native model. The observer is
             // released before the model it watches, and the nested finally blocks keep later steps
             // running when an earlier one throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -305,9 +305,9 @@ namespace ManagedUI.Interop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -472,11 +472,11 @@ namespace ZENVEVEL.ViewModels
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Sets this level's flag. The finally makes sure the base model's native handles are
             // still released.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -221,12 +221,12 @@ namespace ManagedUI.Interop
         /// of bypassing them.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // On explicit disposal the observers are detached first, then the base view model
             // tears down, and only then are the observer handles disposed. Each step sits in a
             // finally, so a failure in one step still runs the rest.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -358,9 +358,9 @@ namespace ManagedUI.Interop
         /// corrupted-state exceptions. There are none here, so the finally chain simply runs.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // Order: unregister observers, then dispose the base, then release the recent and
                 // standard observer handles. Each step sits in a finally, so a throw in one step
@@ -507,9 +507,9 @@ namespace ManagedUI.Interop
         /// The flag is set before base.Dispose, and the finally makes sure the base still runs.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -568,9 +568,9 @@ namespace ZENVEVEL.ViewModels
             }
 
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
@@ -713,9 +713,9 @@ namespace ZENVEVEL.ViewModels
         /// Releases only this level's flag, then defers to the base chain.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

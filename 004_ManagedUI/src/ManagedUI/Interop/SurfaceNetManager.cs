@@ -35,9 +35,9 @@ public sealed partial class SurfaceOffsetHandle : global::System.IDisposable
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.DestroyPointer();
 		}
@@ -65,9 +65,9 @@ public sealed partial class SurfaceOffsetObserver : global::System.IDisposable
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.DestroyPointer();
 		}
@@ -204,9 +204,9 @@ namespace ManagedUI.Interop
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -361,9 +361,9 @@ namespace ZENVEVEL.ViewModels
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -419,9 +419,9 @@ public sealed partial class EditableGeometryHandle4 : global::System.IDisposable
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.DestroyPointer();
 		}
@@ -449,9 +449,9 @@ public sealed partial class EditableGeometryObserver2 : global::System.IDisposab
 	}
 	
 	[HandleProcessCorruptedStateExceptions]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] global::System.Boolean disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			this.DestroyPointer();
 		}

@@ -137,10 +137,10 @@ public partial class ViewModelBase2 : IViewModelBase, IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Nothing is released on the finalizer path at this level.
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -166,7 +166,7 @@ public partial class ViewModelBase2 : IViewModelBase, IDisposable
 
     public void Dispose()
     {
-        Dispose(A_0: true);
+        Dispose(disposing: true);
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }

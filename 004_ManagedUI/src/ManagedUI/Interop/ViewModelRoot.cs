@@ -23,13 +23,13 @@ public abstract class ViewModelRoot : ObservableValueBase
     /// </summary>
     public abstract ZENVEVEL.ViewModels.WireframeCircleCenterpointManagerViewModel.GeometryType Value { get; set; }
 
-    protected override unsafe void Dispose(bool A_0)
+    protected override unsafe void Dispose(bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             Module1.DeleteObserver(m_pObserver);
             m_pObserver = null;
         }
-        base.Dispose(A_0);
+        base.Dispose(disposing);
     }
 }

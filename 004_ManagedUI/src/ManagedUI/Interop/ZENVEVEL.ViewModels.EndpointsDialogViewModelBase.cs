@@ -30,10 +30,10 @@ public sealed partial class NativeEndpointsManagerHandle : System.IDisposable {
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
+    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
         // An explicit dispose destroys the native object; the finalizer path only runs the native
         // finalize step.
-        if (A_0) {
+        if (disposing) {
             this.DestroyNative();
         }
         else {
@@ -65,8 +65,8 @@ public sealed partial class EndpointsModelObserverHandle : System.IDisposable {
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
-        if (A_0) {
+    protected void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
             this.DestroyNative();
         }
         else {
@@ -201,8 +201,8 @@ namespace ManagedUI.Interop {
         /// model, each step reached even if an earlier one throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     this.Dispose_Derived();
                 }
@@ -334,8 +334,8 @@ namespace ZENVEVEL.ViewModels {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     if (!this.m_IsDisposed) {
                         this.m_IsDisposed = true;

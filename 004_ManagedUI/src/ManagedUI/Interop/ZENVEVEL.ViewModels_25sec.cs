@@ -225,11 +225,11 @@ namespace ManagedUI.Interop
 		/// finally blocks still run during clean-up.
 		/// </summary>
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			// A_0 is true on an explicit Dispose call. Only then are the value observers detached
+			// disposing is true on an explicit Dispose call. Only then are the value observers detached
 			// and disposed; otherwise the call goes straight to the base.
-			if (A_0)
+			if (disposing)
 			{
 				// The nested try/finally blocks make every later step run even if an earlier one
 				// throws. The order is: detach the observers, run the base clean-up, dispose the
@@ -244,7 +244,7 @@ namespace ManagedUI.Interop
 					{
 						// The base clean-up runs before the observer handles are disposed, so the
 						// handles still exist while the base releases its own model and observer.
-						base.Dispose(A_0);
+						base.Dispose(disposing);
 					}
 					finally
 					{
@@ -260,7 +260,7 @@ namespace ManagedUI.Interop
 				}
 				return;
 			}
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 		#endregion
 	}
@@ -319,11 +319,11 @@ namespace ManagedUI.Interop
 		#endregion
 		#region destruction
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// This class only records its own disposed flag. All native clean-up is done by the
 			// base, which always runs because it sits in the finally block.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -334,11 +334,11 @@ namespace ManagedUI.Interop
 				}
 				finally
 				{
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 				return;
 			}
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 		#endregion
 	}
@@ -376,10 +376,10 @@ public sealed partial class NativeAngularDirectionHandle : global::System.IDispo
 	}
 
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit Dispose and finalization go to different native release routines.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 			return;
@@ -412,10 +412,10 @@ public sealed partial class ModelObserverHandle10 : global::System.IDisposable
 	}
 
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit Dispose and finalization go to different release routines.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 			return;
@@ -567,11 +567,11 @@ namespace ManagedUI.Interop
 		#endregion
 		#region overrides
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// Native clean-up happens only on an explicit Dispose. Finalization does nothing here,
 			// and each handle's own finalizer releases its native state.
-			if (A_0)
+			if (disposing)
 			{
 				// The finally chain makes the model observer and native model be disposed even if
 				// the first step throws. The observer goes first, so the model is still alive
@@ -628,10 +628,10 @@ public sealed partial class ArrowDirectionValuesObserver : global::System.IDispo
 	}
 
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit Dispose and finalization use different release routines.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 			return;
@@ -842,12 +842,12 @@ namespace ManagedUI.Interop
 		#endregion
 		#region overrides
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// This runs the same clean-up sequence as the leader-style editable value: detach the
 			// observers, run the base clean-up, then dispose the recent observer and then the
 			// standard observer. Each step runs even if an earlier one throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -857,7 +857,7 @@ namespace ManagedUI.Interop
 				{
 					try
 					{
-						base.Dispose(A_0);
+						base.Dispose(disposing);
 					}
 					finally
 					{
@@ -873,7 +873,7 @@ namespace ManagedUI.Interop
 				}
 				return;
 			}
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 		#endregion
 	}
@@ -930,11 +930,11 @@ namespace ManagedUI.Interop
 		#endregion
 		#region destruction
 		[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 			// This only marks this level as disposed. The base clean-up always follows in the
 			// finally block.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -945,11 +945,11 @@ namespace ManagedUI.Interop
 				}
 				finally
 				{
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 				return;
 			}
-			base.Dispose(A_0);
+			base.Dispose(disposing);
 		}
 		#endregion
 	}
@@ -968,10 +968,10 @@ public sealed partial class AngularDirectionObserver : global::System.IDisposabl
 	}
 
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit Dispose and finalization use separate release routines.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 			return;
@@ -1016,10 +1016,10 @@ public sealed partial class NativeArrowDirectionHandle : global::System.IDisposa
 	}
 
 	[global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptionsAttribute]
-	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+	protected void Dispose([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 	{
 		// An explicit Dispose and finalization use separate native release routines.
-		if (A_0)
+		if (disposing)
 		{
 			ReleaseOnDispose();
 			return;

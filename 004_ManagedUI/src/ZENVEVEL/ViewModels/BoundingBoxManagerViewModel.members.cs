@@ -656,11 +656,11 @@ namespace ZENVEVEL.ViewModels
         /// otherwise deliver to managed code.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // When disposing is true, the base class is always disposed, even if the local flag
             // update throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -24,13 +24,13 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_HelpCommand;
 
         /// <summary>
-        /// The finally makes base.Dispose run with the same A_0 even after the return. m_IsDisposed
+        /// The finally makes base.Dispose run with the same disposing even after the return. m_IsDisposed
         /// only moves from false to true.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -100,11 +100,11 @@ public class CommandBarViewModel : NativeConeViewModelBase, IDisposable
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// True means an explicit Dispose call; false means finalizer cleanup, which must not touch
 		// other managed objects.
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{

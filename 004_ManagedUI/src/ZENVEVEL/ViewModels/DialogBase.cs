@@ -65,9 +65,9 @@ public class DialogBase : ManagedUI.Interop.IViewModelBase, IDisposable
     /// records that it was disposed.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             m_IsDisposed = true;
         }

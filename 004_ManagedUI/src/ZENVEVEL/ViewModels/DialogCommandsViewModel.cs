@@ -131,11 +131,11 @@ namespace ZENVEVEL.ViewModels
         
         // Destructor
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
             // On explicit disposal, own cleanup runs first and base disposal always follows
             // because it sits in finally.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -125,11 +125,11 @@ namespace ZENVEVEL.ViewModels
         }
         
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Marking this level as disposed must not stop the base cleanup, so base.Dispose(true)
             // sits in a finally block.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -669,11 +669,11 @@ public sealed partial class FacetSelectionHandle : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // True means an explicit Dispose call and goes through DestroyHandle. False means a
         // finalizer call and goes through FinalizeHandle.
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }
@@ -706,9 +706,9 @@ public sealed partial class ModelObserverHandle16 : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }
@@ -925,9 +925,9 @@ public sealed partial class BrushTypeHandle : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }
@@ -954,9 +954,9 @@ public sealed partial class BrushTypeObserverHandle : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }
@@ -1156,10 +1156,10 @@ public sealed partial class SelectionElementHandle : IDisposable
         GC.KeepAlive(this);
     }
     [HandleProcessCorruptedStateExceptions]
-    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // An explicit Dispose destroys the handle; the finalizer path finalizes it instead.
-        if (A_0)
+        if (disposing)
         {
             DestroyHandle();
         }

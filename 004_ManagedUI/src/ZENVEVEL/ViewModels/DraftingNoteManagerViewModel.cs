@@ -92,11 +92,11 @@ namespace ZENVEVEL.ViewModels
         /// .NET Framework instead of bypassing them.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only an explicit Dispose call records the disposed state. The finalizer path skips
             // it and goes straight to the base.
-            if (A_0)
+            if (disposing)
             {
                 // A second explicit call leaves the flag unchanged, but the base is still called
                 // every time. Repeat calls therefore rely on the base handling them.
@@ -105,11 +105,11 @@ namespace ZENVEVEL.ViewModels
                     m_IsDisposed = true;
                 }
                 // Base disposal runs on both paths, so anything the base owns is always released.
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
             else
             {
-                base.Dispose(A_0);
+                base.Dispose(disposing);
             }
         }
 
@@ -856,19 +856,19 @@ namespace ZENVEVEL.ViewModels
             /// base is always called.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -905,19 +905,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -954,19 +954,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -1003,19 +1003,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -1052,19 +1052,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -1101,19 +1101,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -1150,19 +1150,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 
@@ -1199,19 +1199,19 @@ namespace ZENVEVEL.ViewModels
 
             private bool m_IsDisposed;
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {
                         m_IsDisposed = true;
                     }
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
                 else
                 {
-                    base.Dispose(A_0);
+                    base.Dispose(disposing);
                 }
             }
 

@@ -127,13 +127,13 @@ namespace ZENVEVEL.ViewModels
         }
 
         /// <summary>
-        /// The finally makes base.Dispose run with the same A_0 even after the return. The command
+        /// The finally makes base.Dispose run with the same disposing even after the return. The command
         /// handlers check m_IsDisposed.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

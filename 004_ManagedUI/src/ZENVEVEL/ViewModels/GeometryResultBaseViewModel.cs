@@ -137,11 +137,11 @@ public partial class GeometryResultBaseViewModel : CommandBarViewModel
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Marks this level as disposed first, then always hands on to the base class, which
 		// releases the native resources.
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{

@@ -132,10 +132,10 @@ public partial class GeometryResultViewModel : StandardCommandViewModel
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Sets this level's flag, then always runs base disposal.
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -146,7 +146,7 @@ public partial class GeometryResultViewModel : StandardCommandViewModel
             }
             finally
             {
-                base.Dispose(A_0: true);
+                base.Dispose(disposing: true);
             }
         }
         else
@@ -156,7 +156,7 @@ public partial class GeometryResultViewModel : StandardCommandViewModel
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }

@@ -133,11 +133,11 @@ public class DialogViewModelBase9 : WireframeSplineBlendedViewModelBase, IDispos
     // runtime from inside the finalizer and you should not reference
     // other objects. Only unmanaged resources can be disposed.
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Only an explicit Dispose reaches here with true; the flag makes a repeat call harmless
         // at this level, and the base is still called in either case.
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -284,11 +284,11 @@ public class CurvesDialogViewModelBase : CurvesManagerModelBase, IDisposable
     // runtime from inside the finalizer and you should not reference
     // other objects. Only unmanaged resources can be disposed.
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // A second Dispose(true) still calls base.Dispose(true), so the base must tolerate being
         // disposed twice.
-        if (A_0)
+        if (disposing)
         {
             try
             {

@@ -100,9 +100,9 @@ public class ManagerViewModelBase : ManagedUI.Interop.IViewModelBase, IDisposabl
     /// then releases the observer before the manager's handle.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0 && !m_IsDisposed)
+        if (disposing && !m_IsDisposed)
         {
             m_IsDisposed = true;
             try

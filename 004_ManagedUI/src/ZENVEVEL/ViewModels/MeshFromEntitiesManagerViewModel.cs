@@ -52,13 +52,13 @@ namespace ZENVEVEL.ViewModels
         private ICommand m_ListLostFocusCommand;
 
         /// <summary>
-        /// Only a true A_0 touches m_IsDisposed. Either way the base Dispose runs with the same A_0
+        /// Only disposing true touches m_IsDisposed. Either way the base Dispose runs with the same disposing
         /// value, because the finally block executes even after the return.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -112,9 +112,9 @@ namespace ZENVEVEL.ViewModels
             private bool m_IsDisposed;
 
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
@@ -147,9 +147,9 @@ namespace ZENVEVEL.ViewModels
             private bool m_IsDisposed;
 
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

@@ -257,11 +257,11 @@ public partial class PrimitiveConeManagerViewModel : GeometryResultBaseViewModel
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Each level sets its own private disposed flag; the base call in finally releases the
 		// shared native model.
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{

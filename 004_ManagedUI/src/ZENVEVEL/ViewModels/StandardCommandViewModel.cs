@@ -93,11 +93,11 @@ public class StandardCommandViewModel : ViewModelBase2, IDisposable
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Explicit disposal sets the local flag; either path always reaches base cleanup in
         // finally.
-        if (A_0)
+        if (disposing)
         {
             try
             {
@@ -110,7 +110,7 @@ public class StandardCommandViewModel : ViewModelBase2, IDisposable
             {
                 // Runs even if an exception is thrown above, so the native model and observer are
                 // always released.
-                base.Dispose(A_0: true);
+                base.Dispose(disposing: true);
             }
         }
         else
@@ -120,7 +120,7 @@ public class StandardCommandViewModel : ViewModelBase2, IDisposable
             }
             finally
             {
-                base.Dispose(A_0: false);
+                base.Dispose(disposing: false);
             }
         }
     }

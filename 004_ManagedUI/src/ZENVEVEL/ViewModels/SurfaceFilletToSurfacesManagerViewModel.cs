@@ -58,11 +58,11 @@ namespace ZENVEVEL.ViewModels
 		private bool m_IsDisposed = false;
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
 		{
 			// Explicit disposal only sets the flag here; the base class tears down the properties
 			// and native handles in its finally block.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -114,9 +114,9 @@ namespace ZENVEVEL.ViewModels
 			private bool m_IsDisposed = false;
 
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+			protected override void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
 			{
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{
@@ -149,9 +149,9 @@ namespace ZENVEVEL.ViewModels
 			private bool m_IsDisposed = false;
 
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool A_0)
+			protected override void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
 			{
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{

@@ -19,9 +19,9 @@ namespace ZENVEVEL.ViewModels
 		public class EditableAttributesMethodViewModel : ManagedUI.Interop.AttributesMethodEditableValue
 		{
 			[HandleProcessCorruptedStateExceptions]
-			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+			protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 			{
-				if (A_0)
+				if (disposing)
 				{
 					try
 					{
@@ -64,9 +64,9 @@ namespace ZENVEVEL.ViewModels
 		/// Sets the flag, then always hands on to the base dispose, including when called again.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -254,9 +254,9 @@ namespace ZENVEVEL.ViewModels
 	public class DialogViewModel21 : ManagedUI.Interop.NativeModelViewModel11, IDisposable
 	{
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -252,9 +252,9 @@ namespace ZENVEVEL.ViewModels
         
         // Destructor
         [HandleProcessCorruptedStateExceptions]
-        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -321,9 +321,9 @@ namespace ZENVEVEL.ViewModels
             
             // Destructor
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {

@@ -15,11 +15,11 @@ namespace ZENVEVEL.ViewModels
         private bool m_IsDisposed;
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Forwards every call to the base chain, which releases observers and native handles
             // in order.
-            if (A_0)
+            if (disposing)
             {
                 if (!m_IsDisposed)
                 {
@@ -367,9 +367,9 @@ namespace ZENVEVEL.ViewModels
             /// chain.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     if (!m_IsDisposed)
                     {

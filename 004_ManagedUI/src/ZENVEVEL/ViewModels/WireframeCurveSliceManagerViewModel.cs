@@ -18,11 +18,11 @@ namespace ZENVEVEL.ViewModels
     {
         
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Disposal order is this level first, then DialogViewModel12, then the native-model
             // base, which releases the observer and the native model last.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

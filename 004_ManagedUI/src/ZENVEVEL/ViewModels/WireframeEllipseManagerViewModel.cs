@@ -55,9 +55,9 @@ namespace ZENVEVEL.ViewModels
             /// even after the early return, so the base must tolerate repeated calls.
             /// </summary>
             [HandleProcessCorruptedStateExceptions]
-            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+            protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
@@ -361,9 +361,9 @@ namespace ZENVEVEL.ViewModels
         /// the native links held by ObservableModelBase are released.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -53,8 +53,8 @@ namespace ZENVEVEL.ViewModels {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            if (A_0) {
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (disposing) {
                 try {
                     if (!this.m_IsDisposed) {
                         this.m_IsDisposed = true;

@@ -125,10 +125,10 @@ public partial class WireframeSplineBlendedManagerViewModel : global::ZENVEVEL.V
     // runtime from inside the finalizer and you should not reference
     // other objects. Only unmanaged resources can be disposed.
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // Sets its own flag and always defers to the base, which releases the native model.
-        if (A_0)
+        if (disposing)
         {
             try
             {

@@ -195,11 +195,11 @@ public partial class WireframeSplineCurvesManagerViewModel : global::ZENVEVEL.Vi
     // runtime from inside the finalizer and you should not reference
     // other objects. Only unmanaged resources can be disposed.
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // The base is always called in finally, so the native handles are freed even if this level
         // throws.
-        if (A_0)
+        if (disposing)
         {
             try
             {
