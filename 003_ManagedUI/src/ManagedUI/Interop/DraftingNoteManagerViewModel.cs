@@ -90,10 +90,10 @@ namespace ManagedUI.Interop
 		#region INotifyPropertyChanged Implementation
 		public virtual event PropertyChangedEventHandler PropertyChanged;
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(Object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			PropertyChangedEventHandler handler = PropertyChanged;
-			if ( handler != null) handler(value0, value1);
+			if ( handler != null) handler(sender, args);
 		}
 		public virtual void RaisePropertyChanged(string propertyName)
 		{
@@ -109,10 +109,10 @@ namespace ManagedUI.Interop
 		}
 		public virtual event EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged;
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> handler = ErrorsChanged;
-			if ( handler != null) handler(value0, value1);
+			if ( handler != null) handler(sender, args);
 		}
 		public void RaiseErrorsChanged(string propertyName)
 		{

@@ -73,14 +73,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The handler is copied to a local so that an unsubscribe on another thread between
             // the check and the call cannot cause a null call.
             PropertyChangedEventHandler handler = propertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -100,12 +100,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = errorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

@@ -156,12 +156,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler handler = propertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -181,12 +181,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = errorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

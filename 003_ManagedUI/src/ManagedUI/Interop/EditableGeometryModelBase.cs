@@ -84,14 +84,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Local copy guards against a handler being removed between the null check and the
             // call.
             PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChangedHandlers;
             if (propertyChangedEventHandler != null)
             {
-                propertyChangedEventHandler(value0, value1);
+                propertyChangedEventHandler(sender, args);
             }
         }
 
@@ -124,12 +124,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChangedHandlers;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
             }
         }
 

@@ -19,12 +19,12 @@ public partial class OffsetGeometryTypeViewModelBase : System.ComponentModel.INo
     }
     
     [System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
         // Copying the delegate to a local avoids a race with concurrent unsubscribe between check
         // and invoke.
         System.ComponentModel.PropertyChangedEventHandler eventsource = this.m_PropertyChanged;
         if ((eventsource != null)) {
-            eventsource(value0, value1);
+            eventsource(sender, args);
         }
     }
     
@@ -53,10 +53,10 @@ public partial class OffsetGeometryTypeViewModelBase : System.ComponentModel.INo
     }
     
     [System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+    protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
         System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> eventsource = this.m_ErrorsChanged;
         if ((eventsource != null)) {
-            eventsource(value0, value1);
+            eventsource(sender, args);
         }
     }
     

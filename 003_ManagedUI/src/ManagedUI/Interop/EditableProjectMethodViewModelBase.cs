@@ -83,12 +83,12 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
       PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
       if (propertyChangedEventHandler == null)
         return;
-      propertyChangedEventHandler(value0, value1);
+      propertyChangedEventHandler(sender, args);
     }
 
     public virtual void RaisePropertyChanged(string propertyName)
@@ -113,12 +113,12 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
       EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
       if (eventHandler == null)
         return;
-      eventHandler(value0, value1);
+      eventHandler(sender, args);
     }
 
     public void RaiseErrorsChanged(string propertyName)

@@ -45,13 +45,13 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   }
 
   [SpecialName]
-  protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1) {
+  protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args) {
     // Copy to a local first, so a handler removed on another thread after the null check cannot
     // cause a null call.
     PropertyChangedEventHandler changedEventHandler = this.m_PropertyChanged;
     if (changedEventHandler == null)
       return;
-    changedEventHandler((object) value0, value1);
+    changedEventHandler((object) sender, args);
   }
 
   public virtual void RaisePropertyChanged(string propertyName) {
@@ -74,11 +74,11 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   }
 
   [SpecialName]
-  protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+  protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
     EventHandler<DataErrorsChangedEventArgs> errorsChangedEventHandler = this.m_ErrorsChanged;
     if (errorsChangedEventHandler == null)
       return;
-    errorsChangedEventHandler((object) value0, value1);
+    errorsChangedEventHandler((object) sender, args);
   }
 
   public void RaiseErrorsChanged(string propertyName) {

@@ -22,14 +22,14 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raise property changed event for specific property.
         /// </summary>
-        /// <param name="value0"></param>
-        /// <param name="value1"></param>
+        /// <param name="sender"></param>
+        /// <param name="args"></param>
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler handler = this.PropertyChanged;
             if (handler != null)
-                handler(value0, value1);
+                handler(sender, args);
         }
         /// <summary>
         /// Manually raise the property changed event of the specified property of the 'this'
@@ -50,14 +50,14 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raise errors changed event for specific property.
         /// </summary>
-        /// <param name="value0"></param>
-        /// <param name="value1"></param>
+        /// <param name="sender"></param>
+        /// <param name="args"></param>
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = this.ErrorsChanged;
             if (handler != null)
-                handler(value0, value1);
+                handler(sender, args);
         }
         /// <summary>
         /// Manually raise the Errors changed event of the specified property of the 'this'

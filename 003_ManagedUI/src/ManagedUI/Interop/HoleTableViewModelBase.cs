@@ -77,13 +77,13 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Local copy keeps the null check and the invoke on the same delegate.
             System.ComponentModel.PropertyChangedEventHandler local = m_PropertyChanged;
             if ((local != null))
             {
-                local(value0, value1);
+                local(sender, args);
             }
         }
         
@@ -108,12 +108,12 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> local = m_ErrorsChanged;
             if ((local != null))
             {
-                local(value0, value1);
+                local(sender, args);
             }
         }
         

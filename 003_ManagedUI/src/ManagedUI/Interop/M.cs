@@ -150,15 +150,15 @@ namespace ManagedUI.Interop
         }
         [SpecialName]
         protected virtual void raise_PropertyChanged(
-          object value0,
-          PropertyChangedEventArgs value1
+          object sender,
+          PropertyChangedEventArgs args
         )
         {
             // The handler is copied to a local first, so a handler removed on another thread
             // between the null check and the call does not cause a null invocation.
             PropertyChangedEventHandler changed = this.m_PropertyChanged;
             if (changed != null)
-                changed(value0, value1);
+                changed(sender, args);
         }
 
         public virtual void RaisePropertyChanged(
@@ -186,14 +186,14 @@ namespace ManagedUI.Interop
 
         [SpecialName]
         protected virtual void raise_ErrorsChanged(
-          object value0,
-          DataErrorsChangedEventArgs value1
+          object sender,
+          DataErrorsChangedEventArgs args
         )
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
             if (eventHandler == null)
                 return;
-            eventHandler(value0, value1);
+            eventHandler(sender, args);
         }
 
         protected readonly FontReferenceHandle m_spNativeModel;
@@ -724,13 +724,13 @@ namespace ManagedUI.Interop
         }
         [SpecialName]
         protected virtual void raise_PropertyChanged(
-          object value0,
-          PropertyChangedEventArgs value1
+          object sender,
+          PropertyChangedEventArgs args
         )
         {
             PropertyChangedEventHandler changed = this.m_PropertyChanged;
             if (changed != null)
-                changed(value0, value1);
+                changed(sender, args);
         }
 
         public virtual void RaisePropertyChanged(
@@ -758,13 +758,13 @@ namespace ManagedUI.Interop
 
         [SpecialName]
         protected virtual void raise_ErrorsChanged(
-          object value0,
-          DataErrorsChangedEventArgs value1
+          object sender,
+          DataErrorsChangedEventArgs args
         )
         {
             EventHandler<DataErrorsChangedEventArgs> changed = this.m_ErrorsChanged;
             if (changed != null)
-                changed(value0, value1);
+                changed(sender, args);
         }
 
         /// <summary>

@@ -97,14 +97,14 @@ namespace ManagedUI.Interop
 		#region INotifyPropertyChanged
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// The handler is copied to a local first, so a concurrent remove between the null
 			// check and the call cannot leave a null delegate to invoke.
 			var oh = nativeEvent_PropertyChanged;
 			if (oh != null)
 			{
-				oh(value0, value1);
+				oh(sender, args);
 			}
 		}
 
@@ -137,12 +137,12 @@ namespace ManagedUI.Interop
 		#region INotifyDataErrorInfo
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			var oh = nativeEvent_ErrorsChanged;
 			if (oh != null)
 			{
-				oh(value0, value1);
+				oh(sender, args);
 			}
 		}
 

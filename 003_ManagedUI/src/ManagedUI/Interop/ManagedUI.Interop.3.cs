@@ -33,10 +33,10 @@ public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INot
 		}
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+	protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
 		// Copies the delegate before the null check, so a handler removed concurrently cannot
 		// cause a null call.
-		this.m_PropertyChanged?.Invoke(value0, value1);
+		this.m_PropertyChanged?.Invoke(sender, args);
 	}
 	/// <summary>
 	/// A null or empty name is passed through unchanged; WPF treats that as "all properties
@@ -59,8 +59,8 @@ public partial class FilletToPlaneNativeViewModel : INotifyPropertyChanged, INot
 		}
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
-		m_ErrorsChanged?.Invoke(value0, value1);
+	protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
+		m_ErrorsChanged?.Invoke(sender, args);
 	}
 	/// <summary>
 	/// Raised with the given property name so bindings re-query GetErrors for that property only.
@@ -208,8 +208,8 @@ public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, IN
 		}
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
-		this.m_PropertyChanged?.Invoke(value0, value1);
+	protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
+		this.m_PropertyChanged?.Invoke(sender, args);
 	}
 	public virtual void RaisePropertyChanged(string propertyName) {
 		raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
@@ -232,8 +232,8 @@ public partial class EditableDirectionViewModelBase : INotifyPropertyChanged, IN
 		}
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
-		m_ErrorsChanged?.Invoke(value0, value1);
+	protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
+		m_ErrorsChanged?.Invoke(sender, args);
 	}
 	public void RaiseErrorsChanged(string propertyName) {
 		raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));
@@ -327,8 +327,8 @@ public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INo
 		}
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
-		this.m_PropertyChanged?.Invoke(value0, value1);
+	protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
+		this.m_PropertyChanged?.Invoke(sender, args);
 	}
 	public virtual void RaisePropertyChanged(string propertyName) {
 		raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
@@ -351,8 +351,8 @@ public partial class OriginalSurfaceViewModelBase2 : INotifyPropertyChanged, INo
 		}
 	}
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
-		m_ErrorsChanged?.Invoke(value0, value1);
+	protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
+		m_ErrorsChanged?.Invoke(sender, args);
 	}
 	public void RaiseErrorsChanged(string propertyName) {
 		raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));

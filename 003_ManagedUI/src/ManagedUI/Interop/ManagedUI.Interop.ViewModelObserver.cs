@@ -114,14 +114,14 @@ namespace ManagedUI.Interop
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// Copying to a local avoids a null call if the last handler is removed during the
 			// check.
 			PropertyChangedEventHandler p = m_PropertyChanged;
 			if (p != null)
 			{
-				p(value0, value1);
+				p(sender, args);
 			}
 		}
 
@@ -147,12 +147,12 @@ namespace ManagedUI.Interop
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> p = m_ErrorsChanged;
 			if (p != null)
 			{
-				p(value0, value1);
+				p(sender, args);
 			}
 		}
 

@@ -104,14 +104,14 @@ public partial class WireframeArcPolarViewModelBase : INotifyPropertyChanged, IN
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
         // Copied to a local so a handler removed during the call cannot null the field between the
         // check and the call.
         PropertyChangedEventHandler handler = m_PropertyChanged;
         if (handler != null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 
@@ -137,12 +137,12 @@ public partial class WireframeArcPolarViewModelBase : INotifyPropertyChanged, IN
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object? value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object? sender, DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs>? handler = m_ErrorsChanged;
         if (handler != null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 

@@ -102,14 +102,14 @@ public partial class WireframeArcTangentViewModelBase : INotifyPropertyChanged, 
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
         // The local copy keeps a concurrent unsubscribe from nulling the handler between the check
         // and the call.
         PropertyChangedEventHandler handler = m_PropertyChanged;
         if (handler != null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 
@@ -135,12 +135,12 @@ public partial class WireframeArcTangentViewModelBase : INotifyPropertyChanged, 
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object? value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object? sender, DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs>? handler = m_ErrorsChanged;
         if (handler != null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 

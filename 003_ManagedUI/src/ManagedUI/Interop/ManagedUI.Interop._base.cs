@@ -89,14 +89,14 @@ namespace ManagedUI.Interop
 		#region INotifyPropertyChanged
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// A local copy guards against a handler being removed between the check and the
 			// invocation.
 			var oh = nativeEvent_PropertyChanged;
 			if (oh != null)
 			{
-				oh(value0, value1);
+				oh(sender, args);
 			}
 		}
 
@@ -134,12 +134,12 @@ namespace ManagedUI.Interop
 		public virtual bool HasErrors { get; }
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			var oh = nativeEvent_ErrorsChanged;
 			if (oh != null)
 			{
-				oh(value0, value1);
+				oh(sender, args);
 			}
 		}
 

@@ -52,13 +52,13 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying to a local first avoids a null call if the last handler is removed between
             // the check and the call.
             var _ = m_PropertyChanged;
             if ( _ != null )
-                _(value0, value1);
+                _(sender, args);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -83,11 +83,11 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_ErrorsChanged(System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             var _ = m_ErrorsChanged;
             if ( _ != null )
-                _(value0, value1);
+                _(sender, args);
         }
         public void RaiseErrorsChanged(string propertyName)
         {

@@ -101,7 +101,7 @@ add {PropertyChangedImpl = (PropertyChangedEventHandler) Delegate.Combine(Proper
 [MethodImpl(MethodImplOptions.Synchronized)]
 remove {PropertyChangedImpl = (PropertyChangedEventHandler) Delegate.Remove(PropertyChangedImpl, value); GC.KeepAlive(this);}}
 [SpecialName]
-protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1) {PropertyChangedEventHandler eh = PropertyChangedImpl;if(null != eh) eh(value0, value1);}
+protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs args) {PropertyChangedEventHandler eh = PropertyChangedImpl;if(null != eh) eh(sender, args);}
 
 public virtual void RaisePropertyChanged(string propertyName) { raise_PropertyChanged((object) this, new PropertyChangedEventArgs((string) propertyName)); }
 
@@ -111,7 +111,7 @@ add {ErrorsChangedImpl = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Com
 [MethodImpl(MethodImplOptions.Synchronized)]
 remove {ErrorsChangedImpl = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Remove(ErrorsChangedImpl, value); GC.KeepAlive(this);}}
 [SpecialName]
-protected virtual void raise_ErrorsChanged(Object value0, DataErrorsChangedEventArgs value1) {EventHandler<DataErrorsChangedEventArgs> eh = ErrorsChangedImpl;if(null != eh) eh(value0, value1);}
+protected virtual void raise_ErrorsChanged(Object sender, DataErrorsChangedEventArgs args) {EventHandler<DataErrorsChangedEventArgs> eh = ErrorsChangedImpl;if(null != eh) eh(sender, args);}
 
 /// <summary>
 /// The pointer stays valid only until the native model is reset during disposal; callers must not
@@ -240,7 +240,7 @@ add {PropertyChangedImpl = (PropertyChangedEventHandler) Delegate.Combine(Proper
 [MethodImpl(MethodImplOptions.Synchronized)]
 remove {PropertyChangedImpl = (PropertyChangedEventHandler) Delegate.Remove(PropertyChangedImpl, value); GC.KeepAlive(this);}}
 [SpecialName]
-protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1) {PropertyChangedEventHandler eh = PropertyChangedImpl;if(null != eh) eh(value0, value1);}
+protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs args) {PropertyChangedEventHandler eh = PropertyChangedImpl;if(null != eh) eh(sender, args);}
 
 public virtual void RaisePropertyChanged(string propertyName) { raise_PropertyChanged((object) this, new PropertyChangedEventArgs((string) propertyName)); }
 
@@ -252,7 +252,7 @@ add {ErrorsChangedImpl = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Com
 [MethodImpl(MethodImplOptions.Synchronized)]
 remove {ErrorsChangedImpl = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Remove(ErrorsChangedImpl, value); GC.KeepAlive(this);}}
 [SpecialName]
-protected virtual void raise_ErrorsChanged(Object value0, DataErrorsChangedEventArgs value1) {EventHandler<DataErrorsChangedEventArgs> eh = ErrorsChangedImpl;if(null != eh) eh(value0, value1);}
+protected virtual void raise_ErrorsChanged(Object sender, DataErrorsChangedEventArgs args) {EventHandler<DataErrorsChangedEventArgs> eh = ErrorsChangedImpl;if(null != eh) eh(sender, args);}
 
 public void RaiseErrorsChanged(string propertyName) { raise_ErrorsChanged((object) this, new DataErrorsChangedEventArgs((string) propertyName)); }public unsafe global::ISurfaceNetManager.IEditableGeometryType* RawNativeModel { get { global::ISurfaceNetManager.IEditableGeometryType* result = this.m_spNativeModel.GetNativeModel(); GC.KeepAlive(this); return result; } }
 

@@ -73,12 +73,12 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(System.Object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(System.Object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler handler = m_PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -114,14 +114,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(System.Object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(System.Object sender, DataErrorsChangedEventArgs args)
         {
             // The local copy guards against a handler being removed between the null check and the
             // call.
             EventHandler<DataErrorsChangedEventArgs> handler = m_ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

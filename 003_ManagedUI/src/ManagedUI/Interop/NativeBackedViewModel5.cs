@@ -44,9 +44,9 @@ namespace ManagedUI.Interop
 
 		public virtual event PropertyChangedEventHandler PropertyChanged;
 
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
-			this.PropertyChanged?.Invoke(value0, value1);
+			this.PropertyChanged?.Invoke(sender, args);
 		}
 
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -56,9 +56,9 @@ namespace ManagedUI.Interop
 
 		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
-			this.ErrorsChanged?.Invoke(value0, value1);
+			this.ErrorsChanged?.Invoke(sender, args);
 		}
 
 		public void RaiseErrorsChanged(string propertyName)

@@ -62,11 +62,11 @@ namespace ManagedUI.Interop
     public virtual event PropertyChangedEventHandler PropertyChanged;
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
       var handler = PropertyChanged;
       if (handler != null)
-        handler(value0, value1);
+        handler(sender, args);
     }
 
     public virtual void RaisePropertyChanged(string propertyName)
@@ -77,11 +77,11 @@ namespace ManagedUI.Interop
     public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
       var handler = ErrorsChanged;
       if (handler != null)
-        handler(value0, value1);
+        handler(sender, args);
     }
 
     /// <summary>

@@ -60,7 +60,7 @@ namespace ManagedUI.Interop
     /// The handler is copied to a local so that a removal between the null check and the call
     /// cannot cause a null invocation.
     /// </summary>
-    [SpecialName] protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) { var handler = this.m_PropertyChanged; if (handler != null) handler(value0, value1); }
+    [SpecialName] protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) { var handler = this.m_PropertyChanged; if (handler != null) handler(sender, args); }
 
     public virtual void RaisePropertyChanged(string propertyName)
     {
@@ -72,7 +72,7 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add { m_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)System.Delegate.Combine(m_ErrorsChanged, value); GC.KeepAlive(this); }
       [MethodImpl(MethodImplOptions.Synchronized)] remove { m_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)System.Delegate.Remove(m_ErrorsChanged, value); GC.KeepAlive(this); }
     }
-    [SpecialName] protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) { var handler = this.m_ErrorsChanged; if (handler != null) handler(value0, value1); }
+    [SpecialName] protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) { var handler = this.m_ErrorsChanged; if (handler != null) handler(sender, args); }
 
     public void RaiseErrorsChanged(string propertyName)
     {

@@ -20,10 +20,10 @@ namespace ManagedUI.Interop
 		// INotifyPropertyChanged implementation...
 		public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
-		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			System.ComponentModel.PropertyChangedEventHandler ev = PropertyChanged;
-			if( ev != null ) ev( value0, value1 );
+			if( ev != null ) ev( sender, args );
 		}
 		
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -43,10 +43,10 @@ namespace ManagedUI.Interop
 			get;
 		}
 		
-		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> ev = ErrorsChanged;
-			if( ev != null ) ev( value0, value1 );
+			if( ev != null ) ev( sender, args );
 		}
 		
 		public void RaiseErrorsChanged(string propertyName)

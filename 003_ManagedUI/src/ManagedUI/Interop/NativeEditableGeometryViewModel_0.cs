@@ -35,12 +35,12 @@ namespace ManagedUI.Interop
 
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The local copy guards against a handler being removed between the null check and the
             // call.
             global::System.ComponentModel.PropertyChangedEventHandler handler = m_PropertyChanged;
-            if (handler != null) handler(value0, value1);
+            if (handler != null) handler(sender, args);
         }
 
 
@@ -81,10 +81,10 @@ namespace ManagedUI.Interop
 
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> handler = m_ErrorsChanged;
-            if (handler != null) handler(value0, value1);
+            if (handler != null) handler(sender, args);
         }
 
         public void RaiseErrorsChanged(string propertyName)

@@ -59,12 +59,12 @@ namespace ManagedUI.Interop {
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args) {
             // The field is read once into a local, so a handler removed during the check cannot
             // leave a null delegate to call.
             PropertyChangedEventHandler handler = m_PropertyChanged;
             if (handler != null)
-                handler(value0, value1);
+                handler(sender, args);
         }
 
         public virtual void RaisePropertyChanged(string propertyName) {
@@ -91,10 +91,10 @@ namespace ManagedUI.Interop {
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
             EventHandler<DataErrorsChangedEventArgs> handler = m_ErrorsChanged;
             if (handler != null)
-                handler(value0, value1);
+                handler(sender, args);
         }
 
         public void RaiseErrorsChanged(string propertyName) {

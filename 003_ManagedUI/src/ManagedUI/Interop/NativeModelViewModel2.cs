@@ -111,13 +111,13 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copy to a local so an unsubscribe during raising cannot null the handler mid-call.
             PropertyChangedEventHandler pPropertyChanged = m_PropertyChanged;
             if (pPropertyChanged != null)
             {
-                pPropertyChanged(value0, value1);
+                pPropertyChanged(sender, args);
             }
         }
 
@@ -127,12 +127,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> pErrorsChanged = m_ErrorsChanged;
             if (pErrorsChanged != null)
             {
-                pErrorsChanged(value0, value1);
+                pErrorsChanged(sender, args);
             }
         }
 

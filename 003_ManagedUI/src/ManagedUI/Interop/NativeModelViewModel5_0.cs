@@ -35,12 +35,12 @@ namespace ManagedUI.Interop
 
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copies the delegate to a local first, so an unsubscribe on another thread between
             // the check and the call cannot cause a null invoke.
             global::System.ComponentModel.PropertyChangedEventHandler handler = m_PropertyChanged;
-            if (handler != null) handler(value0, value1);
+            if (handler != null) handler(sender, args);
         }
 
 
@@ -69,10 +69,10 @@ namespace ManagedUI.Interop
 
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> handler = m_ErrorsChanged;
-            if (handler != null) handler(value0, value1);
+            if (handler != null) handler(sender, args);
         }
 
         public void RaiseErrorsChanged(string propertyName)

@@ -78,14 +78,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(System.Object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(System.Object sender, PropertyChangedEventArgs args)
         {
             // Copying to a local means a handler removed on another thread between the check and
             // the call cannot cause a null call.
             PropertyChangedEventHandler handler = m_PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -111,12 +111,12 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(System.Object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(System.Object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = m_ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

@@ -82,14 +82,14 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copies the delegate first so a handler removed on another thread cannot cause a null
             // call between the check and the invoke.
             System.ComponentModel.PropertyChangedEventHandler local = m_PropertyChanged;
             if ((local != null))
             {
-                local(value0, value1);
+                local(sender, args);
             }
         }
         
@@ -114,12 +114,12 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> local = m_ErrorsChanged;
             if ((local != null))
             {
-                local(value0, value1);
+                local(sender, args);
             }
         }
         

@@ -39,11 +39,11 @@ namespace ManagedUI.Interop
         #region INotifyPropChanged impl
         public virtual event PropertyChangedEventHandler PropertyChanged;
         [SpecialName()]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Does nothing when no handler is attached, so raising before the UI binds is allowed.
             if (PropertyChanged != null)
-                PropertyChanged(value0, value1) ;
+                PropertyChanged(sender, args) ;
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -55,10 +55,10 @@ namespace ManagedUI.Interop
         #region INotifyDataErrorInfo
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
         [SpecialName()]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             if (ErrorsChanged != null)
-                ErrorsChanged(value0, value1) ;
+                ErrorsChanged(sender, args) ;
         }
 
         public void RaiseErrorsChanged(string propertyName)

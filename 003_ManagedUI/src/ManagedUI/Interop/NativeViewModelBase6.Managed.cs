@@ -28,14 +28,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copies the delegate into a local so an unsubscribe on another thread between the
             // null check and Invoke cannot cause a null call.
             System.ComponentModel.PropertyChangedEventHandler handler = this.m_PropertyChanged;
             if (handler != null)
             {
-                handler.Invoke((object)value0, (System.ComponentModel.PropertyChangedEventArgs)value1);
+                handler.Invoke((object)sender, (System.ComponentModel.PropertyChangedEventArgs)args);
             }
         }
 
@@ -65,14 +65,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Same local-copy pattern as PropertyChanged, so a handler removed concurrently cannot
             // null the field mid-call.
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> handler = this.m_ErrorsChanged;
             if (handler != null)
             {
-                handler.Invoke((object)value0, (System.ComponentModel.DataErrorsChangedEventArgs)value1);
+                handler.Invoke((object)sender, (System.ComponentModel.DataErrorsChangedEventArgs)args);
             }
         }
 

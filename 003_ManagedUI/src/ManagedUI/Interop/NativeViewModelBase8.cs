@@ -20,12 +20,12 @@ namespace ManagedUI.Interop
 		// INotifyPropertyChanged implementation...
 		public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
-		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// Copying the handler to a local first means a subscriber removed on another thread
 			// between the null check and the call cannot cause a null invocation.
 			System.ComponentModel.PropertyChangedEventHandler ev = PropertyChanged;
-			if( ev != null ) ev( value0, value1 );
+			if( ev != null ) ev( sender, args );
 		}
 		
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -36,10 +36,10 @@ namespace ManagedUI.Interop
 		// INotifyDataErrorInfo implementation...
 		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 		
-		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> ev = ErrorsChanged;
-			if( ev != null ) ev( value0, value1 );
+			if( ev != null ) ev( sender, args );
 		}
 		
 		public void RaiseErrorsChanged(string propertyName)

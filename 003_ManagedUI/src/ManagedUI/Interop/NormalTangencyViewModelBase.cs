@@ -67,14 +67,14 @@ namespace ManagedUI.Interop
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// Copied to a local first, so a handler removed on another thread between the check
 			// and the call cannot cause a null invocation.
 			global::System.ComponentModel.PropertyChangedEventHandler handler = this.m_PropertyChangedHandler;
 			if (handler != null)
 			{
-				handler.Invoke(value0, value1);
+				handler.Invoke(sender, args);
 			}
 		}
 
@@ -106,12 +106,12 @@ namespace ManagedUI.Interop
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> handler = this.m_ErrorsChangedHandler;
 			if (handler != null)
 			{
-				handler.Invoke(value0, value1);
+				handler.Invoke(sender, args);
 			}
 		}
 

@@ -86,14 +86,14 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Reads the field once into a local, so an unsubscribe between the null check and the
             // call cannot cause a null invocation.
             PropertyChangedEventHandler handler = this.__PropertyChanged_pb;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -114,12 +114,12 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = this.__ErrorsChanged_pb;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

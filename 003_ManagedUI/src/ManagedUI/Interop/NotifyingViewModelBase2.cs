@@ -84,13 +84,13 @@ namespace ManagedUI.Interop
 		/// Called when a property value changes.
 		/// </summary>
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// Copies the handler first so an unsubscribe on another thread cannot null it between
 			// the check and the call.
 			PropertyChangedEventHandler event0 = m_PropertyChanged;
 			if (event0 != null)
-				event0(value0, value1);
+				event0(sender, args);
 		}
 
 		/// <summary>
@@ -127,11 +127,11 @@ namespace ManagedUI.Interop
 		/// Called when the validation errors have changed.
 		/// </summary>
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> event0 = m_DataErrorsChanged;
 			if (event0 != null)
-				event0(value0, value1);
+				event0(sender, args);
 		}
 
 		/// <summary>

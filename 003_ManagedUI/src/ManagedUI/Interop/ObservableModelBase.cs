@@ -25,9 +25,9 @@ namespace ManagedUI.Interop
         private readonly List<Delegate> m_PropertyDestroyers;
 
         [SpecialNameAttribute]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
-            PropertyChanged?.Invoke(value0, value1);
+            PropertyChanged?.Invoke(sender, args);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -36,9 +36,9 @@ namespace ManagedUI.Interop
         }
 
         [SpecialNameAttribute]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
-            ErrorsChanged?.Invoke(value0, value1);
+            ErrorsChanged?.Invoke(sender, args);
         }
 
         public void RaiseErrorsChanged(string propertyName)

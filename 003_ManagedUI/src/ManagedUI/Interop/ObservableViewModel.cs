@@ -39,14 +39,14 @@ namespace ManagedUI.Interop
 
         public virtual event PropertyChangedEventHandler PropertyChanged;
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The delegate is copied to a local first, so a subscriber detaching between the null
             // check and the call cannot cause a null invocation.
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(System.String propertyName)
@@ -56,12 +56,12 @@ namespace ManagedUI.Interop
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
         public void RaiseErrorsChanged(System.String propertyName)

@@ -68,11 +68,11 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args) {
       // Copying to a local means a handler removed on another thread cannot make the null check
       // and the call disagree.
       PropertyChangedEventHandler eh = PropertyChanged0;
-      if (eh != null) eh(value0, value1);
+      if (eh != null) eh(sender, args);
     }
 
     public virtual void RaisePropertyChanged(string propertyName) {
@@ -94,9 +94,9 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
       EventHandler<DataErrorsChangedEventArgs> eh = ErrorsChanged0;
-      if (eh != null) eh(value0, value1);
+      if (eh != null) eh(sender, args);
     }
 
     public void RaiseErrorsChanged(string propertyName) {

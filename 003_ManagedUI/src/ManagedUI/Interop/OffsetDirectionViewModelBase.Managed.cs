@@ -26,14 +26,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // A local copy guards against a concurrent unsubscribe between the null check and
             // Invoke.
             System.ComponentModel.PropertyChangedEventHandler handler = this.m_PropertyChanged;
             if (handler != null)
             {
-                handler.Invoke((object)value0, (System.ComponentModel.PropertyChangedEventArgs)value1);
+                handler.Invoke((object)sender, (System.ComponentModel.PropertyChangedEventArgs)args);
             }
         }
 
@@ -71,14 +71,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // A local copy of the delegate avoids a null call if the last handler is removed
             // concurrently.
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> handler = this.m_ErrorsChanged;
             if (handler != null)
             {
-                handler.Invoke((object)value0, (System.ComponentModel.DataErrorsChangedEventArgs)value1);
+                handler.Invoke((object)sender, (System.ComponentModel.DataErrorsChangedEventArgs)args);
             }
         }
 

@@ -172,7 +172,7 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The delegate is copied to a local so that a handler removed on another thread
             // between the null check and the call cannot cause a null invocation.
@@ -180,7 +180,7 @@ namespace ManagedUI.Interop
 
             if (propertyChangedEventHandler != null)
             {
-                propertyChangedEventHandler(value0, value1);
+                propertyChangedEventHandler(sender, args);
             }
         }
 
@@ -206,13 +206,13 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
 
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
             }
         }
 
@@ -508,13 +508,13 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
 
             if (propertyChangedEventHandler != null)
             {
-                propertyChangedEventHandler(value0, value1);
+                propertyChangedEventHandler(sender, args);
             }
         }
 
@@ -546,13 +546,13 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
 
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
             }
         }
 

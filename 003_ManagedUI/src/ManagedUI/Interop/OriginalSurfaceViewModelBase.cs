@@ -49,12 +49,12 @@ namespace ManagedUI.Interop
         public virtual event PropertyChangedEventHandler PropertyChanged { [MethodImpl(MethodImplOptions.Synchronized)] add { m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Combine(this.m_PropertyChanged, value); GC.KeepAlive(this); } [MethodImpl(MethodImplOptions.Synchronized)] remove { m_PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(this.m_PropertyChanged, value); GC.KeepAlive(this); } }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler eventHandler = this.m_PropertyChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
             }
         }
 
@@ -75,12 +75,12 @@ namespace ManagedUI.Interop
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged { [MethodImpl(MethodImplOptions.Synchronized)] add { m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine(this.m_ErrorsChanged, value); GC.KeepAlive(this); } [MethodImpl(MethodImplOptions.Synchronized)] remove { m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(this.m_ErrorsChanged, value); GC.KeepAlive(this); } }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
             }
         }
 

@@ -58,13 +58,13 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   }
 
   [SpecialName]
-  protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1) {
+  protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args) {
     // A local copy means a handler removed between the check and the call cannot leave a null to
     // call.
     PropertyChangedEventHandler changedEventHandler = this.m_PropertyChanged;
     if (changedEventHandler == null)
       return;
-    changedEventHandler(value0, value1);
+    changedEventHandler(sender, args);
   }
 
   public virtual void RaisePropertyChanged(string propertyName) {
@@ -83,11 +83,11 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   }
 
   [SpecialName]
-  protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+  protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
     EventHandler<DataErrorsChangedEventArgs> errorsChangedEventHandler = this.m_ErrorsChanged;
     if (errorsChangedEventHandler == null)
       return;
-    errorsChangedEventHandler(value0, value1);
+    errorsChangedEventHandler(sender, args);
   }
 
   public void RaiseErrorsChanged(string propertyName) {

@@ -26,13 +26,13 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // A local copy guards against a concurrent unsubscribe between the check and the call.
             System.ComponentModel.PropertyChangedEventHandler handler = this.m_PropertyChanged;
             if (handler != null)
             {
-                handler.Invoke((object)value0, (System.ComponentModel.PropertyChangedEventArgs)value1);
+                handler.Invoke((object)sender, (System.ComponentModel.PropertyChangedEventArgs)args);
             }
         }
 
@@ -69,14 +69,14 @@ namespace ManagedUI.Interop
         }
 
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Copying into a local prevents a null call if the last handler is removed
             // concurrently.
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> handler = this.m_ErrorsChanged;
             if (handler != null)
             {
-                handler.Invoke((object)value0, (System.ComponentModel.DataErrorsChangedEventArgs)value1);
+                handler.Invoke((object)sender, (System.ComponentModel.DataErrorsChangedEventArgs)args);
             }
         }
 

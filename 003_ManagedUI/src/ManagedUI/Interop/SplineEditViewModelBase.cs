@@ -85,10 +85,10 @@ public class SplineEditViewModelBase : INotifyPropertyChanged, INotifyDataErrorI
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+	protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 	{
 		// The handler is read once, so a concurrent removal cannot cause a null invocation.
-		this.m_PropertyChanged?.Invoke(value0, value1);
+		this.m_PropertyChanged?.Invoke(sender, args);
 	}
 
 	public virtual void RaisePropertyChanged(string propertyName)
@@ -113,9 +113,9 @@ public class SplineEditViewModelBase : INotifyPropertyChanged, INotifyDataErrorI
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+	protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 	{
-		this.m_ErrorsChanged?.Invoke(value0, value1);
+		this.m_ErrorsChanged?.Invoke(sender, args);
 	}
 
 	public void RaiseErrorsChanged(string propertyName)

@@ -107,14 +107,14 @@ namespace ManagedUI.Interop
 
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The local copy means a handler removed on another thread between the null check and
             // the call cannot cause a NullReferenceException.
             var value = PropertyChanged;
             if (value != null)
             {
-                value(value0, value1);
+                value(sender, args);
             }
         }
 
@@ -125,12 +125,12 @@ namespace ManagedUI.Interop
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             var value = ErrorsChanged;
             if (value != null)
             {
-                value(value0, value1);
+                value(sender, args);
             }
         }
 

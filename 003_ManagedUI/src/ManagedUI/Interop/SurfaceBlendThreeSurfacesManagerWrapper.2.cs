@@ -61,12 +61,12 @@ namespace ManagedUI.Interop
 
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             var value = PropertyChanged;
             if (value != null)
             {
-                value(value0, value1);
+                value(sender, args);
             }
         }
 
@@ -86,12 +86,12 @@ namespace ManagedUI.Interop
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             var value = ErrorsChanged;
             if (value != null)
             {
-                value(value0, value1);
+                value(sender, args);
             }
         }
 

@@ -79,14 +79,14 @@ public partial class NativeModelViewModel3 : INotifyPropertyChanged, INotifyData
     }
 
     [SpecialNameAttribute]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
     {
         // Copied to a local so a handler removed on another thread between check and call does not
         // cause a null call.
         var handler = m_PropertyChangedHandler;
         if (handler is not null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 
@@ -119,12 +119,12 @@ public partial class NativeModelViewModel3 : INotifyPropertyChanged, INotifyData
     }
 
     [SpecialNameAttribute]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
         var handler = m_ErrorsChangedHandler;
         if (handler is not null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 

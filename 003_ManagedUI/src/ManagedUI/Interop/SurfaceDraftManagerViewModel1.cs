@@ -77,14 +77,14 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     }
 
     [SpecialNameAttribute]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
     {
         // Copied to a local so a handler removed on another thread between check and call does not
         // cause a null call.
         var handler = m_PropertyChangedHandler;
         if (handler is not null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 
@@ -117,12 +117,12 @@ public partial class NativeGeometryModelViewModel : INotifyPropertyChanged, INot
     }
 
     [SpecialNameAttribute]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
         var handler = m_ErrorsChangedHandler;
         if (handler is not null)
         {
-            handler(value0, value1);
+            handler(sender, args);
         }
     }
 

@@ -38,14 +38,14 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copies the delegate to a local first, so a handler removed on another thread between
             // the null check and the call cannot cause a null invocation.
             PropertyChangedEventHandler propertyChanged = m_PropertyChanged;
             if (propertyChanged != null)
             {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName)
@@ -73,12 +73,12 @@ namespace ManagedUI.Interop
         }
         [SpecialName]
         protected virtual void raise_ErrorsChanged(
-            object value0, DataErrorsChangedEventArgs value1)
+            object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> errorsChanged = m_ErrorsChanged;
             if (errorsChanged != null)
             {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName)

@@ -31,12 +31,12 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler propertyChanged = m_PropertyChanged;
             if (propertyChanged != null)
             {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName)
@@ -64,12 +64,12 @@ namespace ManagedUI.Interop
         }
         [SpecialName]
         protected virtual void raise_ErrorsChanged(
-            object value0, DataErrorsChangedEventArgs value1)
+            object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> errorsChanged = m_ErrorsChanged;
             if (errorsChanged != null)
             {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName)

@@ -90,9 +90,9 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
-			m_PropertyChanged?.Invoke(value0, value1);
+			m_PropertyChanged?.Invoke(sender, args);
 		}
 
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -117,9 +117,9 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
-			m_ErrorsChanged?.Invoke(value0, value1);
+			m_ErrorsChanged?.Invoke(sender, args);
 		}
 
 		public void RaiseErrorsChanged(string propertyName)

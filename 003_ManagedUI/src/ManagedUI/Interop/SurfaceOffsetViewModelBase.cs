@@ -19,12 +19,12 @@ public partial class SurfaceOffsetViewModelBase : System.ComponentModel.INotifyP
     }
     
     [System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
         // The delegate is copied to a local so a handler removed on another thread between the
         // null check and the call cannot cause a NullReferenceException.
         System.ComponentModel.PropertyChangedEventHandler eventsource = this.m_PropertyChanged;
         if ((eventsource != null)) {
-            eventsource(value0, value1);
+            eventsource(sender, args);
         }
     }
     
@@ -48,10 +48,10 @@ public partial class SurfaceOffsetViewModelBase : System.ComponentModel.INotifyP
     }
     
     [System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+    protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
         System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> eventsource = this.m_ErrorsChanged;
         if ((eventsource != null)) {
-            eventsource(value0, value1);
+            eventsource(sender, args);
         }
     }
     

@@ -78,12 +78,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             var item1 = m_PropertyChanged;
             if (item1 != null)
             {
-                item1(value0, value1);
+                item1(sender, args);
             }
         }
 
@@ -109,12 +109,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             var item1 = m_ErrorsChanged;
             if (item1 != null)
             {
-                item1(value0, value1);
+                item1(sender, args);
             }
         }
 

@@ -94,11 +94,11 @@
         }
         
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             if ((PropertyChangedEvent != null))
             {
-                PropertyChangedEvent(value0, value1);
+                PropertyChangedEvent(sender, args);
             }
         }
         
@@ -122,11 +122,11 @@
         }
         
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             if ((ErrorsChangedEvent != null))
             {
-                ErrorsChangedEvent(value0, value1);
+                ErrorsChangedEvent(sender, args);
             }
         }
         

@@ -59,9 +59,9 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args) {
       PropertyChangedEventHandler eh = PropertyChanged0;
-      if (eh != null) eh(value0, value1);
+      if (eh != null) eh(sender, args);
     }
 
     public virtual void RaisePropertyChanged(string propertyName) {
@@ -89,9 +89,9 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
       EventHandler<DataErrorsChangedEventArgs> eh = ErrorsChanged0;
-      if (eh != null) eh(value0, value1);
+      if (eh != null) eh(sender, args);
     }
 
     public void RaiseErrorsChanged(string propertyName) {

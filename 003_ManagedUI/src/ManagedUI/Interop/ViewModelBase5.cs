@@ -79,11 +79,11 @@ public class ViewModelBase5 : INotifyPropertyChanged, INotifyDataErrorInfo, IDis
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+	protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 	{
 		// The handler is read once into a temporary, so a removal on another thread cannot leave a
 		// null to be invoked.
-		this.m_PropertyChanged?.Invoke(value0, value1);
+		this.m_PropertyChanged?.Invoke(sender, args);
 	}
 
 	public virtual void RaisePropertyChanged(string propertyName)
@@ -108,9 +108,9 @@ public class ViewModelBase5 : INotifyPropertyChanged, INotifyDataErrorInfo, IDis
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+	protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 	{
-		this.m_ErrorsChanged?.Invoke(value0, value1);
+		this.m_ErrorsChanged?.Invoke(sender, args);
 	}
 
 	public void RaiseErrorsChanged(string propertyName)

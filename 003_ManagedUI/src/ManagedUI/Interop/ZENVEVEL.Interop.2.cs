@@ -176,12 +176,12 @@ namespace ManagedUI.Interop {
         }
         
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args) {
             // The delegate is copied to a local so that a handler unsubscribing on another thread
             // cannot null the field between the check and the call.
             System.ComponentModel.PropertyChangedEventHandler this_1 = this.m_PropertyChanged;
             if ((this_1 != null)) {
-                this_1(value0, value1);
+                this_1(sender, args);
             }
         }
         
@@ -208,11 +208,11 @@ namespace ManagedUI.Interop {
         }
         
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) {
             // Same local copy as raise_PropertyChanged, for the same reason.
             System.EventHandler<DataErrorsChangedEventArgs> this_1 = this.m_ErrorsChanged;
             if ((this_1 != null)) {
-                this_1(value0, value1);
+                this_1(sender, args);
             }
         }
         

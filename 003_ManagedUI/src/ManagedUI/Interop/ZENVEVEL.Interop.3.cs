@@ -189,13 +189,13 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// The delegate is copied first, so a handler removed on another thread between the
 			// check and the call cannot cause a null invocation.
 			PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChangedHandler;
 			if (propertyChangedEventHandler != null)
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, args);
 		}
 
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -220,11 +220,11 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChangedHandler;
 			if (eventHandler != null)
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 		}
 
 		public void RaiseErrorsChanged(string propertyName)
@@ -1002,11 +1002,11 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChangedHandler;
 			if (propertyChangedEventHandler != null)
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, args);
 		}
 
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -1031,11 +1031,11 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChangedHandler;
 			if (eventHandler != null)
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 		}
 
 		public void RaiseErrorsChanged(string propertyName)

@@ -362,14 +362,14 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
       // The handler is copied to a local first, so an unsubscribe on another thread between the
       // check and the call cannot cause a null invocation.
       PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
       if (propertyChangedEventHandler == null)
         return;
-      propertyChangedEventHandler(value0, value1);
+      propertyChangedEventHandler(sender, args);
     }
 
     public virtual void RaisePropertyChanged(string propertyName)
@@ -392,12 +392,12 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
       EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
       if (eventHandler == null)
         return;
-      eventHandler(value0, value1);
+      eventHandler(sender, args);
     }
 
     public void RaiseErrorsChanged(string propertyName)
@@ -714,12 +714,12 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
       PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
       if (propertyChangedEventHandler == null)
         return;
-      propertyChangedEventHandler(value0, value1);
+      propertyChangedEventHandler(sender, args);
     }
 
     public virtual void RaisePropertyChanged(string propertyName)
@@ -744,12 +744,12 @@ namespace ManagedUI.Interop
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
       EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
       if (eventHandler == null)
         return;
-      eventHandler(value0, value1);
+      eventHandler(sender, args);
     }
 
     public void RaiseErrorsChanged(string propertyName)

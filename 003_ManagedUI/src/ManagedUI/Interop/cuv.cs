@@ -36,7 +36,7 @@ namespace ManagedUI.Interop
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             {
                 // Copying the field first means an unsubscribe on another thread between the null
@@ -44,7 +44,7 @@ namespace ManagedUI.Interop
                 var threadSafeHandler = m_PropertyChanged;
                 if (null != threadSafeHandler)
                 {
-                    threadSafeHandler(value0, value1);
+                    threadSafeHandler(sender, args);
                 }
             };
         }
@@ -88,13 +88,13 @@ namespace ManagedUI.Interop
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             {
                 var threadSafeHandler = m_ErrorsChanged;
                 if (null != threadSafeHandler)
                 {
-                    threadSafeHandler(value0, value1);
+                    threadSafeHandler(sender, args);
                 }
             };
         }

@@ -32,7 +32,7 @@ namespace ManagedUI.Interop
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             {
                 // The snapshot guards against a handler being removed on another thread between
@@ -40,7 +40,7 @@ namespace ManagedUI.Interop
                 var threadSafeHandler = m_PropertyChanged;
                 if (null != threadSafeHandler)
                 {
-                    threadSafeHandler(value0, value1);
+                    threadSafeHandler(sender, args);
                 }
             };
         }
@@ -71,13 +71,13 @@ namespace ManagedUI.Interop
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName()]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             {
                 var threadSafeHandler = m_ErrorsChanged;
                 if (null != threadSafeHandler)
                 {
-                    threadSafeHandler(value0, value1);
+                    threadSafeHandler(sender, args);
                 }
             };
         }

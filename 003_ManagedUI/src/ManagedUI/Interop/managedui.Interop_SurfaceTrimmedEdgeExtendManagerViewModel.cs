@@ -102,14 +102,14 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			PropertyChangedEventHandler e;
 			// Local copy guards against a concurrent removal nulling the field after the check.
 			e = m_PropertyChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 
@@ -135,13 +135,13 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> e;
 			e = m_ErrorsChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 

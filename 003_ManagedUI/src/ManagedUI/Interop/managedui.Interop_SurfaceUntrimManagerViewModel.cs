@@ -105,7 +105,7 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			PropertyChangedEventHandler e;
 			// Copying into a local first means a handler removed on another thread cannot null the
@@ -113,7 +113,7 @@ namespace ManagedUI.Interop
 			e = m_PropertyChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 
@@ -139,13 +139,13 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> e;
 			e = m_ErrorsChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 

@@ -28,12 +28,12 @@ public partial class  ChainsNativeViewModelBase: IViewModelBase, IDisposable
     /// be raised on the dispatcher thread.
     /// </summary>
     public   virtual  event PropertyChangedEventHandler PropertyChanged;
-    protected   virtual   void  raise_PropertyChanged(object value0,PropertyChangedEventArgs value1)
+    protected   virtual   void  raise_PropertyChanged(object sender,PropertyChangedEventArgs args)
     {
         // Copy the delegate first so a subscriber detaching between the null check and the call
         // cannot cause a null invocation.
         PropertyChangedEventHandler handler = PropertyChanged;
-        if ( handler != null ) handler.Invoke(value0,value1);
+        if ( handler != null ) handler.Invoke(sender,args);
     }
 
     public   virtual   void  RaisePropertyChanged(string propertyName)
@@ -42,10 +42,10 @@ public partial class  ChainsNativeViewModelBase: IViewModelBase, IDisposable
     }
 
     public   virtual  event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-    protected   virtual   void  raise_ErrorsChanged(object value0,DataErrorsChangedEventArgs value1)
+    protected   virtual   void  raise_ErrorsChanged(object sender,DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs> handler = ErrorsChanged;
-        if ( handler != null ) handler(value0, value1);
+        if ( handler != null ) handler(sender, args);
     }
 
     public   void  RaiseErrorsChanged(string propertyName)

@@ -100,10 +100,10 @@ namespace ManagedUI.Interop {
         }
         
         [SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
             System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if ((propertyChanged != null)) {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
         
@@ -125,10 +125,10 @@ namespace ManagedUI.Interop {
         }
         
         [SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
             if ((errorsChanged != null)) {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName) {

@@ -43,12 +43,12 @@ namespace ManagedUI.Interop {
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args) {
             // Copy to a local first so a handler removed on another thread between the null test
             // and the call cannot cause a null call.
             PropertyChangedEventHandler eh = this.m_PropertyChangedHandlers;
             if (eh != null) {
-                eh(value0, value1);
+                eh(sender, args);
             }
         }
 
@@ -80,11 +80,11 @@ namespace ManagedUI.Interop {
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args) {
             // Local copy for the same reason as in raise_PropertyChanged.
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> eh = this.m_ErrorsChangedHandlers;
             if (eh != null) {
-                eh(value0, value1);
+                eh(sender, args);
             }
         }
 

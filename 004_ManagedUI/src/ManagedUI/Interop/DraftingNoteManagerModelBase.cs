@@ -30,12 +30,12 @@ namespace ManagedUI.Interop
 
         #region ViewModel Generated Methods and Fields
         public virtual event PropertyChangedEventHandler PropertyChanged;
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler handler = this.PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -45,12 +45,12 @@ namespace ManagedUI.Interop
         }
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = this.ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName)

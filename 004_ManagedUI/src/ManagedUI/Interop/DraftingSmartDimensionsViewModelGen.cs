@@ -63,14 +63,14 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // The handler list is copied to a local so that an unsubscribe on another thread
             // cannot null it between the check and the call.
             System.ComponentModel.PropertyChangedEventHandler e = this.propertyChangedHandlers;
             if ((e != null))
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         
@@ -96,12 +96,12 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> e = this.errorsChangedHandlers;
             if ((e != null))
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         

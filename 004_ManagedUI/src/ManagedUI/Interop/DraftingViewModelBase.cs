@@ -54,12 +54,12 @@ namespace ManagedUI.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove { _PropertyChanged = (PropertyChangedEventHandler)Delegate.Remove(_PropertyChanged, value); GC.KeepAlive(this); }
 		}
-		protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs args)
 		{
 			// Copied to a local so that a handler removed on another thread between the null check
 			// and the call cannot cause a null invoke.
 			PropertyChangedEventHandler pDelegate = _PropertyChanged;
-			if (null != pDelegate) pDelegate(value0, value1);
+			if (null != pDelegate) pDelegate(sender, args);
 		}
 
 		/// <summary>
@@ -94,11 +94,11 @@ namespace ManagedUI.Interop
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove { _ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove(_ErrorsChanged, value); GC.KeepAlive(this); }
 		}
-		protected virtual void raise_ErrorsChanged(Object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(Object sender, DataErrorsChangedEventArgs args)
 		{
 			// Copied to a local so the null check and the invoke see the same delegate.
 			EventHandler<DataErrorsChangedEventArgs> pDelegate = _ErrorsChanged;
-			if (null != pDelegate) pDelegate(value0, value1);
+			if (null != pDelegate) pDelegate(sender, args);
 		}
 
 		/// <summary>

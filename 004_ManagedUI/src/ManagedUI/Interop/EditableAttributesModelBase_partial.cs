@@ -44,13 +44,13 @@ namespace ManagedUI.Interop
     }
     
     [global::System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
     {
       // Local copy guards against a handler being removed between the check and the call.
       var localReference = this.m_PropertyChanged;
       if (localReference != null)
       {
-        localReference.Invoke(value0, value1);
+        localReference.Invoke(sender, args);
       }
       return;
     }
@@ -85,12 +85,12 @@ namespace ManagedUI.Interop
     /// Same snapshot pattern as property change: read once, then invoke the local copy.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
     {
       var localReference = this.m_ErrorsChanged;
       if (localReference != null)
       {
-        localReference.Invoke(value0, value1);
+        localReference.Invoke(sender, args);
       }
       return;
     }

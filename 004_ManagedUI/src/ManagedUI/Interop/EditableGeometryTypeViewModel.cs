@@ -512,7 +512,7 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// Copies the handler to a local first, so a concurrent unsubscribe between the null
 			// test and the call cannot cause a null invocation.
@@ -520,7 +520,7 @@ namespace ManagedUI.Interop
 
 			if (val != null)
 			{
-				val(value0, value1);
+				val(sender, args);
 			}
 		}
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -552,13 +552,13 @@ namespace ManagedUI.Interop
 			}
 		}
 
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> val = m_ErrorsChanged;
 
 			if (val != null)
 			{
-				val(value0, value1);
+				val(sender, args);
 			}
 		}
 		public void RaiseErrorsChanged(string propertyName)

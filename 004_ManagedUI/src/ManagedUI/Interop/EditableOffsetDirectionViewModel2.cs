@@ -46,21 +46,21 @@ namespace ManagedUI.Interop
         
         /// <summary>Raises a property changed event.</summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(global::System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(global::System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the delegate first means a handler removed on another thread cannot cause a
             // null invocation.
             global::System.ComponentModel.PropertyChangedEventHandler e = PropertyChaneEvent;
             if (e != null)
             {
-                e.Invoke(sender:value0, e:value1);
+                e.Invoke(sender:sender, e:args);
             }
         }
         
         /// <summary>Raises a property changed event.</summary>
         public virtual void RaisePropertyChanged(global::System.String propertyName)
         {
-            this.raise_PropertyChanged(value0:this, value1:new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            this.raise_PropertyChanged(sender:this, args:new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
         
         /// <summary>
@@ -93,20 +93,20 @@ namespace ManagedUI.Interop
         
         /// <summary>Raises an errors changed event.</summary>
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(global::System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(global::System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // The snapshot protects against a handler being removed while the event is raised.
             global::System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> e = ErrorsChangeEvent;
             if (e != null)
             {
-                e.Invoke(sender:value0, e:value1);
+                e.Invoke(sender:sender, e:args);
             }
         }
         
         /// <summary>Raises an errors changed event.</summary>
         public void RaiseErrorsChanged(global::System.String propertyName)
         {
-            this.raise_ErrorsChanged(value0:this, value1:new System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
+            this.raise_ErrorsChanged(sender:this, args:new System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
         }
         
         /// <summary>

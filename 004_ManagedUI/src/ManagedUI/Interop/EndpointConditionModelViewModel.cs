@@ -45,13 +45,13 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The handler list is copied to a local first, so a subscriber removed on another
             // thread between the null check and the call cannot cause a null invocation.
             PropertyChangedEventHandler temp = PropertyChanged0;
             if (temp != null)
-                temp(value0, value1);
+                temp(sender, args);
         }
 
         /// <summary>
@@ -82,11 +82,11 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> temp = ErrorsChanged0;
             if (temp != null)
-                temp(value0, value1);
+                temp(sender, args);
         }
         #endregion
         protected readonly global::EndpointConditionModel m_spNativeModel;

@@ -24,10 +24,10 @@ public partial class  EntitiesNativeViewModelBase: IViewModelBase, IDisposable
     public static string InformationSeverity;
 
     public   virtual  event PropertyChangedEventHandler PropertyChanged;
-    protected   virtual   void  raise_PropertyChanged(object value0,PropertyChangedEventArgs value1)
+    protected   virtual   void  raise_PropertyChanged(object sender,PropertyChangedEventArgs args)
     {
         PropertyChangedEventHandler handler = PropertyChanged;
-        if ( handler != null ) handler.Invoke(value0,value1);
+        if ( handler != null ) handler.Invoke(sender,args);
     }
 
     public   virtual   void  RaisePropertyChanged(string propertyName)
@@ -36,10 +36,10 @@ public partial class  EntitiesNativeViewModelBase: IViewModelBase, IDisposable
     }
 
     public   virtual  event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-    protected   virtual   void  raise_ErrorsChanged(object value0,DataErrorsChangedEventArgs value1)
+    protected   virtual   void  raise_ErrorsChanged(object sender,DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs> handler = ErrorsChanged;
-        if ( handler != null ) handler(value0, value1);
+        if ( handler != null ) handler(sender, args);
     }
 
     public   void  RaiseErrorsChanged(string propertyName)

@@ -82,14 +82,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the handler to a local avoids a null call if the last subscriber leaves
             // during the raise.
             var e = _PropertyChanged;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
 
@@ -121,12 +121,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             var e = _ErrorsChanged;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
 

@@ -75,14 +75,14 @@ namespace ManagedUI.Interop
         #endregion My Methods
         #region ViewModel Generated Methods and Fields
         public virtual event PropertyChangedEventHandler PropertyChanged;
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copies the delegate first, so a handler removed on another thread between the check
             // and the call cannot leave a null invocation.
             PropertyChangedEventHandler handler = this.PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -92,12 +92,12 @@ namespace ManagedUI.Interop
         }
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = this.ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
         [Browsable(false)]

@@ -121,14 +121,14 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// A local copy is taken so a concurrent unsubscribe cannot null the field between the
 			// check and the call.
 			PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
 			if (propertyChangedEventHandler != null)
 			{
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, args);
 			}
 		}
 
@@ -154,12 +154,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
 			if (eventHandler != null)
 			{
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 			}
 		}
 
@@ -366,13 +366,13 @@ namespace ManagedUI.Interop
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			global::System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
 			bool flag = propertyChangedEventHandler != null;
 			if (flag)
 			{
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, args);
 			}
 		}
 
@@ -404,13 +404,13 @@ namespace ManagedUI.Interop
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
 			bool flag = eventHandler != null;
 			if (flag)
 			{
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 			}
 		}
 

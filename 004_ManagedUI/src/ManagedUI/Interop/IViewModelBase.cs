@@ -88,10 +88,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             // The field is read once. With no subscribers it is null and nothing is raised.
-            PropertyChangedInner?.Invoke(value0, value1);
+            PropertyChangedInner?.Invoke(sender, args);
         }
 
         /// <summary>
@@ -121,10 +121,10 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Same null-means-no-subscribers rule as raise_PropertyChanged.
-            ErrorsChangedInner?.Invoke(value0, value1);
+            ErrorsChangedInner?.Invoke(sender, args);
         }
 
         public void RaiseErrorsChanged(string propertyName)

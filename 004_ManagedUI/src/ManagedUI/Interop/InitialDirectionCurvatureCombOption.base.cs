@@ -60,12 +60,12 @@ namespace ManagedUI.Interop
         /// thread between the null check and the call cannot cause a null dereference.
         /// </summary>
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler e = this.m_PropertyChangedHandler;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName)
@@ -89,12 +89,12 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> e = this.m_ErrorsChangedHandler;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName)

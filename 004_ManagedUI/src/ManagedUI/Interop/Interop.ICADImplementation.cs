@@ -98,14 +98,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Reading into a local first means a handler removed on another thread between the
             // check and the call cannot turn the invocation into a null dereference.
             PropertyChangedEventHandler propertyChangedImpl = PropertyChangedImpl;
             if (propertyChangedImpl != null)
             {
-                propertyChangedImpl(value0, value1);
+                propertyChangedImpl(sender, args);
             }
         }
 
@@ -130,12 +130,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> errorsChangedImpl = ErrorsChangedImpl;
             if (errorsChangedImpl != null)
             {
-                errorsChangedImpl(value0, value1);
+                errorsChangedImpl(sender, args);
             }
         }
 

@@ -49,13 +49,13 @@ public partial class CurvesManagerModelBase : IViewModelBase, IDisposable
    }
 
    [System.Runtime.CompilerServices.SpecialNameAttribute()]
-   protected virtual void raise_PropertyChanged(System.Object value0,global::System.ComponentModel.PropertyChangedEventArgs value1)
+   protected virtual void raise_PropertyChanged(System.Object sender,global::System.ComponentModel.PropertyChangedEventArgs args)
    {
       // Copies the delegate first, so a handler removed on another thread between the null check
       // and the call cannot cause a null reference.
       var eh = this.m_sbePropertyChanged;
       if(eh != null) {
-         eh.Invoke(value0,value1);
+         eh.Invoke(sender,args);
       }
    }
 
@@ -81,11 +81,11 @@ public partial class CurvesManagerModelBase : IViewModelBase, IDisposable
    }
 
    [System.Runtime.CompilerServices.SpecialNameAttribute()]
-   protected virtual void raise_ErrorsChanged(System.Object value0,global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+   protected virtual void raise_ErrorsChanged(System.Object sender,global::System.ComponentModel.DataErrorsChangedEventArgs args)
    {
       var eh = this.m_sbeErrorsChanged;
       if(eh != null) {
-         eh.Invoke(value0,value1);
+         eh.Invoke(sender,args);
       }
    }
 
@@ -201,11 +201,11 @@ public partial class ManualManagerModelBase : IViewModelBase, IDisposable
    }
 
    [System.Runtime.CompilerServices.SpecialNameAttribute()]
-   protected virtual void raise_PropertyChanged(System.Object value0,global::System.ComponentModel.PropertyChangedEventArgs value1)
+   protected virtual void raise_PropertyChanged(System.Object sender,global::System.ComponentModel.PropertyChangedEventArgs args)
    {
       var eh = this.m_sbePropertyChanged;
       if(eh != null) {
-         eh.Invoke(value0,value1);
+         eh.Invoke(sender,args);
       }
    }
 
@@ -231,11 +231,11 @@ public partial class ManualManagerModelBase : IViewModelBase, IDisposable
    }
 
    [System.Runtime.CompilerServices.SpecialNameAttribute()]
-   protected virtual void raise_ErrorsChanged(System.Object value0,global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+   protected virtual void raise_ErrorsChanged(System.Object sender,global::System.ComponentModel.DataErrorsChangedEventArgs args)
    {
       var eh = this.m_sbeErrorsChanged;
       if(eh != null) {
-         eh.Invoke(value0,value1);
+         eh.Invoke(sender,args);
       }
    }
 

@@ -686,13 +686,13 @@ public sealed partial class DraftManagerModelObserver : IDisposable
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged( object value0, PropertyChangedEventArgs value1 ) 
+		protected virtual void raise_PropertyChanged( object sender, PropertyChangedEventArgs args ) 
 		{
 		    // The handler is copied to a local first, so a concurrent unsubscribe between the null
 		    // check and the invoke cannot cause a null call.
 		    PropertyChangedEventHandler pChangedEvent = m_PropertyChanged;
 		    if ( pChangedEvent != null )
-		        pChangedEvent.Invoke( value0, value1 ); 
+		        pChangedEvent.Invoke( sender, args ); 
 		}
 
 		public virtual void RaisePropertyChanged( System.String propertyName ) 
@@ -719,11 +719,11 @@ public sealed partial class DraftManagerModelObserver : IDisposable
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged( object value0, DataErrorsChangedEventArgs value1 ) 
+		protected virtual void raise_ErrorsChanged( object sender, DataErrorsChangedEventArgs args ) 
 		{
 		    EventHandler<DataErrorsChangedEventArgs> pError = m_ErrorsChanged;
 		    if ( pError != null )
-		        pError.Invoke( value0, value1 );
+		        pError.Invoke( sender, args );
 		}
 
 		public void RaiseErrorsChanged( System.String propertyName ) 
@@ -1066,11 +1066,11 @@ public sealed partial class EditableDraftMethodObserver : IDisposable
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged( object value0, PropertyChangedEventArgs value1 ) 
+		protected virtual void raise_PropertyChanged( object sender, PropertyChangedEventArgs args ) 
 		{
 		    PropertyChangedEventHandler pChangedEvent = m_PropertyChanged;
 		    if ( pChangedEvent != null )
-		        pChangedEvent.Invoke( value0, value1 ); 
+		        pChangedEvent.Invoke( sender, args ); 
 		}
 
 		public virtual void RaisePropertyChanged( System.String propertyName ) 
@@ -1105,13 +1105,13 @@ public sealed partial class EditableDraftMethodObserver : IDisposable
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged( object value0, DataErrorsChangedEventArgs value1 ) 
+		protected virtual void raise_ErrorsChanged( object sender, DataErrorsChangedEventArgs args ) 
 		{
 		    // A local copy guards against the handler list changing between the check and the
 		    // invoke.
 		    EventHandler<DataErrorsChangedEventArgs> pError = m_ErrorsChanged;
 		    if ( pError != null )
-		        pError.Invoke( value0, value1 );
+		        pError.Invoke( sender, args );
 		}
 
 		public void RaiseErrorsChanged( System.String propertyName ) 

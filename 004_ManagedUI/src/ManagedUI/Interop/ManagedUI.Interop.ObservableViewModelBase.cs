@@ -57,14 +57,14 @@ public partial class ObservableViewModelBase : IViewModelBase, global::System.ID
 	}
 
 	[SpecialName]
-	protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+	protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 	{
 		// Copied to a local so a handler removed on another thread between the null check and the
 		// call cannot cause a null invocation.
 		PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChanged;
 		if (propertyChangedEventHandler != null)
 		{
-			propertyChangedEventHandler(value0, value1);
+			propertyChangedEventHandler(sender, args);
 		}
 	}
 
@@ -96,14 +96,14 @@ public partial class ObservableViewModelBase : IViewModelBase, global::System.ID
 	}
 
 	[SpecialName]
-	protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+	protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 	{
 		// Same local copy as for PropertyChanged, so removal during raising cannot leave a null
 		// delegate.
 		EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChanged;
 		if (eventHandler != null)
 		{
-			eventHandler(value0, value1);
+			eventHandler(sender, args);
 		}
 	}
 

@@ -1104,14 +1104,14 @@ namespace ManagedUI.Interop
         /// Copying into a local through ?. means an unsubscribe that races with this call cannot
         /// cause a null dereference.
         /// </summary>
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1) { PropertyChanged?.Invoke(value0, value1); }
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args) { PropertyChanged?.Invoke(sender, args); }
         public virtual void RaisePropertyChanged(string propertyName)
         {
             raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1) { ErrorsChanged?.Invoke(value0, value1); }
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args) { ErrorsChanged?.Invoke(sender, args); }
         public void RaiseErrorsChanged(string propertyName)
         {
             raise_ErrorsChanged(this, new DataErrorsChangedEventArgs(propertyName));

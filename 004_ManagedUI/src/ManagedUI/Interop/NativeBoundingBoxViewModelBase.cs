@@ -98,21 +98,21 @@ namespace ManagedUI.Interop {
             System.GC.KeepAlive(this);
         }
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
             // Uses a local snapshot so a concurrent unsubscribe cannot cause a null invocation.
             System.ComponentModel.PropertyChangedEventHandler _temp_PropertyChanged = this.PropertyChanged_field;
             if (_temp_PropertyChanged != null) {
-                _temp_PropertyChanged(value0, value1);
+                _temp_PropertyChanged(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName) {
             this.raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> _temp_ErrorsChanged = this.ErrorsChanged_field;
             if (_temp_ErrorsChanged != null) {
-                _temp_ErrorsChanged(value0, value1);
+                _temp_ErrorsChanged(sender, args);
             }
         }
         /// <summary>

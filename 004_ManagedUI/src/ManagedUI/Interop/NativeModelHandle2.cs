@@ -19,14 +19,14 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the event <see cref="PropertyChanged"/>.
         /// </summary>
-        protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the delegate first avoids a race where the last handler unsubscribes between
             // the null check and the call.
             var handler = PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -49,13 +49,13 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the event <see cref="ErrorsChanged"/>.
         /// </summary>
-        protected virtual void raise_ErrorsChanged(System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Same local copy as for PropertyChanged, for the same thread-safety reason.
             var handler = ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

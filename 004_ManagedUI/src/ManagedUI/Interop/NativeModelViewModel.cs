@@ -62,14 +62,14 @@ namespace ManagedUI.Interop
 		}
 		
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// The delegate is copied to a local first, so a handler removed on another thread
 			// between the null test and the call cannot cause a null call.
 			PropertyChangedEventHandler e = this.m_PropertyChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 		
@@ -104,12 +104,12 @@ namespace ManagedUI.Interop
 		}
 		
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> e = this.m_ErrorsChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 		

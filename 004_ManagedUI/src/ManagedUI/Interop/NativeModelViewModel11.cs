@@ -43,14 +43,14 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// Copies the delegate first so a handler removed on another thread cannot null it
 			// between the check and the call.
 			var handler = m_PropertyChanged;
 			if(handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, args);
 			}
 		}
 
@@ -78,12 +78,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			var handler = m_ErrorsChanged;
 			if(handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, args);
 			}
 		}
 

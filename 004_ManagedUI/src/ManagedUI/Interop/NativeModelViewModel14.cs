@@ -64,14 +64,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected unsafe virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected unsafe virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The handler is copied to a local first so a concurrent remove cannot null the field
             // between the check and the call.
             PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if (propertyChanged != null)
             {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
 
@@ -103,14 +103,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             // Copied to a local for the same reason as the property change event: a concurrent
             // remove cannot null it mid-check.
             var errorChangedEvent = m_ErrorsChanged;
             if (errorChangedEvent != null)
             {
-                errorChangedEvent(value0, value1);
+                errorChangedEvent(sender, args);
             }
         }
 

@@ -51,12 +51,12 @@ namespace ManagedUI.Interop
         /// Copying the delegate to a local first means a handler removed on another thread cannot
         /// turn the field null between the check and the call.
         /// </summary>
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             global::System.ComponentModel.PropertyChangedEventHandler eh = this.PropertyChangedDelegate;
             if (null != eh)
             {
-                eh(value0, value1);
+                eh(sender, args);
             }
         }
 
@@ -100,12 +100,12 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> eh = this.ErrorsChangedDelegate;
             if (null != eh)
             {
-                eh(value0, value1);
+                eh(sender, args);
             }
         }
 

@@ -65,14 +65,14 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // The handler list is copied to a local first, so an unsubscribe on another thread
             // between the null check and the call cannot leave a null delegate to invoke.
             System.ComponentModel.PropertyChangedEventHandler e = this.propertyChangedHandlers;
             if ((e != null))
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         
@@ -102,12 +102,12 @@ namespace ManagedUI.Interop
         }
         
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> e = this.errorsChangedHandlers;
             if ((e != null))
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         

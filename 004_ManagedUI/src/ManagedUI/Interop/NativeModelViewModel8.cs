@@ -51,21 +51,21 @@ namespace ManagedUI.Interop
         
         /// <summary>Raises a property changed event.</summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the delegate first means a handler removed on another thread cannot cause a
             // null invocation.
             global::System.ComponentModel.PropertyChangedEventHandler e = PropertyChaneEvent;
             if (e != null)
             {
-                e.Invoke(sender:value0, e:value1);
+                e.Invoke(sender:sender, e:args);
             }
         }
         
         /// <summary>Raises a property changed event.</summary>
         public virtual void RaisePropertyChanged(string propertyName)
         {
-            this.raise_PropertyChanged(value0:this, value1:new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            this.raise_PropertyChanged(sender:this, args:new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
         
         /// <summary>Occurs when the validation errors have changed for a property or for the entire object.</summary>
@@ -88,19 +88,19 @@ namespace ManagedUI.Interop
         
         /// <summary>Raises an errors changed event.</summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> e = ErrorsChangeEvent;
             if (e != null)
             {
-                e.Invoke(sender:value0, e:value1);
+                e.Invoke(sender:sender, e:args);
             }
         }
         
         /// <summary>Raises an errors changed event.</summary>
         public void RaiseErrorsChanged(string propertyName)
         {
-            this.raise_ErrorsChanged(value0:this, value1:new global::System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
+            this.raise_ErrorsChanged(sender:this, args:new global::System.ComponentModel.DataErrorsChangedEventArgs(propertyName));
         }
         
         /// <summary>

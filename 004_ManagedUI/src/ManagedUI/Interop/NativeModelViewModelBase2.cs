@@ -18,13 +18,13 @@ namespace ManagedUI.Interop
 		public static string InformationSeverity;
 		#region Events
 		public virtual event PropertyChangedEventHandler PropertyChanged;
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// Copies the delegate to a local first, so a handler removed on another thread between
 			// the null check and the call cannot cause a null call.
 			PropertyChangedEventHandler eventHandler = this.PropertyChanged;
 			if (eventHandler != null)
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 		}
 		public virtual void RaisePropertyChanged(string propertyName)
 		{
@@ -32,11 +32,11 @@ namespace ManagedUI.Interop
 				new PropertyChangedEventArgs(propertyName));
 		}
 		public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = this.ErrorsChanged;
 			if (eventHandler != null)
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 		}
 		public void RaiseErrorsChanged(string propertyName)
 		{

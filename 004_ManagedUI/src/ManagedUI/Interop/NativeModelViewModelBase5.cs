@@ -78,14 +78,14 @@ namespace ManagedUI.Interop
         }
         
         [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copies the field into a local first, so an unsubscribe on another thread between the
             // null test and the call cannot make the call hit null.
             PropertyChangedEventHandler eventHandler_Local = this.PropertyChangedInternal;
             if ((eventHandler_Local != null))
             {
-                eventHandler_Local(value0, value1);
+                eventHandler_Local(sender, args);
             }
         }
         
@@ -116,14 +116,14 @@ namespace ManagedUI.Interop
         }
         
         [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             // Same local-copy pattern as raise_PropertyChanged, guarding the invoke against a
             // concurrent remove.
             EventHandler<DataErrorsChangedEventArgs> eventHandler_Local = this.ErrorsChangedInternal;
             if ((eventHandler_Local != null))
             {
-                eventHandler_Local(value0, value1);
+                eventHandler_Local(sender, args);
             }
         }
         

@@ -105,12 +105,12 @@ namespace ManagedUI.Interop {
             System.GC.KeepAlive(this);
         }
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
             // Copies the delegate to a local first, so an unsubscribe on another thread cannot
             // null it between the check and the call.
             System.ComponentModel.PropertyChangedEventHandler _temp_PropertyChanged = this.PropertyChanged_field;
             if (_temp_PropertyChanged != null) {
-                _temp_PropertyChanged(value0, value1);
+                _temp_PropertyChanged(sender, args);
             }
         }
         /// <summary>
@@ -121,10 +121,10 @@ namespace ManagedUI.Interop {
             this.raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
         [System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> _temp_ErrorsChanged = this.ErrorsChanged_field;
             if (_temp_ErrorsChanged != null) {
-                _temp_ErrorsChanged(value0, value1);
+                _temp_ErrorsChanged(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName) {

@@ -60,14 +60,14 @@ namespace ManagedUI.Interop
 		}
 		
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// A local copy guards against a handler being removed on another thread between the
 			// test and the call.
 			PropertyChangedEventHandler e = this.m_PropertyChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 		
@@ -98,12 +98,12 @@ namespace ManagedUI.Interop
 		}
 		
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> e = this.m_ErrorsChanged;
 			if (e != null)
 			{
-				e(value0, value1);
+				e(sender, args);
 			}
 		}
 		

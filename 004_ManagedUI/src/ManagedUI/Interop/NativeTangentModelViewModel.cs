@@ -32,13 +32,13 @@ namespace ManagedUI.Interop
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// The local copy protects against a concurrent remove between the check and the call.
 			global::System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
 			if (propertyChanged != null)
 			{
-				propertyChanged(value0, value1);
+				propertyChanged(sender, args);
 			}
 		}
 
@@ -72,12 +72,12 @@ namespace ManagedUI.Interop
 		}
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
 			if (errorsChanged != null)
 			{
-				errorsChanged(value0, value1);
+				errorsChanged(sender, args);
 			}
 		}
 

@@ -20,13 +20,13 @@ namespace ManagedUI.Interop
         // Property change event handling
         //
         public virtual event PropertyChangedEventHandler PropertyChanged;
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copying the delegate to a local first means a handler removed on another thread
             // between the null check and the call cannot cause a null invocation.
             var PropertyChanged = this.PropertyChanged;
             if (PropertyChanged != null)
-                PropertyChanged(value0, value1);
+                PropertyChanged(sender, args);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -37,11 +37,11 @@ namespace ManagedUI.Interop
         // Error change event handling
         //
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             var ErrorsChanged = this.ErrorsChanged;
             if (ErrorsChanged != null)
-                ErrorsChanged(value0, value1);
+                ErrorsChanged(sender, args);
         }
 
         public void RaiseErrorsChanged(string propertyName)

@@ -38,7 +38,7 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        virtual protected void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        virtual protected void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copying the delegate first means a handler removed on another thread between the
             // check and the call cannot cause a null invocation.
@@ -46,7 +46,7 @@ namespace ManagedUI.Interop
 
             if (!ReferenceEquals(eventHandlerCopy, null))
             {
-                eventHandlerCopy(value0, value1);
+                eventHandlerCopy(sender, args);
             }
         }
 
@@ -73,14 +73,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        virtual protected void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        virtual protected void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             // Same local-copy pattern as for PropertyChanged.
             EventHandler<DataErrorsChangedEventArgs> eventHandlerCopy = m_ErrorsChangedEventHandler;
 
             if (!ReferenceEquals(eventHandlerCopy, null))
             {
-                eventHandlerCopy(value0, value1);
+                eventHandlerCopy(sender, args);
             }
         }
 

@@ -50,13 +50,13 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises PropertyChanged event to notify listeners that a property has changed.
         /// </summary>
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copied to a local first so an unsubscribe on another thread between the check and
             // the call cannot turn it null.
             PropertyChangedEventHandler subscribers = this.PropertyChangedSubscribers;
             if (subscribers != null)
-                subscribers(value0, value1);
+                subscribers(sender, args);
         }
         
         /// <summary>
@@ -91,11 +91,11 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises ErrorsChanged event to notify listeners that a property has been changed
         /// </summary>
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> subscribers = this.ErrorsChangedSubscribers;
             if (subscribers != null)
-                subscribers(value0, value1);
+                subscribers(sender, args);
         }
         
         /// <summary>

@@ -21,14 +21,14 @@ namespace ManagedUI.Interop
 
         #region INotifyPropertyChanged
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copy the handler to a local first so an unsubscribe on another thread between the
             // null check and the call cannot leave a null delegate to invoke.
             PropertyChangedEventHandler propertyChanged = m_PropertyChanged;
             if (propertyChanged != null)
             {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
 
@@ -68,12 +68,12 @@ namespace ManagedUI.Interop
 
         #region INotifyDataErrorInfo
         [SpecialName]
-        virtual protected void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        virtual protected void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> errorsChanged = m_ErrorsChanged;
             if (errorsChanged != null)
             {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
 

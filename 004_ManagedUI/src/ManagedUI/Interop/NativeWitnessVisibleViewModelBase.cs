@@ -14,13 +14,13 @@ namespace ManagedUI.Interop
         /// </summary>
         public virtual event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the delegate to a local first means a handler removed on another thread
             // between the null check and the call cannot cause a null invocation.
             PropertyChangedEventHandler eventHandler = PropertyChanged;
             if (eventHandler != null)
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
         }
 
 
@@ -34,11 +34,11 @@ namespace ManagedUI.Interop
 
         public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> eventHandler = ErrorsChanged;
             if (eventHandler != null)
-                eventHandler(value0, value1);
+                eventHandler(sender, args);
         }
         public void RaiseErrorsChanged(string propertyName)
         {

@@ -89,14 +89,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // The handler is copied to a local first, so a subscriber removed on another thread
             // between the null check and the call cannot cause a null invocation.
             var e = _PropertyChanged;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
 
@@ -128,12 +128,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             var e = _ErrorsChanged;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
 

@@ -51,14 +51,14 @@ namespace ManagedUI.Interop
         }
         private PropertyChangedEventHandler m_PropertyChangedEventHandler;
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Takes a local copy so a handler removed on another thread between the check and the
             // call cannot cause a null call.
             PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChangedEventHandler;
             if (propertyChangedEventHandler != null)
             {
-                propertyChangedEventHandler(value0, value1);
+                propertyChangedEventHandler(sender, args);
             }
         }
 
@@ -84,12 +84,12 @@ namespace ManagedUI.Interop
         }
         private EventHandler<DataErrorsChangedEventArgs> m_ErrorsChangedEventHandler;
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChangedEventHandler;
             if (errorsChanged != null)
             {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
 
@@ -226,12 +226,12 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             PropertyChangedEventHandler handler = this.m_PropertyChangedEventHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -262,12 +262,12 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = this.m_ErrorsChangedEventHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

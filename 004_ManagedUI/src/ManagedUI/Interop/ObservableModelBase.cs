@@ -87,14 +87,14 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copying to a local first keeps a handler removed on another thread from causing a
             // null call between the check and the invoke.
             PropertyChangedEventHandler handler = this.m_PropertyChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName)
@@ -119,12 +119,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> handler = this.m_ErrorsChangedHandler;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
         /// <summary>

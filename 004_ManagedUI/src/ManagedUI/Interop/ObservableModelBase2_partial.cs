@@ -45,14 +45,14 @@ namespace ManagedUI.Interop
     }
     
     [global::System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
     {
       // The handler is copied to a local first so a concurrent unsubscribe between the null check
       // and the call cannot cause a null call.
       var localReference = this.m_PropertyChanged;
       if (localReference != null)
       {
-        localReference.Invoke(value0, value1);
+        localReference.Invoke(sender, args);
       }
       return;
     }
@@ -78,12 +78,12 @@ namespace ManagedUI.Interop
     }
     
     [global::System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
     {
       var localReference = this.m_ErrorsChanged;
       if (localReference != null)
       {
-        localReference.Invoke(value0, value1);
+        localReference.Invoke(sender, args);
       }
       return;
     }

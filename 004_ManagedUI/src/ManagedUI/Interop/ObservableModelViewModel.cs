@@ -63,7 +63,7 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the <see cref="PropertyChanged" /> event.
         /// </summary>
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the delegate first means an unsubscribe on another thread after the null
             // check cannot cause a null call.
@@ -71,7 +71,7 @@ namespace ManagedUI.Interop
 
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -100,13 +100,13 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the event <see cref="ErrorsChanged" />
         /// </summary>
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             var handler = _ErrorsChanged;
 
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

@@ -46,12 +46,12 @@ namespace ManagedUI.Interop
 		// in each calling location, and to optimise the call to an event handler with
 		// no registered subscribers.
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
             // Copying to a local first means a handler removed on another thread cannot cause a
             // null call; with no subscribers nothing is raised.
             var handler = PropertyChanged_F;
-		    handler?.Invoke(value0, value1);
+		    handler?.Invoke(sender, args);
 		}
 		#endregion PropertyChanged optimisation code
 
@@ -92,10 +92,10 @@ namespace ManagedUI.Interop
 		// in each calling location, and to optimise the call to an event handler with
 		// no registered subscribers.
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
             var handler = ErrorsChanged_F;
-		    handler?.Invoke(value0, value1);
+		    handler?.Invoke(sender, args);
 		}
 		#endregion ErrorsChanged optimisation code
 

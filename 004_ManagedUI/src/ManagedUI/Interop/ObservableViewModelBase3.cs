@@ -58,14 +58,14 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// The local copy keeps a concurrent removal from nulling the delegate between the
 			// check and the call.
 			PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChanged;
 			if (propertyChangedEventHandler != null)
 			{
-				propertyChangedEventHandler(value0, value1);
+				propertyChangedEventHandler(sender, args);
 			}
 		}
 
@@ -92,12 +92,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChanged;
 			if (eventHandler != null)
 			{
-				eventHandler(value0, value1);
+				eventHandler(sender, args);
 			}
 		}
 

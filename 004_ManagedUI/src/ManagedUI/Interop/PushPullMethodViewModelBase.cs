@@ -36,12 +36,12 @@ namespace ManagedUI.Interop {
         }
         
         [SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
             // The handler is copied to a local first, so a concurrent unsubscribe between the null
             // check and the call cannot turn into a null invocation.
             System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if ((propertyChanged != null)) {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
         
@@ -67,10 +67,10 @@ namespace ManagedUI.Interop {
         }
         
         [SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
             if ((errorsChanged != null)) {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName) {

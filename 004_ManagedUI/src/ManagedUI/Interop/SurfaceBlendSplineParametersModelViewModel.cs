@@ -50,13 +50,13 @@ namespace ManagedUI.Interop
         }
         
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The handler list is snapshotted locally to avoid a race with a concurrent
             // unsubscribe between the check and the call.
             PropertyChangedEventHandler temp = PropertyChanged0;
             if (temp != null)
-                temp(value0, value1);
+                temp(sender, args);
         }
         
         /// <summary>
@@ -86,11 +86,11 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> temp = ErrorsChanged0;
             if (temp != null)
-                temp(value0, value1);
+                temp(sender, args);
         }
         
         

@@ -58,14 +58,14 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			// The handler is copied to a local first, so an unsubscribe on another thread between
 			// the null check and the call cannot make the call hit null.
 			PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
 			if (propertyChanged != null)
 			{
-				propertyChanged(value0, value1);
+				propertyChanged(sender, args);
 			}
 		}
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -99,12 +99,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
 			if (errorsChanged != null)
 			{
-				errorsChanged(value0, value1);
+				errorsChanged(sender, args);
 			}
 		}
 		public void RaiseErrorsChanged(string propertyName)
@@ -729,12 +729,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
 			if (propertyChanged != null)
 			{
-				propertyChanged(value0, value1);
+				propertyChanged(sender, args);
 			}
 		}
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -766,12 +766,12 @@ namespace ManagedUI.Interop
 		}
 
 		[SpecialName]
-		protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
 		{
 			EventHandler<DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
 			if (errorsChanged != null)
 			{
-				errorsChanged(value0, value1);
+				errorsChanged(sender, args);
 			}
 		}
 		public void RaiseErrorsChanged(string propertyName)

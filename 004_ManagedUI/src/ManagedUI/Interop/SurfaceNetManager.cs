@@ -131,7 +131,7 @@ namespace ManagedUI.Interop
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(global::System.Object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(global::System.Object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			global::System.ComponentModel.PropertyChangedEventHandler e = m_PropertyChangedHandler;
 			if (e == null)
@@ -139,7 +139,7 @@ namespace ManagedUI.Interop
 			}
 			else
 			{
-				e.Invoke(value0, value1);
+				e.Invoke(sender, args);
 			}
 		}
 		
@@ -166,7 +166,7 @@ namespace ManagedUI.Interop
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_ErrorsChanged(global::System.Object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(global::System.Object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> e = m_ErrorsChangedHandler;
 			if (e == null)
@@ -174,7 +174,7 @@ namespace ManagedUI.Interop
 			}
 			else
 			{
-				e.Invoke(value0, value1);
+				e.Invoke(sender, args);
 			}
 		}
 		

@@ -42,14 +42,14 @@ namespace ManagedUI.Interop
         /// SpecialName marks this method as the raise accessor of the event.
         /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copies the handler to a local first, so a handler removed on another thread between
             // the null check and Invoke cannot cause a null reference.
             var handler = _m_PropertyChanged;
             if (handler != null)
             {
-                handler.Invoke(value0, value1);
+                handler.Invoke(sender, args);
             }
         }
 
@@ -97,14 +97,14 @@ namespace ManagedUI.Interop
         /// SpecialName marks this method as the raise accessor of ErrorsChanged.
         /// </summary>
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Uses a local snapshot so a handler removed concurrently cannot be invoked through a
             // null field.
             var handler = _m_ErrorsChanged;
             if (handler != null)
             {
-                handler.Invoke(value0, value1);
+                handler.Invoke(sender, args);
             }
         }
 

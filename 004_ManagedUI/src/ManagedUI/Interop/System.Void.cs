@@ -137,14 +137,14 @@ public partial class SurfaceSweptViewModelBase : IViewModelBase, System.IDisposa
  }
 
  [System.Runtime.CompilerServices.SpecialName]
- protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+ protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
  { 
         // The handler is copied to a local first, so an unsubscribe between the null check and the
         // call cannot make it null. Handlers removed after the copy are still called once.
         System.ComponentModel.PropertyChangedEventHandler propChanged = m_PropertyChangedHandler;
   if (propChanged != null)
   {
-            propChanged(value0, value1);
+            propChanged(sender, args);
   }
  }
  
@@ -172,13 +172,13 @@ public partial class SurfaceSweptViewModelBase : IViewModelBase, System.IDisposa
  }
 
  [System.Runtime.CompilerServices.SpecialName]
- protected virtual void raise_ErrorsChanged(System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+ protected virtual void raise_ErrorsChanged(System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
  { 
         // Same local-copy pattern as raise_PropertyChanged.
         System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = m_ErrorsChangedHandler;
   if (errorsChanged != null)
   {
-            errorsChanged(value0, value1);
+            errorsChanged(sender, args);
   }
  }
  
@@ -366,12 +366,12 @@ public partial class NativeValidatedViewModel : IViewModelBase, System.IDisposab
  }
 
  [System.Runtime.CompilerServices.SpecialName]
- protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+ protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args)
  { 
         System.ComponentModel.PropertyChangedEventHandler propChanged = m_PropertyChangedHandler;
   if (propChanged != null)
   {
-            propChanged(value0, value1);
+            propChanged(sender, args);
   }
  }
  
@@ -406,12 +406,12 @@ public partial class NativeValidatedViewModel : IViewModelBase, System.IDisposab
  }
 
  [System.Runtime.CompilerServices.SpecialName]
- protected virtual void raise_ErrorsChanged(System.Object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+ protected virtual void raise_ErrorsChanged(System.Object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
  { 
         System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> errorsChanged = m_ErrorsChangedHandler;
   if (errorsChanged != null)
   {
-            errorsChanged(value0, value1);
+            errorsChanged(sender, args);
   }
  }
  

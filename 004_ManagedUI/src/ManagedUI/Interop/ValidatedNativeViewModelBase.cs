@@ -74,14 +74,14 @@ namespace ManagedUI.Interop
         }
         
         [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
         {
             // The local copy keeps the call safe if the last handler is removed on another thread
             // after the null test.
             PropertyChangedEventHandler eventHandler_Local = this.PropertyChangedInternal;
             if ((eventHandler_Local != null))
             {
-                eventHandler_Local(value0, value1);
+                eventHandler_Local(sender, args);
             }
         }
         
@@ -120,14 +120,14 @@ namespace ManagedUI.Interop
         }
         
         [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             // Local copy guards the invoke against a concurrent remove, as in
             // raise_PropertyChanged.
             EventHandler<DataErrorsChangedEventArgs> eventHandler_Local = this.ErrorsChangedInternal;
             if ((eventHandler_Local != null))
             {
-                eventHandler_Local(value0, value1);
+                eventHandler_Local(sender, args);
             }
         }
         

@@ -83,16 +83,16 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the <see cref="ValidatedViewModelBase2.PropertyChanged"/> event.
         /// </summary>
-        ///<param name ="value0">Value at index 0</param>
-        /// <param name ="value1">Value at index 1</param>
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        ///<param name ="sender">Value at index 0</param>
+        /// <param name ="args">Value at index 1</param>
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copied to a local so the null test and the call use the same delegate even if a
             // handler is removed concurrently.
             var handler = PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -118,15 +118,15 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the <see cref="ValidatedViewModelBase2.ErrorsChanged"/> event.
         /// </summary>
-        ///<param name ="value0">Value at index 0</param>
-        /// <param name ="value1">Value at index 1</param>
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        ///<param name ="sender">Value at index 0</param>
+        /// <param name ="args">Value at index 1</param>
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Same local copy as the property-changed raiser, for the same thread-safety reason.
             var handler = ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

@@ -31,14 +31,14 @@ namespace ManagedUI.Interop
         // Methods
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copies the delegate to a local first, so a handler removed on another thread cannot
             // cause a null call after the check.
             PropertyChangedEventHandler propertyChanged = this.m_PropertyChanged;
             if (propertyChanged != null)
             {
-                propertyChanged(value0, value1);
+                propertyChanged(sender, args);
             }
         }
 
@@ -48,12 +48,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> errorsChanged = this.m_ErrorsChanged;
             if (errorsChanged != null)
             {
-                errorsChanged(value0, value1);
+                errorsChanged(sender, args);
             }
         }
 

@@ -61,14 +61,14 @@ public partial class ViewModelBase2 : IViewModelBase, IDisposable
     }
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
         // Copy the delegate first, so a handler removed on another thread between the check and
         // the call cannot cause a null call.
         PropertyChangedEventHandler propertyChangedEventHandler = m_PropertyChanged;
         if (propertyChangedEventHandler != null)
         {
-            propertyChangedEventHandler(value0, value1);
+            propertyChangedEventHandler(sender, args);
         }
     }
 
@@ -98,12 +98,12 @@ public partial class ViewModelBase2 : IViewModelBase, IDisposable
     }
 
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs> eventHandler = m_ErrorsChanged;
         if (eventHandler != null)
         {
-            eventHandler(value0, value1);
+            eventHandler(sender, args);
         }
     }
 

@@ -20,11 +20,11 @@ namespace ManagedUI.Interop
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
             System.ComponentModel.PropertyChangedEventHandler eventHandler0 = PropertyChanged;
 
             if (eventHandler0 != null) {
-                eventHandler0(((object)(value0)), ((System.ComponentModel.PropertyChangedEventArgs)(value1)));
+                eventHandler0(((object)(sender)), ((System.ComponentModel.PropertyChangedEventArgs)(args)));
             }
         }
 
@@ -46,11 +46,11 @@ namespace ManagedUI.Interop
         public virtual event System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> ErrorsChanged;
 
         [System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args) {
             System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> eventHandler0 = ErrorsChanged;
 
             if (eventHandler0 != null) {
-                eventHandler0(((object)(value0)), ((System.ComponentModel.DataErrorsChangedEventArgs)(value1)));
+                eventHandler0(((object)(sender)), ((System.ComponentModel.DataErrorsChangedEventArgs)(args)));
             }
         }
 

@@ -70,16 +70,16 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the <see cref="ViewModelBase7.PropertyChanged"/> event.
         /// </summary>
-        ///<param name ="value0">Value at index 0</param>
-        /// <param name ="value1">Value at index 1</param>
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+        ///<param name ="sender">Value at index 0</param>
+        /// <param name ="args">Value at index 1</param>
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             // Copying the event to a local before the null test keeps a handler removed on another
             // thread between the test and the call from causing a null reference.
             var handler = PropertyChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 
@@ -102,16 +102,16 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the <see cref="ViewModelBase7.ErrorsChanged"/> event.
         /// </summary>
-        ///<param name ="value0">Value at index 0</param>
-        /// <param name ="value1">Value at index 1</param>
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+        ///<param name ="sender">Value at index 0</param>
+        /// <param name ="args">Value at index 1</param>
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             // Copied to a local for the same reason as the property-changed handler: the null test
             // and the call see the same delegate.
             var handler = ErrorsChanged;
             if (handler != null)
             {
-                handler(value0, value1);
+                handler(sender, args);
             }
         }
 

@@ -92,16 +92,16 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the PropertyChanged event.
         /// </summary>
-        /// <param name="value0">The event source.</param>
-        /// <param name="value1">The event data.</param>
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        /// <param name="sender">The event source.</param>
+        /// <param name="args">The event data.</param>
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The handler is copied to a local first, so a handler removed on another thread after
             // the null check cannot cause a NullReferenceException.
             PropertyChangedEventHandler eventClient = m_PropertyChanged;
             if (eventClient != null)
             {
-                eventClient(value0, value1);
+                eventClient(sender, args);
             }
         }
         /// <summary>
@@ -142,15 +142,15 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Raises the ErrorsChanged event.
         /// </summary>
-        /// <param name="value0">The event source.</param>
-        /// <param name="value1">The event data.</param>
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        /// <param name="sender">The event source.</param>
+        /// <param name="args">The event data.</param>
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             // The handler is copied to a local for the same reason as in raise_PropertyChanged.
             EventHandler<DataErrorsChangedEventArgs> eventClient = m_ErrorsChanged;
             if (eventClient != null)
             {
-                eventClient(value0, value1);
+                eventClient(sender, args);
             }
         }
         /// <summary>

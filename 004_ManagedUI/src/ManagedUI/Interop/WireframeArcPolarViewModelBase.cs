@@ -41,12 +41,12 @@ namespace ManagedUI.Interop
         }
         
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The delegate is copied to a local first, so a handler removed on another thread
             // between the null check and the call cannot cause a null dereference.
             PropertyChangedEventHandler e = propertyChangedHandler;
-            e?.Invoke(value0, value1);
+            e?.Invoke(sender, args);
         }
         
         public virtual void RaisePropertyChanged(string propertyName)
@@ -74,10 +74,10 @@ namespace ManagedUI.Interop
         }
         
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> e = errorsChangedHandler;
-            e?.Invoke(value0, value1);
+            e?.Invoke(sender, args);
         }
         
         public void RaiseErrorsChanged(string propertyName)

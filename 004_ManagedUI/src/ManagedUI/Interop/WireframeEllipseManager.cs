@@ -146,12 +146,12 @@ public unsafe partial class EllipseNativeViewModelBase : IViewModelBase, IDispos
     /// thread between the test and the call cannot cause a null call.
     /// </summary>
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
         PropertyChangedEventHandler m_PropertyChanged1 = m_PropertyChanged;
         if (m_PropertyChanged1 != null)
         {
-            m_PropertyChanged1(value0, value1);
+            m_PropertyChanged1(sender, args);
         }
     }
     public virtual event         PropertyChangedEventHandler        PropertyChanged
@@ -178,12 +178,12 @@ public unsafe partial class EllipseNativeViewModelBase : IViewModelBase, IDispos
     }
     
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged1 = m_ErrorsChanged;
         if (m_ErrorsChanged1 != null)
         {
-            m_ErrorsChanged1(value0, value1);
+            m_ErrorsChanged1(sender, args);
         }
     }
     public virtual event         EventHandler<DataErrorsChangedEventArgs>        ErrorsChanged
@@ -552,12 +552,12 @@ public unsafe partial class EditableGeometryViewModel2 : IViewModelBase, IDispos
 
 
     [SpecialName]
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
         PropertyChangedEventHandler m_PropertyChanged1 = m_PropertyChanged;
         if (m_PropertyChanged1 != null)
         {
-            m_PropertyChanged1(value0, value1);
+            m_PropertyChanged1(sender, args);
         }
     }
     public virtual event         PropertyChangedEventHandler        PropertyChanged
@@ -592,12 +592,12 @@ public unsafe partial class EditableGeometryViewModel2 : IViewModelBase, IDispos
     }
     
     [SpecialName]
-    protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
         EventHandler<DataErrorsChangedEventArgs> m_ErrorsChanged1 = m_ErrorsChanged;
         if (m_ErrorsChanged1 != null)
         {
-            m_ErrorsChanged1(value0, value1);
+            m_ErrorsChanged1(sender, args);
         }
     }
     public virtual event         EventHandler<DataErrorsChangedEventArgs>        ErrorsChanged

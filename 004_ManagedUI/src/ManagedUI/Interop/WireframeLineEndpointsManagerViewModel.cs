@@ -122,10 +122,10 @@ namespace ManagedUI.Interop {
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args) {
             PropertyChangedEventHandler eh = this.m_PropertyChangedHandlers;
             if (eh != null) {
-                eh(value0, value1);
+                eh(sender, args);
             }
         }
 
@@ -149,10 +149,10 @@ namespace ManagedUI.Interop {
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1) {
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args) {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> eh = this.m_ErrorsChangedHandlers;
             if (eh != null) {
-                eh(value0, value1);
+                eh(sender, args);
             }
         }
 

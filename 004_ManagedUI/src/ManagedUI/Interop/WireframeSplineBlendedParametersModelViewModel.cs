@@ -49,12 +49,12 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The local snapshot keeps the invocation from racing with a concurrent removal.
             PropertyChangedEventHandler temp = PropertyChanged0;
             if (temp != null)
-                temp(value0, value1);
+                temp(sender, args);
         }
 
         public virtual void RaisePropertyChanged(string propertyName)
@@ -82,11 +82,11 @@ namespace ManagedUI.Interop
         }
 
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> temp = ErrorsChanged0;
             if (temp != null)
-                temp(value0, value1);
+                temp(sender, args);
         }
         
         

@@ -483,14 +483,14 @@ namespace ManagedUI.Interop
 			}
 		}
 		[global::System.Runtime.CompilerServices.SpecialNameAttribute]
-		protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// The handler is copied to a local first. A removal that happens between the null
 			// check and the invoke then cannot turn it into a null call.
 			global::System.ComponentModel.PropertyChangedEventHandler handler = m_PropertyChanged;
 			if (handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, args);
 			}
 		}
 		public virtual void RaisePropertyChanged(string propertyName)
@@ -515,14 +515,14 @@ namespace ManagedUI.Interop
 			}
 		}
 		[global::System.Runtime.CompilerServices.SpecialNameAttribute]
-		protected virtual void raise_ErrorsChanged(object value0, global::System.ComponentModel.DataErrorsChangedEventArgs value1)
+		protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			// The same local copy guards against a handler being removed between the check and the
 			// call.
 			global::System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs> handler = m_ErrorsChanged;
 			if (handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, args);
 			}
 		}
 		public void RaiseErrorsChanged(string propertyName)

@@ -58,14 +58,14 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // The local copy keeps the raise safe if the last handler unsubscribes on another
             // thread after the check.
             PropertyChangedEventHandler e = this.m_PropertyChangedHandler;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         public virtual void RaisePropertyChanged(string propertyName)
@@ -89,12 +89,12 @@ namespace ManagedUI.Interop
             }
         }
         [SpecialName]
-        protected virtual void raise_ErrorsChanged(object value0, DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
             EventHandler<DataErrorsChangedEventArgs> e = this.m_ErrorsChangedHandler;
             if (e != null)
             {
-                e(value0, value1);
+                e(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName)

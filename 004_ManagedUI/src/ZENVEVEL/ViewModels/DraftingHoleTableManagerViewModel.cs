@@ -771,7 +771,7 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // Copied to a local so that a handler removed on another thread between the null check
             // and the call cannot cause a NullReferenceException.
@@ -780,7 +780,7 @@ namespace ManagedUI.Interop
             {
                 // Handlers run synchronously on the calling thread. An exception thrown by one
                 // handler stops the handlers after it.
-                eventCopy(value0, value1);
+                eventCopy(sender, args);
             }
         }
 
@@ -809,12 +809,12 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             var eventCopy = m_ErrorsChanged;
             if (eventCopy != null)
             {
-                eventCopy(value0, value1);
+                eventCopy(sender, args);
             }
         }
 
@@ -1012,13 +1012,13 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+        protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
             // A local copy guards against the handler list becoming null after the check.
             var eventCopy = m_PropertyChanged;
             if (eventCopy != null)
             {
-                eventCopy(value0, value1);
+                eventCopy(sender, args);
             }
         }
 
@@ -1048,12 +1048,12 @@ namespace ManagedUI.Interop
             }
         }
 
-        protected virtual void raise_ErrorsChanged(object value0, System.ComponentModel.DataErrorsChangedEventArgs value1)
+        protected virtual void raise_ErrorsChanged(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             var eventCopy = m_ErrorsChanged;
             if (eventCopy != null)
             {
-                eventCopy(value0, value1);
+                eventCopy(sender, args);
             }
         }
         /// <summary>

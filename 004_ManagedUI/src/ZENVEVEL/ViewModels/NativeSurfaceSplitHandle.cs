@@ -236,14 +236,14 @@ namespace ManagedUI.Interop
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_PropertyChanged(object value1, global::System.ComponentModel.PropertyChangedEventArgs value2)
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
         {
             // The handler is copied to a local, so a concurrent unsubscribe cannot turn it null
             // between the check and the call.
             global::System.ComponentModel.PropertyChangedEventHandler eventHandlerVar = PropertyChangedImpl;
             if (eventHandlerVar != null)
             {
-                eventHandlerVar(value1, value2);
+                eventHandlerVar(sender, args);
             }
         }
         /// <summary>
@@ -270,12 +270,12 @@ namespace ManagedUI.Interop
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName]
-        protected virtual void raise_ErrorsChanged(object value1, global::System.ComponentModel.DataErrorsChangedEventArgs value2)
+        protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
         {
             global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> eventHandlerVar = ErrorsChangedImpl;
             if (eventHandlerVar != null)
             {
-                eventHandlerVar(value1, value2);
+                eventHandlerVar(sender, args);
             }
         }
         public void RaiseErrorsChanged(string propertyName)
