@@ -382,19 +382,18 @@ namespace ZENVEVEL.Interop
         {
             // Choosing the point that is already being edited toggles editing off: picking One
             // while One is active gives None.
-            PointToEdit value2 = (PointToEdit)Enum.Parse(typeof(PointToEdit), value);
+            PointToEdit point = (PointToEdit)Enum.Parse(typeof(PointToEdit), value);
             PointToEdit pointToEdit;
-            if (value2 != this.CurrentlyEditing)
+            if (point != this.CurrentlyEditing)
             {
-                pointToEdit = value2;
+                pointToEdit = point;
             }
             else
             {
                 pointToEdit = PointToEdit.None;
             }
-            value2 = pointToEdit;
             // CurrentlyEditing is always set, even when the result equals the current value.
-            CurrentlyEditing = value2;
+            CurrentlyEditing = pointToEdit;
         }
         private EditableBoolViewModel m_Tangent;
         public EditableBoolViewModel Tangent 

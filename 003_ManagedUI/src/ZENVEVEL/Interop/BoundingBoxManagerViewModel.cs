@@ -324,10 +324,9 @@ namespace ZENVEVEL.Interop
 				// nor disposes it.
 				if (selectEntitiesCommand != value)
 				{
-					ICommand value2 = selectEntitiesCommand;
 					m_SelectEntitiesCommand = value;
 					RaisePropertyChanged("SelectEntitiesCommand");
-					(value2 as IDisposable)?.Dispose();
+					(selectEntitiesCommand as IDisposable)?.Dispose();
 				}
 				// This keeps the instance reachable until the setter has finished. The GC cannot
 				// collect it while the registration and disposal above are still running.
@@ -354,10 +353,9 @@ namespace ZENVEVEL.Interop
 				ICommand enumShapeCommand = m_EnumShapeCommand;
 				if (enumShapeCommand != value)
 				{
-					ICommand value2 = enumShapeCommand;
 					m_EnumShapeCommand = value;
 					RaisePropertyChanged("EnumShapeCommand");
-					(value2 as IDisposable)?.Dispose();
+					(enumShapeCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -382,10 +380,9 @@ namespace ZENVEVEL.Interop
 				ICommand enumAxisCommand = m_EnumAxisCommand;
 				if (enumAxisCommand != value)
 				{
-					ICommand value2 = enumAxisCommand;
 					m_EnumAxisCommand = value;
 					RaisePropertyChanged("EnumAxisCommand");
-					(value2 as IDisposable)?.Dispose();
+					(enumAxisCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -410,10 +407,9 @@ namespace ZENVEVEL.Interop
 				ICommand enumRectangularOriginCommand = m_EnumRectangularOriginCommand;
 				if (enumRectangularOriginCommand != value)
 				{
-					ICommand value2 = enumRectangularOriginCommand;
 					m_EnumRectangularOriginCommand = value;
 					RaisePropertyChanged("EnumRectangularOriginCommand");
-					(value2 as IDisposable)?.Dispose();
+					(enumRectangularOriginCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -438,10 +434,9 @@ namespace ZENVEVEL.Interop
 				ICommand enumCylindricalOriginCommand = m_EnumCylindricalOriginCommand;
 				if (enumCylindricalOriginCommand != value)
 				{
-					ICommand value2 = enumCylindricalOriginCommand;
 					m_EnumCylindricalOriginCommand = value;
 					RaisePropertyChanged("EnumCylindricalOriginCommand");
-					(value2 as IDisposable)?.Dispose();
+					(enumCylindricalOriginCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -466,10 +461,9 @@ namespace ZENVEVEL.Interop
 				ICommand enumDefineWrapUsingCommand = m_EnumDefineWrapUsingCommand;
 				if (enumDefineWrapUsingCommand != value)
 				{
-					ICommand value2 = enumDefineWrapUsingCommand;
 					m_EnumDefineWrapUsingCommand = value;
 					RaisePropertyChanged("EnumDefineWrapUsingCommand");
-					(value2 as IDisposable)?.Dispose();
+					(enumDefineWrapUsingCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -494,10 +488,9 @@ namespace ZENVEVEL.Interop
 				ICommand enumOrientationCommand = m_EnumOrientationCommand;
 				if (enumOrientationCommand != value)
 				{
-					ICommand value2 = enumOrientationCommand;
 					m_EnumOrientationCommand = value;
 					RaisePropertyChanged("EnumOrientationCommand");
-					(value2 as IDisposable)?.Dispose();
+					(enumOrientationCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -522,10 +515,9 @@ namespace ZENVEVEL.Interop
 				ICommand selectOrientationFaceCommand = m_SelectOrientationFaceCommand;
 				if (selectOrientationFaceCommand != value)
 				{
-					ICommand value2 = selectOrientationFaceCommand;
 					m_SelectOrientationFaceCommand = value;
 					RaisePropertyChanged("SelectOrientationFaceCommand");
-					(value2 as IDisposable)?.Dispose();
+					(selectOrientationFaceCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}
@@ -550,10 +542,9 @@ namespace ZENVEVEL.Interop
 				ICommand selectOrientationManualCommand = m_SelectOrientationManualCommand;
 				if (selectOrientationManualCommand != value)
 				{
-					ICommand value2 = selectOrientationManualCommand;
 					m_SelectOrientationManualCommand = value;
 					RaisePropertyChanged("SelectOrientationManualCommand");
-					(value2 as IDisposable)?.Dispose();
+					(selectOrientationManualCommand as IDisposable)?.Dispose();
 				}
 				GC.KeepAlive(this);
 			}

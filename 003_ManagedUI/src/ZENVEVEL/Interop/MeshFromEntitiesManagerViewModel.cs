@@ -132,20 +132,18 @@ namespace ZENVEVEL.Interop
                     // this property to null and disposes the current value.
                     this.RegisterOriginalEntityMethodPropertyDestroyer(v => this.OriginalEntity = v);
                 }
-                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel value0;
-                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel value1 = this.m_OriginalEntity;
+                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableOriginalEntityMethodViewModel oldValue = this.m_OriginalEntity;
                 // Reassigning the same instance does nothing, so an object is never disposed while
                 // it is still stored here.
-                if ((value1 != value))
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_OriginalEntity = value;
                     // Listeners are told about the new value before the old one is disposed, so a
                     // binding never reads an object that is already disposed.
                     this.RaisePropertyChanged("OriginalEntity");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 // Keeps this object reachable until the setter has finished with its fields.
@@ -169,16 +167,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterBoolPropertyDestroyer(v => this.CombineEntities = v);
                 }
-                global::ManagedUI.Interop.EditableBoolViewModel value0;
-                global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_CombineEntities;
-                if ((value1 != value))
+                global::ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_CombineEntities;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_CombineEntities = value;
                     this.RaisePropertyChanged("CombineEntities");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -201,16 +197,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterDoublePropertyDestroyer(v => this.MeshTolerance = v);
                 }
-                global::ManagedUI.Interop.EditableDoubleViewModel value0;
-                global::ManagedUI.Interop.EditableDoubleViewModel value1 = this.m_MeshTolerance;
-                if ((value1 != value))
+                global::ManagedUI.Interop.EditableDoubleViewModel oldValue = this.m_MeshTolerance;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_MeshTolerance = value;
                     this.RaisePropertyChanged("MeshTolerance");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -233,16 +227,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterEntityCollectionDestroyer(v => this.EntityReferences = v);
                 }
-                global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection value0;
-                global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection value1 = this.m_EntityReferences;
-                if ((value1 != value))
+                global::MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue = this.m_EntityReferences;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_EntityReferences = value;
                     this.RaisePropertyChanged("EntityReferences");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -265,16 +257,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterSelectionTypePropertyDestroyer(v => this.SelectionTypeAs = v);
                 }
-                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel value0;
-                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel value1 = this.m_SelectionTypeAs;
-                if ((value1 != value))
+                global::ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.EditableSelectionTypeViewModel oldValue = this.m_SelectionTypeAs;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_SelectionTypeAs = value;
                     this.RaisePropertyChanged("SelectionTypeAs");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -297,16 +287,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterModalContentStackPropertyDestroyer(v => this.ModalContentStack = v);
                 }
-                global::ManagedUI.Interop.ModalContentBaseViewModelStack value0;
-                global::ManagedUI.Interop.ModalContentBaseViewModelStack value1 = this.m_ModalContentStack;
-                if ((value1 != value))
+                global::ManagedUI.Interop.ModalContentBaseViewModelStack oldValue = this.m_ModalContentStack;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_ModalContentStack = value;
                     this.RaisePropertyChanged("ModalContentStack");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -330,16 +318,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterBoolPropertyDestroyer(v => this.UseNewAttributeLevel = v);
                 }
-                global::ManagedUI.Interop.EditableBoolViewModel value0;
-                global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_UseNewAttributeLevel;
-                if ((value1 != value))
+                global::ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_UseNewAttributeLevel;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_UseNewAttributeLevel = value;
                     this.RaisePropertyChanged("UseNewAttributeLevel");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -359,16 +345,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterBoolPropertyDestroyer(v => this.UseNewAttributeColor = v);
                 }
-                global::ManagedUI.Interop.EditableBoolViewModel value0;
-                global::ManagedUI.Interop.EditableBoolViewModel value1 = this.m_UseNewAttributeColor;
-                if ((value1 != value))
+                global::ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_UseNewAttributeColor;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_UseNewAttributeColor = value;
                     this.RaisePropertyChanged("UseNewAttributeColor");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -391,16 +375,14 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterIntPropertyDestroyer(v => this.Level = v);
                 }
-                global::ManagedUI.Interop.EditableIntViewModel value0;
-                global::ManagedUI.Interop.EditableIntViewModel value1 = this.m_Level;
-                if ((value1 != value))
+                global::ManagedUI.Interop.EditableIntViewModel oldValue = this.m_Level;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_Level = value;
                     this.RaisePropertyChanged("Level");
-                    if ((value0 != null))
+                    if ((oldValue != null))
                     {
-                        value0.Dispose();
+                        oldValue.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -425,19 +407,17 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.SelectColorCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_SelectColorCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_SelectColorCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_SelectColorCommand = value;
                     this.RaisePropertyChanged("SelectColorCommand");
                     // ICommand does not require IDisposable, so the old command is disposed only
                     // if it implements it.
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -458,17 +438,15 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.SelectLevelCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_SelectLevelCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_SelectLevelCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_SelectLevelCommand = value;
                     this.RaisePropertyChanged("SelectLevelCommand");
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -489,17 +467,15 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.SelectGeometryCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_SelectGeometryCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_SelectGeometryCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_SelectGeometryCommand = value;
                     this.RaisePropertyChanged("SelectGeometryCommand");
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -520,17 +496,15 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.ReselectGeometryCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_ReselectGeometryCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_ReselectGeometryCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_ReselectGeometryCommand = value;
                     this.RaisePropertyChanged("ReselectGeometryCommand");
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -551,17 +525,15 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.RemoveGeometryCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_RemoveGeometryCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_RemoveGeometryCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_RemoveGeometryCommand = value;
                     this.RaisePropertyChanged("RemoveGeometryCommand");
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -582,17 +554,15 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.ListGotFocusCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_ListGotFocusCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_ListGotFocusCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_ListGotFocusCommand = value;
                     this.RaisePropertyChanged("ListGotFocusCommand");
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -613,17 +583,15 @@ namespace ZENVEVEL.Interop
                 {
                     this.RegisterCommandDestroyer(v => this.ListLostFocusCommand = v);
                 }
-                global::System.Windows.Input.ICommand value0;
-                global::System.Windows.Input.ICommand value1 = this.m_ListLostFocusCommand;
-                if ((value1 != value))
+                global::System.Windows.Input.ICommand oldValue = this.m_ListLostFocusCommand;
+                if ((oldValue != value))
                 {
-                    value0 = value1;
                     this.m_ListLostFocusCommand = value;
                     this.RaisePropertyChanged("ListLostFocusCommand");
-                    System.IDisposable value2 = (value0 as System.IDisposable);
-                    if ((null != value2))
+                    System.IDisposable disposable = (oldValue as System.IDisposable);
+                    if ((null != disposable))
                     {
-                        value2.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);

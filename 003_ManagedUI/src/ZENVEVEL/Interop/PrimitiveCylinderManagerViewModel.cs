@@ -230,7 +230,7 @@ namespace ZENVEVEL.Interop
                 // calls it with null, which disposes the current command. Because that call passes
                 // null, it registers nothing further.
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => DefinitionCenterPointCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => DefinitionCenterPointCommand = v));
                 // The old value is captured before the field is overwritten so it can still be
                 // disposed after the change is announced.
                 var Originalvalue = m_DefinitionCenterPointCommand;
@@ -266,7 +266,7 @@ namespace ZENVEVEL.Interop
             {
                 // Same replace, notify, then dispose pattern as DefinitionCenterPointCommand.
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => DefinitionTwoEdgesCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => DefinitionTwoEdgesCommand = v));
                 var Originalvalue = m_DefinitionTwoEdgesCommand;
                 if (!ReferenceEquals(m_DefinitionTwoEdgesCommand, value))
                 {
@@ -292,7 +292,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => DefinitionThreeEdgesCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => DefinitionThreeEdgesCommand = v));
                 var Originalvalue = m_DefinitionThreeEdgesCommand;
                 if (!ReferenceEquals(m_DefinitionThreeEdgesCommand, value))
                 {
@@ -318,7 +318,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => DefinitionEndpointsCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => DefinitionEndpointsCommand = v));
                 var Originalvalue = m_DefinitionEndpointsCommand;
                 if (!ReferenceEquals(m_DefinitionEndpointsCommand, value))
                 {
@@ -344,7 +344,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => DefinitionGeometryCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => DefinitionGeometryCommand = v));
                 var Originalvalue = m_DefinitionGeometryCommand;
                 if (!ReferenceEquals(m_DefinitionGeometryCommand, value))
                 {
@@ -370,7 +370,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => SelectRadiusCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => SelectRadiusCommand = v));
                 var Originalvalue = m_SelectRadiusCommand;
                 if (!ReferenceEquals(m_SelectRadiusCommand, value))
                 {
@@ -396,7 +396,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => SelectHeightCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => SelectHeightCommand = v));
                 var Originalvalue = m_SelectHeightCommand;
                 if (!ReferenceEquals(m_SelectHeightCommand, value))
                 {
@@ -422,7 +422,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer(new System.Action<ICommand>((value2) => EnumDirectionCommand = value2));
+                    RegisterCommandDestroyer(new System.Action<ICommand>((v) => EnumDirectionCommand = v));
                 var Originalvalue = m_EnumDirectionCommand;
                 if (!ReferenceEquals(m_EnumDirectionCommand, value))
                 {
@@ -461,7 +461,7 @@ namespace ZENVEVEL.Interop
                 // first entry sets the property to null and disposes the old value. Later entries
                 // then find null already stored, so the reference check turns them into no-ops.
                 if (value != null)
-                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((value2) => Radius = value2));
+                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((v) => Radius = v));
                 var originalValue = m_Radius;
                 if (!ReferenceEquals(m_Radius, value))
                 {
@@ -488,7 +488,7 @@ namespace ZENVEVEL.Interop
             {
                 // Same registration and replace-then-dispose pattern as Radius.
                 if (value != null)
-                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((value2) => Height = value2));
+                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((v) => Height = v));
                 var originalValue = m_Height;
                 if (!ReferenceEquals(m_Height, value))
                 {
@@ -513,7 +513,7 @@ namespace ZENVEVEL.Interop
             {
                 // Same registration and replace-then-dispose pattern as Radius.
                 if (value != null)
-                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((value2) => SweepAngleStart = value2));
+                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((v) => SweepAngleStart = v));
                 var originalValue = m_SweepAngleStart;
                 if (!ReferenceEquals(m_SweepAngleStart, value))
                 {
@@ -538,7 +538,7 @@ namespace ZENVEVEL.Interop
             {
                 // Same registration and replace-then-dispose pattern as Radius.
                 if (value != null)
-                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((value2) => SweepAngleEnd = value2));
+                    RegisterDoublePropertyDestroyer(new System.Action<EditableDoubleViewModel>((v) => SweepAngleEnd = v));
                 var originalValue = m_SweepAngleEnd;
                 if (!ReferenceEquals(m_SweepAngleEnd, value))
                 {
@@ -563,7 +563,7 @@ namespace ZENVEVEL.Interop
             {
                 // Same pattern as Radius, but registered through the bool destroyer list.
                 if (value != null)
-                    RegisterBoolPropertyDestroyer(new System.Action<EditableBoolViewModel>((value2) => DoNotCreateModelHistory = value2));
+                    RegisterBoolPropertyDestroyer(new System.Action<EditableBoolViewModel>((v) => DoNotCreateModelHistory = v));
                 var originalValue = m_DoNotCreateModelHistory;
                 if (!ReferenceEquals(m_DoNotCreateModelHistory, value))
                 {
@@ -589,7 +589,7 @@ namespace ZENVEVEL.Interop
                 // Same pattern as Radius, but registered through the push-pull destroyer
                 // registration.
                 if (value != null)
-                    RegisterPushPullPropertyDestroyer(new System.Action<EditablePushPullMethodViewModel>((value2) => PushPullBy = value2));
+                    RegisterPushPullPropertyDestroyer(new System.Action<EditablePushPullMethodViewModel>((v) => PushPullBy = v));
                 var originalValue = m_PushPullBy;
                 if (!ReferenceEquals(m_PushPullBy, value))
                 {
@@ -615,7 +615,7 @@ namespace ZENVEVEL.Interop
                 // Same pattern as Radius, but registered through the point-definition destroyer
                 // registration.
                 if (value != null)
-                    RegisterPointDefinitionPropertyDestroyer(new System.Action<EditablePointDefinitionMethodViewModel>((value2) => PointDefinitionBy = value2));
+                    RegisterPointDefinitionPropertyDestroyer(new System.Action<EditablePointDefinitionMethodViewModel>((v) => PointDefinitionBy = v));
                 var originalValue = m_PointDefinitionBy;
                 if (!ReferenceEquals(m_PointDefinitionBy, value))
                 {
@@ -641,7 +641,7 @@ namespace ZENVEVEL.Interop
                 // Same pattern as Radius, but registered through the string destroyer
                 // registration.
                 if (value != null)
-                    RegisterStringPropertyDestroyer(new System.Action<EditableStringViewModel>((value2) => ArcText = value2));
+                    RegisterStringPropertyDestroyer(new System.Action<EditableStringViewModel>((v) => ArcText = v));
                 var originalValue = m_ArcText;
                 if (!ReferenceEquals(m_ArcText, value))
                 {

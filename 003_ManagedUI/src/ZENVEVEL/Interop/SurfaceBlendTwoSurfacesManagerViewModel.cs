@@ -67,7 +67,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer((value1) => ReselectSurface1Command = value1);
+                    RegisterCommandDestroyer((v) => ReselectSurface1Command = v);
 
                 // Notify before disposing the old command so bindings move off it before it stops
                 // working.
@@ -92,7 +92,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer((value1) => ReselectSurface2Command = value1);
+                    RegisterCommandDestroyer((v) => ReselectSurface2Command = v);
 
                 if (_ReselectSurface2Command != value)
                 {
@@ -115,7 +115,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer((value1) => ModifyEndpointsCommand = value1);
+                    RegisterCommandDestroyer((v) => ModifyEndpointsCommand = v);
 
                 if (_ModifyEndpointsCommand != value)
                 {
@@ -138,7 +138,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer((value1) => TwistEndpointsCommand = value1);
+                    RegisterCommandDestroyer((v) => TwistEndpointsCommand = v);
 
                 if (_TwistEndpointsCommand != value)
                 {
@@ -203,7 +203,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterPropertyDestroyer((value1) => TrimSurfaces = value1);
+                    RegisterPropertyDestroyer((v) => TrimSurfaces = v);
 
                 var oldValue = this._TrimSurfaces;
 
@@ -230,7 +230,7 @@ namespace ZENVEVEL.Interop
             private set
             {
                 if (value != null)
-                    RegisterPropertyDestroyer((value1) => KeepCurves = value1);
+                    RegisterPropertyDestroyer((v) => KeepCurves = v);
 
                 var oldValue = this._KeepCurves;
 
@@ -291,7 +291,7 @@ namespace ManagedUI.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer((value1) => EnterKeyCommand = value1);
+                    RegisterCommandDestroyer((v) => EnterKeyCommand = v);
 
                 if (_EnterKeyCommand != value)
                 {
@@ -355,7 +355,7 @@ namespace ManagedUI.Interop
             private set
             {
                 if (value != null)
-                    RegisterCommandDestroyer((value1) => AssignValueCommand = value1);
+                    RegisterCommandDestroyer((v) => AssignValueCommand = v);
 
                 if (_AssignValueCommand != value)
                 {

@@ -44,8 +44,8 @@ namespace ManagedUI.Interop
             NativeBlockSmall08* value = m_spStandardValuesObserver.op_MemberSelection();
             global::Module1.DetachHorizontalValueObserver(value);
             m_spStandardValuesObserver.reset();
-            NativeBlockSmall08* value2 = m_spRecentValuesObserver.op_MemberSelection();
-            global::Module1.DetachHorizontalValueObserver(value2);
+            NativeBlockSmall08* observer = m_spRecentValuesObserver.op_MemberSelection();
+            global::Module1.DetachHorizontalValueObserver(observer);
             m_spRecentValuesObserver.reset();
             // Records disposal so that a repeated Dispose does nothing.
             if (!m_IsDisposed)

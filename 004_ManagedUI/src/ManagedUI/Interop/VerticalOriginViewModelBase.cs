@@ -40,8 +40,8 @@ namespace ManagedUI.Interop
             NativeBlockSmall13* value = m_spStandardValuesObserver.op_MemberSelection();
             global::Module1.DetachVerticalValueObserver(value);
             m_spStandardValuesObserver.reset();
-            NativeBlockSmall13* value2 = m_spRecentValuesObserver.op_MemberSelection();
-            global::Module1.DetachVerticalValueObserver(value2);
+            NativeBlockSmall13* observer = m_spRecentValuesObserver.op_MemberSelection();
+            global::Module1.DetachVerticalValueObserver(observer);
             m_spRecentValuesObserver.reset();
             // Only records disposal; no code here reads the flag.
             if (!m_IsDisposed)

@@ -314,18 +314,18 @@ namespace NativeInterop
     {
         private long m_Data;
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static unsafe void CopyFromNative(NativeBuffer* value0, NativeBuffer* value1)
+        public static unsafe void CopyFromNative(NativeBuffer* destination, NativeBuffer* source)
         {
             // Copying is skipped when the destination is null, and no error is raised.
-            if (value0 != null)
+            if (destination != null)
             {
-                Module1.CopyNativeBuffer(value0, value1);
+                Module1.CopyNativeBuffer(destination, source);
             }
         }
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static unsafe void DestroyNative(NativeBuffer* value0)
+        public static unsafe void DestroyNative(NativeBuffer* buffer)
         {
-            Module1.DestroyNativeBuffer(value0);
+            Module1.DestroyNativeBuffer(buffer);
         }
     }
 }
