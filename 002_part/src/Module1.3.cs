@@ -22,7 +22,7 @@ internal partial class Module1
 		WireframeSplineSimplifyManagerView wireframeSplineSimplifyManagerView = new WireframeSplineSimplifyManagerView();
 		// GetType is taken from the instance rather than typeof. If a subclass is ever created
 		// here, the field lookup and the error message use the runtime type.
-		Type type = ((object)wireframeSplineSimplifyManagerView).GetType();
+		Type type = wireframeSplineSimplifyManagerView.GetType();
 		// Reads the private _contentLoaded flag by reflection, because WPF generates it as a
 		// private instance field. object.Equals compares the boxed value with false, so only an
 		// explicit false throws. If the type has no such field, GetField returns null and the
@@ -31,14 +31,11 @@ internal partial class Module1
 		{
 			// The message is built from three parts around the type names. For a type A.B it reads
 			// "A.B.InitializeComponent() was never called. B.xaml.cs file could be missing."
-			string str = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string str2 = ".xaml.cs file could be missing.";
 			// Throwing here keeps a view with no loaded layout from ever reaching the caller.
 			// Callers never receive a blank panel.
-			throw new InvalidOperationException(type.FullName + str + name + str2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeSplineSimplifyManagerView).UseLayoutRounding = true;
+		wireframeSplineSimplifyManagerView.UseLayoutRounding = true;
 		// Layout rounding is set just above, only after the check passes. It makes WPF snap sizes
 		// and positions to whole device pixels, so panel edges and text stay sharp.
 		return wireframeSplineSimplifyManagerView;
@@ -51,19 +48,16 @@ internal partial class Module1
 	internal unsafe static WireframeSplineEditManagerView CreateSplineEditManagerView(Controller34.Scope34.ControlPointerAfc* t)
 	{
 		WireframeSplineEditManagerView wireframeSplineEditManagerView = new WireframeSplineEditManagerView();
-		Type type = ((object)wireframeSplineEditManagerView).GetType();
+		Type type = wireframeSplineEditManagerView.GetType();
 		// Only a loaded layout gets past this check. A missing field makes GetValue throw before
 		// any message is built.
 		if (object.Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeSplineEditManagerView), false))
 		{
-			string str = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string str2 = ".xaml.cs file could be missing.";
 			// The full type name comes first so the failing view can be told apart from same-named
 			// types in other namespaces.
-			throw new InvalidOperationException(type.FullName + str + name + str2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeSplineEditManagerView).UseLayoutRounding = true;
+		wireframeSplineEditManagerView.UseLayoutRounding = true;
 		return wireframeSplineEditManagerView;
 	}
 
@@ -74,17 +68,14 @@ internal partial class Module1
 	internal unsafe static DraftingAlignNoteManagerView CreateAlignNoteManagerView(AlignNoteController.AlignNoteLayout.AlignNoteState* t)
 	{
 		DraftingAlignNoteManagerView draftingAlignNoteManagerView = new DraftingAlignNoteManagerView();
-		Type type = ((object)draftingAlignNoteManagerView).GetType();
+		Type type = draftingAlignNoteManagerView.GetType();
 		// Equals here resolves to object.Equals, so the comparison is by value on the boxed flag,
 		// not by reference.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingAlignNoteManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingAlignNoteManagerView).UseLayoutRounding = true;
+		draftingAlignNoteManagerView.UseLayoutRounding = true;
 		return draftingAlignNoteManagerView;
 	}
 
@@ -95,17 +86,14 @@ internal partial class Module1
 	internal unsafe static DraftingSmartDimensionsManagerView CreateSmartDimensionsManagerView(Controller36.Scope36.ControlPointerAfg* t)
 	{
 		DraftingSmartDimensionsManagerView draftingSmartDimensionsManagerView = new DraftingSmartDimensionsManagerView();
-		Type type = ((object)draftingSmartDimensionsManagerView).GetType();
+		Type type = draftingSmartDimensionsManagerView.GetType();
 		// A false flag means the constructor finished without loading its XAML content. That view
 		// would show nothing.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingSmartDimensionsManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingSmartDimensionsManagerView).UseLayoutRounding = true;
+		draftingSmartDimensionsManagerView.UseLayoutRounding = true;
 		return draftingSmartDimensionsManagerView;
 	}
 
@@ -116,17 +104,14 @@ internal partial class Module1
 	internal unsafe static DraftingNoteManagerView CreateNoteManagerView(Controller37.NoteLayout.ControlPointerAfi* t)
 	{
 		DraftingNoteManagerView draftingNoteManagerView = new DraftingNoteManagerView();
-		Type type = ((object)draftingNoteManagerView).GetType();
+		Type type = draftingNoteManagerView.GetType();
 		// The flag is checked on every call, since each call builds a new instance and nothing is
 		// cached.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingNoteManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingNoteManagerView).UseLayoutRounding = true;
+		draftingNoteManagerView.UseLayoutRounding = true;
 		return draftingNoteManagerView;
 	}
 
@@ -137,17 +122,14 @@ internal partial class Module1
 	internal unsafe static DraftingCrossHatchManagerView CreateCrossHatchManagerView(Controller38.CrossHatchLayout.ControlPointerAfk* t)
 	{
 		DraftingCrossHatchManagerView draftingCrossHatchManagerView = new DraftingCrossHatchManagerView();
-		Type type = ((object)draftingCrossHatchManagerView).GetType();
+		Type type = draftingCrossHatchManagerView.GetType();
 		// Reflection runs on every call. Because these helpers only build panels, that cost is
 		// paid once per panel creation.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingCrossHatchManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingCrossHatchManagerView).UseLayoutRounding = true;
+		draftingCrossHatchManagerView.UseLayoutRounding = true;
 		return draftingCrossHatchManagerView;
 	}
 
@@ -157,17 +139,14 @@ internal partial class Module1
 	internal unsafe static DraftingCheckAssociativityManagerView CreateCheckAssociativityManagerView(CheckAssociativityController.CheckAssociativityLayout.CheckAssociativityState* t)
 	{
 		DraftingCheckAssociativityManagerView draftingCheckAssociativityManagerView = new DraftingCheckAssociativityManagerView();
-		Type type = ((object)draftingCheckAssociativityManagerView).GetType();
+		Type type = draftingCheckAssociativityManagerView.GetType();
 		// The check fails on false. It passes on true, and it would also pass on any value that is
 		// not equal to false.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingCheckAssociativityManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingCheckAssociativityManagerView).UseLayoutRounding = true;
+		draftingCheckAssociativityManagerView.UseLayoutRounding = true;
 		return draftingCheckAssociativityManagerView;
 	}
 
@@ -178,17 +157,14 @@ internal partial class Module1
 	internal unsafe static DraftingLeaderManagerView CreateLeaderManagerView(Controller40.LeaderLayout.ControlPointerAfo* t)
 	{
 		DraftingLeaderManagerView draftingLeaderManagerView = new DraftingLeaderManagerView();
-		Type type = ((object)draftingLeaderManagerView).GetType();
+		Type type = draftingLeaderManagerView.GetType();
 		// GetField looks only at instance members that are not public. A public or static
 		// _contentLoaded would not be found, and the call would end in a NullReferenceException.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingLeaderManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingLeaderManagerView).UseLayoutRounding = true;
+		draftingLeaderManagerView.UseLayoutRounding = true;
 		return draftingLeaderManagerView;
 	}
 
@@ -198,17 +174,14 @@ internal partial class Module1
 	internal unsafe static DraftingHoleTableManagerView CreateHoleTableManagerView(Controller41.HoleTableLayout.ControlPointerAfq* t)
 	{
 		DraftingHoleTableManagerView draftingHoleTableManagerView = new DraftingHoleTableManagerView();
-		Type type = ((object)draftingHoleTableManagerView).GetType();
+		Type type = draftingHoleTableManagerView.GetType();
 		// This check must stay ahead of the UseLayoutRounding assignment, so that a view with no
 		// loaded layout is never configured and returned.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(draftingHoleTableManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)draftingHoleTableManagerView).UseLayoutRounding = true;
+		draftingHoleTableManagerView.UseLayoutRounding = true;
 		return draftingHoleTableManagerView;
 	}
 
@@ -218,17 +191,14 @@ internal partial class Module1
 	internal unsafe static WireframeCurveCenterManagerView CreateCurveCenterManagerView(Controller42.CurveCenterLayout.ControlPointerAfs* t)
 	{
 		WireframeCurveCenterManagerView wireframeCurveCenterManagerView = new WireframeCurveCenterManagerView();
-		Type type = ((object)wireframeCurveCenterManagerView).GetType();
+		Type type = wireframeCurveCenterManagerView.GetType();
 		// The field value is boxed as an object, so it is compared with object.Equals rather than
 		// with ==.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveCenterManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveCenterManagerView).UseLayoutRounding = true;
+		wireframeCurveCenterManagerView.UseLayoutRounding = true;
 		return wireframeCurveCenterManagerView;
 	}
 
@@ -239,16 +209,13 @@ internal partial class Module1
 	internal unsafe static WireframeCurveOnOneEdgeManagerView CreateCurveOnOneEdgeManagerView(Controller43.CurveOnOneEdgeLayout.ControlPointerAfu* t)
 	{
 		WireframeCurveOnOneEdgeManagerView wireframeCurveOnOneEdgeManagerView = new WireframeCurveOnOneEdgeManagerView();
-		Type type = ((object)wireframeCurveOnOneEdgeManagerView).GetType();
+		Type type = wireframeCurveOnOneEdgeManagerView.GetType();
 		// Only the layout flag is checked. Named parts inside the view are not checked here.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveOnOneEdgeManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveOnOneEdgeManagerView).UseLayoutRounding = true;
+		wireframeCurveOnOneEdgeManagerView.UseLayoutRounding = true;
 		return wireframeCurveOnOneEdgeManagerView;
 	}
 
@@ -258,17 +225,14 @@ internal partial class Module1
 	internal unsafe static WireframeCurveOnAllEdgesManagerView CreateCurveOnAllEdgesManagerView(Controller44.CurveOnAllEdgesLayout.ControlPointerAfw* t)
 	{
 		WireframeCurveOnAllEdgesManagerView wireframeCurveOnAllEdgesManagerView = new WireframeCurveOnAllEdgesManagerView();
-		Type type = ((object)wireframeCurveOnAllEdgesManagerView).GetType();
+		Type type = wireframeCurveOnAllEdgesManagerView.GetType();
 		// Fails loudly when the generated InitializeComponent did not run, rather than returning
 		// an empty panel.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveOnAllEdgesManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveOnAllEdgesManagerView).UseLayoutRounding = true;
+		wireframeCurveOnAllEdgesManagerView.UseLayoutRounding = true;
 		return wireframeCurveOnAllEdgesManagerView;
 	}
 
@@ -278,17 +242,14 @@ internal partial class Module1
 	internal unsafe static WireframeCurveConstantParameterManagerView CreateCurveConstantParameterManagerView(Controller45.CurveConstantParameterLayout.ControlPointerAfy* t)
 	{
 		WireframeCurveConstantParameterManagerView wireframeCurveConstantParameterManagerView = new WireframeCurveConstantParameterManagerView();
-		Type type = ((object)wireframeCurveConstantParameterManagerView).GetType();
+		Type type = wireframeCurveConstantParameterManagerView.GetType();
 		// Any other failure in the reflection call, such as a null field, escapes as its own
 		// exception type, not as InvalidOperationException.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveConstantParameterManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveConstantParameterManagerView).UseLayoutRounding = true;
+		wireframeCurveConstantParameterManagerView.UseLayoutRounding = true;
 		return wireframeCurveConstantParameterManagerView;
 	}
 
@@ -298,17 +259,14 @@ internal partial class Module1
 	internal unsafe static WireframeCurveFlowlineManagerView CreateCurveFlowlineManagerView(Controller46.CurveFlowlineLayout.ControlPointerAga* t)
 	{
 		WireframeCurveFlowlineManagerView wireframeCurveFlowlineManagerView = new WireframeCurveFlowlineManagerView();
-		Type type = ((object)wireframeCurveFlowlineManagerView).GetType();
+		Type type = wireframeCurveFlowlineManagerView.GetType();
 		// Checks the same private flag that the WPF code generator adds to every XAML-backed
 		// class.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveFlowlineManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveFlowlineManagerView).UseLayoutRounding = true;
+		wireframeCurveFlowlineManagerView.UseLayoutRounding = true;
 		return wireframeCurveFlowlineManagerView;
 	}
 
@@ -318,17 +276,14 @@ internal partial class Module1
 	internal unsafe static WireframeCurveDynamicManagerView CreateCurveDynamicManagerView(Controller47.CurveDynamicLayout.ControlPointerAgc* t)
 	{
 		WireframeCurveDynamicManagerView wireframeCurveDynamicManagerView = new WireframeCurveDynamicManagerView();
-		Type type = ((object)wireframeCurveDynamicManagerView).GetType();
+		Type type = wireframeCurveDynamicManagerView.GetType();
 		// The layout must be loaded before rounding is set. Otherwise the method throws and
 		// nothing is returned.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveDynamicManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveDynamicManagerView).UseLayoutRounding = true;
+		wireframeCurveDynamicManagerView.UseLayoutRounding = true;
 		return wireframeCurveDynamicManagerView;
 	}
 
@@ -338,17 +293,14 @@ internal partial class Module1
 	internal unsafe static WireframeCurveSliceManagerView CreateCurveSliceManagerView(Controller48.CurveSliceLayout.ControlPointerAge* t)
 	{
 		WireframeCurveSliceManagerView wireframeCurveSliceManagerView = new WireframeCurveSliceManagerView();
-		Type type = ((object)wireframeCurveSliceManagerView).GetType();
+		Type type = wireframeCurveSliceManagerView.GetType();
 		// The same reflective check as above. Renaming the generated field would break every
 		// helper in this class at once.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveSliceManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveSliceManagerView).UseLayoutRounding = true;
+		wireframeCurveSliceManagerView.UseLayoutRounding = true;
 		return wireframeCurveSliceManagerView;
 	}
 
@@ -358,16 +310,13 @@ internal partial class Module1
 	internal unsafe static WireframeCurvePartingLineManagerView CreateCurvePartingLineManagerView(Controller49.CurvePartingLineLayout.ControlPointerAgg* t)
 	{
 		WireframeCurvePartingLineManagerView wireframeCurvePartingLineManagerView = new WireframeCurvePartingLineManagerView();
-		Type type = ((object)wireframeCurvePartingLineManagerView).GetType();
+		Type type = wireframeCurvePartingLineManagerView.GetType();
 		// An explicit false flag leads to an InvalidOperationException that names the view type.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurvePartingLineManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurvePartingLineManagerView).UseLayoutRounding = true;
+		wireframeCurvePartingLineManagerView.UseLayoutRounding = true;
 		return wireframeCurvePartingLineManagerView;
 	}
 
@@ -377,16 +326,13 @@ internal partial class Module1
 	internal unsafe static WireframeCurveIntersectionManagerView CreateCurveIntersectionManagerView(Controller50.CurveIntersectionLayout.ControlPointerAgi* t)
 	{
 		WireframeCurveIntersectionManagerView wireframeCurveIntersectionManagerView = new WireframeCurveIntersectionManagerView();
-		Type type = ((object)wireframeCurveIntersectionManagerView).GetType();
+		Type type = wireframeCurveIntersectionManagerView.GetType();
 		// This check keeps a view with no loaded layout from reaching the caller.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveIntersectionManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveIntersectionManagerView).UseLayoutRounding = true;
+		wireframeCurveIntersectionManagerView.UseLayoutRounding = true;
 		return wireframeCurveIntersectionManagerView;
 	}
 
@@ -396,16 +342,13 @@ internal partial class Module1
 	internal unsafe static WireframeCurveSliceAlongCurveManagerView CreateCurveSliceAlongCurveManagerView(Controller51.CurveSliceAlongCurveLayout.ControllerGroup01SlotB* t)
 	{
 		WireframeCurveSliceAlongCurveManagerView wireframeCurveSliceAlongCurveManagerView = new WireframeCurveSliceAlongCurveManagerView();
-		Type type = ((object)wireframeCurveSliceAlongCurveManagerView).GetType();
+		Type type = wireframeCurveSliceAlongCurveManagerView.GetType();
 		// Same verification. The error message names this view's full type.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wireframeCurveSliceAlongCurveManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)wireframeCurveSliceAlongCurveManagerView).UseLayoutRounding = true;
+		wireframeCurveSliceAlongCurveManagerView.UseLayoutRounding = true;
 		return wireframeCurveSliceAlongCurveManagerView;
 	}
 
@@ -415,16 +358,13 @@ internal partial class Module1
 	internal unsafe static SurfaceRuledLoftedManagerView CreateSurfaceRuledLoftedManagerView(Controller52.Scope52.ControllerGroup02SlotB* t)
 	{
 		SurfaceRuledLoftedManagerView surfaceRuledLoftedManagerView = new SurfaceRuledLoftedManagerView();
-		Type type = ((object)surfaceRuledLoftedManagerView).GetType();
+		Type type = surfaceRuledLoftedManagerView.GetType();
 		// A missing _contentLoaded field throws before the message is built.
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceRuledLoftedManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceRuledLoftedManagerView).UseLayoutRounding = true;
+		surfaceRuledLoftedManagerView.UseLayoutRounding = true;
 		return surfaceRuledLoftedManagerView;
 	}
 
@@ -434,15 +374,12 @@ internal partial class Module1
 	internal unsafe static SurfaceRevolvedManagerView CreateSurfaceRevolvedManagerView(Controller53.Scope53.ControllerGroup03SlotB* t)
 	{
 		SurfaceRevolvedManagerView surfaceRevolvedManagerView = new SurfaceRevolvedManagerView();
-		Type type = ((object)surfaceRevolvedManagerView).GetType();
+		Type type = surfaceRevolvedManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceRevolvedManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceRevolvedManagerView).UseLayoutRounding = true;
+		surfaceRevolvedManagerView.UseLayoutRounding = true;
 		return surfaceRevolvedManagerView;
 	}
 
@@ -452,15 +389,12 @@ internal partial class Module1
 	internal unsafe static SurfaceOffsetManagerView CreateSurfaceOffsetManagerView(Controller54.Scope54.ControllerGroup04SlotB* t)
 	{
 		SurfaceOffsetManagerView surfaceOffsetManagerView = new SurfaceOffsetManagerView();
-		Type type = ((object)surfaceOffsetManagerView).GetType();
+		Type type = surfaceOffsetManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceOffsetManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceOffsetManagerView).UseLayoutRounding = true;
+		surfaceOffsetManagerView.UseLayoutRounding = true;
 		return surfaceOffsetManagerView;
 	}
 
@@ -470,15 +404,12 @@ internal partial class Module1
 	internal unsafe static SurfaceSweptManagerView CreateSurfaceSweptManagerView(Controller55.Scope55.ControllerGroup05SlotB* t)
 	{
 		SurfaceSweptManagerView surfaceSweptManagerView = new SurfaceSweptManagerView();
-		Type type = ((object)surfaceSweptManagerView).GetType();
+		Type type = surfaceSweptManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceSweptManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceSweptManagerView).UseLayoutRounding = true;
+		surfaceSweptManagerView.UseLayoutRounding = true;
 		return surfaceSweptManagerView;
 	}
 
@@ -488,15 +419,12 @@ internal partial class Module1
 	internal unsafe static SurfaceNetManagerView CreateSurfaceNetManagerView(Controller56.Scope56.ControllerGroup06SlotB* t)
 	{
 		SurfaceNetManagerView surfaceNetManagerView = new SurfaceNetManagerView();
-		Type type = ((object)surfaceNetManagerView).GetType();
+		Type type = surfaceNetManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceNetManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceNetManagerView).UseLayoutRounding = true;
+		surfaceNetManagerView.UseLayoutRounding = true;
 		return surfaceNetManagerView;
 	}
 
@@ -506,15 +434,12 @@ internal partial class Module1
 	internal unsafe static SurfaceFenceManagerView CreateSurfaceFenceManagerView(Controller57.Scope57.ControllerGroup07SlotB* t)
 	{
 		SurfaceFenceManagerView surfaceFenceManagerView = new SurfaceFenceManagerView();
-		Type type = ((object)surfaceFenceManagerView).GetType();
+		Type type = surfaceFenceManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceFenceManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceFenceManagerView).UseLayoutRounding = true;
+		surfaceFenceManagerView.UseLayoutRounding = true;
 		return surfaceFenceManagerView;
 	}
 
@@ -524,15 +449,12 @@ internal partial class Module1
 	internal unsafe static SurfaceTrimToSurfacesManagerView CreateSurfaceTrimToSurfacesManagerView(Controller58.Scope58.ControllerGroup08SlotB* t)
 	{
 		SurfaceTrimToSurfacesManagerView surfaceTrimToSurfacesManagerView = new SurfaceTrimToSurfacesManagerView();
-		Type type = ((object)surfaceTrimToSurfacesManagerView).GetType();
+		Type type = surfaceTrimToSurfacesManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceTrimToSurfacesManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceTrimToSurfacesManagerView).UseLayoutRounding = true;
+		surfaceTrimToSurfacesManagerView.UseLayoutRounding = true;
 		return surfaceTrimToSurfacesManagerView;
 	}
 
@@ -542,15 +464,12 @@ internal partial class Module1
 	internal unsafe static SurfaceTrimToCurvesManagerView CreateSurfaceTrimToCurvesManagerView(Controller59.Scope59.ControllerGroup09SlotB* t)
 	{
 		SurfaceTrimToCurvesManagerView surfaceTrimToCurvesManagerView = new SurfaceTrimToCurvesManagerView();
-		Type type = ((object)surfaceTrimToCurvesManagerView).GetType();
+		Type type = surfaceTrimToCurvesManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceTrimToCurvesManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceTrimToCurvesManagerView).UseLayoutRounding = true;
+		surfaceTrimToCurvesManagerView.UseLayoutRounding = true;
 		return surfaceTrimToCurvesManagerView;
 	}
 
@@ -560,15 +479,12 @@ internal partial class Module1
 	internal unsafe static SurfaceTrimToPlaneManagerView CreateSurfaceTrimToPlaneManagerView(Controller60.Scope60.ControllerGroup10SlotB* t)
 	{
 		SurfaceTrimToPlaneManagerView surfaceTrimToPlaneManagerView = new SurfaceTrimToPlaneManagerView();
-		Type type = ((object)surfaceTrimToPlaneManagerView).GetType();
+		Type type = surfaceTrimToPlaneManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceTrimToPlaneManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceTrimToPlaneManagerView).UseLayoutRounding = true;
+		surfaceTrimToPlaneManagerView.UseLayoutRounding = true;
 		return surfaceTrimToPlaneManagerView;
 	}
 
@@ -578,15 +494,12 @@ internal partial class Module1
 	internal unsafe static SurfaceTrimmedEdgeExtendManagerView CreateSurfaceTrimmedEdgeExtendManagerView(Controller61.Scope61.ControllerGroup11SlotB* t)
 	{
 		SurfaceTrimmedEdgeExtendManagerView surfaceTrimmedEdgeExtendManagerView = new SurfaceTrimmedEdgeExtendManagerView();
-		Type type = ((object)surfaceTrimmedEdgeExtendManagerView).GetType();
+		Type type = surfaceTrimmedEdgeExtendManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceTrimmedEdgeExtendManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceTrimmedEdgeExtendManagerView).UseLayoutRounding = true;
+		surfaceTrimmedEdgeExtendManagerView.UseLayoutRounding = true;
 		return surfaceTrimmedEdgeExtendManagerView;
 	}
 
@@ -596,15 +509,12 @@ internal partial class Module1
 	internal unsafe static SurfaceExtendManagerView CreateSurfaceExtendManagerView(Controller62.Scope62.ControllerGroup12SlotB* t)
 	{
 		SurfaceExtendManagerView surfaceExtendManagerView = new SurfaceExtendManagerView();
-		Type type = ((object)surfaceExtendManagerView).GetType();
+		Type type = surfaceExtendManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceExtendManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceExtendManagerView).UseLayoutRounding = true;
+		surfaceExtendManagerView.UseLayoutRounding = true;
 		return surfaceExtendManagerView;
 	}
 
@@ -614,15 +524,12 @@ internal partial class Module1
 	internal unsafe static SurfaceFromSolidsManagerView CreateSurfaceFromSolidsManagerView(Controller63.Scope63.ControllerGroup13SlotB* t)
 	{
 		SurfaceFromSolidsManagerView surfaceFromSolidsManagerView = new SurfaceFromSolidsManagerView();
-		Type type = ((object)surfaceFromSolidsManagerView).GetType();
+		Type type = surfaceFromSolidsManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceFromSolidsManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceFromSolidsManagerView).UseLayoutRounding = true;
+		surfaceFromSolidsManagerView.UseLayoutRounding = true;
 		return surfaceFromSolidsManagerView;
 	}
 
@@ -632,15 +539,12 @@ internal partial class Module1
 	internal unsafe static SurfaceFlatBoundaryManagerView CreateSurfaceFlatBoundaryManagerView(Controller64.Scope64.ControllerGroup14SlotB* t)
 	{
 		SurfaceFlatBoundaryManagerView surfaceFlatBoundaryManagerView = new SurfaceFlatBoundaryManagerView();
-		Type type = ((object)surfaceFlatBoundaryManagerView).GetType();
+		Type type = surfaceFlatBoundaryManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceFlatBoundaryManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceFlatBoundaryManagerView).UseLayoutRounding = true;
+		surfaceFlatBoundaryManagerView.UseLayoutRounding = true;
 		return surfaceFlatBoundaryManagerView;
 	}
 
@@ -650,15 +554,12 @@ internal partial class Module1
 	internal unsafe static SurfaceFillHolesManagerView CreateSurfaceFillHolesManagerView(Controller65.Scope65.ControllerGroup15SlotB* t)
 	{
 		SurfaceFillHolesManagerView surfaceFillHolesManagerView = new SurfaceFillHolesManagerView();
-		Type type = ((object)surfaceFillHolesManagerView).GetType();
+		Type type = surfaceFillHolesManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceFillHolesManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceFillHolesManagerView).UseLayoutRounding = true;
+		surfaceFillHolesManagerView.UseLayoutRounding = true;
 		return surfaceFillHolesManagerView;
 	}
 
@@ -668,15 +569,12 @@ internal partial class Module1
 	internal unsafe static SurfaceSplitManagerView CreateSurfaceSplitManagerView(Controller66.Scope66.ControllerGroup16SlotB* t)
 	{
 		SurfaceSplitManagerView surfaceSplitManagerView = new SurfaceSplitManagerView();
-		Type type = ((object)surfaceSplitManagerView).GetType();
+		Type type = surfaceSplitManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceSplitManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceSplitManagerView).UseLayoutRounding = true;
+		surfaceSplitManagerView.UseLayoutRounding = true;
 		return surfaceSplitManagerView;
 	}
 
@@ -687,15 +585,12 @@ internal partial class Module1
 	internal unsafe static SurfaceUntrimManagerView CreateSurfaceUntrimManagerView(RecordSetOneController.RecordSetOneHandles.ControllerGroup17SlotB* t)
 	{
 		SurfaceUntrimManagerView surfaceUntrimManagerView = new SurfaceUntrimManagerView();
-		Type type = ((object)surfaceUntrimManagerView).GetType();
+		Type type = surfaceUntrimManagerView.GetType();
 		if (Equals(type.GetField("_contentLoaded", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(surfaceUntrimManagerView), false))
 		{
-			string text = ".InitializeComponent() was never called. ";
-			string name = type.Name;
-			string text2 = ".xaml.cs file could be missing.";
-			throw new InvalidOperationException(type.FullName + text + name + text2);
+			throw new InvalidOperationException(type.FullName + ".InitializeComponent() was never called. " + type.Name + ".xaml.cs file could be missing.");
 		}
-		((FrameworkElement)surfaceUntrimManagerView).UseLayoutRounding = true;
+		surfaceUntrimManagerView.UseLayoutRounding = true;
 		// Reached only when the layout flag was not false. Rounding has already been turned on at
 		// this point.
 		return surfaceUntrimManagerView;
