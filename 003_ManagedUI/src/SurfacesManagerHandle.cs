@@ -15,17 +15,17 @@ public sealed unsafe partial class SurfacesManagerHandle : IDisposable
     {
         // Reads the first pointer-sized field of the block, so the block must be allocated before
         // this is called.
-        ISurfaceTrimToSurfacesManager* item1 = *(ISurfaceTrimToSurfacesManager**)pPtr;
+        ISurfaceTrimToSurfacesManager* result = *(ISurfaceTrimToSurfacesManager**)pPtr;
         GC.KeepAlive(this);
-        return item1;
+        return result;
     }
 
     [SpecialName]
     public ISurfaceTrimToSurfacesManager* op_MemberSelection()
     {
-        ISurfaceTrimToSurfacesManager* item1 = *(ISurfaceTrimToSurfacesManager**)pPtr;
+        ISurfaceTrimToSurfacesManager* result = *(ISurfaceTrimToSurfacesManager**)pPtr;
         GC.KeepAlive(this);
-        return item1;
+        return result;
     }
 
     public void reset()

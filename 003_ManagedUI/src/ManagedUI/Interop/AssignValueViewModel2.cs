@@ -36,13 +36,12 @@ namespace ManagedUI.Interop
                 {
                     RegisterCommandDestroyer(command => AssignValueCommand = command);
                 }
-                var item1 = m_AssignValueCommand;
-                if (item1 != value)
+                var oldValue = m_AssignValueCommand;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_AssignValueCommand = value;
                     RaisePropertyChanged("AssignValueCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }

@@ -37,12 +37,12 @@ namespace ManagedUI.Interop
         /// </summary>
         private void ReleaseResources()
         {
-            var item1 = m_CommandDestroyer;
-            if (item1 != null)
+            var commandDestroyer = m_CommandDestroyer;
+            if (commandDestroyer != null)
             {
                 // One call with null reaches every combined command setter; the field is then
                 // cleared so a second release does not repeat it.
-                item1(null);
+                commandDestroyer(null);
                 m_CommandDestroyer = null;
             }
             foreach (var destroyer in m_PropertyDestroyers)
@@ -81,10 +81,10 @@ namespace ManagedUI.Interop
         {
             // Copying to a local first means a handler removed on another thread between the check
             // and the call cannot cause a null call.
-            var item1 = m_PropertyChanged;
-            if (item1 != null)
+            var propertyChanged = m_PropertyChanged;
+            if (propertyChanged != null)
             {
-                item1(sender, args);
+                propertyChanged(sender, args);
             }
         }
 
@@ -115,10 +115,10 @@ namespace ManagedUI.Interop
         [SpecialName]
         protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
-            var item1 = m_ErrorsChanged;
-            if (item1 != null)
+            var errorsChanged = m_ErrorsChanged;
+            if (errorsChanged != null)
             {
-                item1(sender, args);
+                errorsChanged(sender, args);
             }
         }
 
@@ -133,9 +133,9 @@ namespace ManagedUI.Interop
             {
                 // Raw pointer is valid only while this object is undisposed; KeepAlive stops
                 // collection before the pointer is read.
-                global::ISurfaceTrimToPlaneManager.IEditableDirectionMethod* item1 = m_spNativeModel.GetNativeDirectionModel();
+                global::ISurfaceTrimToPlaneManager.IEditableDirectionMethod* result = m_spNativeModel.GetNativeDirectionModel();
                 GC.KeepAlive(this);
-                return item1;
+                return result;
             }
         }
 

@@ -32,15 +32,14 @@ namespace ManagedUI.Interop
                 {
                     RegisterCommandDestroyer(command => EnterKeyCommand = command);
                 }
-                var item1 = m_EnterKeyCommand;
+                var oldValue = m_EnterKeyCommand;
                 // Same rule as the other command properties: the same instance is ignored and a
                 // replaced command is disposed if it can be.
-                if (item1 != value)
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_EnterKeyCommand = value;
                     RaisePropertyChanged("EnterKeyCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }

@@ -25,8 +25,7 @@ namespace ManagedUI.Interop
 			get{ return m_EnterKeyCommand; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					// Registering the setter means that when the model is released the destroyer
 					// calls it with null, which clears the command and disposes it. Each non-null
@@ -35,16 +34,14 @@ namespace ManagedUI.Interop
 				}
 				// Reassigning the same instance raises no change notification and does not dispose
 				// the command that is still in use.
-				bool flag2 = m_EnterKeyCommand != value;
-				if (flag2)
+				if (m_EnterKeyCommand != value)
 				{
 					ICommand enterKeyCommand = m_EnterKeyCommand;
 					m_EnterKeyCommand = value;
 					// Listeners are notified before the old command is disposed, so bindings move
 					// off it before it becomes unusable.
 					RaisePropertyChanged("EnterKeyCommand");
-					bool flag3 = enterKeyCommand is IDisposable;
-					if (flag3)
+					if (enterKeyCommand is IDisposable)
 					{
 						(enterKeyCommand as IDisposable).Dispose();
 					}

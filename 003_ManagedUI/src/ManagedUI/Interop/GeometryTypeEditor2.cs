@@ -28,23 +28,20 @@ namespace ManagedUI.Interop
 			get{ return m_AssignValueCommand; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					// When the model is released, the registered setter is called with null, which
 					// clears the command and disposes the old one.
 					RegisterCommandDestroyer(command => AssignValueCommand = command);
 				}
-				bool flag2 = m_AssignValueCommand != value;
-				if (flag2)
+				if (m_AssignValueCommand != value)
 				{
 					ICommand assignValueCommand = m_AssignValueCommand;
 					m_AssignValueCommand = value;
 					// The change is raised before the old command is disposed, so the binding
 					// never keeps a disposed command.
 					RaisePropertyChanged("AssignValueCommand");
-					bool flag3 = assignValueCommand is IDisposable;
-					if (flag3)
+					if (assignValueCommand is IDisposable)
 					{
 						(assignValueCommand as IDisposable).Dispose();
 					}

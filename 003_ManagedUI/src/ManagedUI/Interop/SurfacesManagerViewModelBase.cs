@@ -41,10 +41,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private void ReleaseResources()
         {
-            var item1 = m_CommandDestroyer;
-            if (item1 != null)
+            var commandDestroyer = m_CommandDestroyer;
+            if (commandDestroyer != null)
             {
-                item1(null);
+                commandDestroyer(null);
                 // Clearing the field makes a repeated release skip the command setters.
                 m_CommandDestroyer = null;
             }
@@ -80,10 +80,10 @@ namespace ManagedUI.Interop
         [SpecialName]
         protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
         {
-            var item1 = m_PropertyChanged;
-            if (item1 != null)
+            var propertyChanged = m_PropertyChanged;
+            if (propertyChanged != null)
             {
-                item1(sender, args);
+                propertyChanged(sender, args);
             }
         }
 
@@ -111,10 +111,10 @@ namespace ManagedUI.Interop
         [SpecialName]
         protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
         {
-            var item1 = m_ErrorsChanged;
-            if (item1 != null)
+            var errorsChanged = m_ErrorsChanged;
+            if (errorsChanged != null)
             {
-                item1(sender, args);
+                errorsChanged(sender, args);
             }
         }
 
@@ -129,9 +129,9 @@ namespace ManagedUI.Interop
             {
                 // The pointer comes from the holder; using it after Dispose is not covered by this
                 // class.
-                global::ISurfaceTrimToSurfacesManager* item1 = m_spNativeModel.GetHandle();
+                global::ISurfaceTrimToSurfacesManager* result = m_spNativeModel.GetHandle();
                 GC.KeepAlive(this);
-                return item1;
+                return result;
             }
         }
 

@@ -11,16 +11,16 @@ public sealed partial class TrimToSurfacesTrimMethodHandle : System.IDisposable 
     /// is in progress.
     /// </summary>
     public unsafe ISurfaceTrimToSurfacesManager.IEditableTrimMethod* GetModelPointer() {
-        ISurfaceTrimToSurfacesManager.IEditableTrimMethod* ptr1 = (*((ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)(pPtr)));
+        ISurfaceTrimToSurfacesManager.IEditableTrimMethod* result = (*((ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)(pPtr)));
         GC.KeepAlive(this);
-        return ptr1;
+        return result;
     }
     
     [System.Runtime.CompilerServices.SpecialName]
     public unsafe ISurfaceTrimToSurfacesManager.IEditableTrimMethod* op_MemberSelection() {
-        ISurfaceTrimToSurfacesManager.IEditableTrimMethod* ptr1 = (*((ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)(pPtr)));
+        ISurfaceTrimToSurfacesManager.IEditableTrimMethod* result = (*((ISurfaceTrimToSurfacesManager.IEditableTrimMethod**)(pPtr)));
         GC.KeepAlive(this);
-        return ptr1;
+        return result;
     }
     
     /// <summary>
@@ -300,14 +300,14 @@ namespace ManagedUI.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.EnterKeyCommand = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_EnterKeyCommand != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_EnterKeyCommand;
+                    System.Windows.Input.ICommand oldValue = this.m_EnterKeyCommand;
                     this.m_EnterKeyCommand = value;
                     this.RaisePropertyChanged("EnterKeyCommand");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -406,14 +406,14 @@ namespace ManagedUI.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.AssignValueCommand = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_AssignValueCommand != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_AssignValueCommand;
+                    System.Windows.Input.ICommand oldValue = this.m_AssignValueCommand;
                     this.m_AssignValueCommand = value;
                     this.RaisePropertyChanged("AssignValueCommand");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -578,16 +578,16 @@ namespace ZENVEVEL.Interop {
                 if ((((object)(value)) != null)) {
                     this.RegisterEntityReferencesDestroyer(new System.Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection>(collection => this.SurfaceSet1 = collection));
                 }
-                MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValueDisposable_1;
+                MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection disposable;
                 // Compared by reference with object casts, so any user-defined equality on the
                 // collection type is bypassed.
                 if ((((object)(this.m_SurfaceSet1)) != ((object)(value)))) {
-                    MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet1;
+                    MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue = this.m_SurfaceSet1;
                     this.m_SurfaceSet1 = value;
                     this.RaisePropertyChanged("SurfaceSet1");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((((object)(oldValueDisposable_1)) != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((((object)(disposable)) != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -602,14 +602,14 @@ namespace ZENVEVEL.Interop {
                 if ((((object)(value)) != null)) {
                     this.RegisterEntityReferencesDestroyer(new System.Action<MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection>(collection => this.SurfaceSet2 = collection));
                 }
-                MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValueDisposable_1;
+                MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection disposable;
                 if ((((object)(this.m_SurfaceSet2)) != ((object)(value)))) {
-                    MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue_1 = this.m_SurfaceSet2;
+                    MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection oldValue = this.m_SurfaceSet2;
                     this.m_SurfaceSet2 = value;
                     this.RaisePropertyChanged("SurfaceSet2");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((((object)(oldValueDisposable_1)) != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((((object)(disposable)) != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -626,14 +626,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterTrimMethodDestroyer(new System.Action<EditableTrimMethodViewModel>(viewModel => this.TrimOptionAs = viewModel));
                 }
-                ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel oldValueDisposable_1;
+                ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel disposable;
                 if ((((object)(this.m_TrimOptionAs)) != ((object)(value)))) {
-                    ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel oldValue_1 = this.m_TrimOptionAs;
+                    ZENVEVEL.Interop.SurfaceTrimToSurfacesManagerViewModel.EditableTrimMethodViewModel oldValue = this.m_TrimOptionAs;
                     this.m_TrimOptionAs = value;
                     this.RaisePropertyChanged("TrimOptionAs");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((oldValueDisposable_1 != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((disposable != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -650,14 +650,14 @@ namespace ZENVEVEL.Interop {
                 if ((((object)(value)) != null)) {
                     this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.ExtendCurvesToEdge = viewModel));
                 }
-                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                ManagedUI.Interop.EditableBoolViewModel disposable;
                 if ((((object)(this.m_ExtendCurvesToEdge)) != ((object)(value)))) {
-                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_ExtendCurvesToEdge;
+                    ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_ExtendCurvesToEdge;
                     this.m_ExtendCurvesToEdge = value;
                     this.RaisePropertyChanged("ExtendCurvesToEdge");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((((object)(oldValueDisposable_1)) != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((((object)(disposable)) != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -672,14 +672,14 @@ namespace ZENVEVEL.Interop {
                 if ((((object)(value)) != null)) {
                     this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.SplitModel = viewModel));
                 }
-                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                ManagedUI.Interop.EditableBoolViewModel disposable;
                 if ((((object)(this.m_SplitModel)) != ((object)(value)))) {
-                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_SplitModel;
+                    ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_SplitModel;
                     this.m_SplitModel = value;
                     this.RaisePropertyChanged("SplitModel");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((((object)(oldValueDisposable_1)) != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((((object)(disposable)) != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -694,14 +694,14 @@ namespace ZENVEVEL.Interop {
                 if ((((object)(value)) != null)) {
                     this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.UseCurrentAttributes = viewModel));
                 }
-                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                ManagedUI.Interop.EditableBoolViewModel disposable;
                 if ((((object)(this.m_UseCurrentAttributes)) != ((object)(value)))) {
-                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_UseCurrentAttributes;
+                    ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_UseCurrentAttributes;
                     this.m_UseCurrentAttributes = value;
                     this.RaisePropertyChanged("UseCurrentAttributes");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((((object)(oldValueDisposable_1)) != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((((object)(disposable)) != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -716,14 +716,14 @@ namespace ZENVEVEL.Interop {
                 if ((((object)(value)) != null)) {
                     this.RegisterBoolPropertyDestroyer(new System.Action<ManagedUI.Interop.EditableBoolViewModel>(viewModel => this.KeepOriginalSurface = viewModel));
                 }
-                ManagedUI.Interop.EditableBoolViewModel oldValueDisposable_1;
+                ManagedUI.Interop.EditableBoolViewModel disposable;
                 if ((((object)(this.m_KeepOriginalSurface)) != ((object)(value)))) {
-                    ManagedUI.Interop.EditableBoolViewModel oldValue_1 = this.m_KeepOriginalSurface;
+                    ManagedUI.Interop.EditableBoolViewModel oldValue = this.m_KeepOriginalSurface;
                     this.m_KeepOriginalSurface = value;
                     this.RaisePropertyChanged("KeepOriginalSurface");
-                    oldValueDisposable_1 = oldValue_1;
-                    if ((((object)(oldValueDisposable_1)) != null)) {
-                        ((System.IDisposable)(oldValueDisposable_1)).Dispose();
+                    disposable = oldValue;
+                    if ((((object)(disposable)) != null)) {
+                        ((System.IDisposable)(disposable)).Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -739,14 +739,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.RemoveSurfaces1Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_RemoveSurfaces1Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_RemoveSurfaces1Command;
+                    System.Windows.Input.ICommand oldValue = this.m_RemoveSurfaces1Command;
                     this.m_RemoveSurfaces1Command = value;
                     this.RaisePropertyChanged("RemoveSurfaces1Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -762,14 +762,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.KeepSideSurfaces1Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_KeepSideSurfaces1Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_KeepSideSurfaces1Command;
+                    System.Windows.Input.ICommand oldValue = this.m_KeepSideSurfaces1Command;
                     this.m_KeepSideSurfaces1Command = value;
                     this.RaisePropertyChanged("KeepSideSurfaces1Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -785,14 +785,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.SelectSurfaces1Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_SelectSurfaces1Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_SelectSurfaces1Command;
+                    System.Windows.Input.ICommand oldValue = this.m_SelectSurfaces1Command;
                     this.m_SelectSurfaces1Command = value;
                     this.RaisePropertyChanged("SelectSurfaces1Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -808,14 +808,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.ReselectSurfaces1Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_ReselectSurfaces1Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_ReselectSurfaces1Command;
+                    System.Windows.Input.ICommand oldValue = this.m_ReselectSurfaces1Command;
                     this.m_ReselectSurfaces1Command = value;
                     this.RaisePropertyChanged("ReselectSurfaces1Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -831,14 +831,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.RemoveSurfaces2Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_RemoveSurfaces2Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_RemoveSurfaces2Command;
+                    System.Windows.Input.ICommand oldValue = this.m_RemoveSurfaces2Command;
                     this.m_RemoveSurfaces2Command = value;
                     this.RaisePropertyChanged("RemoveSurfaces2Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -854,14 +854,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.KeepSideSurfaces2Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_KeepSideSurfaces2Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_KeepSideSurfaces2Command;
+                    System.Windows.Input.ICommand oldValue = this.m_KeepSideSurfaces2Command;
                     this.m_KeepSideSurfaces2Command = value;
                     this.RaisePropertyChanged("KeepSideSurfaces2Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -877,14 +877,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.SelectSurfaces2Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_SelectSurfaces2Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_SelectSurfaces2Command;
+                    System.Windows.Input.ICommand oldValue = this.m_SelectSurfaces2Command;
                     this.m_SelectSurfaces2Command = value;
                     this.RaisePropertyChanged("SelectSurfaces2Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -900,14 +900,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.ReselectSurfaces2Command = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_ReselectSurfaces2Command != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_ReselectSurfaces2Command;
+                    System.Windows.Input.ICommand oldValue = this.m_ReselectSurfaces2Command;
                     this.m_ReselectSurfaces2Command = value;
                     this.RaisePropertyChanged("ReselectSurfaces2Command");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -923,14 +923,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List1GotFocusCommand = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_List1GotFocusCommand != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_List1GotFocusCommand;
+                    System.Windows.Input.ICommand oldValue = this.m_List1GotFocusCommand;
                     this.m_List1GotFocusCommand = value;
                     this.RaisePropertyChanged("List1GotFocusCommand");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -946,14 +946,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List1LostFocusCommand = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_List1LostFocusCommand != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_List1LostFocusCommand;
+                    System.Windows.Input.ICommand oldValue = this.m_List1LostFocusCommand;
                     this.m_List1LostFocusCommand = value;
                     this.RaisePropertyChanged("List1LostFocusCommand");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -969,14 +969,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List2GotFocusCommand = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_List2GotFocusCommand != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_List2GotFocusCommand;
+                    System.Windows.Input.ICommand oldValue = this.m_List2GotFocusCommand;
                     this.m_List2GotFocusCommand = value;
                     this.RaisePropertyChanged("List2GotFocusCommand");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -992,14 +992,14 @@ namespace ZENVEVEL.Interop {
                 if ((value != null)) {
                     this.RegisterCommandDestroyer(new System.Action<ICommand>(command => this.List2LostFocusCommand = command));
                 }
-                System.IDisposable oldValueDisposable_1;
+                System.IDisposable disposable;
                 if ((this.m_List2LostFocusCommand != value)) {
-                    System.Windows.Input.ICommand oldValue_1 = this.m_List2LostFocusCommand;
+                    System.Windows.Input.ICommand oldValue = this.m_List2LostFocusCommand;
                     this.m_List2LostFocusCommand = value;
                     this.RaisePropertyChanged("List2LostFocusCommand");
-                    oldValueDisposable_1 = (oldValue_1 as System.IDisposable);
-                    if ((oldValueDisposable_1 != null)) {
-                        oldValueDisposable_1.Dispose();
+                    disposable = (oldValue as System.IDisposable);
+                    if ((disposable != null)) {
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);

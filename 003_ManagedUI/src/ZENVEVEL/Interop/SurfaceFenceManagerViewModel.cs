@@ -119,21 +119,18 @@ namespace ZENVEVEL.Interop
 			get{ return m_RechainAllCommand; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					// When the model is released, this registration sets the command to null,
 					// which disposes the previous one.
 					RegisterCommandDestroyer(command => RechainAllCommand = command);
 				}
-				bool flag2 = m_RechainAllCommand != value;
-				if (flag2)
+				if (m_RechainAllCommand != value)
 				{
 					ICommand rechainAllCommand = m_RechainAllCommand;
 					m_RechainAllCommand = value;
 					RaisePropertyChanged("RechainAllCommand");
-					bool flag3 = rechainAllCommand is IDisposable;
-					if (flag3)
+					if (rechainAllCommand is IDisposable)
 					{
 						(rechainAllCommand as IDisposable).Dispose();
 					}
@@ -148,19 +145,16 @@ namespace ZENVEVEL.Interop
 			get{ return m_ReselectSurfaceCommand; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					RegisterCommandDestroyer(command => ReselectSurfaceCommand = command);
 				}
-				bool flag2 = m_ReselectSurfaceCommand != value;
-				if (flag2)
+				if (m_ReselectSurfaceCommand != value)
 				{
 					ICommand reselectSurfaceCommand = m_ReselectSurfaceCommand;
 					m_ReselectSurfaceCommand = value;
 					RaisePropertyChanged("ReselectSurfaceCommand");
-					bool flag3 = reselectSurfaceCommand is IDisposable;
-					if (flag3)
+					if (reselectSurfaceCommand is IDisposable)
 					{
 						(reselectSurfaceCommand as IDisposable).Dispose();
 					}
@@ -175,19 +169,16 @@ namespace ZENVEVEL.Interop
 			get{ return m_SetMethodCommand; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					RegisterCommandDestroyer(command => SetMethodCommand = command);
 				}
-				bool flag2 = m_SetMethodCommand != value;
-				if (flag2)
+				if (m_SetMethodCommand != value)
 				{
 					ICommand setMethodCommand = m_SetMethodCommand;
 					m_SetMethodCommand = value;
 					RaisePropertyChanged("SetMethodCommand");
-					bool flag3 = setMethodCommand is IDisposable;
-					if (flag3)
+					if (setMethodCommand is IDisposable)
 					{
 						(setMethodCommand as IDisposable).Dispose();
 					}
@@ -201,15 +192,13 @@ namespace ZENVEVEL.Interop
 			get{ return m_StartHeight; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					// When the model is released, the destroyer sets this to null, which disposes
 					// the current view model through the branch below.
 					RegisterDoubleDestroyer(viewModel => StartHeight = viewModel);
 				}
-				bool flag2 = m_StartHeight != value;
-				if (flag2)
+				if (m_StartHeight != value)
 				{
 					EditableDoubleViewModel startHeight = m_StartHeight;
 					m_StartHeight = value;
@@ -226,13 +215,11 @@ namespace ZENVEVEL.Interop
 			get{ return m_EndHeight; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					RegisterDoubleDestroyer(viewModel => EndHeight = viewModel);
 				}
-				bool flag2 = m_EndHeight != value;
-				if (flag2)
+				if (m_EndHeight != value)
 				{
 					EditableDoubleViewModel endHeight = m_EndHeight;
 					m_EndHeight = value;
@@ -248,13 +235,11 @@ namespace ZENVEVEL.Interop
 			get{ return m_StartAngle; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					RegisterDoubleDestroyer(viewModel => StartAngle = viewModel);
 				}
-				bool flag2 = m_StartAngle != value;
-				if (flag2)
+				if (m_StartAngle != value)
 				{
 					EditableDoubleViewModel startAngle = m_StartAngle;
 					m_StartAngle = value;
@@ -270,13 +255,11 @@ namespace ZENVEVEL.Interop
 			get{ return m_EndAngle; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					RegisterDoubleDestroyer(viewModel => EndAngle = viewModel);
 				}
-				bool flag2 = m_EndAngle != value;
-				if (flag2)
+				if (m_EndAngle != value)
 				{
 					EditableDoubleViewModel endAngle = m_EndAngle;
 					m_EndAngle = value;
@@ -292,15 +275,13 @@ namespace ZENVEVEL.Interop
 			get{ return m_GeometryTypeAs; }
 			private set
 			{
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					// Disposing the replaced view model also disposes its native handles through
 					// the base Dispose.
 					RegisterEditableGeometryTypeDestroyer(viewModel => GeometryTypeAs = viewModel);
 				}
-				bool flag2 = m_GeometryTypeAs != value;
-				if (flag2)
+				if (m_GeometryTypeAs != value)
 				{
 					EditableGeometryTypeViewModel geometryTypeAs = m_GeometryTypeAs;
 					m_GeometryTypeAs = value;

@@ -118,10 +118,10 @@ namespace ZENVEVEL.Interop
                     this.RaisePropertyChanged("AddFlowSurfaceCommand");
                     // Only commands that implement IDisposable are disposed. Other commands are
                     // just dropped.
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 // Keeps this view model reachable until the setter has finished.
@@ -146,10 +146,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_RemoveFlowSurfaceCommand;
                     this.m_RemoveFlowSurfaceCommand = value;
                     this.RaisePropertyChanged("RemoveFlowSurfaceCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -173,10 +173,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_ReselectAllFlowSurfacesCommand;
                     this.m_ReselectAllFlowSurfacesCommand = value;
                     this.RaisePropertyChanged("ReselectAllFlowSurfacesCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -200,10 +200,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_FlowSurfacesListGotFocusCommand;
                     this.m_FlowSurfacesListGotFocusCommand = value;
                     this.RaisePropertyChanged("FlowSurfacesListGotFocusCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -227,10 +227,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_FlowSurfacesListLostFocusCommand;
                     this.m_FlowSurfacesListLostFocusCommand = value;
                     this.RaisePropertyChanged("FlowSurfacesListLostFocusCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -254,10 +254,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_AddTargetSurfaceCommand;
                     this.m_AddTargetSurfaceCommand = value;
                     this.RaisePropertyChanged("AddTargetSurfaceCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -281,10 +281,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_RemoveTargetSurfaceCommand;
                     this.m_RemoveTargetSurfaceCommand = value;
                     this.RaisePropertyChanged("RemoveTargetSurfaceCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -308,10 +308,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_ReselectAllTargetSurfacesCommand;
                     this.m_ReselectAllTargetSurfacesCommand = value;
                     this.RaisePropertyChanged("ReselectAllTargetSurfacesCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -335,10 +335,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_TargetSurfacesListGotFocusCommand;
                     this.m_TargetSurfacesListGotFocusCommand = value;
                     this.RaisePropertyChanged("TargetSurfacesListGotFocusCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -362,10 +362,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_TargetSurfacesListLostFocusCommand;
                     this.m_TargetSurfacesListLostFocusCommand = value;
                     this.RaisePropertyChanged("TargetSurfacesListLostFocusCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -389,10 +389,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_EnumProjectionByCommand;
                     this.m_EnumProjectionByCommand = value;
                     this.RaisePropertyChanged("EnumProjectionByCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);
@@ -416,10 +416,10 @@ namespace ZENVEVEL.Interop
                     ICommand oldValue = m_PreviewCommand;
                     this.m_PreviewCommand = value;
                     this.RaisePropertyChanged("PreviewCommand");
-                    IDisposable local1 = oldValue as IDisposable;
-                    if (local1 != null)
+                    IDisposable disposable = oldValue as IDisposable;
+                    if (disposable != null)
                     {
-                        local1.Dispose();
+                        disposable.Dispose();
                     }
                 }
                 GC.KeepAlive(this);

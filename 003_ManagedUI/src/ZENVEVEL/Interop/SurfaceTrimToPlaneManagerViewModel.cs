@@ -92,17 +92,16 @@ namespace ZENVEVEL.Interop
                     // assignments leave several entries that all set null on release.
                     RegisterEntityReferencesDestroyer(references => EntityReferences = references);
                 }
-                var item1 = m_EntityReferences;
+                var oldValue = m_EntityReferences;
                 // Assigning the same instance again neither raises a change nor disposes it;
                 // without this check the live child would be disposed.
-                if (item1 != value)
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_EntityReferences = value;
                     // Listeners are told of the new value before the old one is disposed, so
                     // bindings have moved off the old child when it is torn down.
                     RaisePropertyChanged("EntityReferences");
-                    ((IDisposable)item2)?.Dispose();
+                    ((IDisposable)oldValue)?.Dispose();
                 }
                 // Keeps this object reachable until the setter finishes, so a finalizer cannot run
                 // while native-backed members are still in use.
@@ -124,13 +123,12 @@ namespace ZENVEVEL.Interop
                     // disposes the current plane selector.
                     RegisterPlaneSelectionDestroyer(selector => PlaneSelector = selector);
                 }
-                var item1 = m_PlaneSelector;
-                if (item1 != value)
+                var oldValue = m_PlaneSelector;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_PlaneSelector = value;
                     RaisePropertyChanged("PlaneSelector");
-                    ((IDisposable)item2)?.Dispose();
+                    ((IDisposable)oldValue)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -150,13 +148,12 @@ namespace ZENVEVEL.Interop
                     // during release.
                     RegisterDirectionMethodDestroyer(direction => DirectionAs = direction);
                 }
-                var item1 = m_DirectionAs;
-                if (item1 != value)
+                var oldValue = m_DirectionAs;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_DirectionAs = value;
                     RaisePropertyChanged("DirectionAs");
-                    ((IDisposable)item2)?.Dispose();
+                    ((IDisposable)oldValue)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -176,13 +173,12 @@ namespace ZENVEVEL.Interop
                     // its own property.
                     RegisterBoolDestroyer(flag => SplitModel = flag);
                 }
-                var item1 = m_SplitModel;
-                if (item1 != value)
+                var oldValue = m_SplitModel;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_SplitModel = value;
                     RaisePropertyChanged("SplitModel");
-                    ((IDisposable)item2)?.Dispose();
+                    ((IDisposable)oldValue)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -200,13 +196,12 @@ namespace ZENVEVEL.Interop
                 {
                     RegisterBoolDestroyer(flag => UseCurrentAttributes = flag);
                 }
-                var item1 = m_UseCurrentAttributes;
-                if (item1 != value)
+                var oldValue = m_UseCurrentAttributes;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_UseCurrentAttributes = value;
                     RaisePropertyChanged("UseCurrentAttributes");
-                    ((IDisposable)item2)?.Dispose();
+                    ((IDisposable)oldValue)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -224,13 +219,12 @@ namespace ZENVEVEL.Interop
                 {
                     RegisterBoolDestroyer(flag => KeepOriginalSurface = flag);
                 }
-                var item1 = m_KeepOriginalSurface;
-                if (item1 != value)
+                var oldValue = m_KeepOriginalSurface;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_KeepOriginalSurface = value;
                     RaisePropertyChanged("KeepOriginalSurface");
-                    ((IDisposable)item2)?.Dispose();
+                    ((IDisposable)oldValue)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -251,13 +245,12 @@ namespace ZENVEVEL.Interop
                     // invoked once with null on release.
                     RegisterCommandDestroyer(command => RemoveSurfacesCommand = command);
                 }
-                var item1 = m_RemoveSurfacesCommand;
-                if (item1 != value)
+                var oldValue = m_RemoveSurfacesCommand;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_RemoveSurfacesCommand = value;
                     RaisePropertyChanged("RemoveSurfacesCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -276,13 +269,12 @@ namespace ZENVEVEL.Interop
                 {
                     RegisterCommandDestroyer(command => SelectSurfacesCommand = command);
                 }
-                var item1 = m_SelectSurfacesCommand;
-                if (item1 != value)
+                var oldValue = m_SelectSurfacesCommand;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_SelectSurfacesCommand = value;
                     RaisePropertyChanged("SelectSurfacesCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -301,13 +293,12 @@ namespace ZENVEVEL.Interop
                 {
                     RegisterCommandDestroyer(command => ReselectSurfacesCommand = command);
                 }
-                var item1 = m_ReselectSurfacesCommand;
-                if (item1 != value)
+                var oldValue = m_ReselectSurfacesCommand;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_ReselectSurfacesCommand = value;
                     RaisePropertyChanged("ReselectSurfacesCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -326,13 +317,12 @@ namespace ZENVEVEL.Interop
                 {
                     RegisterCommandDestroyer(command => ListGotFocusCommand = command);
                 }
-                var item1 = m_ListGotFocusCommand;
-                if (item1 != value)
+                var oldValue = m_ListGotFocusCommand;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_ListGotFocusCommand = value;
                     RaisePropertyChanged("ListGotFocusCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }
@@ -351,13 +341,12 @@ namespace ZENVEVEL.Interop
                 {
                     RegisterCommandDestroyer(command => ListLostFocusCommand = command);
                 }
-                var item1 = m_ListLostFocusCommand;
-                if (item1 != value)
+                var oldValue = m_ListLostFocusCommand;
+                if (oldValue != value)
                 {
-                    var item2 = item1;
                     m_ListLostFocusCommand = value;
                     RaisePropertyChanged("ListLostFocusCommand");
-                    (item2 as IDisposable)?.Dispose();
+                    (oldValue as IDisposable)?.Dispose();
                 }
                 GC.KeepAlive(this);
             }

@@ -186,8 +186,7 @@ namespace ManagedUI.Interop
 			// Each destroyer is added only once, so registering again does not tear a property
 			// down twice. LastIndexOf matches delegates by equality, so the same method on the
 			// same instance counts as a duplicate.
-			bool flag = this.m_PropertyDestroyer == null || Array.LastIndexOf<Delegate>(this.m_PropertyDestroyer.GetInvocationList(), destroyer) == -1;
-			if (flag)
+			if (this.m_PropertyDestroyer == null || Array.LastIndexOf<Delegate>(this.m_PropertyDestroyer.GetInvocationList(), destroyer) == -1)
 			{
 				this.m_PropertyDestroyer = (Action)Delegate.Combine(this.m_PropertyDestroyer, destroyer);
 			}
@@ -369,8 +368,7 @@ namespace ManagedUI.Interop
 		protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			global::System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.m_PropertyChanged;
-			bool flag = propertyChangedEventHandler != null;
-			if (flag)
+			if (propertyChangedEventHandler != null)
 			{
 				propertyChangedEventHandler(sender, args);
 			}
@@ -407,8 +405,7 @@ namespace ManagedUI.Interop
 		protected virtual void raise_ErrorsChanged(object sender, global::System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			global::System.EventHandler<global::System.ComponentModel.DataErrorsChangedEventArgs> eventHandler = this.m_ErrorsChanged;
-			bool flag = eventHandler != null;
-			if (flag)
+			if (eventHandler != null)
 			{
 				eventHandler(sender, args);
 			}
@@ -440,8 +437,7 @@ namespace ManagedUI.Interop
 		protected void RegisterPropertyDestroyer(global::System.Action destroyer)
 		{
 			// A destroyer already in the invocation list is not combined again.
-			bool flag = this.m_PropertyDestroyer == null || global::System.Array.LastIndexOf<global::System.Delegate>(this.m_PropertyDestroyer.GetInvocationList(), destroyer) == -1;
-			if (flag)
+			if (this.m_PropertyDestroyer == null || global::System.Array.LastIndexOf<global::System.Delegate>(this.m_PropertyDestroyer.GetInvocationList(), destroyer) == -1)
 			{
 				this.m_PropertyDestroyer = (global::System.Action)global::System.Delegate.Combine(this.m_PropertyDestroyer, destroyer);
 			}
@@ -453,8 +449,7 @@ namespace ManagedUI.Interop
 		{
 			// Order matters: DestroyProperties runs, then the geometry observer is disposed, then the native
 			// geometry. Each step still runs if an earlier one fails.
-			bool flag = disposing;
-			if (flag)
+			if (disposing)
 			{
 				try
 				{

@@ -67,16 +67,16 @@ namespace ZENVEVEL.ViewModels
         {
             // Marks that a destroyer is running, before bindings see the command become null.
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_OKCommand;
+            ICommand command = m_OKCommand;
             m_OKCommand = null;
             // Notifying after nulling makes the bound button drop the command before it is
             // disposed.
             RaisePropertyChanged("OKCommand");
             // Only commands that implement IDisposable are disposed; others are just released.
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             // Keeps the view model reachable until the old command has been handled.
             GC.KeepAlive(this);
@@ -101,13 +101,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyApplyCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_ApplyCommand;
+            ICommand command = m_ApplyCommand;
             m_ApplyCommand = null;
             RaisePropertyChanged("ApplyCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -131,13 +131,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyCancelCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_CancelCommand;
+            ICommand command = m_CancelCommand;
             m_CancelCommand = null;
             RaisePropertyChanged("CancelCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -161,13 +161,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyHelpCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_HelpCommand;
+            ICommand command = m_HelpCommand;
             m_HelpCommand = null;
             RaisePropertyChanged("HelpCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }

@@ -320,14 +320,14 @@ namespace ZENVEVEL.ViewModels
         private void DestroyRemoveSurfacesCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_RemoveSurfacesCommand;
+            ICommand command = m_RemoveSurfacesCommand;
             m_RemoveSurfacesCommand = null;
             RaisePropertyChanged("RemoveSurfacesCommand");
             // The cast yields null for non-disposable commands, so those need no cleanup.
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -341,13 +341,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyKeepSideCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_KeepSideCommand;
+            ICommand command = m_KeepSideCommand;
             m_KeepSideCommand = null;
             RaisePropertyChanged("KeepSideCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -361,13 +361,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroySelectSurfacesCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_SelectSurfacesCommand;
+            ICommand command = m_SelectSurfacesCommand;
             m_SelectSurfacesCommand = null;
             RaisePropertyChanged("SelectSurfacesCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -381,13 +381,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyReselectSurfacesCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_ReselectSurfacesCommand;
+            ICommand command = m_ReselectSurfacesCommand;
             m_ReselectSurfacesCommand = null;
             RaisePropertyChanged("ReselectSurfacesCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -401,13 +401,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyRemoveChainsCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_RemoveChainsCommand;
+            ICommand command = m_RemoveChainsCommand;
             m_RemoveChainsCommand = null;
             RaisePropertyChanged("RemoveChainsCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -421,13 +421,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroySelectChainsCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_SelectChainsCommand;
+            ICommand command = m_SelectChainsCommand;
             m_SelectChainsCommand = null;
             RaisePropertyChanged("SelectChainsCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -441,13 +441,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyReselectChainsCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_ReselectChainsCommand;
+            ICommand command = m_ReselectChainsCommand;
             m_ReselectChainsCommand = null;
             RaisePropertyChanged("ReselectChainsCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -461,13 +461,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroySurfaceListGotFocusCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_SurfaceListGotFocusCommand;
+            ICommand command = m_SurfaceListGotFocusCommand;
             m_SurfaceListGotFocusCommand = null;
             RaisePropertyChanged("SurfaceListGotFocusCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -481,13 +481,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroySurfaceListLostFocusCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_SurfaceListLostFocusCommand;
+            ICommand command = m_SurfaceListLostFocusCommand;
             m_SurfaceListLostFocusCommand = null;
             RaisePropertyChanged("SurfaceListLostFocusCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -501,13 +501,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyChainListGotFocusCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_ChainListGotFocusCommand;
+            ICommand command = m_ChainListGotFocusCommand;
             m_ChainListGotFocusCommand = null;
             RaisePropertyChanged("ChainListGotFocusCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
@@ -521,13 +521,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyChainListLostFocusCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            ICommand t_ICommand = m_ChainListLostFocusCommand;
+            ICommand command = m_ChainListLostFocusCommand;
             m_ChainListLostFocusCommand = null;
             RaisePropertyChanged("ChainListLostFocusCommand");
-            IDisposable t_IDisposable = t_ICommand as IDisposable;
-            if (t_IDisposable != null)
+            IDisposable disposable = command as IDisposable;
+            if (disposable != null)
             {
-                t_IDisposable.Dispose();
+                disposable.Dispose();
             }
             GC.KeepAlive(this);
         }
