@@ -18,9 +18,9 @@ public sealed partial class SplitManagerHandle : IDisposable {
 
     [SpecialName]
     public unsafe ISurfaceSplitManager* op_MemberSelection() {
-        var expr6 = *(ISurfaceSplitManager**) pPtr;
+        var result = *(ISurfaceSplitManager**) pPtr;
         GC.KeepAlive(this);
-        return expr6;
+        return result;
     }
 
     public unsafe void reset() {

@@ -12,9 +12,9 @@ public sealed partial class NativeCollectionObserverHandle2 : global::System.IDi
     {
         // This reads the stored pointer as a 64-bit value and does not check it for null. The
         // result is unusable once reset has run.
-        long val0 = *(long*)pPtr;
+        long address = *(long*)pPtr;
         global::System.GC.KeepAlive(obj:this);
-        return (global::ManagedUI.Interop.NativeBlockSmall67*)val0;
+        return (global::ManagedUI.Interop.NativeBlockSmall67*)address;
     }
     
     /// <summary>Remove the value.</summary>

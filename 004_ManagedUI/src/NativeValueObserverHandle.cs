@@ -10,9 +10,9 @@ public sealed partial class NativeValueObserverHandle : global::System.IDisposab
     {
         // This reads the stored pointer as a 64-bit value, so it assumes a 64-bit process. It
         // returns whatever is stored and performs no null check.
-        long val0 = *(long*)pPtr;
+        long address = *(long*)pPtr;
         global::System.GC.KeepAlive(obj:this);
-        return (global::IWireframeLineNormalGridManager.IEditableOffsetDirection*)val0;
+        return (global::IWireframeLineNormalGridManager.IEditableOffsetDirection*)address;
     }
     
     /// <summary>C++/CLI style(Reference) idiom for object's internal data access using the pointer to object.</summary>
@@ -20,9 +20,9 @@ public sealed partial class NativeValueObserverHandle : global::System.IDisposab
     public unsafe global::IWireframeLineNormalGridManager.IEditableOffsetDirection* op_MemberSelection()
     {
         // This reads the same slot as GetPointer and exists for the C++/CLI arrow-operator idiom.
-        long val0 = *(long*)pPtr;
+        long address = *(long*)pPtr;
         global::System.GC.KeepAlive(obj:this);
-        return (global::IWireframeLineNormalGridManager.IEditableOffsetDirection*)val0;
+        return (global::IWireframeLineNormalGridManager.IEditableOffsetDirection*)address;
     }
     
     /// <summary>Remove the value.</summary>

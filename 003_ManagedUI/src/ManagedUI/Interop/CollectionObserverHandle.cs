@@ -60,9 +60,9 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
   {
     // The first 8 bytes of the record hold the observer pointer. This requires pPtr to be
     // non-null, so it must not be called before a successful op_Assign.
-    ManagedUI.Interop.CollectionObserverImpl* data0 = (ManagedUI.Interop.CollectionObserverImpl*)(*(long*)this.pPtr);
+    ManagedUI.Interop.CollectionObserverImpl* result = (ManagedUI.Interop.CollectionObserverImpl*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   public unsafe void reset(ManagedUI.Interop.CollectionObserverImpl* ptr)

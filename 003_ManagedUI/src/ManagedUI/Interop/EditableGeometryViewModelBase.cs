@@ -59,9 +59,7 @@ namespace ManagedUI.Interop
 			// exception thrown here stops the loop, but Dispose still releases the handles.
 			foreach (Delegate propertyDestroyer in m_PropertyDestroyers)
 			{
-				Delegate obj = propertyDestroyer;
-				object[] obj2 = new object[1] { null };
-				obj.DynamicInvoke(obj2);
+				propertyDestroyer.DynamicInvoke(new object[1] { null });
 			}
 			m_spNativeModel.reset();
 			if (!m_IsDisposed)

@@ -18,17 +18,17 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   public unsafe ISurfaceTrimToCurvesManager.IEditableProjectMethod* GetEditableProjectMethod()
   {
     // Reads the editable-method pointer stored in the first 8 bytes of the blob.
-    ISurfaceTrimToCurvesManager.IEditableProjectMethod* data0 = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   [SpecialName]
   public unsafe ISurfaceTrimToCurvesManager.IEditableProjectMethod* op_MemberSelection()
   {
-    ISurfaceTrimToCurvesManager.IEditableProjectMethod* data0 = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   public unsafe void reset()

@@ -130,9 +130,9 @@ namespace ManagedUI.Interop
     {
       get
       {
-        global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* data0 = this.m_spNativeModel.GetEditableProjectMethod();
+        global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = this.m_spNativeModel.GetEditableProjectMethod();
         GC.KeepAlive((object) this);
-        return data0;
+        return result;
       }
     }
 

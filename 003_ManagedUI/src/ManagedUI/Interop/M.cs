@@ -20,18 +20,18 @@ public sealed partial class FontReferenceHandle : IDisposable
     {
         // The first field of the native block is read as the font reference pointer. GC.KeepAlive
         // keeps this wrapper from being finalized while the read is in progress.
-        IFontReference* __result0 = *(IFontReference**)pPtr;
+        IFontReference* result = *(IFontReference**)pPtr;
         GC.KeepAlive(this);
-        return __result0;
+        return result;
     }
 
     [SpecialName]
     public unsafe IFontReference* op_MemberSelection(
     )
     {
-        IFontReference* __result0 = *(IFontReference**)pPtr;
+        IFontReference* result = *(IFontReference**)pPtr;
         GC.KeepAlive(this);
-        return __result0;
+        return result;
     }
 
     public unsafe void reset()
@@ -206,9 +206,9 @@ namespace ManagedUI.Interop
         {
             get
             {
-                IFontReference* __result0 = this.m_spNativeModel.GetReference();
+                IFontReference* result = this.m_spNativeModel.GetReference();
                 GC.KeepAlive((object)this);
-                return __result0;
+                return result;
             }
         }
 
@@ -349,9 +349,9 @@ public sealed partial class ModelHandle2 : IDisposable
 
     public unsafe NativeModelRecord* GetModel()
     {
-        NativeModelRecord* __result0 = *(NativeModelRecord**)this.pPtr;
+        NativeModelRecord* result = *(NativeModelRecord**)this.pPtr;
         GC.KeepAlive((object)this);
-        return __result0;
+        return result;
     }
 
     [SpecialName]
@@ -452,9 +452,9 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     {
         // The first field of the native observer record is read as the observer implementation
         // pointer. The caller receives it without taking ownership.
-        global::ManagedUI.Interop.CollectionObserverImpl* __result0 = *(global::ManagedUI.Interop.CollectionObserverImpl**)this.pPtr;
+        global::ManagedUI.Interop.CollectionObserverImpl* result = *(global::ManagedUI.Interop.CollectionObserverImpl**)this.pPtr;
         GC.KeepAlive((object)this);
-        return __result0;
+        return result;
     }
 
     public unsafe void reset(
@@ -608,17 +608,17 @@ public sealed partial class BoundingBoxManagerHandle : IDisposable
 
     public unsafe IBoundingBoxManager* GetManager()
     {
-        IBoundingBoxManager* __result0 = *(IBoundingBoxManager**)this.pPtr;
+        IBoundingBoxManager* result = *(IBoundingBoxManager**)this.pPtr;
         GC.KeepAlive((object)this);
-        return __result0;
+        return result;
     }
 
     [SpecialName]
     public unsafe IBoundingBoxManager* op_MemberSelection()
     {
-        IBoundingBoxManager* __result0 = *(IBoundingBoxManager**)this.pPtr;
+        IBoundingBoxManager* result = *(IBoundingBoxManager**)this.pPtr;
         GC.KeepAlive((object)this);
-        return __result0;
+        return result;
     }
 
     public unsafe void reset()
@@ -816,9 +816,9 @@ namespace ManagedUI.Interop
         {
             get
             {
-                IBoundingBoxManager* __result0 = this.m_spNativeModel.GetManager();
+                IBoundingBoxManager* result = this.m_spNativeModel.GetManager();
                 GC.KeepAlive((object)this);
-                return __result0;
+                return result;
             }
         }
 

@@ -142,9 +142,9 @@ namespace ManagedUI.Interop
     {
       get
       {
-        global::ISurfaceTrimToCurvesManager* data0 = this.m_spNativeModel.GetManager();
+        global::ISurfaceTrimToCurvesManager* result = this.m_spNativeModel.GetManager();
         GC.KeepAlive((object) this);
-        return data0;
+        return result;
       }
     }
 

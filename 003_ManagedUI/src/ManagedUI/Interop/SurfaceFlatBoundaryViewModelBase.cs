@@ -61,9 +61,7 @@ namespace ManagedUI.Interop
 			// destroyer runs once per release call.
 			foreach (Delegate propertyDestroyer in m_PropertyDestroyers)
 			{
-				Delegate obj = propertyDestroyer;
-				object[] obj2 = new object[1] { null };
-				obj.DynamicInvoke(obj2);
+				propertyDestroyer.DynamicInvoke(new object[1] { null });
 			}
 			m_spNativeModel.reset();
 			if (!m_IsDisposed)

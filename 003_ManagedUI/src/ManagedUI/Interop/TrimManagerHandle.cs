@@ -19,17 +19,17 @@ public sealed partial class TrimManagerHandle : System.IDisposable
   {
     // Reads the manager pointer from the first 8 bytes of the blob. It is the same value
     // op_MemberSelection returns.
-    ISurfaceTrimToCurvesManager* data0 = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   [SpecialName]
   public unsafe ISurfaceTrimToCurvesManager* op_MemberSelection()
   {
-    ISurfaceTrimToCurvesManager* data0 = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   public unsafe void reset()

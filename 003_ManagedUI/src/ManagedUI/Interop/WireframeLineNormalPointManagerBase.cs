@@ -21,14 +21,14 @@ namespace ManagedUI.Interop
     public virtual event PropertyChangedEventHandler PropertyChanged;
     public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-    protected virtual void raise_ErrorsChanged(object param0, DataErrorsChangedEventArgs param1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
       // The delegate is copied to a local first so a handler removed on another thread between the
       // null check and the call can't cause a null invocation.
       var tmp = this.ErrorsChanged;
       if(tmp != null)
       {
-        tmp(param0, param1);
+        tmp(sender, args);
       }
     }
 
@@ -160,12 +160,12 @@ namespace ManagedUI.Interop
 
       #region Implementation of INotifyPropertyChanged
 
-      protected virtual void raise_PropertyChanged(object param0, PropertyChangedEventArgs param1)
+      protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
       {
         var effectiveHandler = this.PropertyChanged; 
         if (effectiveHandler != null) 
         { 
-            effectiveHandler(param0, param1);
+            effectiveHandler(sender, args);
         }
       }
 

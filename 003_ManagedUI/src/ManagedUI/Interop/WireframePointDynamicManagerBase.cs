@@ -20,12 +20,12 @@ namespace ManagedUI.Interop
     /// <summary>
     /// Copied to a local so a handler removed at the same moment can't cause a null call.
     /// </summary>
-    protected virtual void raise_ErrorsChanged(object param0, DataErrorsChangedEventArgs param1)
+    protected virtual void raise_ErrorsChanged(object sender, DataErrorsChangedEventArgs args)
     {
       var tmp = this.ErrorsChanged;
       if(tmp != null)
       {
-        tmp(param0, param1);
+        tmp(sender, args);
       }
     }
 
@@ -153,12 +153,12 @@ namespace ManagedUI.Interop
 
       #region Implementation of INotifyPropertyChanged
 
-      protected virtual void raise_PropertyChanged(object param0, PropertyChangedEventArgs param1)
+      protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
       {
         var effectiveHandler = this.PropertyChanged; 
         if (effectiveHandler != null) 
         { 
-            effectiveHandler(param0, param1);
+            effectiveHandler(sender, args);
         }
       }
 

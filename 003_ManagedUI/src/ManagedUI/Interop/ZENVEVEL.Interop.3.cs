@@ -486,12 +486,11 @@ namespace ZENVEVEL.Interop
 				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection userPoints = m_UserPoints;
 				if (userPoints != value)
 				{
-					MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection val = userPoints;
 					m_UserPoints = value;
 					RaisePropertyChanged("UserPoints");
-					if (val != null)
+					if (userPoints != null)
 					{
-						((IDisposable)val).Dispose();
+						((IDisposable)userPoints).Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -513,12 +512,11 @@ namespace ZENVEVEL.Interop
 				MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection autoPoints = m_AutoPoints;
 				if (autoPoints != value)
 				{
-					MCCoreBase.ViewModels.Entity.EntityReferenceViewModelCollection val = autoPoints;
 					m_AutoPoints = value;
 					RaisePropertyChanged("AutoPoints");
-					if (val != null)
+					if (autoPoints != null)
 					{
-						((IDisposable)val).Dispose();
+						((IDisposable)autoPoints).Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -540,12 +538,11 @@ namespace ZENVEVEL.Interop
 				ManagedUI.Interop.EditableBoolViewModel editEndConditions = m_EditEndConditions;
 				if (editEndConditions != value)
 				{
-					ManagedUI.Interop.EditableBoolViewModel val = editEndConditions;
 					m_EditEndConditions = value;
 					RaisePropertyChanged("EditEndConditions");
-					if (val != null)
+					if (editEndConditions != null)
 					{
-						((IDisposable)val).Dispose();
+						((IDisposable)editEndConditions).Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -567,12 +564,11 @@ namespace ZENVEVEL.Interop
 				WireframeSplineEndpointConditionViewModel startEndpointCondition = m_StartEndpointCondition;
 				if (startEndpointCondition != value)
 				{
-					WireframeSplineEndpointConditionViewModel val = startEndpointCondition;
 					m_StartEndpointCondition = value;
 					RaisePropertyChanged("StartEndpointCondition");
-					if (val != null)
+					if (startEndpointCondition != null)
 					{
-						((IDisposable)val).Dispose();
+						((IDisposable)startEndpointCondition).Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -594,12 +590,11 @@ namespace ZENVEVEL.Interop
 				WireframeSplineEndpointConditionViewModel endEndpointCondition = m_EndEndpointCondition;
 				if (endEndpointCondition != value)
 				{
-					WireframeSplineEndpointConditionViewModel val = endEndpointCondition;
 					m_EndEndpointCondition = value;
 					RaisePropertyChanged("EndEndpointCondition");
-					if (val != null)
+					if (endEndpointCondition != null)
 					{
-						((IDisposable)val).Dispose();
+						((IDisposable)endEndpointCondition).Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -624,13 +619,12 @@ namespace ZENVEVEL.Interop
 				ICommand reselectUserPointsCommand = m_ReselectUserPointsCommand;
 				if (reselectUserPointsCommand != value)
 				{
-					ICommand val = reselectUserPointsCommand;
 					m_ReselectUserPointsCommand = value;
 					RaisePropertyChanged("ReselectUserPointsCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = reselectUserPointsCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -653,13 +647,12 @@ namespace ZENVEVEL.Interop
 				ICommand removeAutoPointsCommand = m_RemoveAutoPointsCommand;
 				if (removeAutoPointsCommand != value)
 				{
-					ICommand val = removeAutoPointsCommand;
 					m_RemoveAutoPointsCommand = value;
 					RaisePropertyChanged("RemoveAutoPointsCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = removeAutoPointsCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -682,13 +675,12 @@ namespace ZENVEVEL.Interop
 				ICommand selectAutoPointsCommand = m_SelectAutoPointsCommand;
 				if (selectAutoPointsCommand != value)
 				{
-					ICommand val = selectAutoPointsCommand;
 					m_SelectAutoPointsCommand = value;
 					RaisePropertyChanged("SelectAutoPointsCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = selectAutoPointsCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -711,13 +703,12 @@ namespace ZENVEVEL.Interop
 				ICommand userPointsGotFocusCommand = m_UserPointsGotFocusCommand;
 				if (userPointsGotFocusCommand != value)
 				{
-					ICommand val = userPointsGotFocusCommand;
 					m_UserPointsGotFocusCommand = value;
 					RaisePropertyChanged("UserPointsGotFocusCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = userPointsGotFocusCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -740,13 +731,12 @@ namespace ZENVEVEL.Interop
 				ICommand userPointsLostFocusCommand = m_UserPointsLostFocusCommand;
 				if (userPointsLostFocusCommand != value)
 				{
-					ICommand val = userPointsLostFocusCommand;
 					m_UserPointsLostFocusCommand = value;
 					RaisePropertyChanged("UserPointsLostFocusCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = userPointsLostFocusCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -769,13 +759,12 @@ namespace ZENVEVEL.Interop
 				ICommand autoPointsGotFocusCommand = m_AutoPointsGotFocusCommand;
 				if (autoPointsGotFocusCommand != value)
 				{
-					ICommand val = autoPointsGotFocusCommand;
 					m_AutoPointsGotFocusCommand = value;
 					RaisePropertyChanged("AutoPointsGotFocusCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = autoPointsGotFocusCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -798,13 +787,12 @@ namespace ZENVEVEL.Interop
 				ICommand autoPointsLostFocusCommand = m_AutoPointsLostFocusCommand;
 				if (autoPointsLostFocusCommand != value)
 				{
-					ICommand val = autoPointsLostFocusCommand;
 					m_AutoPointsLostFocusCommand = value;
 					RaisePropertyChanged("AutoPointsLostFocusCommand");
-					IDisposable val2 = val as IDisposable;
-					if (val2 != null)
+					IDisposable disposable = autoPointsLostFocusCommand as IDisposable;
+					if (disposable != null)
 					{
-						val2.Dispose();
+						disposable.Dispose();
 					}
 				}
 				GC.KeepAlive(this);
@@ -1228,26 +1216,26 @@ namespace ZENVEVEL.Interop
 		/// </summary>
 		private unsafe void DisposeChildViewModels()
 		{
-			WireframeSplineBlendedParametersViewModel val2 = m_Entity1Parameters;
-			EditableBoolViewModel val;
-			if (val2 != null)
+			WireframeSplineBlendedParametersViewModel parameters = m_Entity1Parameters;
+			EditableBoolViewModel boolViewModel;
+			if (parameters != null)
 			{
-				((IDisposable)val2).Dispose();
+				((IDisposable)parameters).Dispose();
 			}
-			val2 = m_Entity2Parameters;
-			if (val2 != null)
+			parameters = m_Entity2Parameters;
+			if (parameters != null)
 			{
-				((IDisposable)val2).Dispose();
+				((IDisposable)parameters).Dispose();
 			}
-			val = m_UseTrimOption;
-			if ((object)val != null)
+			boolViewModel = m_UseTrimOption;
+			if ((object)boolViewModel != null)
 			{
-				((IDisposable)val).Dispose();
+				((IDisposable)boolViewModel).Dispose();
 			}
-			val = m_Trim;
-			if ((object)val != null)
+			boolViewModel = m_Trim;
+			if ((object)boolViewModel != null)
 			{
-				((IDisposable)val).Dispose();
+				((IDisposable)boolViewModel).Dispose();
 			}
 			Module1.DeleteObserver(m_pTrimOptionObserver);
 			m_pTrimOptionObserver = null;
@@ -1323,8 +1311,8 @@ namespace ZENVEVEL.Interop
 			// name throws ArgumentException and a null option throws ArgumentNullException. A
 			// numeric string outside 0..2 still parses, so "5" yields an undefined TrimMethod
 			// value.
-			TrimMethod val = (TrimMethod)Enum.Parse(typeof(TrimMethod), option);
-			TrimOption = val;
+			TrimMethod method = (TrimMethod)Enum.Parse(typeof(TrimMethod), option);
+			TrimOption = method;
 		}
 
 		/// <summary>

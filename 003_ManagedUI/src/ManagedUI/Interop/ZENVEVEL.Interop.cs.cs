@@ -59,9 +59,9 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
   {
     // The first 8 bytes of the record hold the observer pointer. This requires pPtr to be
     // non-null, so it must not be called before a successful op_Assign.
-    NativeCollectionObserver* data0 = (NativeCollectionObserver*)(*(long*)this.pPtr);
+    NativeCollectionObserver* result = (NativeCollectionObserver*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   public unsafe void reset(NativeCollectionObserver* ptr)
@@ -221,17 +221,17 @@ public sealed partial class TrimManagerHandle : System.IDisposable
   {
     // Reads the manager pointer from the first 8 bytes of the blob. It is the same value
     // op_MemberSelection returns.
-    ISurfaceTrimToCurvesManager* data0 = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   [SpecialName]
   public unsafe ISurfaceTrimToCurvesManager* op_MemberSelection()
   {
-    ISurfaceTrimToCurvesManager* data0 = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   public unsafe void reset()
@@ -409,9 +409,9 @@ namespace ManagedUI.Interop
     {
       get
       {
-        global::ISurfaceTrimToCurvesManager* data0 = this.m_spNativeModel.GetManager();
+        global::ISurfaceTrimToCurvesManager* result = this.m_spNativeModel.GetManager();
         GC.KeepAlive((object) this);
-        return data0;
+        return result;
       }
     }
 
@@ -583,17 +583,17 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   public unsafe ISurfaceTrimToCurvesManager.IEditableProjectMethod* GetEditableProjectMethod()
   {
     // Reads the editable-method pointer stored in the first 8 bytes of the blob.
-    ISurfaceTrimToCurvesManager.IEditableProjectMethod* data0 = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   [SpecialName]
   public unsafe ISurfaceTrimToCurvesManager.IEditableProjectMethod* op_MemberSelection()
   {
-    ISurfaceTrimToCurvesManager.IEditableProjectMethod* data0 = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
+    ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
     GC.KeepAlive((object) this);
-    return data0;
+    return result;
   }
 
   public unsafe void reset()
@@ -761,9 +761,9 @@ namespace ManagedUI.Interop
     {
       get
       {
-        global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* data0 = this.m_spNativeModel.GetEditableProjectMethod();
+        global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = this.m_spNativeModel.GetEditableProjectMethod();
         GC.KeepAlive((object) this);
-        return data0;
+        return result;
       }
     }
 

@@ -207,9 +207,9 @@ namespace ManagedUI.Interop
 				string text = "}";
 				// Produces text like "{Sweep1}" for the debugger.
 				result = Value.ToString();
-				string text2 = "{" + result + text;
+				string display = "{" + result + text;
 				GC.KeepAlive(this);
-				return text2;
+				return display;
 			}
 		}
 

@@ -28,13 +28,13 @@ namespace ManagedUI.Interop
         private void DestroyAssignValueCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            global::System.Windows.Input.ICommand val0 = m_AssignValueCommand;
+            global::System.Windows.Input.ICommand command = m_AssignValueCommand;
             m_AssignValueCommand = (global::System.Windows.Input.ICommand)null;
             RaisePropertyChanged("AssignValueCommand");
-            global::System.IDisposable e = val0 as global::System.IDisposable;
-            if (e != null)
+            global::System.IDisposable disposable = command as global::System.IDisposable;
+            if (disposable != null)
             {
-                e.Dispose();
+                disposable.Dispose();
             }
             global::System.GC.KeepAlive(obj:this);
         }

@@ -64,13 +64,13 @@ namespace ManagedUI.Interop
         private void DestroyEnterKeyCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            global::System.Windows.Input.ICommand val0 = m_EnterKeyCommand;
+            global::System.Windows.Input.ICommand command = m_EnterKeyCommand;
             m_EnterKeyCommand = (global::System.Windows.Input.ICommand)null;
             RaisePropertyChanged("EnterKeyCommand");
-            global::System.IDisposable e = val0 as global::System.IDisposable;
-            if (e != null)
+            global::System.IDisposable disposable = command as global::System.IDisposable;
+            if (disposable != null)
             {
-                e.Dispose();
+                disposable.Dispose();
             }
             global::System.GC.KeepAlive(obj:this);
         }
@@ -215,11 +215,11 @@ namespace ManagedUI.Interop
             {
                 // The value is boxed as Enum so that ToString gives the member name, or the number
                 // when it matches no member.
-                global::System.Enum val0 = (global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection)Value;
-                global::System.String local0 = val0.ToString();
-                global::System.String local4 = global::System.String.Concat(global::System.String.Concat("{", local0), "}");
+                global::System.Enum direction = (global::ZENVEVEL.Interop.WireframeLineNormalGridManagerViewModel.OffsetDirection)Value;
+                global::System.String name = direction.ToString();
+                global::System.String display = global::System.String.Concat(global::System.String.Concat("{", name), "}");
                 global::System.GC.KeepAlive(obj:this);
-                return (System.String)local4;
+                return display;
             }
         }
         

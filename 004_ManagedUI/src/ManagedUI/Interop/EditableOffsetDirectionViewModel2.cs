@@ -127,9 +127,9 @@ namespace ManagedUI.Interop
             get
             {
                 // The pointer becomes invalid once m_spNativeModel is disposed or reset.
-                global::IWireframeLineNormalGridManager.IEditableOffsetDirection* val0 = m_spNativeModel.GetPointer();
+                global::IWireframeLineNormalGridManager.IEditableOffsetDirection* result = m_spNativeModel.GetPointer();
                 global::System.GC.KeepAlive(obj:this);
-                return (global::IWireframeLineNormalGridManager.IEditableOffsetDirection*)val0;
+                return result;
             }
         }
         

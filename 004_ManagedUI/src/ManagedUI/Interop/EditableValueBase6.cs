@@ -196,12 +196,10 @@ namespace ManagedUI.Interop
 		{
 			get
 			{
-				var lret_0 = "{";
-				var lret_1 = ((ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod)(object)this.Value).ToString();
-				var lret_2 = "}";
-				var lret = ((lret_0+lret_1)+lret_2);
+				var name = ((ZENVEVEL.Interop.SurfaceFromSolidsManagerViewModel.AttributesMethod)(object)this.Value).ToString();
+				var display = "{" + name + "}";
 				GC.KeepAlive(this);
-				return lret;
+				return display;
 			}
 		}
 

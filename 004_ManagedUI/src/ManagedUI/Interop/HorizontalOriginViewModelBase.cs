@@ -195,8 +195,7 @@ namespace ManagedUI.Interop
                 // Boxing through object lets Enum.ToString give the member name, or the number for
                 // undefined values. For example Left gives "{Left}".
                 string text = ((Enum)(object)value).ToString();
-                string text2 = "}".ToString();
-                string result = "{" + text + text2;
+                string result = "{" + text + "}";
                 GC.KeepAlive(this);
                 return result;
             }

@@ -37,13 +37,13 @@ namespace ManagedUI.Interop
 		private void DestroyAssignValueCommandProperty()
 		{
 			m_InPropertyDestroyer = true;
-			ICommand local0 = m_AssignValueCommand;
+			ICommand command = m_AssignValueCommand;
 			m_AssignValueCommand = null;
 			RaisePropertyChanged("AssignValueCommand");
-			IDisposable local1 = local0 as IDisposable;
-			if (local1 != null)
+			IDisposable disposable = command as IDisposable;
+			if (disposable != null)
 			{
-				local1.Dispose();
+				disposable.Dispose();
 			}
 			GC.KeepAlive(this);
 		}

@@ -101,9 +101,9 @@ namespace ManagedUI.Interop
 		{
 			get
 			{
-				var lret = m_spNativeModel.op_MemberSelection();
+				var result = m_spNativeModel.op_MemberSelection();
 				GC.KeepAlive(this);
-				return lret;
+				return result;
 			}
 		}
 

@@ -113,9 +113,9 @@ namespace ManagedUI.Interop
             {
                 // The pointer stays valid only while m_spNativeModel is alive. Do not cache it
                 // past Dispose.
-                global::IWireframeLineNormalGridManager* val0 = m_spNativeModel.GetManager();
+                global::IWireframeLineNormalGridManager* result = m_spNativeModel.GetManager();
                 global::System.GC.KeepAlive(obj:this);
-                return (global::IWireframeLineNormalGridManager*)val0;
+                return result;
             }
         }
         

@@ -209,10 +209,10 @@ namespace ManagedUI.Interop
             {
                 // Shown by the debugger through DebuggerDisplay; the result looks like "{Keep}"
                 // for the Keep value.
-                string text1 = ((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod)(this.Value)).ToString();
-                string text2 = ("{" + text1) + "}";
+                string name = ((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.OriginalEntityMethod)(this.Value)).ToString();
+                string display = ("{" + name) + "}";
                 GC.KeepAlive(this);
-                return text2;
+                return display;
             }
         }
 

@@ -78,15 +78,15 @@ namespace ManagedUI.Interop
 		{
 			// The flag is raised before teardown and never cleared here.
 			m_InPropertyDestroyer = true;
-			ICommand local0 = m_EnterKeyCommand;
+			ICommand command = m_EnterKeyCommand;
 			// Bindings are told the command is gone before it is disposed, so no control runs a
 			// disposed command.
 			m_EnterKeyCommand = null;
 			RaisePropertyChanged("EnterKeyCommand");
-			IDisposable local1 = local0 as IDisposable;
-			if (local1 != null)
+			IDisposable disposable = command as IDisposable;
+			if (disposable != null)
 			{
-				local1.Dispose();
+				disposable.Dispose();
 			}
 			GC.KeepAlive(this);
 		}
@@ -169,14 +169,13 @@ namespace ManagedUI.Interop
 		{
 			get
 			{
-				string local0;
-				string local1 = "}";
+				string name;
 				// An enum's ToString gives the member name, or the number when the value matches
 				// no member.
-				local0 = Value.ToString();
-				string local2 = "{" + local0 + local1;
+				name = Value.ToString();
+				string display = "{" + name + "}";
 				GC.KeepAlive(this);
-				return local2;
+				return display;
 			}
 		}
 		

@@ -78,15 +78,15 @@ namespace ManagedUI.Interop
 		{
 			// The flag tells other code that a teardown is under way; it is never cleared here.
 			m_InPropertyDestroyer = true;
-			ICommand local0 = m_EnterKeyCommand;
+			ICommand command = m_EnterKeyCommand;
 			// The field is cleared and the change raised before the command is disposed, so bound
 			// controls drop it while it is still usable.
 			m_EnterKeyCommand = null;
 			RaisePropertyChanged("EnterKeyCommand");
-			IDisposable local1 = local0 as IDisposable;
-			if (local1 != null)
+			IDisposable disposable = command as IDisposable;
+			if (disposable != null)
 			{
-				local1.Dispose();
+				disposable.Dispose();
 			}
 			GC.KeepAlive(this);
 		}
@@ -170,14 +170,13 @@ namespace ManagedUI.Interop
 		{
 			get
 			{
-				string local0;
-				string local1 = "}";
+				string name;
 				// Value is an enum, so ToString gives its member name, or the number when no
 				// member matches.
-				local0 = Value.ToString();
-				string local2 = "{" + local0 + local1;
+				name = Value.ToString();
+				string display = "{" + name + "}";
 				GC.KeepAlive(this);
-				return local2;
+				return display;
 			}
 		}
 		

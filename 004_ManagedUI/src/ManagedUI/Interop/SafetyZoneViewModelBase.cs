@@ -60,13 +60,13 @@ namespace ManagedUI.Interop
 		}
 
 		[System.Runtime.CompilerServices.SpecialName()]
-		protected virtual void raise_PropertyChanged(object arg0, System.ComponentModel.PropertyChangedEventArgs arg1)
+		protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args)
 		{
 			// Local copy so a concurrent unsubscribe cannot null the delegate between the check
 			// and the call.
 			PropertyChangedEventHandler eventHandler = this.m_propertyChanged;
 			if (eventHandler != null)
-				eventHandler(arg0, arg1); // event-raise
+				eventHandler(sender, args); // event-raise
 		}
 
 		/// <summary>
@@ -95,12 +95,12 @@ namespace ManagedUI.Interop
 
 		[System.Runtime.CompilerServices.SpecialName()]
 		protected virtual void raise_ErrorsChanged
-			(object arg0, System.ComponentModel.DataErrorsChangedEventArgs arg1)
+			(object sender, System.ComponentModel.DataErrorsChangedEventArgs args)
 		{
 			// Local copy, for the same reason as in raise_PropertyChanged.
 			EventHandler<DataErrorsChangedEventArgs> eventHandler = this.m_errorsChanged;
 			if (eventHandler != null)
-				eventHandler(arg0, arg1); // event-raise
+				eventHandler(sender, args); // event-raise
 		}
 
 		/// <summary>

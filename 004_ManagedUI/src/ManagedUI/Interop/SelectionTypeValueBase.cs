@@ -204,10 +204,10 @@ namespace ManagedUI.Interop
             {
                 // Shown by the debugger through DebuggerDisplay; the result looks like
                 // "{Entities}" for the Entities value.
-                string text1 = ((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType)(this.Value)).ToString();
-                string text2 = ("{" + text1) + "}";
+                string name = ((ZENVEVEL.Interop.MeshFromEntitiesManagerViewModel.SelectionType)(this.Value)).ToString();
+                string display = ("{" + name) + "}";
                 GC.KeepAlive(this);
-                return text2;
+                return display;
             }
         }
 

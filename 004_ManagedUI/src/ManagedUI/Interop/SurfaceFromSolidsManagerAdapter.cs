@@ -17,17 +17,17 @@ public sealed partial class NativeModelHandle15 : IDisposable
 	/// </summary>
 	public unsafe ISurfaceNetManager.IEditableGeometryType* @get()
 	{
-		var lret = *(ISurfaceNetManager.IEditableGeometryType**)this.pPtr;
+		var result = *(ISurfaceNetManager.IEditableGeometryType**)this.pPtr;
 		GC.KeepAlive(this);
-		return lret;
+		return result;
 	}
 
 	[SpecialName]
 	public unsafe ISurfaceNetManager.IEditableGeometryType* op_MemberSelection()
 	{
-		var lret = *(ISurfaceNetManager.IEditableGeometryType**)this.pPtr;
+		var result = *(ISurfaceNetManager.IEditableGeometryType**)this.pPtr;
 		GC.KeepAlive(this);
-		return lret;
+		return result;
 	}
 
 	/// <summary>
@@ -107,17 +107,17 @@ namespace ManagedUI.Interop
 
 		public unsafe ISurfaceNetManager* @get()
 		{
-			var lret = *(ISurfaceNetManager**)this.pPtr;
+			var result = *(ISurfaceNetManager**)this.pPtr;
 			GC.KeepAlive(this);
-			return lret;
+			return result;
 		}
 
 		[SpecialName]
 		public unsafe ISurfaceNetManager* op_MemberSelection()
 		{
-			var lret = *(ISurfaceNetManager**)this.pPtr;
+			var result = *(ISurfaceNetManager**)this.pPtr;
 			GC.KeepAlive(this);
-			return lret;
+			return result;
 		}
 
 		public unsafe void reset()

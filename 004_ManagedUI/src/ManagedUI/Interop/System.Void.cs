@@ -9,11 +9,11 @@ public sealed partial class NativeModelHandle16 : System.IDisposable
  /// </summary>
  public unsafe ISurfaceSweptManager* GetNativeModel()
  {
-  long nint0 = *(long*)pPtr;
+  long address = *(long*)pPtr;
   // Keeps this handle reachable until the read is done, so a finalizer cannot release pPtr while
   // it is still being read.
   GC.KeepAlive(this);
-  return (ISurfaceSweptManager*)(nint0);
+  return (ISurfaceSweptManager*)(address);
  }
 
  /// <summary>
@@ -22,9 +22,9 @@ public sealed partial class NativeModelHandle16 : System.IDisposable
  [System.Runtime.CompilerServices.SpecialName]
  public unsafe ISurfaceSweptManager* op_MemberSelection()
  {
-  long nint0 = *(long*)pPtr;
+  long address = *(long*)pPtr;
   GC.KeepAlive(this);
-  return (ISurfaceSweptManager*)(nint0);
+  return (ISurfaceSweptManager*)(address);
  }
 
  /// <summary>
@@ -256,17 +256,17 @@ public sealed partial class NativeGeometryTypeHandle3 : System.IDisposable
  /// </summary>
  public unsafe ISurfaceSweptManager.IEditableGeometryType* GetGeometryTypeModel()
  {
-  long nint0 = *(long*)pPtr;
+  long address = *(long*)pPtr;
   GC.KeepAlive(this);
-  return (ISurfaceSweptManager.IEditableGeometryType*)(nint0);
+  return (ISurfaceSweptManager.IEditableGeometryType*)(address);
  }
 
  [System.Runtime.CompilerServices.SpecialName]
  public unsafe ISurfaceSweptManager.IEditableGeometryType* op_MemberSelection()
  {
-  long nint0 = *(long*)pPtr;
+  long address = *(long*)pPtr;
   GC.KeepAlive(this);
-  return (ISurfaceSweptManager.IEditableGeometryType*)(nint0);
+  return (ISurfaceSweptManager.IEditableGeometryType*)(address);
  }
 
  /// <summary>
@@ -625,9 +625,9 @@ public sealed partial class NativeValuesObserverHandle3 : System.IDisposable
  [System.Runtime.CompilerServices.SpecialName]
  public unsafe ManagedUI.Interop.NativeBlockSmall56* op_MemberSelection()
  {
-  long nint0 = *(long*)pPtr;
+  long address = *(long*)pPtr;
   GC.KeepAlive(this);
-  return (ManagedUI.Interop.NativeBlockSmall56*)(nint0);
+  return (ManagedUI.Interop.NativeBlockSmall56*)(address);
  }
 
  public unsafe void reset()

@@ -206,9 +206,9 @@ namespace ManagedUI.Interop
 				string text = "}";
 				// Produces debugger text in the form "{value}".
 				result = Value.ToString();
-				string text2 = "{" + result + text;
+				string display = "{" + result + text;
 				GC.KeepAlive(this);
-				return text2;
+				return display;
 			}
 		}
 

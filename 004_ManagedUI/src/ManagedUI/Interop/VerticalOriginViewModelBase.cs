@@ -189,8 +189,7 @@ namespace ManagedUI.Interop
                 // The enum is boxed so ToString gives the member name. For example, a member Top
                 // would show as "{Top}".
                 string text = ((Enum)(object)value).ToString();
-                string text2 = "}".ToString();
-                string result = "{" + text + text2;
+                string result = "{" + text + "}";
                 GC.KeepAlive(this);
                 return result;
             }

@@ -29,17 +29,17 @@ namespace ZENVEVEL.ViewModels
         private void DestroyOKCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            global::System.Windows.Input.ICommand val0 = m_OKCommand;
+            global::System.Windows.Input.ICommand command = m_OKCommand;
             // The field is nulled before notification so that handlers re-reading OKCommand get
             // null and not the old instance.
             m_OKCommand = (global::System.Windows.Input.ICommand)null;
             this.RaisePropertyChanged(propertyName:"OKCommand");
             // Commands do not have to be disposable. Only those that implement IDisposable get
             // disposed.
-            global::System.IDisposable e = val0 as global::System.IDisposable;
-            if (e != null)
+            global::System.IDisposable disposable = command as global::System.IDisposable;
+            if (disposable != null)
             {
-                e.Dispose();
+                disposable.Dispose();
             }
             global::System.GC.KeepAlive(obj:this);
         }
@@ -59,13 +59,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyApplyCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            global::System.Windows.Input.ICommand val0 = m_ApplyCommand;
+            global::System.Windows.Input.ICommand command = m_ApplyCommand;
             m_ApplyCommand = (global::System.Windows.Input.ICommand)null;
             this.RaisePropertyChanged(propertyName:"ApplyCommand");
-            global::System.IDisposable e = val0 as global::System.IDisposable;
-            if (e != null)
+            global::System.IDisposable disposable = command as global::System.IDisposable;
+            if (disposable != null)
             {
-                e.Dispose();
+                disposable.Dispose();
             }
             global::System.GC.KeepAlive(obj:this);
         }
@@ -85,13 +85,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyCancelCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            global::System.Windows.Input.ICommand val0 = m_CancelCommand;
+            global::System.Windows.Input.ICommand command = m_CancelCommand;
             m_CancelCommand = (global::System.Windows.Input.ICommand)null;
             this.RaisePropertyChanged(propertyName:"CancelCommand");
-            global::System.IDisposable e = val0 as global::System.IDisposable;
-            if (e != null)
+            global::System.IDisposable disposable = command as global::System.IDisposable;
+            if (disposable != null)
             {
-                e.Dispose();
+                disposable.Dispose();
             }
             global::System.GC.KeepAlive(obj:this);
         }
@@ -111,13 +111,13 @@ namespace ZENVEVEL.ViewModels
         private void DestroyHelpCommandProperty()
         {
             m_InPropertyDestroyer = true;
-            global::System.Windows.Input.ICommand val0 = m_HelpCommand;
+            global::System.Windows.Input.ICommand command = m_HelpCommand;
             m_HelpCommand = (global::System.Windows.Input.ICommand)null;
             this.RaisePropertyChanged(propertyName:"HelpCommand");
-            global::System.IDisposable e = val0 as global::System.IDisposable;
-            if (e != null)
+            global::System.IDisposable disposable = command as global::System.IDisposable;
+            if (disposable != null)
             {
-                e.Dispose();
+                disposable.Dispose();
             }
             global::System.GC.KeepAlive(obj:this);
         }
