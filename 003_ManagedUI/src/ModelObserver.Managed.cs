@@ -11,7 +11,7 @@ public sealed partial class ModelObserver : System.IDisposable
         // Rebinds the native observer to a new target; the KeepAlive below stops the finalizer
         // running while the native call still uses pPtr.
         Module1.ResetModelObserver(this.pPtr, ptr);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -33,6 +33,6 @@ public sealed partial class ModelObserver : System.IDisposable
     {
         this.Dispose(true);
         System.GC.SuppressFinalize((object)this);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 }

@@ -12,7 +12,7 @@ public sealed partial class NativeModelObserverHandle7 : IDisposable {
   private unsafe Block16Part74* pPtr;
   public unsafe void reset(ModelObserverImpl* ptr) {
     NativeMethods.ResetWireframeObserver(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -27,6 +27,6 @@ public sealed partial class NativeModelObserverHandle7 : IDisposable {
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

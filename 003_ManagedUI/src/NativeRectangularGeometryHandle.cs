@@ -15,7 +15,7 @@ public sealed partial class NativeRectangularGeometryHandle : IDisposable {
     long num = *intPtr;
     // Keeps the wrapper reachable until the read finishes, so its native storage is not finalized
     // in the middle of it.
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return (IWireframeRectangularShapesManager.IEditableGeometryType*) num;
   }
 
@@ -23,7 +23,7 @@ public sealed partial class NativeRectangularGeometryHandle : IDisposable {
   public unsafe IWireframeRectangularShapesManager.IEditableGeometryType* op_MemberSelection() {
     long* intPtr = (long*) (void*) this.pPtr;
     long num = *intPtr;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return (IWireframeRectangularShapesManager.IEditableGeometryType*) num;
   }
 
@@ -32,7 +32,7 @@ public sealed partial class NativeRectangularGeometryHandle : IDisposable {
   /// </summary>
   public unsafe void reset() {
     Module1.ResetRectangularGeometry(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -47,6 +47,6 @@ public sealed partial class NativeRectangularGeometryHandle : IDisposable {
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -12,7 +12,7 @@ public sealed partial class NativeRectangularGeometryObserverHandle : IDisposabl
   private unsafe Block16Part78* pPtr;
   public unsafe void reset(RectangularGeometryObserverImpl* ptr) {
     Module1.ResetRectangularGeometryObserver(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -27,6 +27,6 @@ public sealed partial class NativeRectangularGeometryObserverHandle : IDisposabl
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -16,7 +16,7 @@ public sealed partial class NativeRectangularModelHandle : IDisposable {
     long num = *intPtr;
     // Keeps the wrapper alive until the read is done, so finalization cannot free the slot during
     // the read.
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return (IWireframeRectangularShapesManager*) num;
   }
 
@@ -24,7 +24,7 @@ public sealed partial class NativeRectangularModelHandle : IDisposable {
   public unsafe IWireframeRectangularShapesManager* op_MemberSelection() {
     long* intPtr = (long*) (void*) this.pPtr;
     long num = *intPtr;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return (IWireframeRectangularShapesManager*) num;
   }
 
@@ -33,7 +33,7 @@ public sealed partial class NativeRectangularModelHandle : IDisposable {
   /// </summary>
   public unsafe void reset() {
     Module1.ResetRectangularModel(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -48,6 +48,6 @@ public sealed partial class NativeRectangularModelHandle : IDisposable {
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -13,7 +13,7 @@ public sealed partial class NativeRectangularObserverHandle : IDisposable {
   private unsafe Block16Part79* pPtr;
   public unsafe void reset(RectangularObserverImpl* ptr) {
     Module1.ResetRectangularObserver(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -28,6 +28,6 @@ public sealed partial class NativeRectangularObserverHandle : IDisposable {
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

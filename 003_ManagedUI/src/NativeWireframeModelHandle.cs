@@ -16,7 +16,7 @@ public sealed partial class NativeWireframeModelHandle : IDisposable {
     long num = *intPtr;
     // Keeps this wrapper reachable until the read is done, so the finalizer cannot free the slot
     // while it is being read.
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return (IWireframePolygonManager.IEditableGeometryType*) num;
   }
 
@@ -24,7 +24,7 @@ public sealed partial class NativeWireframeModelHandle : IDisposable {
   public unsafe IWireframePolygonManager.IEditableGeometryType* op_MemberSelection() {
     long* intPtr = (long*) (void*) this.pPtr;
     long num = *intPtr;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return (IWireframePolygonManager.IEditableGeometryType*) num;
   }
 
@@ -34,7 +34,7 @@ public sealed partial class NativeWireframeModelHandle : IDisposable {
   /// </summary>
   public unsafe void reset() {
     Module1.ResetWireframeModel(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -49,6 +49,6 @@ public sealed partial class NativeWireframeModelHandle : IDisposable {
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -11,7 +11,7 @@ public sealed partial class OffsetDirectionHandle : System.IDisposable
         // Reads the current pointer each time, so after reset the value reflects whatever the
         // native reset left there.
         IWireframeLineNormalChainManager.IEditableOffsetDirection* pointer = (IWireframeLineNormalChainManager.IEditableOffsetDirection*)*(long*)this.pPtr;
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return pointer;
     }
 
@@ -20,7 +20,7 @@ public sealed partial class OffsetDirectionHandle : System.IDisposable
     {
         // Same read as GetPointer, exposed for operator->-style access from interop callers.
         IWireframeLineNormalChainManager.IEditableOffsetDirection* pointer = (IWireframeLineNormalChainManager.IEditableOffsetDirection*)*(long*)this.pPtr;
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return pointer;
     }
 
@@ -29,7 +29,7 @@ public sealed partial class OffsetDirectionHandle : System.IDisposable
         // Releases the native object the handle refers to; KeepAlive keeps this wrapper from being
         // finalized during the call.
         Module1.ResetOffsetDirection(this.pPtr);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -50,6 +50,6 @@ public sealed partial class OffsetDirectionHandle : System.IDisposable
     {
         this.Dispose(true);
         System.GC.SuppressFinalize((object)this);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 }

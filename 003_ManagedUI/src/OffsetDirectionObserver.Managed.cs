@@ -10,7 +10,7 @@ public sealed partial class OffsetDirectionObserver : System.IDisposable
         // Rebinds the observer to the given target; KeepAlive holds this wrapper until the native
         // call returns.
         Module1.ResetOffsetDirectionObserver(this.pPtr, ptr);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -31,6 +31,6 @@ public sealed partial class OffsetDirectionObserver : System.IDisposable
     {
         this.Dispose(true);
         System.GC.SuppressFinalize((object)this);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 }

@@ -11,7 +11,7 @@ public sealed partial class SpacingMethodHandle : System.IDisposable
         // Reads the pointer fresh on each call; after reset it returns whatever the native reset
         // stored.
         IWireframeLineNormalChainManager.IEditableSpacingMethod* pointer = (IWireframeLineNormalChainManager.IEditableSpacingMethod*)*(long*)this.pPtr;
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return pointer;
     }
 
@@ -20,7 +20,7 @@ public sealed partial class SpacingMethodHandle : System.IDisposable
     {
         // Same read as GetPointer, offered for operator->-style access.
         IWireframeLineNormalChainManager.IEditableSpacingMethod* pointer = (IWireframeLineNormalChainManager.IEditableSpacingMethod*)*(long*)this.pPtr;
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return pointer;
     }
 
@@ -29,7 +29,7 @@ public sealed partial class SpacingMethodHandle : System.IDisposable
         // Releases the referenced native object; KeepAlive keeps this wrapper from being finalized
         // during the call.
         Module1.ResetSpacingMethod(this.pPtr);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -50,6 +50,6 @@ public sealed partial class SpacingMethodHandle : System.IDisposable
     {
         this.Dispose(true);
         System.GC.SuppressFinalize((object)this);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 }

@@ -10,7 +10,7 @@ public sealed partial class SpacingMethodObserver : System.IDisposable
         // Rebinds the native observer to the given target; KeepAlive holds this wrapper until the
         // call returns.
         Module1.ResetSpacingMethodObserver(this.pPtr, ptr);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -31,6 +31,6 @@ public sealed partial class SpacingMethodObserver : System.IDisposable
     {
         this.Dispose(true);
         System.GC.SuppressFinalize((object)this);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 }

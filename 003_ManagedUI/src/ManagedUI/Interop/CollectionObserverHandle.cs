@@ -51,7 +51,7 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
     this.pPtr = newPtr;
     // Keeps this handle reachable until the native work above has finished, so a finalizer cannot
     // release pPtr mid-call. The same pattern follows every native access in these types.
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return this;
   }
 
@@ -61,14 +61,14 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
     // The first 8 bytes of the record hold the observer pointer. This requires pPtr to be
     // non-null, so it must not be called before a successful op_Assign.
     ManagedUI.Interop.CollectionObserverImpl* result = (ManagedUI.Interop.CollectionObserverImpl*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
   public unsafe void reset(ManagedUI.Interop.CollectionObserverImpl* ptr)
   {
     Module1.ResetCollectionObserverRecord(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -90,6 +90,6 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
     this.Dispose(true);
     // Dispose(true) has already done the finalizer's work, so finalization is skipped.
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

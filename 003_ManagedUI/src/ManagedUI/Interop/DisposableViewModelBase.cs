@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
           if (disposable != null)
             disposable.Dispose();
         }
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -63,7 +63,7 @@ namespace ManagedUI.Interop
       // throws ArgumentNullException. Numeric text is also accepted: "1" yields the member with
       // value 1, and it is accepted even if no member has that value.
       this.Value = (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod) Enum.Parse(typeof (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod), value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]

@@ -37,7 +37,7 @@ public class EditableGeometryValueViewModel : PolygonGeometryTypeValueBase {
         if (mAssignValueCommand is IDisposable)
           ((IDisposable) mAssignValueCommand).Dispose();
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -54,7 +54,7 @@ public class EditableGeometryValueViewModel : PolygonGeometryTypeValueBase {
     // The name must match a member exactly, case included; anything else makes Enum.Parse throw,
     // and a numeric string is taken as the underlying value even if no member has it.
     this.Value = (WireframePolygonManagerViewModel.GeometryType) Enum.Parse(typeof (WireframePolygonManagerViewModel.GeometryType), value);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]

@@ -18,7 +18,7 @@ public sealed partial class EditableMethodObserverHandle : System.IDisposable
   public unsafe void reset(OpaqueBlock089* ptr)
   {
     Module1.ResetEditableMethodObserverPointer(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -37,6 +37,6 @@ public sealed partial class EditableMethodObserverHandle : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -19,7 +19,7 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   {
     // Reads the editable-method pointer stored in the first 8 bytes of the blob.
     ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
@@ -27,14 +27,14 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   public unsafe ISurfaceTrimToCurvesManager.IEditableProjectMethod* op_MemberSelection()
   {
     ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
   public unsafe void reset()
   {
     Module1.ResetEditableProjectMethodPointer(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -53,6 +53,6 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -47,7 +47,7 @@ namespace ManagedUI.Interop
       Action<ICommand> action = this.m_CommandDestroyer;
       if (action != null)
       {
-        action((ICommand) null);
+        action(null);
         this.m_CommandDestroyer = (Action<ICommand>) null;
       }
       List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
@@ -73,12 +73,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_PropertyChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_PropertyChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -103,12 +103,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_ErrorsChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_ErrorsChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -131,7 +131,7 @@ namespace ManagedUI.Interop
       get
       {
         global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = this.m_spNativeModel.GetEditableProjectMethod();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return result;
       }
     }
@@ -139,7 +139,7 @@ namespace ManagedUI.Interop
     protected void RegisterCommandDestroyer(Action<ICommand> setter)
     {
       this.m_CommandDestroyer = (Action<ICommand>) Delegate.Combine((Delegate) this.m_CommandDestroyer, (Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -170,7 +170,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
         public virtual System.Collections.IEnumerable GetErrors(string propertyName)

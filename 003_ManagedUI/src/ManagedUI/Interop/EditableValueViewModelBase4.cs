@@ -37,7 +37,7 @@ public abstract class PolygonGeometryTypeValueBase : EditableViewModelBase5, IDi
         if (mEnterKeyCommand is IDisposable)
           ((IDisposable) mEnterKeyCommand).Dispose();
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 

@@ -36,11 +36,11 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   public virtual event PropertyChangedEventHandler PropertyChanged {
     [MethodImpl(MethodImplOptions.Synchronized)] add {
       this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Combine((Delegate) this.m_PropertyChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     [MethodImpl(MethodImplOptions.Synchronized)] remove {
       this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Remove((Delegate) this.m_PropertyChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -65,11 +65,11 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged {
     [MethodImpl(MethodImplOptions.Synchronized)] add {
       this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Combine((Delegate) this.m_ErrorsChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     [MethodImpl(MethodImplOptions.Synchronized)] remove {
       this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Remove((Delegate) this.m_ErrorsChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -92,7 +92,7 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   public unsafe IWireframePolygonManager.IEditableGeometryType* RawNativeModel {
     get {
       IWireframePolygonManager.IEditableGeometryType* geometryTypePtr = this.m_spNativeModel.GetModelPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return geometryTypePtr;
     }
   }
@@ -107,7 +107,7 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
     if (action != null) {
       // One call runs every registered command setter with null, and the field is then cleared so
       // a second release does not run them again.
-      action((ICommand) null);
+      action(null);
       this.m_CommandDestroyer = (Action<ICommand>) null;
     }
     // Property destroyers stay in the list, so a repeated release calls each setter with null
@@ -132,7 +132,7 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
     // Each registration is combined into one multicast delegate; a setter registered twice runs
     // twice.
     this.m_CommandDestroyer = (Action<ICommand>) Delegate.Combine((Delegate) this.m_CommandDestroyer, (Delegate) setter);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -153,7 +153,7 @@ public partial class EditableViewModelBase5 : INotifyPropertyChanged, INotifyDat
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
     public virtual System.Collections.IEnumerable GetErrors(string propertyName)

@@ -174,13 +174,13 @@ namespace ManagedUI.Interop
             add
             {
                 this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine((Delegate)this.m_ErrorsChanged, (Delegate)value);
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
                 this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove((Delegate)this.m_ErrorsChanged, (Delegate)value);
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -207,7 +207,7 @@ namespace ManagedUI.Interop
             get
             {
                 IFontReference* result = this.m_spNativeModel.GetReference();
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
                 return result;
             }
         }
@@ -246,7 +246,7 @@ namespace ManagedUI.Interop
         {
             this.Dispose(true);
             GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
         public void RaiseErrorsChanged(string propertyName)
         {
@@ -344,13 +344,13 @@ public sealed partial class ModelHandle2 : IDisposable
                 global::Module1.delete((void*)block, 16u);
         }
         this.pPtr = constructed;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     public unsafe NativeModelRecord* GetModel()
     {
         NativeModelRecord* result = *(NativeModelRecord**)this.pPtr;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -382,7 +382,7 @@ public sealed partial class ModelHandle2 : IDisposable
         }
         Dispose_TrueSafeHandle();
         this.pPtr = constructed;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return this;
     }
 
@@ -401,7 +401,7 @@ public sealed partial class ModelHandle2 : IDisposable
     {
         Dispose(true);
         GC.SuppressFinalize((object)this);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 }
 
@@ -443,7 +443,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
                 global::Module1.delete((void*)block, 16u);
         }
         this.pPtr = constructed;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return this;
     }
 
@@ -453,7 +453,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
         // The first field of the native observer record is read as the observer implementation
         // pointer. The caller receives it without taking ownership.
         global::ManagedUI.Interop.CollectionObserverImpl* result = *(global::ManagedUI.Interop.CollectionObserverImpl**)this.pPtr;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -462,7 +462,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     )
     {
         global::Module1.ResetCollectionObserver(this.pPtr, ptr);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -480,7 +480,7 @@ public sealed partial class CollectionObserverHandle2 : IDisposable
     {
         Dispose(true);
         GC.SuppressFinalize((object)this);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 }
 
@@ -609,7 +609,7 @@ public sealed partial class BoundingBoxManagerHandle : IDisposable
     public unsafe IBoundingBoxManager* GetManager()
     {
         IBoundingBoxManager* result = *(IBoundingBoxManager**)this.pPtr;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -617,7 +617,7 @@ public sealed partial class BoundingBoxManagerHandle : IDisposable
     public unsafe IBoundingBoxManager* op_MemberSelection()
     {
         IBoundingBoxManager* result = *(IBoundingBoxManager**)this.pPtr;
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
         return result;
     }
 
@@ -625,7 +625,7 @@ public sealed partial class BoundingBoxManagerHandle : IDisposable
     {
         // The native manager held by the block is released, but the block pointer itself is kept.
         global::Module1.ReleaseBoundingBoxManagerHandle(this.pPtr);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -643,7 +643,7 @@ public sealed partial class BoundingBoxManagerHandle : IDisposable
     {
         Dispose(true);
         GC.SuppressFinalize((object)this);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 }
 
@@ -666,7 +666,7 @@ public sealed partial class BoundingBoxObserverHandle : IDisposable
     {
         Dispose(true);
         GC.SuppressFinalize((object)this);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     public unsafe void reset(
@@ -674,7 +674,7 @@ public sealed partial class BoundingBoxObserverHandle : IDisposable
     )
     {
         global::Module1.ResetBoundingBoxObserver(this.pPtr, ptr);
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 }
 
@@ -746,13 +746,13 @@ namespace ManagedUI.Interop
             add
             {
                 this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Combine((Delegate)this.m_ErrorsChanged, (Delegate)value);
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
                 this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>)Delegate.Remove((Delegate)this.m_ErrorsChanged, (Delegate)value);
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
             }
         }
 
@@ -817,7 +817,7 @@ namespace ManagedUI.Interop
             get
             {
                 IBoundingBoxManager* result = this.m_spNativeModel.GetManager();
-                GC.KeepAlive((object)this);
+                GC.KeepAlive(this);
                 return result;
             }
         }
@@ -852,7 +852,7 @@ namespace ManagedUI.Interop
         {
             this.Dispose(true);
             GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
         public void RaiseErrorsChanged(string propertyName)
         {

@@ -113,7 +113,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>

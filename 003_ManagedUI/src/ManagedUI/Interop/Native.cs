@@ -70,7 +70,7 @@ Action<ICommand> commandDestroyer = m_CommandDestroyer;
 if (null != commandDestroyer) {
 // Invoking the chained delegate with null sends every registered command setter through its
 // replace-and-dispose path.
-commandDestroyer((ICommand) null);
+commandDestroyer(null);
 m_CommandDestroyer = null;
 }
 }
@@ -216,7 +216,7 @@ return;
 {
 Action<ICommand> commandDestroyer = m_CommandDestroyer;
 if (null != commandDestroyer) {
-commandDestroyer((ICommand) null);
+commandDestroyer(null);
 m_CommandDestroyer = null;
 }
 }

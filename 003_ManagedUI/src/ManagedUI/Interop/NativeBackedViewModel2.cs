@@ -52,7 +52,7 @@ namespace ManagedUI.Interop
         // Invoking the combined delegate with null sets each registered command property to null.
         // Each setter disposes its old command. A repeated null set is a no-op because the old and
         // new values are then equal.
-        action((ICommand) null);
+        action(null);
         this.m_CommandDestroyer = (Action<ICommand>) null;
       }
       List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
@@ -85,12 +85,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_PropertyChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_PropertyChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -115,12 +115,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_ErrorsChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_ErrorsChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -143,7 +143,7 @@ namespace ManagedUI.Interop
       get
       {
         global::ISurfaceTrimToCurvesManager* result = this.m_spNativeModel.GetManager();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return result;
       }
     }
@@ -151,25 +151,25 @@ namespace ManagedUI.Interop
     protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     protected void RegisterDoublePropertyDestroyer(Action<EditableDoubleViewModel> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     protected void RegisterEntityReferencePropertyDestroyer(Action<EntityReferenceViewModelCollection> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     protected void RegisterProjectMethodPropertyDestroyer(Action<ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.EditableProjectMethodViewModel> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -179,7 +179,7 @@ namespace ManagedUI.Interop
     protected void RegisterCommandDestroyer(Action<ICommand> setter)
     {
       this.m_CommandDestroyer = (Action<ICommand>) Delegate.Combine((Delegate) this.m_CommandDestroyer, (Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -214,7 +214,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
         public virtual bool HasErrors

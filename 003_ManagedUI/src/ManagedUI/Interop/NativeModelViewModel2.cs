@@ -202,7 +202,7 @@ namespace ManagedUI.Interop
             {
                 // Each destroyer sets its command to null, which disposes the previous command;
                 // clearing the field keeps a second release from running them again.
-                aCommandDestroyer((ICommand)null);
+                aCommandDestroyer(null);
                 m_CommandDestroyer = null;
             }
             // Property destroyers are never removed from the list, so a second call runs them

@@ -16,14 +16,14 @@ namespace ManagedUI.Interop
             add
             {
                 this.m_PropertyChanged = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine((System.Delegate)this.m_PropertyChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
 
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
                 this.m_PropertyChanged = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove((System.Delegate)this.m_PropertyChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
         }
 
@@ -53,14 +53,14 @@ namespace ManagedUI.Interop
             add
             {
                 this.m_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)System.Delegate.Combine((System.Delegate)this.m_ErrorsChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
 
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
                 this.m_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)System.Delegate.Remove((System.Delegate)this.m_ErrorsChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
         }
 
@@ -110,7 +110,7 @@ namespace ManagedUI.Interop
             get
             {
                 global::IWireframeLineNormalChainManager* model = this.m_spNativeModel.GetPointer();
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return model;
             }
         }
@@ -125,7 +125,7 @@ namespace ManagedUI.Interop
             {
                 // One call runs every combined command setter with null; each setter disposes the
                 // command it held if it is IDisposable.
-                commandDestroyer.Invoke((System.Windows.Input.ICommand)null);
+                commandDestroyer.Invoke(null);
                 // Cleared so a second release does not run the setters again.
                 this.m_CommandDestroyer = null;
             }
@@ -152,43 +152,43 @@ namespace ManagedUI.Interop
         protected void RegisterBoolPropertyDestroyer(System.Action<EditableBoolViewModel> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterDoublePropertyDestroyer(System.Action<EditableDoubleViewModel> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterEntityReferenceDestroyer(System.Action<EntityReferenceViewModelCollection> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterSpacingMethodDestroyer(System.Action<ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.EditableSpacingMethodViewModel> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterIntPropertyDestroyer(System.Action<EditableIntViewModel> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterOffsetDirectionDestroyer(System.Action<ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.EditableOffsetDirectionViewModel> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterChainReferenceDestroyer(System.Action<MCCoreBase.Interop.Chaining.ChainReferenceViewModelCollection> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace ManagedUI.Interop
         protected void RegisterViewModelDestroyer<T>(System.Action<T> setter)
         {
             this.m_PropertyDestroyers.Add(setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         protected void RegisterCommandDestroyer(System.Action<System.Windows.Input.ICommand> setter)
@@ -206,7 +206,7 @@ namespace ManagedUI.Interop
             // Setters are combined into one multicast delegate, so registering the same setter
             // twice makes it run twice on release.
             this.m_CommandDestroyer = (System.Action<System.Windows.Input.ICommand>)System.Delegate.Combine((System.Delegate)this.m_CommandDestroyer, (System.Delegate)setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         private void OnFinalizing()
@@ -248,7 +248,7 @@ namespace ManagedUI.Interop
         {
             this.Dispose(true);
             System.GC.SuppressFinalize((object)this);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         public virtual bool HasErrors

@@ -45,7 +45,7 @@ namespace ManagedUI.Interop
                         disposable.Dispose();
                     }
                 }
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
         }
 
@@ -64,7 +64,7 @@ namespace ManagedUI.Interop
             // Enum.Parse is case-sensitive and throws on null, unknown names or empty input;
             // numeric strings parse even when no member has that value.
             this.Value = (ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection)System.Enum.Parse((System.Type)((ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection)ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection.Normal).GetType(), (string)value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -43,7 +43,7 @@ namespace ManagedUI.Interop
                         disposable.Dispose();
                     }
                 }
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
         }
         private ZENVEVEL.Interop.WireframeLineNormalChainManagerViewModel.OffsetDirection m_Value;

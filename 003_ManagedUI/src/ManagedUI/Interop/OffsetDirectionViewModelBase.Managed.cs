@@ -14,14 +14,14 @@ namespace ManagedUI.Interop
             add
             {
                 this.m_PropertyChanged = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine((System.Delegate)this.m_PropertyChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
 
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
                 this.m_PropertyChanged = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove((System.Delegate)this.m_PropertyChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
         }
 
@@ -59,14 +59,14 @@ namespace ManagedUI.Interop
             add
             {
                 this.m_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)System.Delegate.Combine((System.Delegate)this.m_ErrorsChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
 
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
                 this.m_ErrorsChanged = (System.EventHandler<System.ComponentModel.DataErrorsChangedEventArgs>)System.Delegate.Remove((System.Delegate)this.m_ErrorsChanged, (System.Delegate)value);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
             }
         }
 
@@ -105,7 +105,7 @@ namespace ManagedUI.Interop
             get
             {
                 global::IWireframeLineNormalChainManager.IEditableOffsetDirection* model = this.m_spNativeModel.GetPointer();
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return model;
             }
         }
@@ -120,7 +120,7 @@ namespace ManagedUI.Interop
             {
                 // Runs every registered command setter with null; each setter disposes the command
                 // it replaces.
-                commandDestroyer.Invoke((System.Windows.Input.ICommand)null);
+                commandDestroyer.Invoke(null);
                 this.m_CommandDestroyer = null;
             }
             System.Collections.Generic.List<System.Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
@@ -148,7 +148,7 @@ namespace ManagedUI.Interop
         protected void RegisterCommandDestroyer(System.Action<System.Windows.Input.ICommand> setter)
         {
             this.m_CommandDestroyer = (System.Action<System.Windows.Input.ICommand>)System.Delegate.Combine((System.Delegate)this.m_CommandDestroyer, (System.Delegate)setter);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         private void OnFinalizing()
@@ -190,7 +190,7 @@ namespace ManagedUI.Interop
         {
             this.Dispose(true);
             System.GC.SuppressFinalize((object)this);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         public virtual System.Collections.IEnumerable GetErrors(string propertyName)

@@ -134,7 +134,7 @@ namespace ManagedUI.Interop
                 // Passing null makes every combined command setter clear its field and dispose its
                 // old command. Clearing the delegate afterwards keeps a second release from
                 // calling the setters again.
-                this.m_CommandDestroyer((ICommand)null);
+                this.m_CommandDestroyer(null);
                 this.m_CommandDestroyer = (Action<ICommand>)null;
             }
 
@@ -473,7 +473,7 @@ namespace ManagedUI.Interop
             // command setter.
             if (this.m_CommandDestroyer != null)
             {
-                this.m_CommandDestroyer((ICommand)null);
+                this.m_CommandDestroyer(null);
                 this.m_CommandDestroyer = (Action<ICommand>)null;
             }
 

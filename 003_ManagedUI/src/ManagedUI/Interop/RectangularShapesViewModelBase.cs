@@ -27,7 +27,7 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
     object[] objArray;
     Action<ICommand> action = this.m_CommandDestroyer;
     if (action != null) {
-      action((ICommand) null);
+      action(null);
       this.m_CommandDestroyer = (Action<ICommand>) null;
     }
     using (List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator()) {
@@ -49,11 +49,11 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   public virtual event PropertyChangedEventHandler PropertyChanged {
     [MethodImpl(MethodImplOptions.Synchronized)] add {
       this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Combine((Delegate) this.m_PropertyChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     [MethodImpl(MethodImplOptions.Synchronized)] remove {
       this.m_PropertyChanged = (PropertyChangedEventHandler) Delegate.Remove((Delegate) this.m_PropertyChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -74,11 +74,11 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   public virtual event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged {
     [MethodImpl(MethodImplOptions.Synchronized)] add {
       this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Combine((Delegate) this.m_ErrorsChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
     [MethodImpl(MethodImplOptions.Synchronized)] remove {
       this.m_ErrorsChanged = (EventHandler<DataErrorsChangedEventArgs>) Delegate.Remove((Delegate) this.m_ErrorsChanged, (Delegate) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -117,7 +117,7 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   public unsafe IWireframeRectangularShapesManager* RawNativeModel {
     get {
       IWireframeRectangularShapesManager* managerPtr = this.m_spNativeModel.GetRectangularModelPointer();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return managerPtr;
     }
   }
@@ -127,12 +127,12 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   /// </summary>
   protected void RegisterBoolDestroyer(Action<EditableBoolViewModel> setter) {
     this.m_PropertyDestroyers.Add((Delegate) setter);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   protected void RegisterGeometryTypeDestroyer(Action<ZENVEVEL.Interop.WireframeRectangularShapesManagerViewModel.EditableGeometryTypeViewModel> setter) {
     this.m_PropertyDestroyers.Add((Delegate) setter);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -153,7 +153,7 @@ public partial class RectangularShapesViewModelBase : INotifyPropertyChanged, IN
   public void Dispose() {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
     public virtual bool HasErrors

@@ -192,7 +192,7 @@ namespace ManagedUI.Interop
             {
                 // Nulls every registered command, disposing any that implement IDisposable; the
                 // field is then cleared so this runs once.
-                aCommandDestroyer((ICommand)null);
+                aCommandDestroyer(null);
                 m_CommandDestroyer = null;
             }
             // The list is kept, so repeating a release re-invokes setters that by then see null

@@ -47,7 +47,7 @@ public class SplineEditViewModelBase : INotifyPropertyChanged, INotifyDataErrorI
 		Action<ICommand> commandDestroyer = m_CommandDestroyer;
 		if (commandDestroyer != null)
 		{
-			commandDestroyer((ICommand)null);
+			commandDestroyer(null);
 			m_CommandDestroyer = null;
 		}
 		foreach (Delegate propertyDestroyer in m_PropertyDestroyers)

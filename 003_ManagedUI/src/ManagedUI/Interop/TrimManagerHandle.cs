@@ -20,7 +20,7 @@ public sealed partial class TrimManagerHandle : System.IDisposable
     // Reads the manager pointer from the first 8 bytes of the blob. It is the same value
     // op_MemberSelection returns.
     ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
@@ -28,14 +28,14 @@ public sealed partial class TrimManagerHandle : System.IDisposable
   public unsafe ISurfaceTrimToCurvesManager* op_MemberSelection()
   {
     ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
   public unsafe void reset()
   {
     Module1.ResetTrimManagerPointer(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -54,6 +54,6 @@ public sealed partial class TrimManagerHandle : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }

@@ -38,7 +38,7 @@ public class ViewModelBase5 : INotifyPropertyChanged, INotifyDataErrorInfo, IDis
 		{
 			// Each registered command setter receives null, which clears the commands before the
 			// native model goes away.
-			commandDestroyer((ICommand)null);
+			commandDestroyer(null);
 			m_CommandDestroyer = null;
 		}
 		foreach (Delegate propertyDestroyer in m_PropertyDestroyers)

@@ -93,7 +93,7 @@ public unsafe sealed partial class NativeAutomaticManagerObserverHandle : IDispo
 	public void reset(ManagedUI.Interop.NativeObserverCallbacks2* ptr)
 	{
 		Module1.ResetNativeAutomaticManagerObserverHandle(pPtr, ptr);
-		GC.KeepAlive((object)this);
+		GC.KeepAlive(this);
 	}
 
 	[HandleProcessCorruptedStateExceptions]
@@ -896,7 +896,7 @@ public unsafe sealed partial class NativeBlendedManagerObserverHandle : IDisposa
 	public void reset(ManagedUI.Interop.NativeBlendedObserverCallbacks* ptr)
 	{
 		Module1.ResetNativeBlendedManagerObserverHandle(pPtr, ptr);
-		GC.KeepAlive((object)this);
+		GC.KeepAlive(this);
 	}
 
 	[HandleProcessCorruptedStateExceptions]

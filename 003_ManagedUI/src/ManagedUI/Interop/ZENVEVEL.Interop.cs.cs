@@ -50,7 +50,7 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
     this.pPtr = newPtr;
     // Keeps this handle reachable until the native work above has finished, so a finalizer cannot
     // release pPtr mid-call. The same pattern follows every native access in these types.
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return this;
   }
 
@@ -60,14 +60,14 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
     // The first 8 bytes of the record hold the observer pointer. This requires pPtr to be
     // non-null, so it must not be called before a successful op_Assign.
     NativeCollectionObserver* result = (NativeCollectionObserver*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
   public unsafe void reset(NativeCollectionObserver* ptr)
   {
     Module1.ResetCollectionObserverRecord(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -89,7 +89,7 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
     this.Dispose(true);
     // Dispose(true) has already done the finalizer's work, so finalization is skipped.
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }
 
@@ -181,7 +181,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -222,7 +222,7 @@ public sealed partial class TrimManagerHandle : System.IDisposable
     // Reads the manager pointer from the first 8 bytes of the blob. It is the same value
     // op_MemberSelection returns.
     ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
@@ -230,14 +230,14 @@ public sealed partial class TrimManagerHandle : System.IDisposable
   public unsafe ISurfaceTrimToCurvesManager* op_MemberSelection()
   {
     ISurfaceTrimToCurvesManager* result = (ISurfaceTrimToCurvesManager*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
   public unsafe void reset()
   {
     Module1.ResetTrimManagerPointer(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -256,7 +256,7 @@ public sealed partial class TrimManagerHandle : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }
 
@@ -267,7 +267,7 @@ public sealed partial class ModelObserverHandle7 : System.IDisposable
   public unsafe void reset(OpaqueBlock090* ptr)
   {
     Module1.ResetModelObserverPointer(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -286,7 +286,7 @@ public sealed partial class ModelObserverHandle7 : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }
 
@@ -319,7 +319,7 @@ namespace ManagedUI.Interop
         // Invoking the combined delegate with null sets each registered command property to null.
         // Each setter disposes its old command. A repeated null set is a no-op because the old and
         // new values are then equal.
-        action((ICommand) null);
+        action(null);
         this.m_CommandDestroyer = (Action<ICommand>) null;
       }
       List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
@@ -352,12 +352,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_PropertyChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_PropertyChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -382,12 +382,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_ErrorsChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_ErrorsChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -410,7 +410,7 @@ namespace ManagedUI.Interop
       get
       {
         global::ISurfaceTrimToCurvesManager* result = this.m_spNativeModel.GetManager();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return result;
       }
     }
@@ -418,25 +418,25 @@ namespace ManagedUI.Interop
     protected void RegisterBoolPropertyDestroyer(Action<EditableBoolViewModel> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     protected void RegisterDoublePropertyDestroyer(Action<EditableDoubleViewModel> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     protected void RegisterEntityReferencePropertyDestroyer(Action<EntityReferenceViewModelCollection> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     protected void RegisterProjectMethodPropertyDestroyer(Action<ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.EditableProjectMethodViewModel> setter)
     {
       this.m_PropertyDestroyers.Add((Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -446,7 +446,7 @@ namespace ManagedUI.Interop
     protected void RegisterCommandDestroyer(Action<ICommand> setter)
     {
       this.m_CommandDestroyer = (Action<ICommand>) Delegate.Combine((Delegate) this.m_CommandDestroyer, (Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -481,7 +481,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }
@@ -584,7 +584,7 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   {
     // Reads the editable-method pointer stored in the first 8 bytes of the blob.
     ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
@@ -592,14 +592,14 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   public unsafe ISurfaceTrimToCurvesManager.IEditableProjectMethod* op_MemberSelection()
   {
     ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = (ISurfaceTrimToCurvesManager.IEditableProjectMethod*)(*(long*)this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return result;
   }
 
   public unsafe void reset()
   {
     Module1.ResetEditableProjectMethodPointer(this.pPtr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -618,7 +618,7 @@ public sealed partial class EditableProjectMethodHandle : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }
 
@@ -629,7 +629,7 @@ public sealed partial class EditableMethodObserverHandle : System.IDisposable
   public unsafe void reset(OpaqueBlock089* ptr)
   {
     Module1.ResetEditableMethodObserverPointer(this.pPtr, ptr);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   [HandleProcessCorruptedStateExceptions]
@@ -648,7 +648,7 @@ public sealed partial class EditableMethodObserverHandle : System.IDisposable
   {
     this.Dispose(true);
     GC.SuppressFinalize((object) this);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 }
 
@@ -678,7 +678,7 @@ namespace ManagedUI.Interop
       Action<ICommand> action = this.m_CommandDestroyer;
       if (action != null)
       {
-        action((ICommand) null);
+        action(null);
         this.m_CommandDestroyer = (Action<ICommand>) null;
       }
       List<Delegate>.Enumerator enumerator = this.m_PropertyDestroyers.GetEnumerator();
@@ -704,12 +704,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_PropertyChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_PropertyChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -734,12 +734,12 @@ namespace ManagedUI.Interop
       [MethodImpl(MethodImplOptions.Synchronized)] add
       {
         this.m_ErrorsChanged += value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
       [MethodImpl(MethodImplOptions.Synchronized)] remove
       {
         this.m_ErrorsChanged -= value;
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -762,7 +762,7 @@ namespace ManagedUI.Interop
       get
       {
         global::ISurfaceTrimToCurvesManager.IEditableProjectMethod* result = this.m_spNativeModel.GetEditableProjectMethod();
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return result;
       }
     }
@@ -770,7 +770,7 @@ namespace ManagedUI.Interop
     protected void RegisterCommandDestroyer(Action<ICommand> setter)
     {
       this.m_CommandDestroyer = (Action<ICommand>) Delegate.Combine((Delegate) this.m_CommandDestroyer, (Delegate) setter);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -801,7 +801,7 @@ namespace ManagedUI.Interop
     {
       this.Dispose(true);
       GC.SuppressFinalize((object) this);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -834,7 +834,7 @@ namespace ManagedUI.Interop
           if (disposable != null)
             disposable.Dispose();
         }
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -898,7 +898,7 @@ namespace ManagedUI.Interop
           if (disposable != null)
             disposable.Dispose();
         }
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -914,7 +914,7 @@ namespace ManagedUI.Interop
       // throws ArgumentNullException. Numeric text is also accepted: "1" yields the member with
       // value 1, and it is accepted even if no member has that value.
       this.Value = (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod) Enum.Parse(typeof (ZENVEVEL.Interop.SurfaceTrimToCurvesManagerViewModel.ProjectMethod), value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [HandleProcessCorruptedStateExceptions]

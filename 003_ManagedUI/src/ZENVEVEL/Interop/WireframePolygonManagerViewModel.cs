@@ -67,7 +67,7 @@ namespace ZENVEVEL.Interop
       EditableBoolViewModel createCenterPoint = this.m_CreateCenterPoint;
       if (createCenterPoint != null)
         ((IDisposable) createCenterPoint).Dispose();
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public ICommand SelectRadiusCommand
@@ -126,7 +126,7 @@ namespace ZENVEVEL.Interop
           if (additionalGeometry != null)
             ((IDisposable) additionalGeometry).Dispose();
         }
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
@@ -149,7 +149,7 @@ namespace ZENVEVEL.Interop
           if (geometryType != null)
             ((IDisposable) geometryType).Dispose();
         }
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       }
     }
 
