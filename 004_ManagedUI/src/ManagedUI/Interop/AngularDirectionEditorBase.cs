@@ -173,6 +173,10 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void ReleaseObservers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			global::Module1.DetachAngularCollectionObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
 			global::Module1.DetachAngularCollectionObserver(m_spRecentValuesObserver.op_MemberSelection());

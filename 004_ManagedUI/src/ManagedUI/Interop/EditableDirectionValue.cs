@@ -37,6 +37,8 @@ namespace ManagedUI.Interop {
         /// </summary>
         private void _Destructor()
         {
+            if (m_IsDisposed)
+                return;
             // The target must be read before reset clears the handle.
             Module1.DetachEditableDirectionValueObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();

@@ -254,14 +254,17 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void OnDispose()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// The observer must be removed while its pointer is still valid, because the reset on
 			// the next line clears it.
 			Module1.RemovePropertyObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
 			Module1.RemovePropertyObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
-			// The flag only records that teardown ran; the detach calls above run on every call,
-			// with no check of the flag.
+			// Records that teardown ran; a repeated call returns before the detach calls above.
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;

@@ -146,6 +146,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseObservers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());

@@ -36,6 +36,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void SynthesizedDestroy()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             // Detach comes before reset because detaching needs the observer pointer that reset
             // clears.
             Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
@@ -43,8 +47,7 @@ namespace ManagedUI.Interop
             Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
 
-            // The flag only records that teardown ran; nothing shown reads it to skip a second
-            // pass.
+            // Records that teardown ran; a second pass returns at the check above.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

@@ -276,6 +276,10 @@ namespace ManagedUI.Interop
 
 		unsafe void ReleaseValuesObservers()
 		{
+			if (this.m_IsDisposed)
+			{
+				return;
+			}
 			// op_MemberSelection reads through the observer's stored pointer, so it must be called
 			// before reset() on the same observer.
 			global::Module1.ReleaseObserver(this.m_spStandardValuesObserver.op_MemberSelection());
@@ -283,8 +287,8 @@ namespace ManagedUI.Interop
 			global::Module1.ReleaseObserver(this.m_spRecentValuesObserver.op_MemberSelection());
 			this.m_spRecentValuesObserver.reset();
 
-			// Marks the instance as disposed. The observers above are released on every call, so a
-			// second call runs on observers that are already reset.
+			// Marks the instance as disposed, so a second call returns before the observers are
+			// released again.
 			if (!this.m_IsDisposed)
 			{
 				this.m_IsDisposed = true;

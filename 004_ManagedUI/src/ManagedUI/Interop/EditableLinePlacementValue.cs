@@ -45,6 +45,10 @@ namespace ManagedUI.Interop
             {
                 try
                 {
+                    if (m_IsDisposed)
+                    {
+                        return;
+                    }
                     // Both observers are detached from their native collections and reset before
                     // base disposal, so no collection callback can arrive during or after
                     // teardown.

@@ -41,6 +41,8 @@ namespace ManagedUI.Interop {
         /// </summary>
         private void _Destructor()
         {
+            if (m_IsDisposed)
+                return;
             // The target is read before reset, because op_MemberSelection dereferences the
             // handle's pointer.
             Module1.DetachEditableMirrorAxisValueObserver(m_spStandardValuesObserver.op_MemberSelection());

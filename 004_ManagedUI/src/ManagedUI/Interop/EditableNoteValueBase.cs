@@ -72,6 +72,10 @@ namespace ManagedUI.Interop
 
         unsafe private void DisposeManagedResources()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             // The observer must be removed from its source before reset clears the pointer; if
             // reset came first, RemoveObserver would get the cleared pointer.
             Module1.RemoveObserver(m_spStandardValuesObserver.op_MemberSelection());

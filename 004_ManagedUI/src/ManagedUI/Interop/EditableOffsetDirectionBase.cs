@@ -35,12 +35,15 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void OnDispose()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             global::Module1.DetachEditableOffsetDirectionBaseObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             global::Module1.DetachEditableOffsetDirectionBaseObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
-            // This flag guards nothing else in OnDispose, so calling it a second time runs DetachEditableOffsetDirectionBaseObserver
-            // and reset again.
+            // A second call returns at this flag before DetachEditableOffsetDirectionBaseObserver and reset.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

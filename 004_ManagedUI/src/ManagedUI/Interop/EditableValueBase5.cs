@@ -84,11 +84,15 @@ namespace ManagedUI.Interop
     /// </summary>
     private void DestroyProperties()
     {
+      if (this.m_IsDisposed)
+      {
+        return;
+      }
       global::Module1.DetachValueListObserver(this.m_spStandardValuesObserver.op_MemberSelection());
       this.m_spStandardValuesObserver.reset();
       global::Module1.DetachValueListObserver(this.m_spRecentValuesObserver.op_MemberSelection());
       this.m_spRecentValuesObserver.reset();
-      // Only records that teardown happened; the detach and reset above run on every call.
+      // Records that teardown happened; a repeated call returns before the detach and reset above.
       if (!this.m_IsDisposed)
       {
         this.m_IsDisposed = true;

@@ -23,13 +23,17 @@ namespace ManagedUI.Interop
 		/// </summary>
 		private unsafe void ReleaseCollectionObservers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			Module1.ReleaseObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
 			Module1.ReleaseObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
 
-			// Only the flag changes here; calling this twice still releases and resets both
-			// observers again.
+			// Calling this twice returns at the flag before both observers are released and reset
+			// again.
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;

@@ -34,6 +34,10 @@ namespace ManagedUI.Interop
     private bool m_IsDisposed = false;
     private unsafe void ProtectedDispose()
     {
+      if (m_IsDisposed)
+      {
+        return;
+      }
       // Each observer is detached from its native collection before its holder is reset, so no
       // callback can reach a collection that is being torn down.
       Module1.DetachCollectionObserver(m_spStandardValuesObserver.op_MemberSelection());

@@ -46,6 +46,10 @@ namespace ManagedUI.Interop
         // IEditableValueImplementation Destructor
         private unsafe void Dispose_IEditableValueImplementation_()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             // The observers are detached from the native module before their pointers are reset,
             // so the module never calls back into an observer that has already been released.
             Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());

@@ -43,6 +43,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void _InitializeComponent()
         {
+            if (this.m_IsDisposed)
+            {
+                return;
+            }
             NativeObserverHandle9 spStandardValuesObserver = this.m_spStandardValuesObserver;
             Module1.DeregisterObserverProxy(spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();

@@ -39,14 +39,18 @@ namespace ManagedUI.Interop
 
 		private unsafe void Destructor()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// Each observer is detached from the native side before being reset, so no callback
 			// arrives on a half-released observer.
 			Module1.DetachValuesObserver(m_spStandardValuesObserver.op_MemberSelection());
 			m_spStandardValuesObserver.reset();
 			Module1.DetachValuesObserver(m_spRecentValuesObserver.op_MemberSelection());
 			m_spRecentValuesObserver.reset();
-			// The flag is set only on the first call; later calls still detach and reset both
-			// observers again.
+			// The flag is set on the first call; later calls return before both observers are
+			// detached and reset again.
 			if (!m_IsDisposed)
 			{
 				m_IsDisposed = true;

@@ -25,12 +25,16 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseObservers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             Module1.DetachValueObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             Module1.DetachValueObserver(m_spRecentValuesObserver.op_MemberSelection());
             m_spRecentValuesObserver.reset();
-            // Marks the instance disposed only once; a repeat call still detaches and resets the
-            // observers again.
+            // Marks the instance disposed once; a repeat call returns before the observers are
+            // detached and reset again.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

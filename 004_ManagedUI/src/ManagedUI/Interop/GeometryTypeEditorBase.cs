@@ -246,6 +246,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseValueObservers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             global::Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
 
             m_spStandardValuesObserver.reset();

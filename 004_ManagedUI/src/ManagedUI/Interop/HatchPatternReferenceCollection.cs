@@ -43,6 +43,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DisposeCore()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             // Dispose managed resources.
             m_spWrapping.reset();
             m_ProxyWrapping = null;
@@ -62,8 +66,8 @@ namespace ManagedUI.Interop
                 }
             }
 
-            // FinalizeCore runs once at most, but the steps above run again if DisposeCore is
-            // called twice.
+            // FinalizeCore runs once at most, and a second DisposeCore returns before the steps
+            // above.
             if(m_IsDisposed == false)
             {
                 FinalizeCore();

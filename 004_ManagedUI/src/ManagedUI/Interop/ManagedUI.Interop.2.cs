@@ -200,13 +200,17 @@ public abstract class EditableValueBase8 : PropertyChangedBase, IDisposable
 
 	private unsafe void ReleaseObservers()
 	{
+		if (m_IsDisposed)
+		{
+			return;
+		}
 		// Each observer is handed to DetachEditableValueBase8Observer before it is reset, standard values first and then
 		// recent values. Keep this pairing, because reset runs on the same observer right after.
 		global::Module1.DetachEditableValueBase8Observer(m_spStandardValuesObserver.op_MemberSelection());
 		m_spStandardValuesObserver.reset();
 		global::Module1.DetachEditableValueBase8Observer(m_spRecentValuesObserver.op_MemberSelection());
 		m_spRecentValuesObserver.reset();
-		// This only sets the flag once. Running the method again still repeats the calls above.
+		// This sets the flag once. Running the method again returns before the calls above.
 		if (!m_IsDisposed)
 		{
 			m_IsDisposed = true;

@@ -35,6 +35,10 @@ public abstract class EditableValueViewModelBase : ObservableViewModelBase, glob
 	/// </summary>
 	private unsafe void ReleaseObservers()
 	{
+		if (m_IsDisposed)
+		{
+			return;
+		}
 		Module1.DetachValueObserver(m_spStandardValuesObserver.op_MemberSelection());
 		m_spStandardValuesObserver.reset();
 		Module1.DetachValueObserver(m_spRecentValuesObserver.op_MemberSelection());

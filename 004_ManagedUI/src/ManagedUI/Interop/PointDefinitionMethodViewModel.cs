@@ -48,6 +48,10 @@ namespace ManagedUI.Interop
 
 		private unsafe void ReleaseValueObservers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// Each collection observer is detached before its handle is reset, so no native
 			// callback reaches a handle that has been emptied.
 			Module1.DetachPointDefinitionMethodViewModelObserver(m_spStandardValuesObserver.op_MemberSelection());

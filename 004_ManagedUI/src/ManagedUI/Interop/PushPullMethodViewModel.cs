@@ -48,6 +48,10 @@ namespace ManagedUI.Interop
 
 		private unsafe void ReleaseValueObservers()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// Each native observer is detached before its handle is reset, so the native side can
 			// no longer call back into a handle that has been emptied.
 			Module1.DetachPushPullMethodViewModelObserver(m_spStandardValuesObserver.op_MemberSelection());

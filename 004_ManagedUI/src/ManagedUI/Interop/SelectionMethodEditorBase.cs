@@ -107,14 +107,14 @@ namespace ManagedUI.Interop
 
 		unsafe void DisposeManaged()
 		{
-			// Each observer is passed to native code and then reset before the disposed flag is
-			// checked, so this part runs on every call, not just the first.
+			// The disposed flag is checked first, so each observer is passed to native code and
+			// then reset on the first call only.
+			if ( m_IsDisposed == true )
+				return;
 			Module1.DetachSelectionMethodEditorBaseObserver( m_spStandardValuesObserver.op_MemberSelection() );
 			m_spStandardValuesObserver.reset();
 			Module1.DetachSelectionMethodEditorBaseObserver( m_spRecentValuesObserver.op_MemberSelection() );
 			m_spRecentValuesObserver.reset();
-			if ( m_IsDisposed == true )
-				return;
 
 			m_IsDisposed = true;
 		}

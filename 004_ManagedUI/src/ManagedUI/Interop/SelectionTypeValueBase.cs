@@ -35,6 +35,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseObservers()
         {
+            if (this.m_IsDisposed)
+            {
+                return;
+            }
             Module1.DetachSelectionTypeValuesObserver(this.m_spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
             Module1.DetachSelectionTypeValuesObserver(this.m_spRecentValuesObserver.op_MemberSelection());

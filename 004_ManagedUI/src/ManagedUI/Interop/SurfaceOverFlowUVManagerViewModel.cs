@@ -243,12 +243,16 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void pvt_do_Dispose()
         {
+            if (this.m_IsDisposed)
+            {
+                return;
+            }
             // Each observer's pointer is passed to DetachEditableGeometryTypeValueObserver before reset; reset comes second.
             global::Module1.DetachEditableGeometryTypeValueObserver(this.m_spStandardValuesObserver.op_MemberSelection());
             this.m_spStandardValuesObserver.reset();
             global::Module1.DetachEditableGeometryTypeValueObserver(this.m_spRecentValuesObserver.op_MemberSelection());
             this.m_spRecentValuesObserver.reset();
-            // Sets the flag only once; the steps above still run on every call.
+            // Sets the flag once; a later call returns before the steps above.
             if (!this.m_IsDisposed)
             {
                this.m_IsDisposed = true;

@@ -37,13 +37,17 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void ReleaseValueObservers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             NativeBlockSmall13* value = m_spStandardValuesObserver.op_MemberSelection();
             global::Module1.DetachVerticalValueObserver(value);
             m_spStandardValuesObserver.reset();
             NativeBlockSmall13* observer = m_spRecentValuesObserver.op_MemberSelection();
             global::Module1.DetachVerticalValueObserver(observer);
             m_spRecentValuesObserver.reset();
-            // Only records disposal; no code here reads the flag.
+            // Records disposal; a repeated call returns at the check above.
             if (!m_IsDisposed)
             {
                 m_IsDisposed = true;

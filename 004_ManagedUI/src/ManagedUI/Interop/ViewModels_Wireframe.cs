@@ -33,10 +33,12 @@ namespace ManagedUI.Interop
         /// <summary>
         /// Each observer is detached from the native side before its handle is reset, so no
         /// notification can reach a collection after its handle is cleared. Running this twice
-        /// repeats the detach and reset calls, and m_IsDisposed is only a marker.
+        /// returns at m_IsDisposed before the detach and reset calls.
         /// </summary>
         private unsafe void ReleaseValueObservers()
         {
+            if (m_IsDisposed)
+                return;
             #region Finalize members
             // Detach first, while the handle still yields the native pointer; after reset the
             // pointer can no longer be read from it.

@@ -770,6 +770,10 @@ public abstract class EditableValueViewModel6 : EditableGeometryViewModel2, IDis
     /// </summary>
     private unsafe void CleanupProperties()
     {
+        if (m_IsDisposed)
+        {
+            return;
+        }
         Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
         m_spStandardValuesObserver.reset();
         Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());

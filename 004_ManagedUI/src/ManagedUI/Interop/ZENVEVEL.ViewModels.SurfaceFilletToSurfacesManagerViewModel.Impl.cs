@@ -113,6 +113,10 @@ namespace ManagedUI.Interop
         /// </summary>
         private unsafe void DestroyObservers()
         {
+            if (m_IsDisposed)
+            {
+                return;
+            }
             global::Module1.DetachObserver(m_spStandardValuesObserver.op_MemberSelection());
             m_spStandardValuesObserver.reset();
             global::Module1.DetachObserver(m_spRecentValuesObserver.op_MemberSelection());

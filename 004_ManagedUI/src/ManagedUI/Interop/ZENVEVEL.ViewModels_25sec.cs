@@ -40,6 +40,10 @@ namespace ManagedUI.Interop
 
 		private unsafe void Dispose_ManagedObjects()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// The observer's pointer is read through the handle before reset, so this call must
 			// come before the reset on the next line. Swapping them would pass a pointer taken
 			// from a handle that has already been reset.
@@ -669,6 +673,10 @@ namespace ManagedUI.Interop
 
 		private unsafe void Dispose_ManagedObjects()
 		{
+			if (m_IsDisposed)
+			{
+				return;
+			}
 			// The pointer is read through the observer before reset, the same order as the
 			// leader-style version. Reversing the order would use a pointer from a handle that has
 			// been reset.
