@@ -266,6 +266,8 @@ namespace ManagedUI.Tests
 			Assert.Equal(ISurfacePowerSurfaceManager.Selection.ReselectCurves, manager->LastSelection);
 			controller->Close();
 			ISurfacePowerSurfaceManager.Destroy(manager);
+			// A value list made from a managed list disposes like one made from a host collection.
+			new ManagedUI.Interop.ModelProxyCollection(new System.Collections.ObjectModel.ObservableCollection<SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel>()).Dispose();
 		}
 
 		[Fact]

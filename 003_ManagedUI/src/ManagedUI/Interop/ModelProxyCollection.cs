@@ -23,9 +23,12 @@ namespace ManagedUI.Interop
     private readonly global::NativeHandle m_spWrapping;
     private readonly global::CollectionObserverHandle m_spCollectionObserver;
 
-    public ModelProxyCollection(ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel> list)
+    public unsafe ModelProxyCollection(ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel> list)
       : base(list)
     {
+      this.m_spWrapping = new global::NativeHandle(null);
+      this.m_spCollectionObserver = new global::CollectionObserverHandle();
+      this.m_spCollectionObserver.op_Assign(null);
     }
 
     /// <summary>

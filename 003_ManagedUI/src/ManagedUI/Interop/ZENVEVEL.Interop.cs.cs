@@ -16,9 +16,9 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
   private unsafe NativeRecord53* pPtr;
 
   /// <summary>
-  /// Wraps the native observer in a freshly allocated 16-byte record and stores it, replacing the
-  /// previous record pointer without releasing it. If the allocation returns null, pPtr becomes
-  /// null, and later dereferences through this handle will then fail.
+  /// Wraps the native observer in a freshly allocated 16-byte record and stores it, freeing the
+  /// previous record (the observer it held is deleted by the caller first). If the allocation
+  /// returns null, pPtr becomes null, and later dereferences through this handle will then fail.
   /// </summary>
   [SpecialName]
   public unsafe CollectionObserverHandle op_Assign(NativeCollectionObserver* ptr)
@@ -47,6 +47,7 @@ public sealed partial class CollectionObserverHandle : System.IDisposable
       if (!flag)
         Module1.delete((void*)newPtr, 16ul);
     }
+    Module1.DeleteBlock(this.pPtr);
     this.pPtr = newPtr;
     // Keeps this handle reachable until the native work above has finished, so a finalizer cannot
     // release pPtr mid-call. The same pattern follows every native access in these types.
@@ -105,9 +106,12 @@ namespace ManagedUI.Interop
     private readonly global::NativeHandle m_spWrapping;
     private readonly global::CollectionObserverHandle m_spCollectionObserver;
 
-    public ModelProxyCollection(ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel> list)
+    public unsafe ModelProxyCollection(ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel> list)
       : base(list)
     {
+      this.m_spWrapping = new global::NativeHandle(null);
+      this.m_spCollectionObserver = new global::CollectionObserverHandle();
+      this.m_spCollectionObserver.op_Assign(null);
     }
 
     /// <summary>
@@ -117,6 +121,8 @@ namespace ManagedUI.Interop
     /// </summary>
     private unsafe void ReleaseManaged()
     {
+      if (this.m_IsDisposed)
+        return;
       this.m_spWrapping.op_Assign(null);
       this.m_ProxyWrapping = (global::ManagedUI.Interop.ModelProxyCollection.ProxyWrapping) null;
       // Deletes the observer the handle currently points to. The handle is then cleared so that
@@ -126,8 +132,7 @@ namespace ManagedUI.Interop
       IEnumerator<ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel> enumerator = this.GetEnumerator();
       try
       {
-        // The items are disposed on every call, even a repeated one. Only the native release below
-        // is guarded by m_IsDisposed. Null entries are skipped.
+        // A repeated call returns before this, at the guard on top. Null entries are skipped.
         while (enumerator.MoveNext())
         {
           ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel current = enumerator.Current;
