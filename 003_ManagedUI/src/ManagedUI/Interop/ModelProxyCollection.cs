@@ -37,11 +37,8 @@ namespace ManagedUI.Interop
     /// once it is joined to its host collection.
     /// </summary>
     public unsafe ModelProxyCollection(global::EntityCollectionNativeBase* collection)
-      : base(new ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel>())
+      : this(new ObservableCollection<global::ZENVEVEL.Interop.SurfacePowerSurfaceManagerViewModel.IntegerValueViewModel>())
     {
-      this.m_spWrapping = new global::NativeHandle(null);
-      this.m_spCollectionObserver = new global::CollectionObserverHandle();
-      this.m_spCollectionObserver.op_Assign(null);
     }
 
     /// <summary>
